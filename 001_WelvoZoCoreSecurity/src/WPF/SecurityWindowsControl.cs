@@ -1,0 +1,59 @@
+using System;
+using System.Web;
+using WelvoZo.Core.Security.BLL;
+using WelvoZo.Core.Security.TOB;
+using System.Security.Principal;
+using System.Threading;
+using System.Web.UI;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+
+namespace WelvoZo.Core.Security.WPF
+{
+    public class SecurityWindowsControl : Window
+    {
+        public SecurityWindowsControl()
+        {
+            this.Loaded += SecurityUserControl_Loaded;
+            if (!DesignerProperties.GetIsInDesignMode(this))
+            {
+                Type type = typeof(Object);
+                //Verificar o usuario logado para gerenciar os controles.
+                if (Thread.CurrentPrincipal.Identity != null)
+                {
+                    type = Thread.CurrentPrincipal.Identity.GetType();
+                }
+                if (type != typeof(CLIdentity))
+                {
+                    string usuarioLogado = WindowsIdentity.GetCurrent().Name;
+                    string[] userSplit = usuarioLogado.Split('\\');
+                    try
+                    {
+                        Principal principal = new Principal(usuarioLogado.Split('\\')[0], usuarioLogado.Split('\\')[1]);
+                        if (principal != null && principal.Identity != null && principal.Identity.IsAuthenticated)
+                        {
+                            AppDomain.CurrentDomain.SetThreadPrincipal(principal);
+                            Thread.CurrentPrincipal = principal;
+                        }
+                    }
+                    catch { }
+                }
+            }
+        }
+
+        private void SecurityUserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (!DesignerProperties.GetIsInDesignMode(this) && Thread.CurrentPrincipal != null)
+            {
+                string nomeFormulario = this.GetType().ToString();
+                Recurso recursoFormulario = Autorizacao.SistemaAtual.RecursoSistemaBLL.ListRecursoPai.Find((rl) => { return rl.UrlRecurso.ToUpper() == nomeFormulario.ToUpper(); });
+                if (recursoFormulario != null && Thread.CurrentPrincipal.GetType() == typeof(Principal) && !Autorizacao.IsInAnyRole(((Principal)Thread.CurrentPrincipal).Identity, recursoFormulario.RolesList))
+                {
+                    this.IsEnabled = false;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+using Microsoft.Practices.Prism.Events;
+using WelvoZo.Corporativo.Controls.EventsArgs;
+
+namespace WelvoZo.Corporativo.Controls.Event
+{
+}

@@ -1,0 +1,5 @@
+using WelvoZo.Corporativo.POCO;
+
+namespace WelvoZo.Corporativo.Controls.Events
+{
+}

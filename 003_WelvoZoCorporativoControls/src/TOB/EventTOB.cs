@@ -1,0 +1,3 @@
+namespace WelvoZo.Corporativo.Controls.TOB
+{
+}

@@ -1,0 +1,77 @@
+namespace WelvoZo.Corporativo.Infrastructure.Converters
+{
+    using WelvoZo.Util.Extensions;
+    using System;
+    using System.Globalization;
+    using System.Windows.Data;
+
+    /// <summary>
+    /// Turns a loan status code into a label. The code arrives as a short or as numeric text.
+    /// </summary>
+    public class SituacaoEmprestimoConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            // A null value throws here, before the null check below.
+            string situacao = value.ToString();
+
+            if (situacao != null)
+            {
+                // Non-numeric or out-of-range text throws a FormatException or an
+                // OverflowException.
+                short pos = short.Parse(situacao);
+                switch (pos)
+                {
+                    case (short)2:
+                        situacao = "Emprestado";
+                        break;
+                    case (short)1:
+                        situacao = "Pendente";
+                        break;
+                    case (short)4:
+                        situacao = "Finalizado";
+                        break;
+                    case (short)3:
+                        situacao = "Renovado";
+                        break;
+                    case (short)6:
+                        situacao = "Negado";
+                        break;
+                    // Any code not listed, such as 5 or 0, shows as "Vencido".
+                    default:
+                        situacao = "Vencido";
+                        break;
+                }
+                return situacao;
+            }
+
+            return null;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            string situacao = value.ToString();
+
+            if (situacao != null)
+            {
+                // Labels map back to the codes used in Convert. "Negado" and any unknown text fall
+                // through to 5, so a round trip of code 6 returns 5.
+                switch (situacao)
+                {
+                    case "Emprestado":
+                        return (short)2;
+                    case "Pendente":
+                        return (short)1;
+                    case "Finalizado":
+                        return (short)4;
+                    case "Renovado":
+                        return (short)3;
+                    default:
+                        return (short)5;
+                }
+            }
+            
+            return null;
+        }
+    }
+}

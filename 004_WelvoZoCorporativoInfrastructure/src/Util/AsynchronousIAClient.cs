@@ -1,0 +1,526 @@
+/*
+ * Sends short text messages to a server over TCP. A call connects, waits until the connect
+ * callback signals, then sends a file list or a wake-up token in chunks of up to 2048 characters,
+ * waiting for each send to finish before the next. The connection flag, target address, port and
+ * the connect and send events are static, so every instance shares them and one call's state is
+ * visible to another. A receive path reads a name-and-length header, then appends incoming blocks
+ * to a file and counts progress blocks from the header length. The connect, progress and
+ * completion handlers run only when they are set.
+ */
+namespace WelvoZo.Corporativo.Infrastructure.Util
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Net;
+    using System.Net.Sockets;
+    using System.Text;
+    using System.Threading;
+
+    public class AsynchronousIAClient
+    {
+        #region Constantes
+
+        /// <summary>
+        /// Largest block asked for per BeginReceive and the divisor for the progress count; the
+        /// receive state buffer must hold at least this many bytes or BeginReceive throws.
+        /// </summary>
+        private const int TAMANHO_BUFFER = 5242880;
+        /// <summary>
+        /// Maximum characters per BeginSend; a 5000-character message goes out as 2048, 2048 and
+        /// 904.
+        /// </summary>
+        private const int TAMANHO_PACOTE = 2048;
+
+        #endregion
+
+        #region Sinalizadores de Controle
+
+        /// <summary>
+        /// Manual-reset, so the send loops reset it before every chunk; SendCallback sets it when
+        /// that chunk finishes or fails.
+        /// </summary>
+        private static readonly ManualResetEvent sendDone = new ManualResetEvent(false);
+
+        #endregion
+
+        #region Variaveis locais
+
+        /// <summary>
+        /// Base directory for received files; ReceiveFileInfo appends "/" plus the received name to
+        /// this same static value.
+        /// </summary>
+        private static string fileSavePath = "C:/";
+        private static string fileName;
+        /// <summary>
+        /// Byte length of the incoming file, read from the 8-byte header field.
+        /// </summary>
+        private static long fileLen;
+
+        #endregion
+
+        #region Event Handler
+
+        private delegate void CompleteSendHandler();
+        private delegate void ConnectDoneHandler();
+        private delegate void ProgressChangeHandler();
+        private delegate void SetProgressLengthHandler(int len);
+
+        private CompleteSendHandler onCompleteSendHandler;
+        private ProgressChangeHandler onProgressChangeHandler;
+        private ConnectDoneHandler onConnectDoneHandler;
+        private SetProgressLengthHandler onSetProgressLengthHandler;
+
+        #endregion
+
+        #region Propriedades
+
+        /// <summary>
+        /// Static, so each SendFileList or SendWakeUp call overwrites it for all instances.
+        /// </summary>
+        public static IPAddress IpAddress { get; set; }
+
+        public static int Port { get; set; }
+
+        public static List<string> FileList { get; set; }
+        #endregion
+
+        #region Métodos Públicos
+
+        /// <summary>
+        /// Sends "&lt;FL&gt;|documentId|file1|...|&lt;@&gt;" to ipAddress:port and then closes the
+        /// socket. It blocks on connectDone until ConnectCallback reports, then sends through Send.
+        /// If the connection failed, the calling thread is aborted, so the caller gets a
+        /// ThreadAbortException rather than a return. Text that is not a valid address makes
+        /// IPAddress.Parse throw before any socket is created.
+        /// </summary>
+        public void SendFileList(string ipAddress, int port, string documentId, List<string> fileList)
+        {
+            IpAddress = IPAddress.Parse(ipAddress);
+            Port = port;
+            // Cleared before connecting so that a true value left by an earlier call cannot make a
+            // failed connect look successful.
+            connected = false;
+
+            if (IpAddress == null)
+                return;
+
+            // Instancia uma rota remota
+            IPEndPoint remoteEp = new IPEndPoint(IpAddress, Port);
+
+            // Instancia um cliente de comunicação
+            Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+
+            // Conecta-se com o servidor
+            clientSocket.BeginConnect(remoteEp, new AsyncCallback(ConnectCallback), clientSocket);
+            // connectDone is an AutoResetEvent: this wait consumes the signal from ConnectCallback
+            // and leaves the event unsignaled for the next call.
+            connectDone.WaitOne();
+
+            if (connected)
+            {
+                // Envia a lista de arquivos
+                Send(clientSocket, documentId, fileList);
+
+                // Finaliza a conexão 
+                clientSocket.Shutdown(SocketShutdown.Both);
+                clientSocket.Close();
+            }
+            else
+            {
+                Thread.CurrentThread.Abort();
+            }
+        }
+
+        /// <summary>
+        /// Uses the same connect, send and close sequence as SendFileList, but sends the fixed
+        /// token built by SendWakeUpToken. A failed connect aborts the calling thread.
+        /// </summary>
+        public void SendWakeUp(string ipAddress, int port)
+        {
+
+            IpAddress = IPAddress.Parse(ipAddress);
+            Port = port;
+            connected = false;
+
+            if (IpAddress == null)
+                return;
+
+            // Instancia uma rota remota
+            IPEndPoint remoteEp = new IPEndPoint(IpAddress, Port);
+
+            // Instancia um cliente de comunicação
+            Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+
+            // Conecta-se com o servidor
+            clientSocket.BeginConnect(remoteEp, new AsyncCallback(ConnectCallback), clientSocket);
+            connectDone.WaitOne();
+
+            if (connected)
+            {
+                // Envia o sinal de despertar
+                SendWakeUpToken(clientSocket);
+
+                // Finaliza a conexão 
+                clientSocket.Shutdown(SocketShutdown.Both);
+                clientSocket.Close();
+            }
+            else
+            {
+                Thread.CurrentThread.Abort();
+            }
+        }
+        #endregion
+
+        #region Métodos privados
+
+        /// <summary>
+        /// Runs on a pool thread when BeginConnect completes. EndConnect throws when the connection
+        /// is refused or times out, and that path signals connectDone with connected still false.
+        /// On success the connect handler runs first, then the flag is set and the event signaled,
+        /// so the waiting caller resumes only after the handler returns.
+        /// </summary>
+        private void ConnectCallback(IAsyncResult ar)
+        {
+            Socket clientSocket = (Socket)ar.AsyncState;
+
+            try
+            {
+                clientSocket.EndConnect(ar);
+            }
+            catch
+            {
+                connectDone.Set();
+
+                return;
+            }
+
+            if (onConnectDoneHandler != null)
+                onConnectDoneHandler();
+
+            connected = true;
+            connectDone.Set();
+        }
+
+        /// <summary>
+        /// Reads the header that comes before the file data: a 4-byte Int32 name length, the name
+        /// in ASCII, then an 8-byte Int64 file length. BitConverter decodes these in the machine's
+        /// byte order. A length of 8, for example, reads 8 name bytes such as "scan.tif". A failed
+        /// read aborts the thread only when the socket is no longer connected.
+        /// </summary>
+        private static void ReceiveFileInfo(Socket clientSocket)
+        {
+            Byte[] bytes = new Byte[4];
+
+            try
+            {
+                clientSocket.Receive(bytes);
+            }
+            catch
+            {
+                if (!clientSocket.Connected)
+                    HandleDisconnectException();
+            }
+
+            int fileNameLen = BitConverter.ToInt32(bytes, 0);
+
+            Byte[] fileNameByte = new Byte[fileNameLen];
+
+            try
+            {
+                clientSocket.Receive(fileNameByte);
+            }
+            catch
+            {
+                if (!clientSocket.Connected)
+                    HandleDisconnectException();
+            }
+
+            fileName = Encoding.ASCII.GetString(fileNameByte, 0, fileNameLen);
+            fileSavePath = fileSavePath + "/" + fileName;
+            Byte[] fileLenBuffer = new Byte[8];
+            clientSocket.Receive(fileLenBuffer);
+            fileLen = BitConverter.ToInt64(fileLenBuffer, 0);
+        }
+
+        /// <summary>
+        /// Reads the header, reports the expected number of blocks, then starts the chain of
+        /// asynchronous reads that ReceiveCallback keeps going until the peer closes.
+        /// </summary>
+        private void Receive(Socket clientSocket)
+        {
+            // Create the state object.
+            StateObject state = new StateObject();
+            state.WorkSocket = clientSocket;
+
+            ReceiveFileInfo(clientSocket);
+
+            // One block per full TAMANHO_BUFFER, plus one: a 12,000,000-byte file gives 12000000 /
+            // 5242880 = 2, plus 1 = 3.
+            long proguressLen = fileLen / TAMANHO_BUFFER + 1;
+            Object[] para = new Object[1];
+            para[0] = proguressLen;
+
+            if (onSetProgressLengthHandler != null)
+                onSetProgressLengthHandler((int)proguressLen);
+
+            try
+            {
+                clientSocket.BeginReceive(state.Buffer, 0, TAMANHO_BUFFER, SocketFlags.None, new AsyncCallback(ReceiveCallback), state);
+            }
+            catch
+            {
+                if (!clientSocket.Connected)
+                    HandleDisconnectException();
+            }
+        }
+
+        /// <summary>
+        /// Each completed read appends its bytes to fileSavePath, creating the file on the first
+        /// block and appending on later ones. It then reports progress and queues the next read
+        /// into the same buffer. A read of zero bytes means the peer closed its side; that ends the
+        /// chain and sets receiveDone. If queuing the next read throws, the exception is discarded
+        /// and no further reads happen.
+        /// </summary>
+        private void ReceiveCallback(IAsyncResult ar)
+        {
+            // Recebe o estado objeto aposto na chamada ao método BeginReceive.
+            StateObject state = (StateObject)ar.AsyncState;
+
+            // Recupera o socket da chamada assincrona.
+            Socket clientSocket = state.WorkSocket;
+
+            // Finaliza a leitura e retorn a quantidade de bytes acessados do socket
+            int bytesReaded = clientSocket.EndReceive(ar);
+            if (bytesReaded > 0)
+            {
+                BinaryWriter outStream;
+                if (!File.Exists(fileSavePath))
+                {
+                    outStream = new BinaryWriter(File.Open(fileSavePath, FileMode.Create));
+                }
+                else
+                {
+                    outStream = new BinaryWriter(File.Open(fileSavePath, FileMode.Append));
+                }
+                outStream.Write(state.Buffer, 0, bytesReaded);
+                outStream.Flush();
+                // The writer is closed after every block, so no file handle stays open between
+                // reads.
+                outStream.Close();
+
+                if (onProgressChangeHandler != null)
+                    onProgressChangeHandler();
+
+                try
+                {
+                    // Pede a leitura do pacote.
+                    clientSocket.BeginReceive(state.Buffer, 0, TAMANHO_BUFFER, SocketFlags.None, new AsyncCallback(ReceiveCallback), state);
+
+                }
+                catch
+                {
+                }
+            }
+            else
+            {
+                receiveDone.Set();
+            }
+        }
+
+        /// <summary>
+        /// Sends the fixed token "&lt;WU&gt;&lt;@&gt;" with the same chunked loop as Send. At 7
+        /// characters it always goes out in a single chunk. The completion handler runs afterward.
+        /// </summary>
+        private void SendWakeUpToken(Socket handler)
+        {
+
+            StringBuilder fileListStringBuilder = new StringBuilder();
+
+            fileListStringBuilder.Append("<WU><@>");
+
+            byte[] byteData;
+
+            IList<Socket> removelist = new List<Socket>();
+            IList<string> sitems = new List<string>();
+
+            int pos = 0;
+            int sent = 0;
+            string sfileList = fileListStringBuilder.ToString();
+            sent = sfileList.Length;
+            do
+            {
+                sendDone.Reset();
+                int sendSize = sent > TAMANHO_PACOTE ? TAMANHO_PACOTE : sent;
+                byteData = Encoding.ASCII.GetBytes(sfileList.Substring(pos, sendSize));
+                sent -= sendSize;
+
+                try
+                {
+                    handler.BeginSend(byteData, 0, sendSize, SocketFlags.None, new AsyncCallback(SendCallback), handler);
+                    pos += sendSize;
+                }
+                catch
+                {
+                    if (!handler.Connected)
+                    {
+                        removelist.Add(handler);
+                        sendDone.Set();
+                    }
+                }
+                // aguarda o envio completar
+                sendDone.WaitOne();
+
+                removelist.Clear();
+                sitems.Clear();
+
+            } while (sent > 0);
+
+
+
+            this.CompleteSendFile();
+        }
+
+        /// <summary>
+        /// Builds "&lt;FL&gt;|" plus documentId plus "|", then each file name followed by "|", and
+        /// ends with "&lt;@&gt;". Document "42" with files a.tif and b.tif gives
+        /// "&lt;FL&gt;|42|a.tif|b.tif|&lt;@&gt;"; an empty list gives "&lt;FL&gt;|42|&lt;@&gt;".
+        /// </summary>
+        public void Send(Socket handler, string documentId, List<string> fileList)
+        {
+
+            StringBuilder fileListStringBuilder = new StringBuilder();
+
+            fileListStringBuilder.AppendFormat("<FL>|{0}|", documentId);
+
+            foreach (var fileName in fileList)
+            {
+                fileListStringBuilder.AppendFormat("{0}|", fileName);
+            }
+            fileListStringBuilder.Append("<@>");
+
+            byte[] byteData = new byte[TAMANHO_PACOTE];
+
+            IList<Socket> removelist = new List<Socket>();
+            IList<string> sitems = new List<string>();
+
+            int pos = 0;
+            int sent = 0;
+            string sfileList = fileListStringBuilder.ToString();
+            sent = sfileList.Length;
+            // Each pass takes up to TAMANHO_PACOTE characters starting at pos, begins an
+            // asynchronous send and blocks on sendDone. Chunks therefore go out strictly in order,
+            // with only one send in flight. Encoding.ASCII gives one byte per character, so the
+            // byte count equals sendSize; characters outside ASCII are sent as '?'.
+            do
+            {
+                sendDone.Reset();
+                int sendSize = sent > TAMANHO_PACOTE ? TAMANHO_PACOTE : sent;
+                byteData = Encoding.ASCII.GetBytes(sfileList.Substring(pos, sendSize));
+                sent -= sendSize;
+
+                try
+                {
+                    handler.BeginSend(byteData, 0, sendSize, SocketFlags.None, new AsyncCallback(SendCallback), handler);
+                    // pos advances only when BeginSend did not throw.
+                    pos += sendSize;
+                }
+                catch
+                {
+                    // When BeginSend throws on a disconnected socket, the event is set here so the
+                    // wait below does not block.
+                    if (!handler.Connected)
+                    {
+                        removelist.Add(handler);
+                        sendDone.Set();
+                    }
+                }
+                // aguarda o envio completar
+                sendDone.WaitOne();
+                
+                removelist.Clear();
+                sitems.Clear();
+
+            } while (sent > 0);
+
+
+
+            // Runs only after the last chunk's callback has released the wait.
+            CompleteSendFile();
+        }
+
+        private void CompleteSendFile()
+        {
+            if (onCompleteSendHandler != null)
+                onCompleteSendHandler();
+        }
+
+        /// <summary>
+        /// Completes one BeginSend. If zero bytes were sent or a SocketException occurs, the socket
+        /// is shut down and closed; an ArgumentException returns at once. In every case the finally
+        /// block sets sendDone, which releases the loop in Send or SendWakeUpToken.
+        /// </summary>
+        private static void SendCallback(IAsyncResult ar)
+        {
+            Socket clientSocket = null;
+            try
+            {
+                clientSocket = (Socket)ar.AsyncState;
+                var bytesSent = clientSocket.EndSend(ar);
+                if (bytesSent == 0)
+                {
+                    clientSocket.Shutdown(SocketShutdown.Both);
+                    clientSocket.Close();
+                }
+            }
+            catch (ArgumentException)
+            {
+                return;
+            }
+            catch (SocketException)
+            {
+                if (clientSocket != null)
+                {
+                    clientSocket.Shutdown(SocketShutdown.Both);
+                    clientSocket.Close();
+
+                }
+            }
+            finally
+            {
+                sendDone.Set();
+            }
+
+
+
+        }
+
+        /// <summary>
+        /// Handles a lost connection by aborting the current thread, which raises
+        /// ThreadAbortException there.
+        /// </summary>
+        private static void HandleDisconnectException()
+        {
+            Thread.CurrentThread.Abort();
+        }
+        #endregion
+
+        #region Sinalizadores de conexão
+        /// <summary>
+        /// One Set releases exactly one WaitOne, then the event resets itself.
+        /// </summary>
+        private static AutoResetEvent connectDone = new AutoResetEvent(false);
+
+        /// <summary>
+        /// Set by ReceiveCallback when the peer closes the connection.
+        /// </summary>
+        private static ManualResetEvent receiveDone = new ManualResetEvent(false);
+
+        /// <summary>
+        /// Written by ConnectCallback on a pool thread and read by the caller after connectDone;
+        /// static, so shared by all instances.
+        /// </summary>
+        private static bool connected = false;
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+using Microsoft.Practices.Prism.Regions;
+using Microsoft.Practices.Prism.Modularity;
+
+namespace WelvoZo.Corporativo.Modules.Malotes
+{
+    /// <summary>
+    /// Holds no state and does no work at construction; nothing in it registers views or types.
+    /// </summary>
+    public class MalotesModule
+    {
+        public MalotesModule()
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Microsoft.Practices.Prism.Modularity;
+using Microsoft.Practices.Prism.Regions;
+using System.ComponentModel.Composition;
+using WelvoZo.Corporativo.Module.Protocolo.Views.Documento.CodigoBarra.PaginasDeImpressao;
+using WelvoZo.Corporativo.Module.Protocolo.Views.Documento.CodigoBarra.PosicaoCodigoBarra;
+
+namespace WelvoZo.Corporativo.Module.Protocolo
+{
+    /// <summary>
+    /// Declares no members, so as written it sets up nothing for the module.
+    /// </summary>
+    public class ProtocoloModule 
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using WelvoZo.Util.Attributes;
+
+namespace WelvoZo.Corporativo.POCO.Enums
+{
+    /// <summary>
+    /// The one-letter text is the stored code; ESTOQUE_CENTRAL uses "T" and CADASTRADO uses "R",
+    /// not their initials.
+    /// </summary>
+    public enum SituacaoMalote
+    {
+        [StringValue("P")]
+        PENDENTE = 1,
+        [StringValue("D")]
+        DISPONIVEL = 2,
+        [StringValue("E")]
+        ENVIADO = 3,
+        [StringValue("C")]
+        CANCELADO = 4,
+        [StringValue("T")]
+        ESTOQUE_CENTRAL = 5,
+        [StringValue("X")]
+        EXTRAVIADO = 6,
+        [StringValue("R")]
+        CADASTRADO = 7
+
+    }
+}

@@ -1,0 +1,21 @@
+using WelvoZo.Util.Attributes;
+
+namespace WelvoZo.Corporativo.POCO.Enums
+{
+    /// <summary>
+    /// Numbering runs in reverse of the declaration order, so sort by value, not by position.
+    /// </summary>
+    public enum SituacaoTramite
+    {
+        [StringValue("Finalizado")]
+        FINALIZADO = 5,
+        [StringValue("Pendente")]
+        PENDENTE = 4,
+        [StringValue("Extraviado")]
+        EXTRAVIADO = 3,
+        [StringValue("Rejeitado")]
+        REJEITADO = 2,
+        [StringValue("Aceito")]
+        ACEITO = 1
+    }
+}

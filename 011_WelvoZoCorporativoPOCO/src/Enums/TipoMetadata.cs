@@ -1,0 +1,59 @@
+namespace WelvoZo.Corporativo.POCO.Enums
+{
+    using WelvoZo.Util.Attributes; using System;
+
+    /// <summary>
+    /// Define os tipos de metadata.
+    /// </summary>
+    public enum TipoMetadata
+   {
+
+        /// <summary>
+        /// Tipo Lógico.
+        /// </summary>
+        [StringValue("Lógico")]
+        LOGICO = 0,
+        
+        /// <summary>
+        /// Tipo Numerico.
+        /// </summary>
+        [StringValue("Numero")]
+        NUMERO = 1,        
+        
+        /// <summary>
+        /// Tipo Moeda.
+        /// </summary>
+        [StringValue("Moeda")]
+        MOEDA = 2,       
+        
+        /// <summary>
+        /// Tipo Texto Fixo.
+        /// </summary>
+        [StringValue("Texto fixo")]
+        TEXTOFIXO = 3,        
+        
+        /// <summary>
+        /// Tipo Texto Variavel.
+        /// </summary>
+        [StringValue("Texto variável")]
+        TEXTOVARIAVEL = 4,       
+        
+        /// <summary>
+        /// Tipo Corpo Texto.
+        /// </summary>
+        [StringValue("Texto longo")]
+        TEXTOLONGO = 5,        
+        
+        /// <summary>
+        /// Tipo Data.
+        /// </summary>
+        [StringValue("Data")]
+        DATA = 6,        
+        
+        /// <summary>
+        /// Tipo Dominio.
+        /// </summary>
+        [StringValue("Domínio")]
+        DOMINIO = 7
+    }
+}

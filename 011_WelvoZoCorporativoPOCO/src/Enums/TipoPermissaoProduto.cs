@@ -1,0 +1,28 @@
+namespace WelvoZo.Corporativo.POCO.Enums
+{
+    using WelvoZo.Util.Attributes;
+
+    /// <summary>
+    /// Enumerador que define os tipos de permissões de produto.
+    /// </summary>
+    public enum TipoPermissaoProduto
+    {
+        /// <summary>
+        /// Permissão por usuario
+        /// </summary>
+        [StringValue("Usuário")]
+        USUARIO = 0,
+
+        /// <summary>
+        /// Permissão por unidade
+        /// </summary>
+        [StringValue("Unidade")]
+        UNIDADE = 1,
+
+        /// <summary>
+        /// Permissão por ramo de atividade
+        /// </summary>
+        [StringValue("Ramo")]
+        RAMO = 2
+    }
+}
