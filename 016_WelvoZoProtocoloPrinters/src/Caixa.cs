@@ -57,39 +57,39 @@ namespace WelvoZo.Protocolo.Printers
             // Set before any command is queued, so the job is built for an active printer.
             this.ZPLPrinter.IsPrinterActive = true;
 
-            this.ZPLPrinter.Commands.Add(new ChangeInternationalFont(InternationalFont.Portugal));
+            this.ZPLPrinter.Commands.Add(new ChangeInternationalFont(InternationalFont.BR));
 
             this.ZPLPrinter.Commands.Add(new FieldData(this.NomeEmpresa,
               new FieldOrigin(15, 45),         // start where
-              new FieldBlock(795, 1, null, TextAligment.Center, null),// set texts parameters
-              new ScalableFont(FontName.D, FontOrientation.Normal, 30, 15),// font configuration
-              new FontIdentifier('A', FontDeviceStore.Printer, "ARI000.FNT")
+              new FieldBlock(795, 1, null, TextAligment.C, null),// set texts parameters
+              new ScalableFont(FontName.D, FontOrientation.N, 30, 15),// font configuration
+              new FontIdentifier('A', FontDeviceStore.R, "ARI000.FNT")
               ));
 
-            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(15, 100), 795, 1, 1, LineColor.Black, 0));
+            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(15, 100), 795, 1, 1, LineColor.B, 0));
 
             this.ZPLPrinter.Commands.Add(new FieldData( this.TipoCaixaDescricao,
                new FieldOrigin(15, 130),         // start where
-               new FieldBlock(795, 1, null, TextAligment.Center, null),// set texts parameters
-               new ScalableFont(FontName.D, FontOrientation.Normal, 30, 15),// font configuration
-               new FontIdentifier('A', FontDeviceStore.Printer, "ARI000.FNT")
+               new FieldBlock(795, 1, null, TextAligment.C, null),// set texts parameters
+               new ScalableFont(FontName.D, FontOrientation.N, 30, 15),// font configuration
+               new FontIdentifier('A', FontDeviceStore.R, "ARI000.FNT")
             ));
 
             this.ZPLPrinter.Commands.Add(new FieldData(this.NumeroCaixa,
                new FieldOrigin(15, 200),         // start where
-               new FieldBlock(795, 1, null, TextAligment.Center, null),// set texts parameters
-               new ScalableFont(FontName.Arial, FontOrientation.Normal, 70, 100),// font configuration
-               new FontIdentifier('A', FontDeviceStore.Printer, "ARI000.FNT")
+               new FieldBlock(795, 1, null, TextAligment.C, null),// set texts parameters
+               new ScalableFont(FontName.A, FontOrientation.N, 70, 100),// font configuration
+               new FontIdentifier('A', FontDeviceStore.R, "ARI000.FNT")
             ));
 
-            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(15, 270), 795, 1, 1, LineColor.Black, 0));
+            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(15, 270), 795, 1, 1, LineColor.B, 0));
 
 
             this.ZPLPrinter.Commands.Add(new FieldData("Informações Adicionais",
                new FieldOrigin(45, 305),         // start where
-               new FieldBlock(735, 1, null, TextAligment.Left, null),// set texts parameters
-               new ScalableFont(FontName.Arial, FontOrientation.Normal, 27),// font configuration
-               new FontIdentifier('A', FontDeviceStore.Printer, "ARI000.FNT")
+               new FieldBlock(735, 1, null, TextAligment.L, null),// set texts parameters
+               new ScalableFont(FontName.A, FontOrientation.N, 27, null),// font configuration
+               new FontIdentifier('A', FontDeviceStore.R, "ARI000.FNT")
                ));
 
 
@@ -103,13 +103,13 @@ namespace WelvoZo.Protocolo.Printers
             // further.
             this.AddInfoAdicional("Observação:", this.Observacao, 6);
 
-            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(15, 915), 795, 1, 1, LineColor.Black, 0));
+            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(15, 915), 795, 1, 1, LineColor.B, 0));
 
             // The barcode repeats NumeroCaixa, so a number that Code 128 subset A cannot encode
             // fails here rather than in the text above.
-            this.ZPLPrinter.Commands.Add(new BarCode128(new FieldOrigin(45, 950), new FieldData(this.NumeroCaixa), new BarCodeField(2), RotateOrientation.Normal, 200, Active.Yes, Active.Yes, Active.Yes, BarCodeMode.CodeA));
+            this.ZPLPrinter.Commands.Add(new BarCode128(new FieldOrigin(45, 950), new FieldData(this.NumeroCaixa), new BarCodeField(2), RotateOrientation.N, 200, Active.Y, Active.Y, Active.Y, BarCodeMode.A));
 
-            this.ZPLPrinter.Commands.Add(new QRCodeBarCode(QRCodeModel.Enhanced, QRCodeMagnificationFactor.Factor5, new FieldOrigin(515, 920), new FieldDataQRCode(this.URL, QRCodeCorrectionLevel.High)));
+            this.ZPLPrinter.Commands.Add(new QRCodeBarCode(QRCodeModel.Enhanced, QRCodeMagnificationFactor.DPI500, new FieldOrigin(515, 920), new FieldDataQRCode(this.URL, QRCodeCorrectionLevel.H, QRCodeInputMode.A)));
 
             this.ZPLPrinter.Commands.Add(new RFIDSetup());
 
@@ -141,8 +141,8 @@ namespace WelvoZo.Protocolo.Printers
 
                 this.ZPLPrinter.Commands.Add(new FieldData(String.Format("{0} {1}", txt, data),
                     new FieldOrigin(45, topDistance),         // start where
-                    new FieldBlock(715, linhas, null, TextAligment.Left, null),// set texts parameters
-                    new ScalableFont(FontName.F, FontOrientation.Normal)// font configuration
+                    new FieldBlock(715, linhas, null, TextAligment.L, null),// set texts parameters
+                    new ScalableFont(FontName.F, FontOrientation.N, null, null)// font configuration
                     ));
 
                 // Spacing follows the same thresholds: 50, 80, 110 or 140 dots, e.g. 80 chars

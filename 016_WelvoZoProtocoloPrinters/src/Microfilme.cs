@@ -54,53 +54,53 @@ namespace WelvoZo.Protocolo.Printers
         {
             this.ZPLPrinter.IsPrinterActive = true;
 
-            this.ZPLPrinter.Commands.Add(new ChangeInternationalFont(InternationalFont.Portugal));
+            this.ZPLPrinter.Commands.Add(new ChangeInternationalFont(InternationalFont.BR));
 
             this.ZPLPrinter.Commands.Add(new FieldData("Corte aqui",
               new FieldOrigin(0, 130),         // start where
-              new FieldBlock(750, 1, null, TextAligment.Center, null),// set texts parameters
-              new ScalableFont(FontName.Arial, FontOrientation.Normal, 10),// font configuration
-              new FontIdentifier('A', FontDeviceStore.Printer, "ARI000.FNT")
+              new FieldBlock(750, 1, null, TextAligment.C, null),// set texts parameters
+              new ScalableFont(FontName.A, FontOrientation.N, 10, null),// font configuration
+              new FontIdentifier('A', FontDeviceStore.R, "ARI000.FNT")
               ));
 
-            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(0, 155), 800, 1, 1, LineColor.Black, 0));
+            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(0, 155), 800, 1, 1, LineColor.B, 0));
 
             this.ZPLPrinter.Commands.Add(new FieldData(this.NumeroFormatado,
                new FieldOrigin(0, 185),         // start where
-               new FieldBlock(750, 1, null, TextAligment.Center, null),// set texts parameters
-               new ScalableFont(FontName.Arial, FontOrientation.Normal, 30),// font configuration
-               new FontIdentifier('A', FontDeviceStore.Printer, "ARI000.FNT")
+               new FieldBlock(750, 1, null, TextAligment.C, null),// set texts parameters
+               new ScalableFont(FontName.A, FontOrientation.N, 30, null),// font configuration
+               new FontIdentifier('A', FontDeviceStore.R, "ARI000.FNT")
             ));
 
 
             this.ZPLPrinter.Commands.Add(new FieldData(String.Format("Nº Microfilme: {0}", this.NumeroMicrofilme),
                 new FieldOrigin(28, 222),         // start where
-                new FieldBlock(750, 1, 2, TextAligment.Left, null),// set texts parameters
-                new ScalableFont(FontName.F, FontOrientation.Normal, 27),// font configuration
-                new FontIdentifier('A', FontDeviceStore.Printer, "ARI000.FNT")
+                new FieldBlock(750, 1, 2, TextAligment.L, null),// set texts parameters
+                new ScalableFont(FontName.F, FontOrientation.N, 27, null),// font configuration
+                new FontIdentifier('A', FontDeviceStore.R, "ARI000.FNT")
                 ));
 
             this.ZPLPrinter.Commands.Add(new FieldData(String.Format("Produto: {0}", this.Produto),
                new FieldOrigin(28, 254),         // start where
-               new FieldBlock(750, 1, 2, TextAligment.Left, null),// set texts parameters
-               new ScalableFont(FontName.F, FontOrientation.Normal, 27),// font configuration
-               new FontIdentifier('A', FontDeviceStore.Printer, "ARI000.FNT")
+               new FieldBlock(750, 1, 2, TextAligment.L, null),// set texts parameters
+               new ScalableFont(FontName.F, FontOrientation.N, 27, null),// font configuration
+               new FontIdentifier('A', FontDeviceStore.R, "ARI000.FNT")
                ));
 
             this.ZPLPrinter.Commands.Add(new FieldData(String.Format("Empresa: {0}", this.NomeEmpresa),
               new FieldOrigin(28, 286),         // start where
-              new FieldBlock(750, 1, 2, TextAligment.Left, null),// set texts parameters
-              new ScalableFont(FontName.F, FontOrientation.Normal, 27),// font configuration
-              new FontIdentifier('A', FontDeviceStore.Printer, "ARI000.FNT")
+              new FieldBlock(750, 1, 2, TextAligment.L, null),// set texts parameters
+              new ScalableFont(FontName.F, FontOrientation.N, 27, null),// font configuration
+              new FontIdentifier('A', FontDeviceStore.R, "ARI000.FNT")
               ));
 
-            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(0, 340), 800, 1, 1, LineColor.Black, 0));
+            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(0, 340), 800, 1, 1, LineColor.B, 0));
 
             this.ZPLPrinter.Commands.Add(new FieldData("Informações Adicionais:",
               new FieldOrigin(28, 350),         // start where
-              new FieldBlock(750, 1, null, TextAligment.Left, null),// set texts parameters
-              new ScalableFont(FontName.Arial, FontOrientation.Normal, 27),// font configuration
-              new FontIdentifier('A', FontDeviceStore.Printer, "ARI000.FNT")
+              new FieldBlock(750, 1, null, TextAligment.L, null),// set texts parameters
+              new ScalableFont(FontName.A, FontOrientation.N, 27, null),// font configuration
+              new FontIdentifier('A', FontDeviceStore.R, "ARI000.FNT")
               ));
 
             this.topDistance = 390;
@@ -114,11 +114,11 @@ namespace WelvoZo.Protocolo.Printers
             this.AddInfoAdicional("Observações:", this.Observacoes);
 
             // The details above must end before y 915, or they overlap this line and the barcode.
-            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(0, 915), 800, 1, 1, LineColor.Black, 0));
+            this.ZPLPrinter.Commands.Add(new GraphicBox(new FieldOrigin(0, 915), 800, 1, 1, LineColor.B, 0));
 
-            this.ZPLPrinter.Commands.Add(new BarCode128(new FieldOrigin(30, 950), new FieldData(this.NumeroFormatado), new BarCodeField(2), RotateOrientation.Normal, 200, Active.Yes, Active.Yes, Active.Yes, BarCodeMode.CodeA));
+            this.ZPLPrinter.Commands.Add(new BarCode128(new FieldOrigin(30, 950), new FieldData(this.NumeroFormatado), new BarCodeField(2), RotateOrientation.N, 200, Active.Y, Active.Y, Active.Y, BarCodeMode.A));
             
-            this.ZPLPrinter.Commands.Add(new QRCodeBarCode(QRCodeModel.Enhanced, QRCodeMagnificationFactor.Factor4, new FieldOrigin(550, 945), new FieldDataQRCode(this.URL, QRCodeCorrectionLevel.Quartile)));
+            this.ZPLPrinter.Commands.Add(new QRCodeBarCode(QRCodeModel.Enhanced, QRCodeMagnificationFactor.DPI400, new FieldOrigin(550, 945), new FieldDataQRCode(this.URL, QRCodeCorrectionLevel.Q, QRCodeInputMode.A)));
 
             this.ZPLPrinter.Commands.Add(new RFIDSetup());
 
@@ -128,7 +128,7 @@ namespace WelvoZo.Protocolo.Printers
             
             // Writes to an NXP tag with the last argument given as 0, unlike the box label, which
             // relies on the RWRFID defaults.
-            this.ZPLPrinter.Commands.Add(new RWRFID(new FieldData(Nome), RFIDOperation.Write, RFIDType.NXP, 0));
+            this.ZPLPrinter.Commands.Add(new RWRFID(new FieldData(Nome), RFIDOperation.W, RFIDType.H, 0));
 
             this.ZPLPrinter.Run();
 
@@ -152,8 +152,8 @@ namespace WelvoZo.Protocolo.Printers
 
                 this.ZPLPrinter.Commands.Add(new FieldData(String.Format("{0} {1}", txt, data),
                     new FieldOrigin(30, topDistance),         // start where
-                    new FieldBlock(750, linhas, null, TextAligment.Left, null),// set texts parameters
-                    new ScalableFont(FontName.F, FontOrientation.Normal)// font configuration
+                    new FieldBlock(750, linhas, null, TextAligment.L, null),// set texts parameters
+                    new ScalableFont(FontName.F, FontOrientation.N, null, null)// font configuration
                     ));
                 // Advance of 50, 80, 110 or 140 dots by text length, e.g. a 40-char value moves
                 // from 390 to 470.
