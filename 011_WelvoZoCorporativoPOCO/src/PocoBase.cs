@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Runtime.Serialization;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.Validation.Integration;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 
 namespace WelvoZo.Corporativo.POCO

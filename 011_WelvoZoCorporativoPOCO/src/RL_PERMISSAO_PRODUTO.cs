@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using WelvoZo.Util.Attributes;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using Microsoft.Practices.EnterpriseLibrary.Validation.Integration;
 namespace WelvoZo.Corporativo.POCO
 { 
     /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WelvoZo.Util.Attributes;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using Microsoft.Practices.EnterpriseLibrary.Validation.Integration;
 using System.Collections.ObjectModel;
 namespace WelvoZo.Corporativo.POCO
 { 

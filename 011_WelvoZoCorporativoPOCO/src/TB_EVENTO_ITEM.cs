@@ -17,7 +17,6 @@ namespace WelvoZo.Corporativo.POCO {
     using System.Xml.Serialization;
     using WelvoZo.Util.Attributes;
     using System.ComponentModel.DataAnnotations;
-    using WelvoZo.Corporativo.DTO;
     using Microsoft.Practices.EnterpriseLibrary.Validation;
     using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 

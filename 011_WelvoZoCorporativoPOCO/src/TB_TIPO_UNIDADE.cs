@@ -2,9 +2,6 @@ namespace WelvoZo.Corporativo.POCO {
     using System;
     using System.Collections.Generic;
     using System.Runtime.Serialization;
-    using WelvoZo.Util.CustomDataTypes;
-    using WelvoZo.Util.Base;
-    using WelvoZo.Util.Services;
     using WelvoZo.Util.Attributes;
     
     

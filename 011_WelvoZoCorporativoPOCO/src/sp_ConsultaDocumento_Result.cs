@@ -1,11 +1,9 @@
 using System;
 using System.Runtime.Serialization;
 using WelvoZo.Corporativo.POCO;
-using WelvoZo.Corporativo.POCO.DataAnnotations.Validator;
 using System.ComponentModel.DataAnnotations;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using WelvoZo.Util.Resources;
 
 
 namespace WelvoZo.Corporativo.POCO

@@ -113,6 +113,14 @@ namespace WelvoZo.Corporativo.POCO.Enums
         /// Tipo Central.
         /// </summary>
         [StringValue("Central")]
-        CENTRAL = 18
+        CENTRAL = 18,
+
+        /// <summary>
+        /// Unit types whose registered name is shown (DS_NOME_FINAL): the codes 8, 7 and 16 that
+        /// TB_UNIDADE tests.
+        /// </summary>
+        Garagem = 8,
+        Central = 7,
+        Deposito = 16
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using WelvoZo.Corporativo.POCO;
-using WelvoZo.Extensions;
 
 namespace WelvoZo.Corporativo.POCO.Pesquisa
 {

@@ -2,7 +2,6 @@ using System;
 
 using System.Runtime.Serialization;
 
-using WelvoZo.Util.Validate;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using System.ComponentModel.DataAnnotations;
 using WelvoZo.Util;
