@@ -51,7 +51,7 @@ namespace WelvoZo.Corporativo.ServiceClient.DistribuirImageService {
         
         byte[] EndRequestImageByIdAndDocumentUser(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IDistribuirImageService/RequestImagesAsPDFByDocTeste", ReplyAction="http://tempuri.org/IDistribuirImageService/RequestImagesAsPDFByDocWithUserResponse")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IDistribuirImageService/RequestImagesAsPDFByDocTeste", ReplyAction="http://tempuri.org/IDistribuirImageService/RequestImagesAsPDFByDocTesteResponse")]
         string RequestImagesAsPDFByDocTeste(long coDocumento, WelvoZo.ProverImagem.Model.Parametro.InformacoesUsuarioConsulta infoUsuarioConsulta);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IDistribuirImageService/RequestImagesAsPDFByDocWithUser", ReplyAction="http://tempuri.org/IDistribuirImageService/RequestImagesAsPDFByDocWithUserResponse")]

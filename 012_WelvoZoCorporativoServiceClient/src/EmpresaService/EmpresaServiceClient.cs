@@ -165,7 +165,7 @@ namespace WelvoZo.Corporativo.ServiceClient.EmpresaService {
             return base.Channel.CapturarUnidadeCodigoCaixa(cod);
         }
         
-        public WelvoZo.Corporativo.ServiceClient.EmpresaService.EnderecoColetaResponse GetEnderecoforEmpresa(short coSeqEmpresa) {
+        public WelvoZo.Corporativo.POCO.Retorno.EnderecoColetaResponse GetEnderecoforEmpresa(short coSeqEmpresa) {
             return base.Channel.GetEnderecoforEmpresa(coSeqEmpresa);
         }
     }

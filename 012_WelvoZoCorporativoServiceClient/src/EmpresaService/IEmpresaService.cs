@@ -284,6 +284,6 @@ namespace WelvoZo.Corporativo.ServiceClient.EmpresaService {
             "", Name="CLErrorDetail", Namespace="http://schemas.datacontract.org/2004/07/WelvoZo.Library.Exceptions.Details")]
         [System.ServiceModel.FaultContractAttribute(typeof(WelvoZo.Library.Exceptions.Details.CLLegacyDetail), Action="http://tempuri.org/IEmpresaService/GetEnderecoforEmpresaCLLegacyDetailFa" +
             "ult", Name="CLLegacyDetail", Namespace="http://schemas.datacontract.org/2004/07/WelvoZo.Library.Exceptions.Details")]
-        EnderecoColetaResponse GetEnderecoforEmpresa(short coSeqEmpresa);
+        WelvoZo.Corporativo.POCO.Retorno.EnderecoColetaResponse GetEnderecoforEmpresa(short coSeqEmpresa);
     }
 }

@@ -1,6 +1,6 @@
 /*
- * Declares an empty class that the Managed Extensibility Framework exports under the
- * IPerformanceService contract; it has no members or state.
+ * The client that the Managed Extensibility Framework exports under the IPerformanceService
+ * contract: the PerformanceService client, shared by every importer.
  */
 #region
 
@@ -20,7 +20,7 @@ namespace WelvoZo.Corporativo.ServiceClient.PerformanceCrud
     /// </summary>
     [Export(typeof (IPerformanceService))]
     [PartCreationPolicy(CreationPolicy.Shared)]
-    public class PerformanceCrudClient
+    public class PerformanceCrudClient : PerformanceServiceClient
     {
     }
 }

@@ -8,6 +8,7 @@ namespace WelvoZo.Corporativo.ServiceClient.ProdutoTipoDocumentoHcpService
     [PartCreationPolicyAttribute(CreationPolicy.Shared)]
     [ExportAttribute(typeof(
     IProdutoTipoDocumentoHcpService))]
+    [ExportAttribute("ProdutoTipoDocumentoHcpServiceClient", typeof(IProdutoTipoDocumentoHcpService))]
     [DebuggerStepThrough()]
     [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class ProdutoTipoDocumentoHcpServiceClient : System.ServiceModel.ClientBase<IProdutoTipoDocumentoHcpService>, IProdutoTipoDocumentoHcpService

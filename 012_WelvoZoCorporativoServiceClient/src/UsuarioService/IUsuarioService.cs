@@ -61,7 +61,7 @@ namespace WelvoZo.Corporativo.ServiceClient.UsuarioService
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IUsuarioService/RemoverAllUnidadeByUsuario", ReplyAction="http://tempuri.org/IUsuarioService/RemoverAllUnidadeByUsuarioResponse")]
         void RemoverAllUnidadeByUsuario(decimal idUsuario);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IUsuarioService/SalvarNovo", ReplyAction="http://tempuri.org/IUsuarioService/SalvarResponse")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IUsuarioService/SalvarNovo", ReplyAction="http://tempuri.org/IUsuarioService/SalvarNovoResponse")]
         decimal SalvarNovo(WelvoZo.Core.Security.POCO.TB_USUARIO usuarioFiltro);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IUsuarioService/Salvar", ReplyAction="http://tempuri.org/IUsuarioService/SalvarResponse")]
