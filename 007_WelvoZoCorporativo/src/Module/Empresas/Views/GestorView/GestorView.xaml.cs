@@ -13,6 +13,8 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.GestorView
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
+    using DataGridRow = C1.WPF.DataGrid.DataGridRow;
+    using DataGridRowEventArgs = C1.WPF.DataGrid.DataGridRowEventArgs;
 
     [PartCreationPolicy(CreationPolicy.NonShared)]
     public partial class GestorView : CLViewBase<GestorViewModel> 
