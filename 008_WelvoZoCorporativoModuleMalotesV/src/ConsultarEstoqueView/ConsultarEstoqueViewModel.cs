@@ -16,8 +16,6 @@ using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Controls.Event;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Constant;
-using WelvoZo.Corporativo.Infrastructure.DataHelper;
-using WelvoZo.Corporativo.Infrastructure.View;
 
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Enums;
@@ -29,7 +27,6 @@ using WelvoZo.Corporativo.ServiceClient.CommonService;
 
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
 
 using WelvoZo.Corporativo.Controls.ExtensionMethods;

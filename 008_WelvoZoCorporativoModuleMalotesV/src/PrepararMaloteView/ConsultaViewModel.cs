@@ -19,7 +19,6 @@ using WelvoZo.Corporativo.ServiceClient.EmpresaService;
 using WelvoZo.Corporativo.ServiceClient.MaloteService;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using Microsoft.Practices.Prism.Regions;
 using WelvoZo.Util.Extensions;
 using WelvoZo.Corporativo.Infrastructure;

@@ -35,7 +35,6 @@ using WelvoZo.Corporativo.ServiceClient.ProdutoService;
 using WelvoZo.Corporativo.ServiceClient.TramitacaoService;
 using WelvoZo.Corporativo.ServiceClient.EmpresaService;
 using WelvoZo.Corporativo.POCO.WCFCognitivo;
-using WelvoZo.Corporativo.Infrastructure.WSAuditoria;
 using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
 using WelvoZo.Corporativo.Module.Protocolo.Views.Pacote;
@@ -1082,7 +1081,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
             var content = _currentPdfWritter.DirectContent;
 
-            var _itextImage = iTextSharp.text.Image.GetInstance(this.bitMap, ImageFormat.Tiff);
+            var tiff = new MemoryStream();
+            this.bitMap.Save(tiff, ImageFormat.Tiff);
+            var _itextImage = iTextSharp.text.Image.GetInstance(tiff.ToArray());
+            _itextImage.SetDpi((int)this.bitMap.HorizontalResolution, (int)this.bitMap.VerticalResolution);
 
             // iTextSharp places images at 72 units per inch. Scaling by 72/dpi keeps the 300 dpi
             // bitmap at its physical A4 size, 2480 px × 72/300 = 595 pt, so it fills the page from

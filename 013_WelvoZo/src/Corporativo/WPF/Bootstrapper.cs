@@ -16,7 +16,6 @@ namespace WelvoZo.Corporativo.WPF
     using WelvoZo.Corporativo.Module.Security.Views.Perfil;
     using WelvoZo.Corporativo.ServiceClient.MaloteService;
     using Microsoft.Practices.Prism.MefExtensions;
-    using Microsoft.Practices.Prism.Modularity;
     using Microsoft.Practices.Prism.Regions;
     using System;
     using System.ComponentModel.Composition.Hosting;

@@ -481,7 +481,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                     float dX = pdfReader.GetPageSize(1).Width - 125;
 
                     PdfContentByte cb = pdfStamper.GetOverContent(1);
-                    cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 
                     BaseFont font = BaseFont.CreateFont("Times-Roman", BaseFont.CP1250, false);
                     if (RelatorioKiprev != null)

@@ -1,5 +1,4 @@
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Prism.Modularity;
 
 namespace WelvoZo.Corporativo.Modules.Malotes
 {
