@@ -55,7 +55,7 @@ namespace WelvoZo.Core.Security
                     buf.Append(identity.Regras[i].ToString() + "|");
                 }
 
-                output = Encriptador.Encriptar(buf.ToString().Substring(0, buf.ToString().Length - 1));
+                output = Encriptador.Encriptar(buf.ToString().TrimEnd('|'));
             }
             catch (Exception ex)
             {
@@ -78,7 +78,7 @@ namespace WelvoZo.Core.Security
                 string dataExpiracao = array[6];
                 DateTime dtExpiracao = new DateTime(Int32.Parse(dataExpiracao.Substring(4, 4)), Int32.Parse(dataExpiracao.Substring(2, 2)), Int32.Parse(dataExpiracao.Substring(0, 2)), Int32.Parse(dataExpiracao.Substring(9, 2)), Int32.Parse(dataExpiracao.Substring(11, 2)), Int32.Parse(dataExpiracao.Substring(13, 2)));
                 string matricula = array[7];
-                string[] regrasStr = array[8].Split('|');
+                string[] regrasStr = array[8].Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 decimal[] regras = TransformarArrayStringemArrayDecimal(regrasStr);
                 return new CLIdentity(codUsuario, name, email, login, situacao, dtExpiracao, regras, coUnidade, matricula);
             }

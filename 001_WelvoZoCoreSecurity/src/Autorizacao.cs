@@ -40,7 +40,7 @@ namespace WelvoZo.Core.Security
         /// </summary>
         public static bool IsInRole(IIdentity identity, decimal roles)
         {
-            if (Array.BinarySearch(((CLIdentity)identity).Regras, roles) < 0)
+            if (Array.IndexOf(((CLIdentity)identity).Regras, roles) < 0)
             {
                 return false;
             }
@@ -51,7 +51,7 @@ namespace WelvoZo.Core.Security
         {
             for (int i = 0; i < roles.Length; i++)
             {
-                if (Array.BinarySearch(((CLIdentity)identity).Regras, roles[i]) >= 0)
+                if (Array.IndexOf(((CLIdentity)identity).Regras, roles[i]) >= 0)
                 {
                     return true;
                 }

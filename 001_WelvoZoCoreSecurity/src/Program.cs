@@ -2,6 +2,8 @@ using WelvoZo.Core.Security;
 using WelvoZo.Core.Security.TOB;
 using System.Security.Principal;
 using WelvoZo.Core.Security.Form;
+using System.Threading;
+using System.Windows.Forms;
 
 namespace WelvoZo.Core.Security
 {
@@ -10,9 +12,10 @@ namespace WelvoZo.Core.Security
         static void Main()
         {
             Principal principal = new Principal("DOMINIO", "usuario.teste");
+            Thread.CurrentPrincipal = principal;
             Autorizacao.IsInRole(principal.Identity, 11m);
             SecurityForm sucesso = new SecurityForm();
-            sucesso.Show();
+            Application.Run(sucesso);
         }
     }
 }

@@ -126,7 +126,7 @@ namespace WelvoZo.Core.Security.Modules
                             // se nÃ£o for a pagina de troca de senha
                             if (httpRequest.Url.AbsoluteUri.Contains(stTrocarSenhaUrl) == false)
                             {
-                                httpResponse.Redirect(string.Format("{0}/{1}?ReturnUrl={2}", UtilSecurity.GetSiteUrl(), stTrocarSenhaUrl, httpRequest.Path, true));   
+                                httpResponse.Redirect(string.Format("{0}/{1}?ReturnUrl={2}", UtilSecurity.GetSiteUrl(), stTrocarSenhaUrl, httpRequest.Path), true);   
                             }
                         }
                         else

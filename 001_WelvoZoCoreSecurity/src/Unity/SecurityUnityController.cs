@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Practices.Unity;
+using WelvoZo.Core.Security.ExcecaoService;
 using WelvoZo.Core.Security.MenuService;
 using WelvoZo.Core.Security.PerfilService;
 using WelvoZo.Core.Security.RecursoService;
@@ -56,12 +57,14 @@ namespace WelvoZo.Core.Security.Unity
                 var svcRecurso = new RecursoServiceClient();
                 var svcSistema = new SistemaServiceClient();
                 var svcUsuario = new UsuarioServiceClient();
+                var svcExcecao = new ExcecaoServiceClient();
 
                 _container.RegisterInstance(typeof(IMenuService), svcMenu);
                 _container.RegisterInstance(typeof(IPerfilService), svcPerfil);
                 _container.RegisterInstance(typeof(IRecursoService), svcRecurso);
                 _container.RegisterInstance(typeof(ISistemaService), svcSistema);
                 _container.RegisterInstance(typeof(IUsuarioService), svcUsuario);
+                _container.RegisterInstance(typeof(IExcecaoService), svcExcecao);
             }
         }
 

@@ -21,7 +21,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Base
     /// service locator, and it records text copied from grids and text boxes in the application
     /// properties.
     /// </summary>
-    public class CLViewBase<T> : SecurityUserControl, ITabDefinition where T : CLViewModelBase
+    public class CLViewBase<T> : CLViewBase, ITabDefinition where T : CLViewModelBase
     {
         public bool CtrlPressed { get; set; }
 

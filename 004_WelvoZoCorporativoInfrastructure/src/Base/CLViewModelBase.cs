@@ -41,7 +41,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Base
 
         private Guid _guid = Guid.Empty;
 
-        protected static short[] CodigosArquivosWelvozo
+        public static short[] CodigosArquivosWelvozo
         {
             get
             {
@@ -53,7 +53,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Base
 
         }
 
-        protected static short CodigoArquivoWelvozo
+        public static short CodigoArquivoWelvozo
         {
             get
             {
@@ -63,7 +63,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Base
             }
         }
 
-        protected static short CodigoGealcProtocolo
+        public static short CodigoGealcProtocolo
         {
             get
             {
@@ -71,7 +71,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Base
             }
         }
 
-        protected static short CodigoGalpaoSantaMaria
+        public static short CodigoGalpaoSantaMaria
         {
             get
             {

@@ -33,7 +33,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
                     // Only the last validation rule's expression is kept, because each pass of the
                     // loop overwrites d. The "^$" alternative, which matches an empty value, is
                     // dropped from the list.
-                    if (tp_campos.Equals(TipoMetadata.DominioLogico) && _tipo.TA_REGRA_VALID.Count() > 0)
+                    if (tp_campos.Equals(TipoMetadata.DOMINIO) && _tipo.TA_REGRA_VALID.Count() > 0)
                     {
                         string[] d = null;
                         foreach (var item in _tipo.TA_REGRA_VALID)
@@ -56,7 +56,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
                     }
 
                     tp_campos = _tipo.TP_CAMPO.ToEnum<TipoMetadata>();
-                    if (tp_campos.Equals(TipoMetadata.Booleano))
+                    if (tp_campos.Equals(TipoMetadata.LOGICO))
                     {
                         // Keys are the stored values and the values are the labels shown to the
                         // user.
@@ -76,7 +76,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
                 {
                     var tp_campos = _tipo.TP_CAMPO.ToEnum<TipoMetadata>();
 
-                    if (tp_campos.Equals(TipoMetadata.DominioLogico) && _tipo.TA_REGRA_VALID.Count() > 0)
+                    if (tp_campos.Equals(TipoMetadata.DOMINIO) && _tipo.TA_REGRA_VALID.Count() > 0)
                     {
                         string[] d = null;
                         foreach (var item in _tipo.TA_REGRA_VALID)
@@ -97,7 +97,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
                     }
 
                     tp_campos = _tipo.TP_CAMPO.ToEnum<TipoMetadata>();
-                    if (tp_campos.Equals(TipoMetadata.Booleano))
+                    if (tp_campos.Equals(TipoMetadata.LOGICO))
                     {
                         orderList.Add("0", "Não");
                         orderList.Add("1", "Sim");

@@ -1,6 +1,5 @@
 namespace WelvoZo.Corporativo.Infrastructure.Converters
 {
-    using WelvoZo.Corporativo.POCO.Contracts;
     using System;
     using System.Globalization;
     using System.Windows.Data;

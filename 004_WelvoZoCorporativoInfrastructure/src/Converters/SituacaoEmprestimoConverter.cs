@@ -54,10 +54,11 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
 
             if (situacao != null)
             {
-                // Labels map back to the codes used in Convert. "Negado" and any unknown text fall
-                // through to 5, so a round trip of code 6 returns 5.
+                // Labels map back to the codes used in Convert; any unknown text falls through to 5.
                 switch (situacao)
                 {
+                    case "Negado":
+                        return (short)6;
                     case "Emprestado":
                         return (short)2;
                     case "Pendente":

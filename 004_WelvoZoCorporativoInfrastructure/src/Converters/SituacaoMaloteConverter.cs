@@ -1,6 +1,5 @@
 namespace WelvoZo.Corporativo.Infrastructure.Converters
 {
-    using WelvoZo.Corporativo.POCO.Contracts;
     using WelvoZo.Util.Extensions;
     using System;
     using System.Globalization;

@@ -8,7 +8,7 @@ using WelvoZo.Util.Extensions;
 namespace WelvoZo.Corporativo.Infrastructure.Converters
 {
     /// <summary>
-    /// Shows the element only for logical-domain or boolean metadata types. Every other type is
+    /// Shows the element only for domain or logical (yes/no) metadata types. Every other type is
     /// collapsed.
     /// </summary>
     [ValueConversion(typeof(byte), typeof(Visibility))]
@@ -25,10 +25,10 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
             // "3".
             if(byte.TryParse(value.ToString(),out tipoMetadata))
             {
-                if (tipoMetadata.ToEnum<TipoMetadata>() == TipoMetadata.DominioLogico || tipoMetadata.ToEnum<TipoMetadata>() == TipoMetadata.Booleano)
+                if (tipoMetadata.ToEnum<TipoMetadata>() == TipoMetadata.DOMINIO || tipoMetadata.ToEnum<TipoMetadata>() == TipoMetadata.LOGICO)
                     return Visibility.Visible;
             }
-            else if ((TipoMetadata)value == TipoMetadata.DominioLogico || (TipoMetadata)value == TipoMetadata.Booleano)
+            else if ((TipoMetadata)value == TipoMetadata.DOMINIO || (TipoMetadata)value == TipoMetadata.LOGICO)
             {
                 return Visibility.Visible;
             }

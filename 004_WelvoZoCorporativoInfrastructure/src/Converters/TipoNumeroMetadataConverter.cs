@@ -8,7 +8,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
     using System.Windows.Data;
 
     /// <summary>
-    /// Shows the field only for the integer and decimal metadata types. A null value is collapsed.
+    /// Shows the field only for the number and currency metadata types. A null value is collapsed.
     /// </summary>
     [ValueConversion(typeof(string), typeof(Visibility))]
     public class TipoNumeroMetadataConverter : IValueConverter
@@ -22,15 +22,15 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
             // straight to TipoMetadata, which expects an enum instance.
             if (byte.TryParse(value.ToString(), out valor))
             {
-                if (valor.ToEnum<TipoMetadata>() == TipoMetadata.Inteiro ||
-                    valor.ToEnum<TipoMetadata>() == TipoMetadata.Decimal)
+                if (valor.ToEnum<TipoMetadata>() == TipoMetadata.NUMERO ||
+                    valor.ToEnum<TipoMetadata>() == TipoMetadata.MOEDA)
                     return Visibility.Visible;
                 else
                     return Visibility.Collapsed;
             }
             else
-                if ((TipoMetadata)value == TipoMetadata.Inteiro ||
-                    (TipoMetadata)value == TipoMetadata.Decimal)
+                if ((TipoMetadata)value == TipoMetadata.NUMERO ||
+                    (TipoMetadata)value == TipoMetadata.MOEDA)
                 return Visibility.Visible;
             else
                 return Visibility.Collapsed;         

@@ -8,7 +8,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
     using System.Windows.Data;
 
     /// <summary>
-    /// Shows the field only for the date, time and string metadata types, the counterpart of
+    /// Shows the field only for the date and text metadata types, the counterpart of
     /// TipoNumeroMetadataConverter.
     /// </summary>
     [ValueConversion(typeof(string), typeof(Visibility))]
@@ -23,9 +23,10 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
             // be a TipoMetadata, or the cast below throws.
             if (byte.TryParse(value.ToString(), out valor))
             {
-                if (valor.ToEnum<TipoMetadata>() == TipoMetadata.Data ||
-                    valor.ToEnum<TipoMetadata>() == TipoMetadata.Hora ||
-                    valor.ToEnum<TipoMetadata>() == TipoMetadata.String)                    
+                if (valor.ToEnum<TipoMetadata>() == TipoMetadata.DATA ||
+                    valor.ToEnum<TipoMetadata>() == TipoMetadata.TEXTOFIXO ||
+                    valor.ToEnum<TipoMetadata>() == TipoMetadata.TEXTOVARIAVEL ||
+                    valor.ToEnum<TipoMetadata>() == TipoMetadata.TEXTOLONGO)                    
                     return Visibility.Visible;
                 else
                     return Visibility.Collapsed;
@@ -34,9 +35,10 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
             {
                 switch ((TipoMetadata)value)
                 {
-                    case TipoMetadata.Data:
-                    case TipoMetadata.Hora:
-                    case TipoMetadata.String:
+                    case TipoMetadata.DATA:
+                    case TipoMetadata.TEXTOFIXO:
+                    case TipoMetadata.TEXTOVARIAVEL:
+                    case TipoMetadata.TEXTOLONGO:
                         return Visibility.Visible;
                     // Every other type, including the numeric ones, hides this field.
                     default:

@@ -39,10 +39,9 @@ namespace WelvoZo.Corporativo.Infrastructure.Events
         /// </summary>
         public IDictionary<string, object> TransferObjects { get; set; }
         /// <summary>
-        /// C# names are case-sensitive, so this Guid is a separate property from the inherited
-        /// GUID; setting one leaves the other unchanged.
+        /// The inherited GUID under the name the shell reads when it opens the tab.
         /// </summary>
-        public System.Guid Guid { get; set; }
+        public System.Guid Guid { get { return GUID; } set { GUID = value; } }
     }
 
 

@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using iTextSharp.text.pdf;
+using WelvoZo.Corporativo.Infrastructure.Util;
+using WelvoZo.Corporativo.POCO;
+using Xunit;
+
+namespace WelvoZo.Corporativo.Infrastructure.Tests
+{
+    /// <summary>
+    /// App.config selects the label printer 127.0.0.1:39143, where these tests listen.
+    /// </summary>
+    public class ImpressaoTests
+    {
+        [Theory]
+        [InlineData("PC000000123-6", 123, Etiqueta.Pacote)]
+        [InlineData(" dc000000045-1", 45, Etiqueta.Documento)]
+        [InlineData("CX000000007-0", 7, Etiqueta.Barcode128)]
+        [InlineData("http://127.0.0.1/caixa/99", 99, Etiqueta.QRCode)]
+        public void CapturarCodigo_TellsTheLabelAndItsCode(string lido, long codigo, Etiqueta tipo)
+        {
+            byte inputType;
+
+            Assert.Equal(codigo, Impressao.CapturarCodigo(lido, out inputType));
+            Assert.Equal((byte)tipo, inputType);
+        }
+
+        private static List<string> Receber(int etiquetas, Action impressao)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 39143);
+            listener.Start();
+            try
+            {
+                Task<List<string>> recebidas = Task.Run(() =>
+                {
+                    var lidas = new List<string>();
+                    for (int i = 0; i < etiquetas; i++)
+                    {
+                        using (TcpClient client = listener.AcceptTcpClient())
+                        using (var reader = new StreamReader(client.GetStream(), Encoding.UTF8))
+                            lidas.Add(reader.ReadToEnd());
+                    }
+                    return lidas;
+                });
+                impressao();
+                Assert.True(recebidas.Wait(TimeSpan.FromSeconds(10)), "the labels did not reach the printer");
+                return recebidas.Result;
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void QueueLabel_GoesToTheSelectedLabelPrinterOncePerCopy()
+        {
+            Assert.True(Impressao.ImpressoraTSC);
+
+            List<string> zpls = Receber(2, () => Impressao.ImprimirEtiquetaFila("FL12-3", 2));
+
+            Assert.All(zpls, zpl =>
+            {
+                Assert.StartsWith("^XA", zpl);
+                Assert.Contains("^FDFL12-3^FS", zpl);
+                Assert.Contains("^BC", zpl);
+            });
+        }
+
+        [Fact]
+        public void GroupingCover_IsPrintedAsABoxLabelWithItsNumberAndNames()
+        {
+            var agrupador = new TB_AGRUPADOR { CO_SEQ_GRUPO = 123 };
+
+            string zpl = Receber(1, () => Impressao.ImprimirEtiquetaAgrupador(agrupador, "Empresa Exemplo", "Matriz", "Contratos", "Contrato")).Single();
+
+            Assert.Contains("Empresa Exemplo", zpl);
+            Assert.Contains("Unidade: Matriz", zpl);
+            Assert.Contains("Tipo Documento: Contrato", zpl);
+            Assert.Contains("^FD" + agrupador.NUMERO_FORMATADO + "^FS", zpl);
+        }
+
+        [Fact]
+        public void WithNoLabelPrinter_TheLabelsGoToThePdfAtPathPDF()
+        {
+            FieldInfo selecionada = typeof(Impressao).GetField("_impressoraSelecionada", BindingFlags.NonPublic | BindingFlags.Static);
+            object anterior = selecionada.GetValue(null);
+            selecionada.SetValue(null, null);
+            Impressao.PathPDF = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+            try
+            {
+                Assert.False(Impressao.ImpressoraTSC);
+                Impressao.ImprimirEtiquetaDocumento(new TB_DOCUMENTOS { CO_SEQ_DOCUMENTO = 45 }, 2, 1);
+
+                var pdf = new PdfReader(Impressao.PathPDF);
+                Assert.Equal(2, pdf.NumberOfPages);
+                Assert.Contains("(DC000000045-", Encoding.ASCII.GetString(pdf.GetPageContent(2)));
+                pdf.Close();
+            }
+            finally
+            {
+                selecionada.SetValue(null, anterior);
+                File.Delete(Impressao.PathPDF);
+            }
+        }
+    }
+}
