@@ -1,4 +1,3 @@
-using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
 using System.ComponentModel.Composition;
 

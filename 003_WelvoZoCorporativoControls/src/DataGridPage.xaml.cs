@@ -266,7 +266,7 @@ namespace WelvoZo.Corporativo.Controls
 
         private void StackPanel_DragLeave(object sender, DragEventArgs e)
         {
-            _pgControl.PaginaAtual = (int)e.Source;
+            _pgControl.PaginaAtual = (int)sldPage.Value;
             ExecuteEvent();
         }
 

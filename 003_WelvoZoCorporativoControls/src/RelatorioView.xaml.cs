@@ -7,7 +7,6 @@ using System.Windows;
 using Microsoft.Practices.ServiceLocation;
 using WelvoZo.Corporativo.Infrastructure.Events;
 using Microsoft.Practices.Prism.Events;
-using WelvoZo.Corporativo.POCO.Workflow;
 
 namespace WelvoZo.Corporativo.Controls
 {

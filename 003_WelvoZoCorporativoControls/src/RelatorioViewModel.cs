@@ -5,16 +5,8 @@ using WelvoZo.Corporativo.POCO;
 using System.ComponentModel.Composition;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
-using WelvoZo.Corporativo.Infrastructure.UIModel;
-using WelvoZo.Core.Cache;
 using WelvoZo.Corporativo.POCO.Pesquisa;
-using WelvoZo.Core.Messages;
-using WelvoZo.Corporativo.Infrastructure.ControlViewModel;
-using WelvoZo.Corporativo.Infrastructure.Constructor;
-using WelvoZo.Corporativo.ServiceClient.DownloaderService;
 using WelvoZo.Core;
-using WelvoZo.Core.MetadataData;
-using WelvoZo.Corporativo.POCO.Workflow;
 
 namespace WelvoZo.Corporativo.Controls
 {

@@ -42,7 +42,7 @@ namespace WelvoZo.Corporativo.Controls.EventsArgs
         #region [ Construtores ]
 
         /// <summary>
-        /// This is the only constructor, so both nullable properties always hold a value once an
+        /// Every constructor ends here, so both nullable properties always hold a value once an
         /// instance exists.
         /// </summary>
         public MessageEventArgs(string message, TipoBotao tipoBotao, TipoInformacao tipoInformacao)
@@ -50,6 +50,14 @@ namespace WelvoZo.Corporativo.Controls.EventsArgs
             this._tipoBotao = tipoBotao;
             this._tipoInformacao = tipoInformacao;
             this._message = message;
+        }
+
+        /// <summary>
+        /// A plain notice: one OK button and the success icon.
+        /// </summary>
+        public MessageEventArgs(string message)
+            : this(message, Enums.TipoBotao.OK, Enums.TipoInformacao.SUCESSO)
+        {
         }
 
         #endregion

@@ -10,7 +10,6 @@ using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.Controls.ViewModels;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure;
-using WelvoZo.Corporativo.Controls.Services;
 using WelvoZo.Corporativo.Infrastructure.Util;
 
 #endregion

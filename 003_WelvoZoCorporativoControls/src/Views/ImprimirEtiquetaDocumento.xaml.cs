@@ -5,16 +5,13 @@ using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
 using System.Windows;
 using System.Windows.Controls;
-using WelvoZo.Corporativo.ServiceClient.RequerimentoService;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.Controls.ViewModels;
 using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure;
 using WelvoZo.Corporativo.Infrastructure.Util;
-using WelvoZo.Corporativo.Controls.Services;
 using System.Windows.Threading;
-using WelvoZo.ProverImagem.Infrastructure;
 
 #endregion
 
@@ -79,14 +76,27 @@ namespace WelvoZo.Corporativo.Controls.Views
                 return;
             }
             this.ViewModel.ImprimirEtiquetaDocumento();
-            // CloseModalEtiquetaDocumento is raised without a null check, so the host must
-            // subscribe before OK or Fechar can be clicked.
-            this.CloseModalEtiquetaDocumento(null, null);
+            if (this.ImprimirEtiquetaEvent != null)
+            {
+                this.ImprimirEtiquetaEvent(this, new ImprimirEtiquetaDocumentoEventArgs { Documento = this.ViewModel.Documento, QtdeCopias = this.ViewModel.QtdeImpressao });
+            }
+            FecharModal();
         }
 
         private void btnCancelarModalConfirmacao_Click(object sender, RoutedEventArgs e)
         {
-            this.CloseModalEtiquetaDocumento(null, null);
+            FecharModal();
+        }
+
+        /// <summary>
+        /// The host closes the modal; a host that did not subscribe is left alone.
+        /// </summary>
+        private void FecharModal()
+        {
+            if (this.CloseModalEtiquetaDocumento != null)
+            {
+                this.CloseModalEtiquetaDocumento(this, null);
+            }
         }
 
         public void SetFocus()

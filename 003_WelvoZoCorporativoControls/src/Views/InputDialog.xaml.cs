@@ -37,8 +37,8 @@ namespace WelvoZo.Corporativo.Controls.Views
 
         private void Window_Closed(object sender, EventArgs e)
         {
-            // Closed is raised on every close, including the one that follows Ok.
-            IsCancel = true;
+            // Closed is raised on every close; only a close that did not come from Ok is a cancel.
+            IsCancel = DialogResult != true;
         }
     }
 }

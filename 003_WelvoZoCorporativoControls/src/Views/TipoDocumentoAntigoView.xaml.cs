@@ -25,6 +25,9 @@ using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.ServiceClient;
 using C1.WPF.DataGrid;
 using WelvoZo.Util;
+
+using DataGridRow = C1.WPF.DataGrid.DataGridRow;
+using DataGridRowEventArgs = C1.WPF.DataGrid.DataGridRowEventArgs;
 namespace WelvoZo.Corporativo.Controls.Views
 {
     /// <summary>

@@ -35,7 +35,6 @@ using Microsoft.Practices.Prism.Events;
 
 using InputKeyboard = System.Windows.Input.Keyboard;
 using System.Windows.Input;
-using WelvoZo.Corporativo.Controls.UCObjects;
 
 using DataGridRow = C1.WPF.DataGrid.DataGridRow;
 using DataGridRowEventArgs = C1.WPF.DataGrid.DataGridRowEventArgs;

@@ -85,7 +85,7 @@ namespace WelvoZo.Corporativo.Controls.Views
             }
             set
             {
-                SetValue(TipificadorProperty, true);
+                SetValue(TipificadorProperty, value);
             }
         }
         public bool ChecklistVisible
@@ -96,7 +96,7 @@ namespace WelvoZo.Corporativo.Controls.Views
             }
             set
             {
-                SetValue(ChecklistProperty, true);
+                SetValue(ChecklistProperty, value);
             }
         }
 
@@ -106,7 +106,7 @@ namespace WelvoZo.Corporativo.Controls.Views
             get { return (bool)(GetValue(EditMetadadoProperty)); }
             set
             {
-                SetValue(EditMetadadoProperty, false);
+                SetValue(EditMetadadoProperty, value);
             }
         }
         public ToolsButtonView()

@@ -28,9 +28,8 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Erro
         /// </summary>
         private void btnPesquisar_Click(object sender, RoutedEventArgs e)
         {
-            // The period checkbox is read here, after validation, so ValidaCampos compares the
-            // dates already in the ViewModel (the last search's values, or the constructor's
-            // seven-day default) and not the ones in the pickers.
+            // The pickers are bound to the ViewModel's dates, so ValidaCampos compares the
+            // dates chosen on screen.
             if (ValidaCampos())
             {
                 if (this.ckbPeriodo.IsChecked == false)
@@ -150,7 +149,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Erro
             {
                 if (ckbPeriodo.IsChecked == true)
                 {
-                    strMensagem += "A data inicial deve ser maior do que a data final.\n";
+                    strMensagem += "A data inicial deve ser menor do que a data final.\n";
                     valido = false;
                 }
 

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Core.Security.POCO;
-using WelvoZo.Corporativo.Infrastructure.Services.Interfaces;
 
 namespace WelvoZo.Corporativo.Module.Security.Views.Menu
 {
@@ -74,12 +73,12 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Menu
             // Setting -1 raises SelectionChanged with a null value, which the handler skips; the
             // reload with null is done on purpose just below.
             cboSistema.SelectedIndex = -1;
+            ViewModel._searchMenuPaiCmd.Execute(null);
             txtDica.Text = string.Empty;
             txtNome.Text = string.Empty;
-            // Order goes back to 1, the same default the XAML sets.
+            // Order goes back to 1 in the new, empty menu the fields are bound to.
             txtOrdem.Text = "1";
             txtImagem.Text = string.Empty;
-            ViewModel._searchMenuPaiCmd.Execute(null);     
         }
 
         private void C1TreeView_MouseDoubleClick(object sender, MouseButtonEventArgs e)

@@ -150,8 +150,12 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
         {
             var chk = (CheckBox)sender;
 
-            // Without a profile the box is reset; this also raises Unchecked, which resets it
-            // again.
+            // A box that the binding sets to the resource's current state is only being shown.
+            if (IsEstadoAtual(chk))
+                return;
+
+            // Without a profile the box is reset; the Unchecked this raises is skipped by the
+            // state check above.
             if (ViewModel.Perfil == null)
             {
                 MessageBox.Show("É necessário escolher um perfil.", "Security", MessageBoxButton.OK, MessageBoxImage.Exclamation);
@@ -168,6 +172,9 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
         {
             var chk = (CheckBox)sender;
 
+            if (IsEstadoAtual(chk))
+                return;
+
             if (ViewModel.Perfil == null)
             {
                 MessageBox.Show("É necessário escolher um perfil.", "Security", MessageBoxButton.OK, MessageBoxImage.Exclamation);
@@ -177,6 +184,12 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
 
             if (chk.Tag != null)
                 this.ViewModel.ExcluirPerfilRecursoCmd.Execute(chk.Tag.ToString());
+        }
+
+        private static bool IsEstadoAtual(CheckBox chk)
+        {
+            var recurso = chk.DataContext as WelvoZo.Core.Security.POCO.TB_RECURSO;
+            return recurso != null && chk.IsChecked == recurso.IsSelecionado;
         }
 
         private void txtUrl_KeyUp(object sender, KeyEventArgs e)

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Timers;
 using System.Windows.Input;
 using WelvoZo.Corporativo.Infrastructure.Base;
-using WelvoZo.Corporativo.Infrastructure.Services;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.ServiceClient.PerfilService;
 using WelvoZo.Corporativo.ServiceClient.UsuarioService;
@@ -21,8 +20,6 @@ using Microsoft.Windows.Controls;
 using WelvoZo.Core.Security.POCO;
 using WelvoZo.Corporativo.Controls.Enums;
 
-using WelvoZo.Corporativo.Infrastructure.Services.Interfaces;
-using WelvoZo.Corporativo.Controls.Dialogs;
 
 using WelvoZo.Util.Paginacao;
 using System;
@@ -225,16 +222,17 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
 
         private void AdicionarUsuarioPerfil(UsuarioEventArgs args)
         {
+            var usuario = (TB_USUARIO)args.Usuario;
             // The duplicate check runs only against the users loaded on the current page; a user
             // who is on the profile but on another page passes it.
             if (ListUsuario.SingleOrDefault(p => p.CO_SEQ_USUARIO == Decimal.Parse(args.CoSeqUsuario.ToString())) == null)
             {
                 // The user is put at the top of the list before the service call, so a failing
                 // call still leaves the row showing.
-                ListUsuario.Insert(0, args.Usuario);
+                ListUsuario.Insert(0, usuario);
                 // Both codes are cast to int, so a decimal code above int.MaxValue throws
                 // OverflowException here.
-                _perfilService.AdicionarPerfil(_perfil.CO_SEQ_PERFIL,(int)args.Usuario.CO_SEQ_USUARIO ,(int)UsuarioWPF.GetUser().CodUsuario);
+                _perfilService.AdicionarPerfil(_perfil.CO_SEQ_PERFIL,(int)usuario.CO_SEQ_USUARIO ,(int)UsuarioWPF.GetUser().CodUsuario);
             }
             else
             {

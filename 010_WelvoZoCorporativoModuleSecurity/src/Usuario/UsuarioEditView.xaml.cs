@@ -37,10 +37,24 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
             // btnRemove_Click see the final value.
             ViewModel.IsSistemaSecurity = CODIGO_SISTEMA == CODIGO_SECURITYEDIT;
             this.Loaded += new RoutedEventHandler(UsuarioEditView_Loaded);
+            // The unit picker resolves a unit into its view model; each unit it resolves is the
+            // user's main unit.
+            selUnidadeUsuario.ViewModel.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == "Unidade" && selUnidadeUsuario.Unidade != null)
+                {
+                    selUnidadeUsuario_UnidadeSelecionadaEvent(selUnidadeUsuario, new UnidadeEventArgs(selUnidadeUsuario.Unidade));
+                }
+            };
         }
 
         void UsuarioEditView_Loaded(object sender, RoutedEventArgs e)
         {
+            // An edited user's main unit is shown in the picker.
+            if (ViewModel.Unidade != null && selUnidadeUsuario.Unidade == null)
+            {
+                selUnidadeUsuario.Unidade = ViewModel.Unidade;
+            }
             txtNomeUsuario.Focus();
 
             if(ViewModel.Usuario != null && ViewModel.Usuario.NU_CPF != null)
@@ -81,6 +95,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
                 ViewModel.Usuario.DS_LOGIN_AD = string.Empty;
             }
             ViewModel.Unidade = args.Unidade;
+            ViewModel.Empresa = selUnidadeUsuario.Empresa;
             txtEmail.Focus();
         }
 
@@ -239,6 +254,8 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
             else
             {
                 //Adiciona a unidade a grid
+                ViewModel.UnidadeComplementar = selUnidadeComplementar.Unidade;
+                ViewModel.EmpresaComplementar = selUnidadeComplementar.Empresa;
                 ViewModel.AdicionarUnidadeUsuarioCmd.Execute(ViewModel.UnidadeComplementar.CO_SEQ_UNIDADE.ToString());
             }
         }

@@ -22,6 +22,7 @@ using Microsoft.Practices.Prism.Regions;
 using Microsoft.Windows.Controls;
 using WelvoZo.Corporativo.Controls.Event;
 using System.Linq.Expressions;
+using TB_EMPRESA = WelvoZo.Corporativo.POCO.TB_EMPRESA;
 
 namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
 {
@@ -336,11 +337,10 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
 
             GetUnidadesByUsuario();
 
-            // Writes the field directly, so no change notification is raised; the binding only
-            // sees the value if it is read after this point.
+            // Only an administrator may change the login of an existing user.
             if (!UsuarioWPF.IsAdministradorNew())
             {
-                _loginReadOnly = true;
+                LoginReadOnly = true;
             }
         }
 

@@ -314,6 +314,19 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
             Loaded+=new System.Windows.RoutedEventHandler(UsuarioFindView_Loaded);
         }
 
+        /// <summary>
+        /// A tab opened with a name searches at once (see the view model), so its results are shown.
+        /// </summary>
+        public override void DefineTab(object parameter)
+        {
+            base.DefineTab(parameter);
+            if (parameter != null)
+            {
+                dgUsuarios.Visibility = Visibility.Visible;
+                dgGridPage.PgControl = ViewModel.PgControl;
+            }
+        }
+
         private void UsuarioFindView_Loaded(object sender, RoutedEventArgs e)
         {
             txtNome.Focus();
@@ -328,6 +341,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
         {
             if (ValidaCampos())
             {
+                ViewModel.Unidade = selUnidade.Unidade;
                 busyIndicator1.IsBusy = true;
                 ViewModel.PesquisaCmd.Execute(null);
                 dgUsuarios.Visibility = Visibility.Visible;
@@ -366,9 +380,8 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
         private void dgGridPage_DataPageEventHandler(object sender, CLDataPageEventArgs args)
         {
             busyIndicator1.IsBusy = true;
-            // PgAtual is set here, but Pesquisar reads PgControl.PaginaAtual, so this value does
-            // not choose the page fetched.
-            ViewModel.PgAtual = args.NuPagina;
+            // Pesquisar reads the page to fetch from PgControl.
+            ViewModel.PgControl.PaginaAtual = args.NuPagina;
             ViewModel.PesquisaCmd.Execute(null);
         }
 
