@@ -1,0 +1,6 @@
+<%@ Page Language="C#" %>
+<html>
+<body>
+  <p>Página restrita.</p>
+</body>
+</html>
