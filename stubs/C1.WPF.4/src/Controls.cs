@@ -22,5 +22,12 @@ namespace C1.WPF
 
     public class C1DataTemplateSelector : DataTemplateSelector
     {
+        private readonly System.Windows.ResourceDictionary _resources = new System.Windows.ResourceDictionary();
+
+        /// <summary>The templates the selector picks from, declared with it in XAML.</summary>
+        public System.Windows.ResourceDictionary Resources
+        {
+            get { return _resources; }
+        }
     }
 }
