@@ -1,7 +1,5 @@
 using Microsoft.Practices.Prism.Regions;
 using System.ComponentModel.Composition;
-using WelvoZo.Corporativo.Module.Protocolo.Views.Documento.CodigoBarra.PaginasDeImpressao;
-using WelvoZo.Corporativo.Module.Protocolo.Views.Documento.CodigoBarra.PosicaoCodigoBarra;
 
 namespace WelvoZo.Corporativo.Module.Protocolo
 {

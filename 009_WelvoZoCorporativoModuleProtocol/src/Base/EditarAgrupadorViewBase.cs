@@ -1,14 +1,11 @@
 using System.Windows;
 using System.Windows.Controls;
 using WelvoZo.Corporativo.Controls;
-using WelvoZo.Corporativo.Controls.CommandWrapper;
 using WelvoZo.Corporativo.Controls.Enums;
 using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Infrastructure;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Events;
-using WelvoZo.Corporativo.Infrastructure.Helper;
-using WelvoZo.Corporativo.Module.Protocolo.ViewModels;
 using WelvoZo.Corporativo.POCO;
 using Microsoft.Practices.Prism.Events;
 

@@ -15,7 +15,6 @@ using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
 using WelvoZo.Corporativo.ServiceClient.EmpresaService;
 using WelvoZo.Corporativo.ServiceClient.ProdutoService;
-using WelvoZo.Corporativo.ServiceClient.SISDOCService;
 using WelvoZo.Corporativo.POCO.Enums;
 #endregion
 
@@ -170,9 +169,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
             string cpf;
             string agencia;
 
+            // The LGPL iTextSharp has no text extractor; PdfPig reads each page's text.
+            using (UglyToad.PdfPig.PdfDocument pdfTexto = UglyToad.PdfPig.PdfDocument.Open(FilterObject.ToString()))
             for (int pag = 1; pag <= leitor.NumberOfPages; pag++)
             {
-                texto.Append(iTextSharp.text.pdf.parser.PdfTextExtractor.GetTextFromPage(leitor, pag));
+                texto.Append(pdfTexto.GetPage(pag).Text);
             }
             // Removing line breaks makes label searches work across lines. It also joins the last
             // word of one line to the first of the next, so labels must not depend on line

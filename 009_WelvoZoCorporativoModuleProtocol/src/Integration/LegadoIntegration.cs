@@ -10,7 +10,6 @@ using WelvoZo.Corporativo.POCO.Interfaces;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
 using WelvoZo.Corporativo.ServiceClient.EmpresaService;
 using WelvoZo.Corporativo.ServiceClient.ProdutoService;
-using WelvoZo.Corporativo.ServiceClient.SISDOCService;
 
 #endregion
 

@@ -187,7 +187,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
                     }
                     else
                     {
-                        Error(this, new Corporativo.Controls.EventsArgs.MessageEventArgs(Properties.Resources.ALERTA_014, Corporativo.Controls.Enums.TipoBotao.OK, Corporativo.Controls.Enums.TipoInformacao.Alerta));
+                        Error(this, new Corporativo.Controls.EventsArgs.MessageEventArgs(Resources.ALERTA_014, Corporativo.Controls.Enums.TipoBotao.OK, Corporativo.Controls.Enums.TipoInformacao.Alerta));
                         DocumentoIntegracao = null;
                         Proposta = null;
                         return;
@@ -220,7 +220,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
             // for another product is dropped entirely.
             if (listProdutos.FirstOrDefault(p => p.CO_PRODUTO_CLIENTE == Proposta.CO_PRODUTO_CLIENTE) == null)
             {
-                Error(this, new Corporativo.Controls.EventsArgs.MessageEventArgs(Properties.Resources.ALERTA_014, Corporativo.Controls.Enums.TipoBotao.OK, Corporativo.Controls.Enums.TipoInformacao.Alerta));
+                Error(this, new Corporativo.Controls.EventsArgs.MessageEventArgs(Resources.ALERTA_014, Corporativo.Controls.Enums.TipoBotao.OK, Corporativo.Controls.Enums.TipoInformacao.Alerta));
                 DocumentoIntegracao = null;
                 Proposta = null;
                 return;

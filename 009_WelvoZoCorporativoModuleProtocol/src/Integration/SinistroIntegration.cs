@@ -7,7 +7,6 @@ using WelvoZo.Corporativo.Controls.Enums;
 using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
-using WelvoZo.Corporativo.Inovacao.Module.Protocolo.Common;
 using WelvoZo.Corporativo.Module.Protocolo.Interfaces;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Interfaces;
@@ -137,7 +136,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
                 SinistroLoterico = _propostaService.FilterSinistroLoterico(new SinistroLoterico
                 {
                     NumeroApolice = NumeroSinistro
-                }).FirstOrDefault();
+                }, null).FirstOrDefault();
 
                 if (SinistroLoterico == null)
                 {
@@ -323,7 +322,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
         /// </summary>
         private TB_DOCUMENTOS LoadProposta(long nuProposta)
         {
-            var documentoMetadados = _produtoService.FiltrarMetadata("NUMERO_PROPOSTA");
+            var documentoMetadados = _produtoService.FiltrarMetadata("NUMERO_PROPOSTA", null, null);
 
             if (documentoMetadados == null || documentoMetadados.Count == 0)
             {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.ComponentModel.Composition;
 using System.Windows.Controls;
 using System.Windows;
-using WelvoZo.Corporativo.Module.Protocolo.Enum;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.Controls;
 using WelvoZo.Corporativo.Controls.Events;

@@ -6,14 +6,11 @@ using WelvoZo.Corporativo.Controls.Events;
 using WelvoZo.Corporativo.Infrastructure;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.Infrastructure.Util;
-using WelvoZo.Corporativo.Module.Protocolo.Properties;
 using WelvoZo.Corporativo.POCO;
 using C1.WPF.DataGrid;
 using System.Windows.Controls;
-using WelvoZo.Corporativo.Module.Protocolo.ViewModels.CapaLote;
 using WelvoZo.Corporativo.Controls;
 using WelvoZo.Corporativo.Infrastructure.Base;
-using WelvoZo.Corporativo.Module.Protocolo.ViewModels.Microfilmagem;
 using System.Windows;
 using C1.WPF.PdfViewer;
 using System.ComponentModel;
@@ -211,6 +208,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
                 dgrDocs.Columns[7].Visibility = Visibility.Collapsed;
             }
 
+            // The unit and product selectors are not bindable; their choices are handed over here.
+            ViewModel.UnidadeCadastro = unidadeCadastro.Unidade;
+            ViewModel.UnidadeEtiqueta = unidadeEtiqueta.Unidade;
+            ViewModel.UnidadeOrigem = selUnidadeOrigem.Unidade;
+            ViewModel.UnidadeDestino = selUnidadeDestino.Unidade;
+            ViewModel.Produto = produtoTipoDocView.Produto;
+            ViewModel.TipoDocumento = produtoTipoDocView.ProdutoTipoDocumento;
+            ViewModel.PgControl.PaginaAtual = 1;
+
             // Values must be read from the dynamic controls before the command runs, because the
             // command reads MetadadosCodigoValor.
             CapturaValoresMetadados();
@@ -365,6 +371,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             // Paging does nothing when there are no results loaded.
             if (ViewModel.Agrupadores == null || ViewModel.Agrupadores.Count == 0) return;
 
+            ViewModel.PgControl.PaginaAtual = args.NuPagina;
+            busyIndicator.IsBusy = true;
             ViewModel.PaginarCmd.Execute(null);
         }
 
@@ -387,6 +395,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         private void btnSalvarImpressaoCaixaModal_Click(object sender, RoutedEventArgs e)
         {
             // The unit is saved before printing, because ImprimirEtiqueta reads EmpresaModal.
+            this.ViewModel.EmpresaModal = selUnidadeEmpresaModal.Empresa;
+            this.ViewModel.UnidadeModal = selUnidadeEmpresaModal.Unidade;
             this.ViewModel.SalvarUnidadeCmd.Execute(null);
 
             extImpressaoCaixaModal.Close();

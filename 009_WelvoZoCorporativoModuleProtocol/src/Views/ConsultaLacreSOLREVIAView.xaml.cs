@@ -1,12 +1,9 @@
 using System.Windows;
 using WelvoZo.Corporativo.Infrastructure;
 using WelvoZo.Corporativo.Infrastructure.Base;
-using WelvoZo.Corporativo.Model.Entity;
 using C1.WPF.DataGrid;
 using WelvoZo.Corporativo.Controls.Events;
-using WelvoZo.Corporativo.Module.Protocolo.Commands;
 using WelvoZo.Corporativo.Controls;
-using WelvoZo.Corporativo.Model.Spec;
 using System.ComponentModel.Composition;
 
 

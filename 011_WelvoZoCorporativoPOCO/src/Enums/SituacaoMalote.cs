@@ -21,7 +21,19 @@ namespace WelvoZo.Corporativo.POCO.Enums
         [StringValue("X")]
         EXTRAVIADO = 6,
         [StringValue("R")]
-        CADASTRADO = 7
+        CADASTRADO = 7,
+
+        // Situations of the GEALC/governorship flow that the preparation screen (008
+        // PrepararMaloteView) tells apart from ENVIADO. Their stored codes are not in the
+        // program: the next free values and letters are assumed.
+        [StringValue("A")]
+        É_ENVIADO = 8,
+        [StringValue("G")]
+        GEALC_DISTRIBUIDO = 9,
+        [StringValue("L")]
+        GEALC_ENVIADO = 10,
+        [StringValue("V")]
+        GOVERNADORIA_ENVIADO = 11
 
     }
 }

@@ -16,6 +16,14 @@ namespace WelvoZo.Corporativo.POCO.Enums
         [StringValue("Rejeitado")]
         REJEITADO = 2,
         [StringValue("Aceito")]
-        ACEITO = 1
+        ACEITO = 1,
+
+        // Spelling used by the routing follow-up (009 AcompanhaTramites): a routing still awaiting acceptance.
+        [StringValue("Pendente")]
+        Aguardando = PENDENTE,
+
+        // Spelling used by the acceptance screen (008 Aceite): a routing pending receipt.
+        [StringValue("Pendente")]
+        PendenteRecebimento = PENDENTE
     }
 }

@@ -23,6 +23,9 @@ namespace WelvoZo.Corporativo.POCO.Enums
         /// Consulta SIGB por permissões concedidas a usuários/unidades.
         /// </summary>
         [StringValue("Permissões concedidas")]
-        CONCEDIDAS = 2
+        CONCEDIDAS = 2,
+
+        // Spelling used by the unit permission screen.
+        Propriedade = PROPRIEDADE
     }
 }

@@ -23,6 +23,22 @@ namespace WelvoZo.Corporativo.POCO.Enums
         /// Encerramento do acompanhamento
         /// </summary>
         [StringValue("Encerramento do acompanhamento")]
-        ENCERRAMENTOACOMPANHAMENTO = 3
+        ENCERRAMENTOACOMPANHAMENTO = 3,
+
+        // Spellings used by the routing follow-up (009 AcompanhaTramites).
+        [StringValue("Divergência")]
+        Divergencia = DIVERGENCIA,
+        [StringValue("Encerramento do acompanhamento")]
+        Cancelamento = ENCERRAMENTOACOMPANHAMENTO,
+
+        // Spellings used by the acceptance screen (008 GridAceiteItens): closing the follow-up
+        // sets Acompanhamento and is saved under Indefinido, as an "Encerramento" message.
+        [StringValue("Encerramento do acompanhamento")]
+        Acompanhamento = ENCERRAMENTOACOMPANHAMENTO,
+        [StringValue("Encerramento do acompanhamento")]
+        Indefinido = ENCERRAMENTOACOMPANHAMENTO,
+        // Acceptance through the closing dialog; not a stored conversation type.
+        [StringValue("Aceite")]
+        Aceitar = 4
     }
 }

@@ -18,5 +18,9 @@ namespace WelvoZo.Corporativo.POCO.Enums
         /// </summary>
         [StringValue("Consórcio")]
         CONSÓRCIO = 2,
+
+        // Spelling without the accent that the screens use (009).
+        [StringValue("Consórcio")]
+        Consorcio = CONSÓRCIO,
     }
 }

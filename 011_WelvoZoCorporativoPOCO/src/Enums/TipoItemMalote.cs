@@ -29,6 +29,14 @@ namespace WelvoZo.Corporativo.POCO.Enums
         /// Grupo.
         /// </summary>
         [StringValue("Grupo")]
-        GRUPO = 4
+        GRUPO = 4,
+
+        // Spellings used by the envelope screens (008): "Tipo: x; Lote: y" items are lots.
+        [StringValue("Lote")]
+        Envelope = LOTE,
+        [StringValue("Documento")]
+        Documento = DOCUMENTO,
+        [StringValue("Grupo")]
+        PACOTE = GRUPO
     }
 }

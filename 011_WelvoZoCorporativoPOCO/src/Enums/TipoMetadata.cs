@@ -54,6 +54,19 @@ namespace WelvoZo.Corporativo.POCO.Enums
         /// Tipo Dominio.
         /// </summary>
         [StringValue("Domínio")]
-        DOMINIO = 7
+        DOMINIO = 7,
+        // Other spellings the document integrations use for the same kinds (009 Integration).
+        [StringValue("Numero")] Numero = NUMERO,
+        [StringValue("Numero")] Numerico = NUMERO,
+        [StringValue("Numero")] NumeroInteiro = NUMERO,
+        [StringValue("Moeda")] Moeda = MOEDA,
+        [StringValue("Moeda")] Decimal = MOEDA,
+        [StringValue("Moeda")] ValorDecimal = MOEDA,
+        [StringValue("Moeda")] Porcentagem = MOEDA,
+        [StringValue("Data")] Data = DATA,
+        [StringValue("Texto fixo")] Alfabetico = TEXTOFIXO,
+        [StringValue("Texto variável")] Texto = TEXTOVARIAVEL,
+        [StringValue("Texto variável")] Alfanumerico = TEXTOVARIAVEL,
+        [StringValue("Texto longo")] Geospacial = TEXTOLONGO
     }
 }

@@ -23,6 +23,11 @@ namespace WelvoZo.Corporativo.POCO.Enums
         /// Permissão por ramo de atividade
         /// </summary>
         [StringValue("Ramo")]
-        RAMO = 2
+        RAMO = 2,
+
+        // Names the permission screens use: a unit grant (unchecked "somente visualização", 1) and
+        // a view-only grant (checked, 2).
+        Renovar = UNIDADE,
+        Permitir = RAMO
     }
 }

@@ -121,6 +121,13 @@ namespace WelvoZo.Corporativo.POCO.Enums
         /// </summary>
         Garagem = 8,
         Central = 7,
-        Deposito = 16
+        Deposito = 16,
+
+        // Courier unit types of the dispatch screen (008 DespachoMalote). Their stored codes
+        // are not in the program: the next free values are assumed.
+        [StringValue("Convênio JAD")]
+        CONVENIO_JAD = 19,
+        [StringValue("Filial Transportadora")]
+        FILIAL_TRANSPORTADORA = 20
     }
 }

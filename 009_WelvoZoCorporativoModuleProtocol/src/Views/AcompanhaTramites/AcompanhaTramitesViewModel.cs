@@ -107,7 +107,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.AcompanhaTramites
             CoSeqTramite = CurrentTramite.CO_SEQ_TRAMITE;
             DataTramiteFinalizado = CurrentTramite.DT_ST_TRAMITE.ToString();
             AcompanhaSituacaoTramite = CurrentTramite.ST_TRAMITE;
-            ApresentaSituacao = CurrentTramite.ST_TRAMITE.ToEnum<SituacaoTramite>().ToStringValue();
+            ApresentaSituacao = CurrentTramite.ST_TRAMITE.ToEnum<POCO.Enums.SituacaoTramite>().ToStringValue();
         }
 
         public bool JustificativaEncerramento()
@@ -133,7 +133,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.AcompanhaTramites
 
         public bool VerDivergencia()
         {
-            if (CurrentTramite.ST_TRAMITE.ToEnum<SituacaoTramite>() == SituacaoTramite.Aguardando)
+            if (CurrentTramite.ST_TRAMITE.ToEnum<POCO.Enums.SituacaoTramite>() == POCO.Enums.SituacaoTramite.Aguardando)
             {
                 if (CurrentTramite.TA_TRAMITE_CONVERSA != null)
                 {

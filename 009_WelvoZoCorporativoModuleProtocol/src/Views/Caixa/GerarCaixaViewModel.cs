@@ -12,33 +12,18 @@ using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Command;
 using WelvoZo.Corporativo.Infrastructure.Events;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.CapturarProtocolo;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.GerarProtocolo;
-using WelvoZo.Corporativo.Module.Protocolo.Resources;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.BaixarTramite;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.PesquisarProtocolo;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.RelaProtocolo;
-using WelvoZo.Corporativo.Module.Protocolo.Shell;
 using WelvoZo.Corporativo.POCO;
-using WelvoZo.Corporativo.ServiceClient.ProcessoService;
 using WelvoZo.Corporativo.ServiceClient.ProdutoService;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using Microsoft.Win32;
-using WelvoZo.Corporativo.ServiceClient.ImprimirService;
-using WelvoZo.Corporativo.ServiceClient.UnidadeService;
-using WelvoZo.Corporativo.ServiceClient.SituacaoService;
-using WelvoZo.Corporativo.ServiceClient.TramiteService;
 using WelvoZo.Corporativo.Infrastructure.Util;
-using WelvoZo.Corporativo.POCO.Enum;
+using Etiqueta = WelvoZo.Corporativo.Infrastructure.Util.Etiqueta;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
-using WelvoZo.Corporativo.ServiceClient.RelaProcessoService;
-using WelvoZo.Corporativo.Module.Protocolo.WizardPages;
 using WelvoZo.Library.Exceptions;
-using WelvoZo.Corporativo.POCO.ReportPOCO;
 using WelvoZo.Corporativo.POCO.Relatorio;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
 using BarcodeLib;
@@ -130,13 +115,12 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
         #endregion
 
         /// <summary>
-        /// Box number used as CO_GRUPO for every add and remove; nothing in this class assigns it,
-        /// so it stays 0.
+        /// Box number used as CO_GRUPO for every add and remove; set by GerarCaixa.
         /// </summary>
         private int nrCaixa { get; set; }
         /// <summary>
-        /// Product compared against scanned labels; nothing in this class assigns it, so the combo
-        /// box choice is held in OProduto.
+        /// Product compared against scanned labels: the combo box choice (OProduto) taken when the
+        /// box is generated.
         /// </summary>
         private TB_PRODUTO item;
 
@@ -177,9 +161,25 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
 
         #endregion
 
+        /// <summary>
+        /// Registers a new box of the chosen product at the user's unit; the scanned items go into
+        /// it and its label is printed at once.
+        /// </summary>
         private void GerarCaixa(object o)
         {
-            
+            item = OProduto;
+            TB_AGRUPADOR caixa = _agrupadorService.Save(new TB_AGRUPADOR
+            {
+                CO_TIPO_GRUPO = (byte)TipoAgrupador.Caixa,
+                CO_PRODUTO = OProduto.CO_SEQ_PRODUTO,
+                CO_UNIDADE_ORIGEM = UsuarioWPF.GetUser().Unidade,
+                CO_USUARIO_CADASTRO = UsuarioWPF.GetUser().CodUsuario,
+                DT_CRIACAO = DateTime.Now
+            });
+            nrCaixa = caixa.CO_SEQ_GRUPO;
+            NumeroProduto = caixa.NUMERO_FORMATADO;
+            _ContainerCaixa.Clear();
+            Impressao.ImprimirEtiquetaAgrupador(caixa, null, null, item.NO_PRODUTO, null);
         }
 
         /// <summary>
@@ -194,9 +194,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
             return false;
         }
 
+        /// <summary>
+        /// Prints the label of the box generated last again.
+        /// </summary>
         public void Reimprimir(object o)
         {
-
+            TB_AGRUPADOR caixa = _agrupadorService.CapturarAgrupador(NumeroProduto);
+            Impressao.ImprimirEtiquetaAgrupador(caixa, null, null, item != null ? item.NO_PRODUTO : null, null);
         }
 
         public bool CanReimprimir(object o)
@@ -225,13 +229,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
                 // Code 128 and QR labels are recognised but not accepted into a box.
                 if (inputType == (byte)Etiqueta.Barcode128)
                 {
-                    var messageEventArgs = new MessageEventArgs(Resources.Resources.ERRO_006, TipoBotao.Ok, TipoInformacao.Erro);
+                    var messageEventArgs = new MessageEventArgs(Resources.ERRO_006, TipoBotao.Ok, TipoInformacao.Erro);
                     _eventAggregator.GetEvent<MessageEvent>().Publish(messageEventArgs);
                     return;
                 }
                  if (inputType == (byte)Etiqueta.QRCode)
                  {
-                    var messageEventArgs = new MessageEventArgs(String.Format(Resources.Resources.ALERTA_001, "item"), TipoBotao.Ok, TipoInformacao.Erro);
+                    var messageEventArgs = new MessageEventArgs(String.Format(Resources.ALERTA_001, "item"), TipoBotao.Ok, TipoInformacao.Erro);
                     _eventAggregator.GetEvent<MessageEvent>().Publish(messageEventArgs);
                     return;
                 }
@@ -243,7 +247,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
                     var agrupador = _agrupadorService.CapturarAgrupador(this.CodItem.Trim());
                     if (agrupador.CO_PRODUTO != item.CO_SEQ_PRODUTO)
                     {
-                        var messageEventArgs = new MessageEventArgs(Resources.Resources.ERRO_007, TipoBotao.Ok, TipoInformacao.Erro);
+                        var messageEventArgs = new MessageEventArgs(Resources.ERRO_007, TipoBotao.Ok, TipoInformacao.Erro);
                         _eventAggregator.GetEvent<MessageEvent>().Publish(messageEventArgs);
                         return;
                     }
@@ -254,7 +258,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
             {
                 // The product-document-type view is loaded with the document because its
                 // CO_PRODUTO is the ownership check below.
-                var documento = _documentoService.Load(new Documento() { Codigo = Convert.ToInt64(codigoLong) }, new ObservableCollection<string>() { "VW_PRODUTO_TIPO_DOCUMENTO" });
+                var documento = _documentoService.Load(new POCO.Pesquisa.Documento() { Codigo = Convert.ToInt64(codigoLong) }, new ObservableCollection<string>() { "VW_PRODUTO_TIPO_DOCUMENTO" });
 
                 if (documento.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO == item.CO_SEQ_PRODUTO)
                 {
@@ -280,21 +284,21 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
                 }
                 else
                 {
-                    var messageEventArgs = new MessageEventArgs(Resources.Resources.ERRO_007, TipoBotao.Ok, TipoInformacao.Erro);
+                    var messageEventArgs = new MessageEventArgs(Resources.ERRO_007, TipoBotao.Ok, TipoInformacao.Erro);
                     _eventAggregator.GetEvent<MessageEvent>().Publish(messageEventArgs);
                     return;
                 }
             }
             else
             {
-                var messageEventArgs = new MessageEventArgs(Resources.Resources.ERRO_009, TipoBotao.Ok, TipoInformacao.Erro);
+                var messageEventArgs = new MessageEventArgs(Resources.ERRO_009, TipoBotao.Ok, TipoInformacao.Erro);
                 _eventAggregator.GetEvent<MessageEvent>().Publish(messageEventArgs);
                 return;
             }
             }
             else
             {
-                var messageEventArgs = new MessageEventArgs(Resources.Resources.ERRO_010, TipoBotao.Ok, TipoInformacao.Erro);
+                var messageEventArgs = new MessageEventArgs(Resources.ERRO_010, TipoBotao.Ok, TipoInformacao.Erro);
                 _eventAggregator.GetEvent<MessageEvent>().Publish(messageEventArgs);
                 return;
             }

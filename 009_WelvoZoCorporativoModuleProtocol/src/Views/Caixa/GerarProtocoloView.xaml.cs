@@ -1,11 +1,6 @@
 using System.ComponentModel.Composition;
 using System.Windows.Input;
 using WelvoZo.Corporativo.Infrastructure.Base;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.PesquisarProtocolo;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.CapturarProtocolo;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.BaixarTramite;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.GerarProtocolo;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.RelaProtocolo;
 using System.Windows;
 using System.Windows.Controls;
 

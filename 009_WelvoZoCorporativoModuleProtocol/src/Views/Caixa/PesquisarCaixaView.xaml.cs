@@ -1,11 +1,6 @@
 using System.ComponentModel.Composition;
 using System.Windows.Input;
 using WelvoZo.Corporativo.Infrastructure.Base;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.PesquisarProtocolo;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.CapturarProtocolo;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.BaixarTramite;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.GerarProtocolo;
-using WelvoZo.Corporativo.Module.Protocolo.Resources.RelaProtocolo;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -32,11 +27,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
         }
 
         /// <summary>
-        /// Reads the key but takes no action.
+        /// Enter runs the search for the typed box, as the search button does.
         /// </summary>
         private void txtNrCaixa_KeyUp(object sender, KeyEventArgs e)
         {
             var tecla = e.Key;
+            if (tecla == Key.Return && this.ViewModel.PesquisarCmd.CanExecute(null))
+                this.ViewModel.PesquisarCmd.Execute(null);
         }
     }
 }

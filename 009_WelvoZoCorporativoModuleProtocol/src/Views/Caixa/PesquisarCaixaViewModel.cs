@@ -1,4 +1,5 @@
 using System;
+using WelvoZo.Util.Paginacao;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Linq.Expressions;
@@ -10,25 +11,16 @@ using WelvoZo.Corporativo.Controls.Event;
 using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Command; 
-using WelvoZo.Corporativo.ServiceClient.ProcessoService;
 using WelvoZo.Corporativo.ServiceClient.ProdutoService;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using Microsoft.Win32;
-using WelvoZo.Corporativo.ServiceClient.ImprimirService;
-using WelvoZo.Corporativo.ServiceClient.UnidadeService;
-using WelvoZo.Corporativo.ServiceClient.SituacaoService;
-using WelvoZo.Corporativo.ServiceClient.TramiteService;
 using WelvoZo.Corporativo.Infrastructure.Util;
-using WelvoZo.Corporativo.POCO.Enum;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
-using WelvoZo.Corporativo.ServiceClient.RelaProcessoService;
-using WelvoZo.Corporativo.Module.Protocolo.WizardPages;
 using WelvoZo.Library.Exceptions;
-using WelvoZo.Corporativo.POCO.ReportPOCO;
 using WelvoZo.Corporativo.POCO.Relatorio;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
 using BarcodeLib;
@@ -93,8 +85,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
         #endregion
 
         /// <summary>
-        /// Box label text decoded at removal time; separate from the bound NrCaixa and not set in
-        /// this class.
+        /// Box label text decoded at removal time: the bound NrCaixa as it was when the search ran.
         /// </summary>
         private string _nrCaixa { get; set; }
         private TB_AGRUPADOR agrupador { get; set; }
@@ -123,9 +114,29 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
 
         #endregion
 
+        /// <summary>
+        /// Loads the box whose label was typed and lists the documents it holds; the label is kept
+        /// for the removals, which decode it again.
+        /// </summary>
         public void Pesquisar(object o)
         {
+            _nrCaixa = NrCaixa.Trim();
+            agrupador = _agrupadorService.CapturarAgrupador(_nrCaixa);
+            _ContainerCaixa.Clear();
+            if (agrupador == null)
+                return;
 
+            PaginacaoControl pgControl = new PaginacaoControl { PaginaAtual = 1, RegistrosPorPagina = int.MaxValue };
+            foreach (RL_DOC_GRUPO docGrupo in _agrupadorService.ListarRlsDocs(new Agrupador { Codigo = agrupador.CO_SEQ_GRUPO }, ref pgControl))
+            {
+                _ContainerCaixa.Add(new ContainerCaixa
+                {
+                    _coItem = docGrupo.CO_DOCUMENTO,
+                    _identificadorItem = docGrupo.NUMERO_DOC_FORMATADO,
+                    _tipo = "Documento",
+                    _data = docGrupo.DT_ENTRADA
+                });
+            }
         }
 
         public bool CanPesquisar(object o)
@@ -169,8 +180,12 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
             }
         }
 
+        /// <summary>
+        /// Prints the label of the box found by the search.
+        /// </summary>
         public void ImprimirEtiqueta(object o)
-        { 
+        {
+            Impressao.ImprimirEtiquetaAgrupador(agrupador);
         }
 
         /// <summary>

@@ -21,7 +21,6 @@ using System.Windows.Threading;
 using Infra = WelvoZo.Corporativo.Infrastructure;
 using Commands = WelvoZo.Corporativo.Infrastructure.Command;
 using System.Windows;
-using WelvoZo.Resource;
 
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila

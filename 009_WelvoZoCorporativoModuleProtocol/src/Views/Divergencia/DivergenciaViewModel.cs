@@ -11,7 +11,6 @@ using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using System.Collections.ObjectModel;
 using System.Windows;
-using WelvoZo.Corporativo.POCO.Filtros;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;

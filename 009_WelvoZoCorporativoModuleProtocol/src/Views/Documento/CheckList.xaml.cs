@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
-using WelvoZo.Corporativo.Controls.Base;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.ServiceClient.ProdutoService;
 using WelvoZo.Corporativo.Infrastructure.Base;
@@ -19,7 +18,6 @@ using WelvoZo.Util.Paginacao;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
 using WelvoZo.Corporativo.POCO.Enums;
 using WelvoZo.Corporativo.POCO.Pesquisa;
-using WelvoZo.Corporativo.POCO.Paginacao;
 using Microsoft.Practices.Prism.Commands;
 using System.ServiceModel;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
@@ -745,7 +743,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 RegistrosPorPagina = 500
             };
 
-            _docsSelecionados = _docService.Filter(pesFiltro, ref pagina);
+            _docsSelecionados = _docService.Filter(pesFiltro, ref pagina, null);
 
             List<TA_CATEG_DOC> listaCateg = new List<TA_CATEG_DOC>();
 

@@ -204,6 +204,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             _cmdTelaAnexo = new DelegateCommand<object>(LoadTelaAnexo);
 
             ViewModel.LoadTelaAnexoCmd = _cmdTelaAnexo;
+
+            // The chosen document type fills the metadata list offered for the search.
+            produtoTipoDocView.ViewModel.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == "RlProdutoTipoDocSelecionada" && produtoTipoDocView.ProdutoTipoDocumento != null)
+                    ViewModel.TipoDocumentoConsulta = produtoTipoDocView.ProdutoTipoDocumento;
+            };
         }
 
         private void BaixarPDFCmd_WorkedCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -358,6 +365,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             // _validBusca stays true only when neither routing nor product filters are used. In
             // that case the final check below requires one of the quick-search fields.
             _validBusca = true;
+
+            // The filters typed in this view are handed to the view model before checking them.
+            if (produtoTipoDocView.Produto != null)
+                ViewModel.ProdutoConsulta = produtoTipoDocView.Produto;
+            if (produtoTipoDocView.ProdutoTipoDocumento != null)
+                ViewModel.TipoDocumentoConsulta = produtoTipoDocView.ProdutoTipoDocumento;
+            ViewModel.UnidadeSegmento = selUnidadeDocumento.Unidade;
+            ViewModel.DataInicial = dtDe.Value;
+            ViewModel.DataFinal = dtAte.Value;
 
             string numeroEnvelope = this.txtNumeroEnvelope.Text.ToUpper();
 

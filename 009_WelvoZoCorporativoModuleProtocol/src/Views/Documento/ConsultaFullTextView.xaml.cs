@@ -22,22 +22,11 @@ using System.Windows.Threading;
 using Microsoft.Practices.Prism.Commands;
 using WelvoZo.Corporativo.Controls.Views;
 using WelvoZo.Corporativo.Controls;
-using WelvoZo.Corporativo.ServiceClient.Proxys.Parameters;
-using WelvoZo.Corporativo.ServiceClient.Proxys;
-using WelvoZo.Corporativo.Controls.Views.Base;
-using WelvoZo.Corporativo.Module.Protocolo.Views.Pendencia;
-using WelvoZo.Corporativo.ServiceClient.Proxys.Common;
-using WelvoZo.CoreSecurity.POCO;
 using WelvoZo.Util.Enums;
 using System.Configuration;
-using WelvoZo.Corporativo.ServiceClient.Proxys.Arquivo;
 using WelvoZo.Util;
 using C1.WPF;
 using System.Data;
-using WelvoZo.Corporativo.Infrastructure.ViewModelBase;
-using WelvoZo.Util.Common;
-using WelvoZo.Corporativo.Module.Protocolo.Views.CaixaEntradaDocumento;
-using WelvoZo.CoreSecurity.Security;
 using System.Windows.Controls.Primitives;
 using System.Net.Mime;
 using System.IO.Compression;
@@ -138,6 +127,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             ViewModel.LoadTelaAnexoCmd = _cmdTelaAnexo;
 
             txtIdentificador.KeyDown += new KeyEventHandler(txtIdentificador_KeyDown);
+
+            // The product and type chosen in the picker narrow the search.
+            tipoDoc.ViewModel.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == "ProdutoSelecionado")
+                    ViewModel.Produto = tipoDoc.Produto;
+                else if (e.PropertyName == "RlProdutoTipoDocSelecionada")
+                    ViewModel.TipoDocumento = tipoDoc.ProdutoTipoDocumento;
+            };
         }
 
         private void LoadTelaAnexo(object obj)
@@ -717,7 +715,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         private void dgrDocs_KeyUp(object sender, KeyEventArgs e)
         {
             string valor = null;
-            if (KeyboardUtil.Ctrl && e.Key == Key.C)
+            if ((Keyboard.Modifiers & ModifierKeys.Control) == ModifierKeys.Control && e.Key == Key.C)
             {
                 if (valor != null)
                 {

@@ -16,24 +16,13 @@ using WelvoZo.Corporativo.Infrastructure;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.Infrastructure.Interfaces;
-using WelvoZo.Corporativo.Module.Protocolo.Utilities;
-using WelvoZo.Corporativo.Module.Protocolo.Views.Documento.Modais;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Library.Exceptions;
-using WelvoZo.Util.Controls;
-using WelvoZo.Util.Util;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
-using WelvoZo.Util.Security;
 using C1.WPF;
-using WelvoZo.Util.Controls.Modal;
-using WelvoZo.Util.Controls.Exportacao;
 using C1.WPF.Extended;
-using WelvoZo.Text.Resources.Protocolos;
-using WelvoZo.Text.Resources.Commons;
-using WelvoZo.Corporativo.Module.Protocolo.Models;
-using WelvoZo.Util.ExportarComoWord;
 
 
 #endregion

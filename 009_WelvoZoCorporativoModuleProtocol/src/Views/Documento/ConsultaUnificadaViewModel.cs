@@ -12,7 +12,6 @@ using System.Windows.Input;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.Infrastructure.Interfaces;
-using WelvoZo.Corporativo.Module.Protocolo.Views.Documento.Modais;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;

@@ -13,6 +13,7 @@ using WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Enums;
 using WelvoZo.Core.Security.POCO;
+using TB_EMPRESA = WelvoZo.Corporativo.POCO.TB_EMPRESA;
 using WelvoZo.Library.Exceptions;
 using WelvoZo.Library.Exceptions.Details;
 using WelvoZo.Util.Extensions;
@@ -497,6 +498,27 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             listaTipoAutenticacao.Insert(0, new TB_TIPO_AUTENTICACAO { CO_SEQ_TIPO_AUTENTICACAO = 0, DS_NOME = "" });
 
             ListaAutenticacao = new ObservableCollection<TB_TIPO_AUTENTICACAO>(listaTipoAutenticacao.OrderBy(a=> a.CO_SEQ_TIPO_AUTENTICACAO));
+        }
+
+        /// <summary>
+        /// Fills ListaProdutos once with the products the user can reach, from the cache when it
+        /// is ready, the same way PesquisarPacote does.
+        /// </summary>
+        public void CarregarListaProdutos()
+        {
+            if (ListaProdutos != null && ListaProdutos.Count > 0)
+                return;
+
+            if (TipoDocumentoCache.CacheProduto)
+            {
+                ListaProdutos = new ObservableCollection<TB_PRODUTO>(TipoDocumentoCache.ListProdutos);
+            }
+            else
+            {
+                ObservableCollection<TB_PRODUTO> produtos = _produtoService.FilterWithAccess(
+                                                            new WelvoZo.Corporativo.POCO.Pesquisa.Usuario() { Codigo = UsuarioWPF.GetUser().CodUsuario });
+                ListaProdutos = new ObservableCollection<TB_PRODUTO>(produtos.OrderBy(p => p.NO_PRODUTO));
+            }
         }
 
         /// <summary>

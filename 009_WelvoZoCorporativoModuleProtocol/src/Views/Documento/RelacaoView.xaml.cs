@@ -8,7 +8,6 @@ using C1.WPF.DataGrid;
 using C1.WPF.OrgChart;
 using WelvoZo.Corporativo.Infrastructure.Imagem;
 using WelvoZo.Corporativo.Module.Protocolo.Base;
-using WelvoZo.Corporativo.Module.Protocolo.ViewModels.Documento;
 using WelvoZo.Corporativo.POCO.Retorno;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Windows.Controls;

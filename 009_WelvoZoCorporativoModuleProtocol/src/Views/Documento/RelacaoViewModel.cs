@@ -10,7 +10,6 @@ using WelvoZo.Corporativo.Infrastructure.Command;
 using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.Infrastructure.Localization;
 using WelvoZo.Corporativo.Module.Protocolo.Base;
-using WelvoZo.Corporativo.Module.Protocolo.Views.CapaLote;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Retorno;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;

@@ -13,17 +13,13 @@ using Microsoft.Practices.Prism.Regions;
 using WelvoZo.Core.Security.POCO;
 using WelvoZo.Corporativo.Infrastructure.Command;
 using WelvoZo.Corporativo.Infrastructure.Constant;
-using WelvoZo.Corporativo.Infrastructure.Navigation;
 using WelvoZo.Corporativo.Infrastructure.VO;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.ServiceClient.EmpresaService;
 using WelvoZo.Corporativo.ServiceClient.EmprestimoService;
 using WelvoZo.Corporativo.ServiceClient.HistoricoService;
-using WelvoZo.Corporativo.ServiceClient.CaixaService;
 using WelvoZo.Corporativo.ServiceClient.UsuarioService;
-using WelvoZo.Corporativo.ServiceClient.VinculoProverService;
-using Caixa = WelvoZo.Corporativo.POCO.Pesquisa.Caixa;
 
 using System.ComponentModel.Composition;
 using WelvoZo.Corporativo.Module.Protocolo.Base;
@@ -32,7 +28,6 @@ using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.Events;
 using WelvoZo.Corporativo.ServiceClient.HistoricoService;
 using WelvoZo.Corporativo.ServiceClient.ImagemDocumentoService;
-using WelvoZo.Corporativo.ServiceClient.TipoMetadataService;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.ProverImagem.Model.Pesquisa;
 using WelvoZo.ProverImagem.Model;
@@ -372,7 +367,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Log
         {
             Filter = new Historico
             {
-                Documento = new Documento
+                Documento = new POCO.Pesquisa.Documento
                 {
                     Codigo = Documento.CO_SEQ_DOCUMENTO
                 }
@@ -414,7 +409,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Log
         {
             Etiqueta etiqueta = new Etiqueta
             {
-                Documento = new Documento
+                Documento = new POCO.Pesquisa.Documento
                 {
                     Codigo = Documento.CO_SEQ_DOCUMENTO
                 }

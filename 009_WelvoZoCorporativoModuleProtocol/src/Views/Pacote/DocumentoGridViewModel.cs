@@ -19,10 +19,6 @@ using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.Module.Protocolo.Views.Documento;
 using WelvoZo.Corporativo.Module.Protocolo.Views.Tramite;
 using System.Windows.Input;
-using WelvoZo.Corporativo.Module.Protocolo.Views.ProdutoV2;
-using WelvoZo.Corporativo.ServiceClient.TramiteService;
-using WelvoZo.Corporativo.Module.Protocolo.Views.Tipificador;
-using WelvoZo.Corporativo.ServiceClient.DataService;
 using WelvoZo.Util;
 using WelvoZo.Corporativo.ServiceClient.LogTipificadorService;
 using WelvoZo.Util.Paginacao;
@@ -239,7 +235,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             long _numero = long.Parse(obj.ToString());
             DocumentoSelecionado = _documentoService.FilterAdvanced(
                 new Usuario { Codigo = UsuarioWPF.GetUser().CodUsuario },
-                new Documento { Codigo = _numero }, ref pg).FirstOrDefault();
+                new POCO.Pesquisa.Documento { Codigo = _numero }, ref pg).FirstOrDefault();
 
             // A document without an image is refused before the permission check, so the user sees
             // the image alert first.
@@ -342,7 +338,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                         Codigo = (long)Agrupador.CO_SEQ_GRUPO
                     },
                 Documento =
-                    new Documento()
+                    new POCO.Pesquisa.Documento()
                     {
                         Codigo = (numeroConvertido == 0 ? (long?)null : numeroConvertido),
                         Metadatas = (metadados == null ? null : metadados)

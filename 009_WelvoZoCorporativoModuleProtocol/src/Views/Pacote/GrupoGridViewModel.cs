@@ -36,6 +36,7 @@ using MessageBox = Microsoft.Windows.Controls.MessageBox;
 
 #endregion
 
+using Enumeradores = WelvoZo.Corporativo.POCO;
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 {
     /// <summary>

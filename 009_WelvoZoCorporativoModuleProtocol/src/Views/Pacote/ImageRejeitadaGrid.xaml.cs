@@ -66,7 +66,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         #endregion
 
         /// <summary>
-        /// Tag holds CO_SEQ_MALOTE_IMPEDIMENTO, the id of the pending item, not of the envelope.
+        /// Tag holds CO_SEQ_IMAGEM, the id of the rejected image.
         /// </summary>
         private void btnImagem_Click(object sender, RoutedEventArgs e)
         {
@@ -83,8 +83,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         {
             if (Microsoft.Windows.Controls.MessageBox.Show("Tem certeza que deseja cancelar a reservar?", "Protocolo", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
-                // Passes CO_SEQ_MALOTE_IMPEDIMENTO, while the view model loads it as an envelope
-                // id through LoadById.
+                // Passes CO_SEQ_IMAGEM, the rejected image whose reservation is cancelled.
                 this.ViewModel.DesreservarImgCmd.Execute(((Button)sender).Tag.ToString());
             }
         }

@@ -4,7 +4,6 @@ using WelvoZo.Corporativo.Infrastructure.Events;
 using Microsoft.Practices.Prism.Events;
 using System.ComponentModel.Composition;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
-using WelvoZo.Corporativo.Infrastructure.Util.Navigation;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using System.Collections.ObjectModel;

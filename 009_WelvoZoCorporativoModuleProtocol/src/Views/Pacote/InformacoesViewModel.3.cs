@@ -6,16 +6,12 @@ using WelvoZo.Corporativo.Module.Protocolo.Base;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
 using System.ComponentModel.Composition;
 using C1.WPF.Pdf;
-using WelvoZo.Corporativo.Module.Protocolo.Cache;
 using WelvoZo.Corporativo.POCO;
 using System.Windows;
 using System.Windows.Media.Imaging;
 using System.Collections.ObjectModel;
-using WelvoZo.Library.Delegate;
 using System.Windows.Media;
 using WelvoZo.Library.Exceptions;
-using WelvoZo.Library.Enumeradores;
-using WelvoZo.Corporativo.Model.ReportModel;
 using Pen = C1.WPF.Pdf.Pen;
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 {

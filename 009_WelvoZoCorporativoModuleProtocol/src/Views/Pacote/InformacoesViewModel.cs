@@ -20,15 +20,11 @@ using C1.WPF.Utilities;
 using WelvoZo.Corporativo.Controls;
 using WelvoZo.Corporativo.Infrastructure;
 using WelvoZo.Corporativo.Infrastructure.Base;
-using WelvoZo.Corporativo.Infrastructure.Border;
 using WelvoZo.Corporativo.Infrastructure.Command;
-using WelvoZo.Corporativo.Infrastructure.Exceptions;
 using WelvoZo.Corporativo.Infrastructure.Tabs;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
-using WelvoZo.Corporativo.Infrastructure.Validation;
 using WelvoZo.Corporativo.Infrastructure.VO;
 using WelvoZo.Corporativo.Module.Protocolo.Base;
-using WelvoZo.Corporativo.Module.Protocolo.Views.Pesquisa;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Common;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
@@ -36,10 +32,10 @@ using WelvoZo.Corporativo.ServiceClient.EmpresaService;
 using WelvoZo.Corporativo.ServiceClient.MailService;
 using WelvoZo.Corporativo.ServiceClient.ProdutoService;
 using WelvoZo.Library.Exceptions;
-using WelvoZo.Library.Extensions;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 
+using EnumTipoGrupo = WelvoZo.Corporativo.POCO.Enums.TipoGrupo;
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 {
     [Export(typeof(InformacoesViewModel))]

@@ -18,8 +18,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
     using System.ComponentModel.Composition;
     using WelvoZo.Corporativo.POCO;
     using WelvoZo.Corporativo.POCO.Pesquisa;
-    using WelvoZo.Corporativo.Controls.Utilidades;
-    using WelvoZo.Corporativo.Infrastructure.Enums;
     using WelvoZo.Corporativo.Infrastructure.Command;
     using C1.WPF.DataGrid;
 
@@ -102,14 +100,14 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
                 // The getter calls the service every time the cache is empty, including on each
                 // binding refresh raised by Paginar and AdicionarMalote.
-                var ceinp = _empresaService.LoadUnit(new Unidade {Codigo = malote.TB_MALOTE_ENVIO.CO_UNID_DESTINO});
+                var ceinp = _empresaService.LoadUnit(new Unidade {Codigo = malote.TB_MALOTE_ENVIO.CO_UNID_DESTINO}, null);
                 if (ceinp == null)
                     return null;
 
                 // Cached only when a lookup succeeds, so a null result is retried on the next
                 // read. The unit's CO_UNIDADE_SOLREVIA is preferred and
                 // CO_UNIDADE_TRANSPORTADORA_CENTRAL is used only when it is null.
-                return _unidadeDestinoLacre = _empresaService.LoadUnit(new Unidade { Codigo = ceinp.CO_UNIDADE_SOLREVIA ?? ceinp.CO_UNIDADE_TRANSPORTADORA_CENTRAL });
+                return _unidadeDestinoLacre = _empresaService.LoadUnit(new Unidade { Codigo = ceinp.CO_UNIDADE_SOLREVIA ?? ceinp.CO_UNIDADE_TRANSPORTADORA_CENTRAL }, null);
             }
             set
             {
@@ -279,7 +277,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             // The destination is then filled in after the envelope is added.
             if (UnidadeDestinoLacre != null)
             {
-                TB_UNIDADE unidadeDestinoEnvelope = _empresaService.LoadUnit(new Unidade {Codigo = malote.TB_MALOTE_ENVIO.CO_UNID_DESTINO });
+                TB_UNIDADE unidadeDestinoEnvelope = _empresaService.LoadUnit(new Unidade {Codigo = malote.TB_MALOTE_ENVIO.CO_UNID_DESTINO }, null);
                 if (unidadeDestinoEnvelope == null)
                 {
                     Microsoft.Windows.Controls.MessageBox.Show("Envelope não preparado.", "Envelopes", MessageBoxButton.OK, MessageBoxImage.Exclamation);
@@ -340,13 +338,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 {
                     // This is the same two-step lookup as the getter, envelope destination unit
                     // then its CEINP, but without the transport-central fallback.
-                    var unidadeEnvelope = _empresaService.LoadUnit(new Unidade { Codigo = malote.TB_MALOTE_ENVIO.CO_UNID_DESTINO });
+                    var unidadeEnvelope = _empresaService.LoadUnit(new Unidade { Codigo = malote.TB_MALOTE_ENVIO.CO_UNID_DESTINO }, null);
                     if (unidadeEnvelope != null)
-                        UnidadeDestinoLacre = _empresaService.LoadUnit(new Unidade { Codigo = unidadeEnvelope.CO_UNIDADE_SOLREVIA });
+                        UnidadeDestinoLacre = _empresaService.LoadUnit(new Unidade { Codigo = unidadeEnvelope.CO_UNIDADE_SOLREVIA }, null);
                 }
                 else
                 {
-                    UnidadeDestinoLacre = _empresaService.LoadUnit(new Unidade { Codigo = coUnidadeSolrevia });
+                    UnidadeDestinoLacre = _empresaService.LoadUnit(new Unidade { Codigo = coUnidadeSolrevia }, null);
                 }
             }
 

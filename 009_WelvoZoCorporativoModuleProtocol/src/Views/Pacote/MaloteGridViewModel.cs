@@ -1,16 +1,12 @@
 using Microsoft.Practices.Prism.ViewModel;
-using WelvoZo.Corporativo.ServiceClient.CarteiraService;
 using WelvoZo.Corporativo.Infrastructure.Events;
 using Microsoft.Practices.Prism.Events;
 using System.ComponentModel.Composition;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
-using WelvoZo.Corporativo.Infrastructure.Util.Navigation;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using System.Collections.ObjectModel;
-using WelvoZo.Corporativo.ServiceClient.GenericService;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
-using WelvoZo.Corporativo.POCO.Relatorios;
 using WelvoZo.Corporativo.ServiceClient.MaloteService;
 using WelvoZo.Corporativo.ServiceClient.TramitacaoService;
 using WelvoZo.Corporativo.Infrastructure.Command;

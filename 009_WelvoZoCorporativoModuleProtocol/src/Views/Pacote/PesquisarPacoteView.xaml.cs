@@ -91,6 +91,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             consUnifView.Guid = Guid;
 
             viewDocNew.DocumentoSalvo += viewDocNew_DocumentoSalvo;
+            // A document picked in the search window goes to the group (or fills the folder
+            // metadata when the window was opened by "Carregar Metadados").
+            consUnifView.DocumentoSelecionado += (s, e) => ViewModel.DocumentoSelecionado(e.Document as TB_DOCUMENTOS);
 
             Loaded += PesquisarPacoteView_Loaded;
         }
@@ -157,7 +160,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             // The saved document must be present in ListaDocumentos, or First throws. The id sent
             // is its conference record id, not the document id.
             ConfGrid.ViewModel.SalvarDocumentoConferenciaCmd.Execute(
-                ConfGrid.ViewModel.ListaDocumentos.First(p => p.TB_DOCUMENTOS.CO_SEQ_DOCUMENTO == e.Document.CO_SEQ_DOCUMENTO).CO_SEQ_DOCUMENTO_CONFERENCIA);
+                ConfGrid.ViewModel.ListaDocumentos.First(p => p.TB_DOCUMENTOS.CO_SEQ_DOCUMENTO == ((TB_DOCUMENTOS)e.Document).CO_SEQ_DOCUMENTO).CO_SEQ_DOCUMENTO_CONFERENCIA);
         }
 
         public void AbrirCadastroDocumento(TB_DOCUMENTOS documentoSelecionado)

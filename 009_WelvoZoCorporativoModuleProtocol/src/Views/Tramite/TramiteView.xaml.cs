@@ -229,6 +229,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
             if (!VerificarDentroDeLacre())
                 return;
 
+            // The picker shows the destination the view model prefilled, if any.
+            unidadeDestino.Unidade = ViewModel.Unidade;
             extModalUnidades.Show();
 
         }
@@ -288,6 +290,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
             ViewModel.TxtModo = "S";
 
             extModalUnidades.Close();
+            // The unit chosen in the picker is the destination IdentificarCmd sends.
+            ViewModel.Unidade = unidadeDestino.Unidade;
             ViewModel.IdentificarCmd.Execute(null);
         }
 

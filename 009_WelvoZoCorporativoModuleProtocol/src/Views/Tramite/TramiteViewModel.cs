@@ -71,7 +71,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
         private string _tipo = string.Empty;
         private TA_TIPO_GRUPO _tipoGrupo = new TA_TIPO_GRUPO();
         private TB_UNIDADE _unidade = new TB_UNIDADE();
-        private TB_EMPRESA _empresa = new TB_EMPRESA();
+        private POCO.TB_EMPRESA _empresa = new POCO.TB_EMPRESA();
         private TramitacaoTOB tramiteRetorno;
         private string _labelTituloModalUnidade = "Unidade Destino";
         private string _contentLabelInformacao = string.Empty;
@@ -221,7 +221,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
             }
         }
 
-        public TB_EMPRESA Empresa
+        public POCO.TB_EMPRESA Empresa
         {
             get { return _empresa; }
             set
@@ -667,7 +667,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
                 {
                     case "DC":
                         Tipo = "DC";
-                        tramite.Documento = new Documento() { Codigo = long.Parse(CodigoItemTramite) }; ;
+                        tramite.Documento = new POCO.Pesquisa.Documento() { Codigo = long.Parse(CodigoItemTramite) }; ;
                         break;
                     case "ML":
                         Tipo = string.Empty;
@@ -707,7 +707,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
                     }
                     else if (tramite.Documento != null)
                     {
-                        var documento = this._documentoService.Load(new Documento() { Codigo = tramite.Documento.Codigo }, new ObservableCollection<string> { "RL_DOC_GRUPO", "RL_DOC_GRUPO.TB_AGRUPADOR", "RL_DOC_GRUPO.TB_AGRUPADOR.TB_MALOTE_ITENS", "RL_DOC_GRUPO.TB_AGRUPADOR.TB_MALOTE_ITENS.TB_MALOTES" });
+                        var documento = this._documentoService.Load(new POCO.Pesquisa.Documento() { Codigo = tramite.Documento.Codigo }, new ObservableCollection<string> { "RL_DOC_GRUPO", "RL_DOC_GRUPO.TB_AGRUPADOR", "RL_DOC_GRUPO.TB_AGRUPADOR.TB_MALOTE_ITENS", "RL_DOC_GRUPO.TB_AGRUPADOR.TB_MALOTE_ITENS.TB_MALOTES" });
 
                         // Only the first group link of the document is considered. The Count check
                         // runs before the null check, so RL_DOC_GRUPO must already be loaded at
@@ -1036,7 +1036,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
             var tramiteTOBP = new POCO.Pesquisa.Tramite()
                               {
                                   Agrupador = new Agrupador() { TipoGrupo = (TipoGrupo)TipoGrupo.CO_SEQ_TIPO_GRUPO, Codigo = codigoItem },
-                                  Documento = new Documento() { Codigo = _tramite.CO_DOCUMENTO },
+                                  Documento = new POCO.Pesquisa.Documento() { Codigo = _tramite.CO_DOCUMENTO },
                                   Malote = new Malote() { TipoMalote = _tramite.TB_MALOTES == null ? null : (byte?)_tramite.TB_MALOTES.NU_TIPO_MALOTE, Numero = _tramite.TB_MALOTES == null ? null : (long?)_tramite.TB_MALOTES.NU_MALOTE }
 
                               };
@@ -1065,7 +1065,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
 
                     // Expects an existing loan item. A null result throws before the event is
                     // saved.
-                    var itemEmprestimo = _emprestimoService.FilterLastLoanItemNotPaged(emprestimoItem);
+                    var itemEmprestimo = _emprestimoService.FilterLastLoanItemNotPaged(emprestimoItem, null);
 
                     TB_EVENTO_ITEM eventoItem = new TB_EVENTO_ITEM()
                     {

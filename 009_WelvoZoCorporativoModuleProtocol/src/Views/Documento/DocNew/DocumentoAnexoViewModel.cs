@@ -1,7 +1,5 @@
 using WelvoZo.Corporativo.Infrastructure.Base;
-using WelvoZo.Corporativo.LinQ.Filters;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
-using WelvoZo.Corporativo.Infrastructure.Service;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
 using System.Collections.ObjectModel;

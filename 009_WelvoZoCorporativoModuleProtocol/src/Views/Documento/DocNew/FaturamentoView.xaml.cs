@@ -20,7 +20,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
 			// The product rule can be applied only while the document is in edit mode and has no
 			// invoice number yet; this is evaluated once on load, so later changes to either value
 			// do not re-enable or disable the item.
-			btnAplicarRegraProduto.IsEnabled = ViewModel.VisibilidadeCampos == Util.TipoEdicaoDocumento.Edicao
+			btnAplicarRegraProduto.IsEnabled = ViewModel.VisibilidadeCampos == Visibility.Visible
 					&& ViewModel.NumeroFatura.Equals(string.Empty);
 		}
 

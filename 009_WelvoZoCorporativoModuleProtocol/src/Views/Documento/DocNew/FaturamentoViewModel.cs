@@ -236,7 +236,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                     DocumentoFatura.NU_FATURA = null;
                     DocumentoFatura.CO_UNIDADE_CUSTO = this.Produto.CO_UNIDADE.Value;
                     DocumentoFatura.CO_USUARIO = (int)UsuarioWPF.GetUser().CodUsuario;
-                    DocumentoFatura.ST_REGRA_FATURAMENTO = (byte)WelvoZo.Corporativo.POCO.Enums.RegraFaturamento.OperacoesPreDefinidas;
+                    DocumentoFatura.ST_REGRA_FATURAMENTO = (byte)WelvoZo.Corporativo.POCO.Enums.RegraFaturamento.Produto;
 
                     // Saving happens before the unit lookup, so the stored invoice is updated even
                     // if the panel refresh below fails.
@@ -248,7 +248,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                     // Setting UnidadeFaturamento also pushes the unit to the parent's
                     // UnidadeFaturamentoDocumento.
                     UnidadeFaturamento = unidade;
-                    RegraFaturamento = WelvoZo.Corporativo.POCO.Enums.RegraFaturamento.OperacoesPreDefinidas.ToStringValue();
+                    RegraFaturamento = WelvoZo.Corporativo.POCO.Enums.RegraFaturamento.Produto.ToStringValue();
                     UsuarioFaturamento = UsuarioWPF.GetUser().Name;
                     DocumentoFatura.CO_USUARIO = (decimal)UsuarioWPF.GetUser().CodUsuario;
                 }

@@ -11,9 +11,6 @@ using WelvoZo.Corporativo.POCO;
 using C1.WPF;
 using System.IO;
 using System.Drawing;
-using WelvoZo.Corporativo.Module.Protocolo.Enum;
-using WelvoZo.Corporativo.ServiceClient.Integracao;
-using WelvoZo.Corporativo.POCO.Custom;
 using System.Drawing.Text;
 using MessageBox = Microsoft.Windows.Controls.MessageBox;
 

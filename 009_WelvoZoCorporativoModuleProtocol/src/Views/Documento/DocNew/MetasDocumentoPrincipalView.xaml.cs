@@ -8,7 +8,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
 
 	using C1.WPF.PdfViewer;
 
-	using DrawToolsLib;
 
 	using WelvoZo.Corporativo.Module.Protocolo.Base;
 	using WelvoZo.Corporativo.Module.Protocolo.Views;
@@ -16,7 +15,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
 	using WelvoZo.Corporativo.POCO.Pesquisa;
 	using WelvoZo.Corporativo.Infrastructure;
 	using WelvoZo.Corporativo.Infrastructure.Events;
-	using WelvoZo.Corporativo.Module.Protocolo.Util;
 	using System.Windows.Input;
 
 	[Export(typeof(MetasDocumentoPrincipalView))]

@@ -11,7 +11,6 @@ using BarcodeLib;
 using C1.WPF.Pdf;
 using WelvoZo.Corporativo.Controls.Event;
 using WelvoZo.Corporativo.Controls.EventsArgs;
-using WelvoZo.Corporativo.Controls.Extensions;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using Microsoft.Practices.Prism.Commands;
@@ -128,8 +127,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
         }
 
         /// <summary>
-        /// The Viewer commands are not assigned here. These wrappers only forward to whatever the
-        /// view has set on them.
+        /// The Viewer commands are set by the view; these wrappers forward to them.
         /// </summary>
         private void SavePDF()
         {
@@ -179,8 +177,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
             // so earlier files are not overwritten.
             _pdfGerado = string.Format("{0}/{1}.pdf", path, Guid.NewGuid());
             _pdfCapa.Save(_pdfGerado);
-            // PrintCapaGeradaCMD is not assigned in RegistrarCommand. It has to be set from
-            // outside before a cover is generated.
+            // PrintCapaGeradaCMD is set by the view: it shows the generated PDF.
             PrintCapaGeradaCMD.Execute(null);
         }
 
