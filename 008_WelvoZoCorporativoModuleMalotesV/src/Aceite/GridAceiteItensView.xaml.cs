@@ -189,7 +189,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
 
             // Closing the tracking is allowed only once the transfer has left the pending status;
             // a pending transfer gets a warning instead.
-            if (ViewModel.TrTramite.ST_TRAMITE != (short)TramiteStatus.PENDENTE)
+            if (ViewModel.TrTramite.ST_TRAMITE != (short)SituacaoTramite.PENDENTE)
             {                
                 ViewModel.TipoConversaTramite = TipoConversa.Acompanhamento;
                 extEncerrar.Show();

@@ -580,12 +580,12 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
 				// Box and medical-exam groups show "-" for the image count. A package asks the
 				// image service for its total, which means one service call per package row.
 				// Anything else uses the document's own count, or "0" when there is no document.
-				if (x.TB_AGRUPADOR?.TA_TIPO_GRUPO.CO_SEQ_TIPO_GRUPO == (int)EnumTipoGrupo.Caixa ||
-				    x.TB_AGRUPADOR?.TA_TIPO_GRUPO.CO_SEQ_TIPO_GRUPO == (int)EnumTipoGrupo.ExameMedico)
+				if (x.TB_AGRUPADOR?.TA_TIPO_GRUPO.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.Caixa ||
+				    x.TB_AGRUPADOR?.TA_TIPO_GRUPO.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.ExameMedico)
                 {
                     x.QtdeImagens = "-";
                 }
-                else if (x.TB_AGRUPADOR?.TA_TIPO_GRUPO.CO_SEQ_TIPO_GRUPO == (int)EnumTipoGrupo.Pacote)
+                else if (x.TB_AGRUPADOR?.TA_TIPO_GRUPO.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.Pacote)
 				{
 					// CO_GRUPO.Value assumes every package transfer carries a group code. A null
 					// here throws and ends the whole filter.
@@ -1238,7 +1238,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
 			{
 				// A transfer already marked lost is reported and skipped. coTramite must parse as
 				// a long on every comparison below.
-				if (ListaTramite.Any(p => p.CO_SEQ_TRAMITE == long.Parse(coTramite.ToString()) && p.ST_TRAMITE == (byte)StTramite.Extraviado))
+				if (ListaTramite.Any(p => p.CO_SEQ_TRAMITE == long.Parse(coTramite.ToString()) && p.ST_TRAMITE == (byte)POCO.Enums.SituacaoTramite.EXTRAVIADO))
 				{
 					var message = new MessageEventArgs("Item informado já foi extraviado!", TipoBotao.Ok, TipoInformacao.Exclamation);
 
@@ -1253,7 +1253,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
                 // parent) of every active document and child group is marked, as well as the box's
                 // own transfer. Their memberships are then removed, and a metadata entry is added
                 // to the box.
-                if (ListaTramite.Any(p => p.TB_AGRUPADOR?.CO_TIPO_GRUPO == (int)EnumTipoGrupo.Caixa && p.CO_SEQ_TRAMITE == long.Parse(coTramite.ToString())))
+                if (ListaTramite.Any(p => p.TB_AGRUPADOR?.CO_TIPO_GRUPO == (int)TipoGrupo.Caixa && p.CO_SEQ_TRAMITE == long.Parse(coTramite.ToString())))
 				{
 					var coGrupo = ListaTramite.First(p => p.CO_SEQ_TRAMITE == long.Parse(coTramite.ToString())).CO_GRUPO;
 
@@ -1322,7 +1322,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
 
 				if (tramite != null)
 				{
-					tramite.ST_TRAMITE = (byte)StTramite.Extraviado;
+					tramite.ST_TRAMITE = (byte)POCO.Enums.SituacaoTramite.EXTRAVIADO;
 				}
 			}
 			catch (Exception ex)

@@ -20,7 +20,6 @@ using WelvoZo.Corporativo.Infrastructure.Constant;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Enums;
 using WelvoZo.Corporativo.POCO.Pesquisa;
-using WelvoZo.Corporativo.Module.Malotes.Utility;
 
 using WelvoZo.Corporativo.ServiceClient.MaloteService;
 using WelvoZo.Corporativo.ServiceClient.CommonService;
@@ -33,7 +32,6 @@ using WelvoZo.Corporativo.Controls.ExtensionMethods;
 using WelvoZo.Util.Extensions;
 using WelvoZo.Util.Enums;
 using System.Threading;
-using WelvoZo.Util.Contracts;
 using WelvoZo.Util.Paginacao;
 
 namespace WelvoZo.Corporativo.Module.Malotes.Views.ConsultarEstoqueView

@@ -12,7 +12,6 @@ using WelvoZo.Corporativo.Infrastructure.Util;
 using WelvoZo.Util.Paginacao;
 using Microsoft.Practices.Prism.Regions;
 using WelvoZo.Corporativo.Infrastructure.Events;
-using WelvoZo.Corporativo.Module.Malotes.Views.EnvelopesView;
 using WelvoZo.Util.Enums;
 using WelvoZo.Corporativo.POCO.Enums;
 using WelvoZo.Corporativo.Infrastructure.Usuario;

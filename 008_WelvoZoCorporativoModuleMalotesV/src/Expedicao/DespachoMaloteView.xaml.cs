@@ -45,6 +45,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
             ViewModel.SetarUnidadeCmd = SetUnidadeCmd;
             ViewModel.SetarUnidadeOrigemCmd = SetUnidadeOrigemCmd;
             ViewModel.SetarUnidadeDestinoCmd = SetUnidadeDestinoCmd;
+            ViewModel.SetarUnidadeDestinoObrigatorioCmd = new DelegateCommand<object>(SetarUnidadeDestinoObrigatorio);
             ViewModel.SetAlterarUnidadeCmd = new DelegateCommand<object>(SetMaloteSemUnidade);
             ViewModel.ExecuteModalPesoCmd = new DelegateCommand<object>(OpenModalPeso);
             // The item view shares this view model's Guid.
@@ -353,7 +354,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                 }
                 else
                 {
-                    if (!ViewModel.IsUsuarioJAD || !ViewModel.IsUsuarioSOLREVIA)
+                    if (!ViewModel.IsUsuarioJAD && !ViewModel.IsUsuarioSOLREVIA)
                     {
                         if (!ViewModel.IsRota)
                         {
@@ -435,6 +436,19 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
         }
 
         /// <summary>
+        /// O trâmite voltou sem unidade de destino: o seletor de destino é liberado e passa a ser
+        /// obrigatório.
+        /// </summary>
+        private void SetarUnidadeDestinoObrigatorio(object unidade)
+        {
+            unidadeDestino.IsEnabled = true;
+            unidadeDestino.EmpresaReadOnly = false;
+            unidadeDestino.UnidadeReadOnly = false;
+            unidadeDestino.EmpresaObrigatorio = true;
+            unidadeDestino.UnidadeObrigatorio = true;
+        }
+
+        /// <summary>
         /// JAD and SOLREVIA run as a fixed setup. The label says "Saída", but TxtModo is "E". Seal
         /// mode and auto-accept are forced on, and weighing and printing are turned off.
         /// </summary>
@@ -485,7 +499,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                     ViewModel.Codigo = string.Empty;
 
                     // Cor must not be null here, or Equals throws.
-                    if (!ViewModel.IsUsuarioJAD || !ViewModel.IsUsuarioSOLREVIA)
+                    if (!ViewModel.IsUsuarioJAD && !ViewModel.IsUsuarioSOLREVIA)
                         unidadeDestino.Limpar();
                 }
             }
@@ -680,7 +694,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                 && ViewModel.TxtModo.Equals("E")
                 && ViewModel.TramiteRetorno.IdErro == 0)
             {
-                if (!ViewModel.IsUsuarioJAD || !ViewModel.IsUsuarioSOLREVIA)
+                if (!ViewModel.IsUsuarioJAD && !ViewModel.IsUsuarioSOLREVIA)
                 {
                     if (!ViewModel.IsRota)
                     {
@@ -724,6 +738,28 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
         private void AbrirModalSelecaoLacres()
         {
             extSelecaoLacres.Show();
+        }
+
+        /// <summary>
+        /// Leva à view model a empresa e a unidade escolhidas no seletor que perdeu o foco.
+        /// </summary>
+        private void UnidadeControl_LostFocus(object sender, RoutedEventArgs e)
+        {
+            if (sender == unidadeDestino)
+            {
+                ViewModel.EmpresaDestino = unidadeDestino.Empresa;
+                ViewModel.UnidadeDestino = unidadeDestino.Unidade;
+            }
+            else if (sender == suUnidade)
+            {
+                ViewModel.EmpresaOrigemConfigurada = suUnidade.Empresa;
+                ViewModel.UnidadeOrigemConfigurada = suUnidade.Unidade;
+            }
+            else if (sender == selUnidadeEmpresaModal)
+            {
+                ViewModel.EmpresaModal = selUnidadeEmpresaModal.Empresa;
+                ViewModel.UnidadeModal = selUnidadeEmpresaModal.Unidade;
+            }
         }
 
     }

@@ -10,7 +10,6 @@ using System.ServiceModel;
 using System.Windows;
 using System.Windows.Input;
 using WelvoZo.Core.Security.POCO;
-using WelvoZo.Corporativo.Controls.Tea;
 using WelvoZo.Corporativo.Infrastructure;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Command;
@@ -20,8 +19,6 @@ using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.Infrastructure.Util;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Enums;
-using WelvoZo.Corporativo.POCO.NotSerializable;
-using WelvoZo.Corporativo.POCO.NotSerializable.Relatorios;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.POCO.Retorno;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
@@ -39,6 +36,7 @@ using WelvoZo.Util.Paginacao;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
+using TB_EMPRESA = WelvoZo.Corporativo.POCO.TB_EMPRESA;
 
 namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
 {
@@ -117,6 +115,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
             RegistrarCommands();
 
             Guid = System.Guid.NewGuid();
+            _eventAggregator.GetEvent<MaloteItemCloseEvent>().Subscribe(OnMaloteItemClose, ThreadOption.PublisherThread, true, p => p.GUID == Guid);
 
             var ic = new InstanceContext(this);
 
@@ -1446,7 +1445,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                 CO_USUARIO = UsuarioWPF.GetUser().CodUsuario,
                 DS_OBSERVACAO = "Item devolvido de empréstimo",
                 DT_EVENTO = DateTime.Now,
-                CO_EVENTO = (byte)EventosItens.Devolvido
+                CO_EVENTO = (byte)EventoItemEmprestimo.DEVOLVIDO
             });
         }
 
@@ -1849,11 +1848,11 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
 
         private void OnMaloteItemClose(MaloteItemCloseEventArgs e)
         {
-            if (e.OperacaoRealizada)
+            if (true.Equals(e.OperacaoRealizada))
             {
                 TramiteRetorno.Tramites = new System.Collections.Generic.List<TB_TRAMITE>();
 
-                var tramite = TramiteRetorno.Tramites.FirstOrDefault(p => p.CO_SEQ_TRAMITE == e.CoTramiteMalote);
+                var tramite = TramiteRetorno.Tramites.FirstOrDefault(p => p.CO_SEQ_TRAMITE.Equals(e.CoTramiteMalote));
             };
         }
 

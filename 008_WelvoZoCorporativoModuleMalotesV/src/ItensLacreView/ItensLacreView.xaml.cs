@@ -193,8 +193,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
         private void txtCampoPrincipal_KeyUp(object sender, KeyEventArgs e)
         {
             // The && binds before the ||, so Return always filters, while Backspace filters only
-            // once the box is empty. In the XAML this handler is also wired to KeyDown, so a key
-            // can trigger it twice.
+            // once the box is empty.
             if (e.Key == Key.Back && txtCampoPrincipal.Text.Length == 0 || e.Key == Key.Return)
             {
                 CarregarGridDocumento();

@@ -13,6 +13,7 @@ using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Enums;
+using SituacaoTramite = WelvoZo.Corporativo.POCO.Enums.SituacaoTramite;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
 using WelvoZo.Corporativo.ServiceClient.TramitacaoService;

@@ -84,8 +84,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
                 RegistrosPorPagina = 10
             };
 
-            var doc = _documentoService.FilterAdvanced(new Pesquisa.Usuario { Codigo = (decimal?)UsuarioWPF.GetUser().CodUsuario },
-                new Pesquisa.Documento
+            var doc = _documentoService.FilterAdvanced(new POCO.Pesquisa.Usuario { Codigo = (decimal?)UsuarioWPF.GetUser().CodUsuario },
+                new POCO.Pesquisa.Documento
                 {
                     Codigo = coDocumento
                 }, ref paginacaoControl).FirstOrDefault();

@@ -68,12 +68,12 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
 
         private void ucImprimirEtiquetaDoc_OpenModalEtiquetaDocumento(object sender, ImprimirEtiquetaDocumentoEventArgs args)
         {
-            extModalConfirmacaoDocumento.Close();
+            extModalConfirmacaoDocumento.Show();
         }
 
         private void ucImprimirEtiquetaDoc_CloseModalEtiquetaDocumento(object sender, ImprimirEtiquetaDocumentoEventArgs args)
         {
-            extModalConfirmacaoDocumento.Show();
+            extModalConfirmacaoDocumento.Close();
         }
     }
 
@@ -229,9 +229,6 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
             busyIndicator.IsBusy = false;
         }
 
-        /// <summary>
-        /// Wired to both KeyUp and KeyDown, so one key press can search twice.
-        /// </summary>
         private void txtCampoPrincipal_KeyUp(object sender, KeyEventArgs e)
         {
             if ((e.Key == Key.Back && txtCampoPrincipal.Text.Length == 0) || e.Key == Key.Return)
@@ -240,9 +237,6 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
             }
         }
 
-        /// <summary>
-        /// Wired to KeyDown as well, so Return and Backspace can trigger two searches per press.
-        /// </summary>
         private void txtNumeroDocumento_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Back && txtNumeroDocumento.Text.Length == 0)

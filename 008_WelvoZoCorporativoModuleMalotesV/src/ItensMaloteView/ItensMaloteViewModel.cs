@@ -23,7 +23,6 @@ using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.Infrastructure.Util;
-using WelvoZo.Corporativo.ServiceClient.RelatorioService;
 using WelvoZo.Corporativo.ServiceClient.TramitacaoService;
 using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.POCO;
@@ -722,7 +721,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
             });
             TabItem tabItem = new TabItem() 
             {
-                Header = headerStackPanel,
+                HeaderContent = headerStackPanel,
                 Content = controle as UIElement,
             };
            
@@ -769,9 +768,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
         /// </summary>
         private void Extraviar()
         {
-            // The result of the lost-envelope call is not inspected, so no message is shown to the
-            // user here.
-            var resposta = _tramitacaoService.Extraviar(CoTramite, true, (int)UsuarioWPF.GetUser().CodUsuario);
+            _tramitacaoService.Extraviar(CoTramite, true, (int)UsuarioWPF.GetUser().CodUsuario);
         }
 
         /// <summary>
@@ -788,7 +785,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
                 todosDocumentos.AddRange(documentoView.ViewModel.ListaItensDocs);
                 todosDocumentos.AddRange(gruposView.ViewModel.ListaAgrupadorPacote);
                 
-                WelvoZo.Corporativo.POCO.TramitacaoTOB retorno = null;
+                decimal retorno;
                 string emailUnidade = string.Empty;
                 string emailUsuario = string.Empty;
                 

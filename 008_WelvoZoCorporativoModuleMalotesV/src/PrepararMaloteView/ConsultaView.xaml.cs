@@ -8,9 +8,6 @@ using System.Threading;
 using Microsoft.Practices.Prism;
 using System.ComponentModel.Composition;
 using System.Windows.Input;
-using WelvoZo.Corporativo.Controls.DocumentoTool;
-using Microsoft.Reporting.WinForms;
-using WelvoZo.Corporativo.Module.Protocolo.Views.PreencherPadraoModelo;
 using System.Reflection;
 using System.Data;
 using System.Collections.ObjectModel;
@@ -18,16 +15,12 @@ using WelvoZo.Corporativo.Infrastructure.Base;
 using System.Windows.Media;
 using WelvoZo.Corporativo.Module.Protocolo.Views.Tramite;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
-using WelvoZo.Corporativo.Clientes;
-using WelvoZo.Corporativo.Controls.Helpers;
 using WelvoZo.Corporativo.Controls;
 using WelvoZo.Corporativo.Controls.Views;
-using WelvoZo.Corporativo.Infrastructure.Commands;
 using C1.WPF.Excel;
 using WelvoZo.Corporativo.Controls.ExtensionMethods;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Enums;
-using WelvoZo.Corporativo.Viewer;
 using WelvoZo.Util.Extensions;
 using C1.WPF.DataGrid;
 using System.Runtime.CompilerServices;
@@ -326,11 +319,11 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                         return;
                     }
 
-                    // Moving cancelled envelopes back to InformadoAoCliente skips the reason
+                    // Moving cancelled envelopes back to DISPONIVEL skips the reason
                     // window. It saves with the CanceladoPeloGestor reason and a fixed text, then
                     // resets the reason to the first entry so the next action starts clean.
-                    if (ViewModel.MalotesSelecionados.Any(p => p.ST_SITUACAO == ((SituacaoMalote)((int)SituacaoMalote.Cancelado)).ToStringValue())
-                        && ViewModel.Situacao == ((SituacaoMalote)((int)SituacaoMalote.InformadoAoCliente)).ToStringValue())
+                    if (ViewModel.MalotesSelecionados.Any(p => p.ST_SITUACAO == ((SituacaoMalote)((int)SituacaoMalote.CANCELADO)).ToStringValue())
+                        && ViewModel.Situacao == ((SituacaoMalote)((int)SituacaoMalote.DISPONIVEL)).ToStringValue())
                     {
                         ViewModel.MotivoAcaoSelecionado = ViewModel.ListaMotivoDaAcao.FirstOrDefault(p => p.CO_SEQ_MOTIVO.Equals((byte)MotivoMalote.CanceladoPeloGestor));
                         ViewModel.DescricaoMotivoAcao = "Disponibilização dos malotes para uso da unidade";
@@ -366,13 +359,13 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
 
             ViewModel.NuMaloteClicado = ((Button)sender).Tag.ToString();
 
-            // Every selected envelope must be Cancelado, InformadoAoCliente or EstoqueCentral. A
+            // Every selected envelope must be CANCELADO, DISPONIVEL or ESTOQUE_CENTRAL. A
             // single envelope in any other status blocks the whole change.
             foreach (var malote in ViewModel.MalotesSelecionados)
             {
-                if (malote.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.Cancelado)).ToStringValue() &&
-                    malote.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.InformadoAoCliente)).ToStringValue()
-                    && malote.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.EstoqueCentral)).ToStringValue())
+                if (malote.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.CANCELADO)).ToStringValue() &&
+                    malote.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.DISPONIVEL)).ToStringValue()
+                    && malote.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.ESTOQUE_CENTRAL)).ToStringValue())
                 {
                     Microsoft.Windows.Controls.MessageBox.Show("Para alteração de um ou mais envelopes, a situação dos malotes devem ser CANCELADO, ESTOQUE CENTRAL " +
                         "ou DISPONÍVEL!", "Protocolo", MessageBoxButton.OK, MessageBoxImage.Exclamation);
@@ -506,9 +499,9 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             // This checks the status already written to MaloteLoteSelecionado by
             // cboSituacaoLote_SelectionChanged, which is the status newly picked, not the stored
             // one.
-            if (ViewModel.MaloteLoteSelecionado.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.Cancelado)).ToStringValue() &&
-                ViewModel.MaloteLoteSelecionado.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.InformadoAoCliente)).ToStringValue()
-                && ViewModel.MaloteLoteSelecionado.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.EstoqueCentral)).ToStringValue())
+            if (ViewModel.MaloteLoteSelecionado.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.CANCELADO)).ToStringValue() &&
+                ViewModel.MaloteLoteSelecionado.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.DISPONIVEL)).ToStringValue()
+                && ViewModel.MaloteLoteSelecionado.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.ESTOQUE_CENTRAL)).ToStringValue())
             {
                 Microsoft.Windows.Controls.MessageBox.Show("Só é permitada alteração de situação dos malotes para CANCELADO, ESTOQUE CENTRAL " +
                         "ou DISPONÍVEL!", "Protocolo", MessageBoxButton.OK, MessageBoxImage.Exclamation);

@@ -716,7 +716,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             // cache. The cache can then be replaced below without changing the rows already built.
             EnvelopesDisponiveis = ListaMalotes.Select(x => new
             {
-                Malote = x,
+                Envelope = x,
                 SaidaRemetente = GetLastTramiteSaida(x),
                 ChegadaSecam = GetLastTramiteEntrada(x),
                 DiasUteis = CalcularDiasUteis(x),
@@ -830,9 +830,9 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                     return false;
                 }
 
-                if (maloteVo.ST_SITUACAO == SituacaoMalote.Disponivel.ToStringValue() ||
-                    maloteVo.ST_SITUACAO == SituacaoMalote.Pendente.ToStringValue() ||
-                    maloteVo.ST_SITUACAO == SituacaoMalote.Cadastrado.ToStringValue())
+                if (maloteVo.ST_SITUACAO == SituacaoMalote.DISPONIVEL.ToStringValue() ||
+                    maloteVo.ST_SITUACAO == SituacaoMalote.PENDENTE.ToStringValue() ||
+                    maloteVo.ST_SITUACAO == SituacaoMalote.CADASTRADO.ToStringValue())
                 {
                     return true;
                 }
@@ -876,7 +876,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             if (!string.IsNullOrEmpty(DescricaoMotivoAcao) && DescricaoMotivoAcao.Contains("\r\n"))
             { DescricaoMotivoAcao = DescricaoMotivoAcao.Replace("\r\n", " "); }
 
-            _commonService.SaveEnvelopeLoteHistory(malote, UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao);
+            _commonService.SaveEnvelopeLoteHistory(malote, UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao, MotivoAcaoSelecionado?.CO_SEQ_MOTIVO);
 
             WelvoZo.Corporativo.Controls.EventsArgs.MessageEventArgs msge = new WelvoZo.Corporativo.Controls.EventsArgs.MessageEventArgs("Lote de Envelope alterados com sucesso!", WelvoZo.Corporativo.Controls.Enums.TipoBotao.Ok, WelvoZo.Corporativo.Controls.Enums.TipoInformacao.Informacao);
             _eventAggregator.GetEvent<WelvoZo.Corporativo.Controls.Event.MessageEvent>().Publish(msge);
@@ -1026,8 +1026,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                     .Where(n => n.CO_TRAMITE_PAI == tramiteSaida.CO_SEQ_TRAMITE
                                 && n.ST_TIPO_ACAO.Equals("E")
                                 && n.CO_UNIDADE_DESTINO == short.Parse(System.Configuration.ConfigurationManager.AppSettings["UnidadeSECAM"])
-                                && (n.ST_TRAMITE == (byte)TipoTramite.Recebido
-                                || n.ST_TRAMITE == (byte)TipoTramite.Finalizado)).LastOrDefault();
+                                && (n.ST_TRAMITE == (byte)POCO.Enums.SituacaoTramite.ACEITO
+                                || n.ST_TRAMITE == (byte)POCO.Enums.SituacaoTramite.FINALIZADO)).LastOrDefault();
             }
 
             return null;
@@ -1049,7 +1049,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                     // The selected objects are the grid rows themselves, so the new status is also
                     // visible in the grid without another search.
                     item.ST_SITUACAO = Situacao;
-                    _malotesService.UpdateMaloteWithLog(item, UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao);
+                    _malotesService.UpdateMaloteWithLog(item, UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao, MotivoAcaoSelecionado?.CO_SEQ_MOTIVO);
                 }
             }
         }
@@ -1067,7 +1067,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
 
                 foreach (var item in this.MalotesSelecionados)
                 {
-                    _malotesService.UpdateMaloteAGWithLog(item, unidadeTransferida.CO_SEQ_UNIDADE.ToString(), UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao);
+                    _malotesService.UpdateMaloteAGWithLog(item, unidadeTransferida.CO_SEQ_UNIDADE.ToString(), UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao, MotivoAcaoSelecionado?.CO_SEQ_MOTIVO);
                 }
             }
         }

@@ -51,7 +51,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 var ListaD = new ObservableCollection<TB_DOCUMENTOS>();                                
                 // Only DOCUMENTO items are listed; an item whose TB_DOCUMENTOS is not loaded costs
                 // one service call per read of this property.
-                foreach (var i in MaloteItens.Where(p => p.CO_TIPOITEM_MALOTE == (int) Enums.TipoItemMalote.DOCUMENTO))
+                foreach (var i in MaloteItens.Where(p => p.CO_TIPOITEM_MALOTE == (int) POCO.Enums.TipoItemMalote.DOCUMENTO))
                     ListaD.Add(i.TB_DOCUMENTOS != null ? i.TB_DOCUMENTOS : LoadDocumento(i.CO_DOCUMENTO));
 
                 return ListaD;

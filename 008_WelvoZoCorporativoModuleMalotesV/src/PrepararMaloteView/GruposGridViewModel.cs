@@ -61,7 +61,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             get
             {
                 var ListAgrupador = new ObservableCollection<TB_AGRUPADOR>();
-                foreach (var i in MaloteItens.Where(p => p.CO_TIPOITEM_MALOTE == (int) Enums.TipoItemMalote.PACOTE))
+                foreach (var i in MaloteItens.Where(p => p.CO_TIPOITEM_MALOTE == (int) POCO.Enums.TipoItemMalote.PACOTE))
                     ListAgrupador.Add(i.TB_AGRUPADOR);
 
                 return ListAgrupador;
@@ -133,7 +133,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
 
             var maloteItem = new TB_MALOTE_ITENS();
 
-            maloteItem.CO_TIPOITEM_MALOTE = (byte)Enums.TipoItemMalote.PACOTE;
+            maloteItem.CO_TIPOITEM_MALOTE = (byte)POCO.Enums.TipoItemMalote.PACOTE;
             maloteItem.TB_AGRUPADOR = agrupador;
             maloteItem.CO_USUARIO_CADASTRO = UsuarioWPF.GetUser().CodUsuario;
             AdicionarMaloteItem(maloteItem);

@@ -45,7 +45,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             get
             {
                 return new ObservableCollection<TB_MALOTE_ITENS>(
-                    MaloteItens.Where(p => p.CO_TIPOITEM_MALOTE == (int) Enums.TipoItemMalote.ITEM));
+                    MaloteItens.Where(p => p.CO_TIPOITEM_MALOTE == (int) POCO.Enums.TipoItemMalote.ITEM));
             }
             set
             {

@@ -6,14 +6,12 @@ using Microsoft.Practices.Prism.Commands;
 using System.Windows.Input;
 using System.ComponentModel.Composition;
 using WelvoZo.Corporativo.Module.Malotes.Base;
-using WelvoZo.Corporativo.Infrastructure.Event;
 using WelvoZo.Corporativo.Infrastructure.Events;
 using Microsoft.Windows.Controls;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Util.Extensions;
 
 using WelvoZo.Corporativo.POCO.Enums;
-using WelvoZo.Corporativo.Controls.Convert;
 using WelvoZo.Corporativo.Controls.Enums;
 using WelvoZo.Corporativo.Controls.Event;
 using WelvoZo.Corporativo.Controls.EventsArgs;

@@ -10,7 +10,6 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
     using WelvoZo.Corporativo.Controls.Enums;
     using WelvoZo.Corporativo.Controls.Event;
     using WelvoZo.Corporativo.Controls.EventsArgs;
-    using WelvoZo.Corporativo.Controls.Grid;
     using WelvoZo.Corporativo.Infrastructure.Base;
     using WelvoZo.Corporativo.Infrastructure.Command;
     using WelvoZo.Corporativo.Infrastructure.Events;
@@ -915,6 +914,14 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 this.NrMalote = parameter.ToString();
                 this.IsFromConsulta = true;
             }
+        }
+
+        /// <summary>
+        /// Nenhuma tela abre o preparo com um dicionário: o número do envelope chega por
+        /// DefineTab(object).
+        /// </summary>
+        public void DefineTab(IDictionary<string, object> parameters)
+        {
         }
     }
 }

@@ -191,6 +191,10 @@ namespace WelvoZo.Corporativo.POCO.Enums
         // values.
         [StringValue("Mídia")]
         Midia = CD,
+        [StringValue("Lacre Bag")]
+        MaloteBag = LACREBAG,
+        [StringValue("Lacre Bag")]
+        BAG = LACREBAG,
         [StringValue("Gaveta Microfilmada")]
         GAV_MICROFILMADA = GAVETA,
         [StringValue("Fileira Microfilmado")]
