@@ -8,6 +8,10 @@ namespace WelvoZo.Corporativo.Infrastructure.VO
 {
     public class ItemEmprestimoVO
     {
+        /// <summary>
+        /// The loan item (TB_EMPRESTIMO_ITEM) the row belongs to; 009 DetalhesEmprestimoView reads it.
+        /// </summary>
+        public int CodigoItemEmprestimo { get; set; }
         public long? Codigo { get; set; }
         public string TipoItem { get; set; }
         public string NumeroFormatado { get; set; }

@@ -687,8 +687,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             _eventAggregator.GetEvent<AdicionarTabEvent>().Publish(eventArgs);
         }
 
+        /// <summary>
+        /// Prints the cover sheets of the selected packages again: one PDF beside the executable,
+        /// opened when it is ready.
+        /// </summary>
         private void GerarPacote(object acao)
         {
+            string caminho = string.Format("{0}/{1}.pdf", Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName), System.Guid.NewGuid());
+            ReemprimirCapas(Agrupadores, caminho);
+            System.Diagnostics.Process.Start(caminho);
         }
 
         /// <summary>
@@ -918,13 +925,14 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         }
 
         /// <summary>
-        /// Creates or truncates the file at caminhoArquivo and closes the document straight away.
-        /// The agrupadores list is not used here.
+        /// Writes one cover page per package (BuildPackage) into a new PDF at caminhoArquivo.
         /// </summary>
         public void ReemprimirCapas(List<TB_AGRUPADOR> agrupadores, string caminhoArquivo)
         {
             _currentPdfDoc = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 0f, 0f, 0f, 0f);
             _currentPdfWritter = iTextSharp.text.pdf.PdfWriter.GetInstance(_currentPdfDoc, new FileStream(caminhoArquivo, FileMode.Create));
+            foreach (TB_AGRUPADOR agrupador in agrupadores)
+                BuildPackage(MontarNumeroPacote(agrupador));
             _currentPdfDoc.Close();
             _currentPdfWritter.Close();
             _currentPdfDoc.Dispose();

@@ -213,7 +213,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
             if (DataInicial.HasValue || DataFinal.HasValue || UnidadeOrigem != null || UnidadeDestino != null)
             {
-                filtro.Tramite = new Tramite
+                filtro.Tramite = new POCO.Pesquisa.Tramite
                 {
                     DataInicial = DataInicial,
                     DataFinal = DataFinal,

@@ -185,21 +185,21 @@ namespace WelvoZo.Corporativo.POCO.Enums
         [StringValue("Documento")]
         DOCUMENTOCORP = DOCUMENTO,
 
-        // Spellings of the group editor (009 InformacoesViewModel). The media of a microfilm is
-        // taken to be the CD type; the microfilmed drawer, row and image folder the drawer, row
-        // and folder types; the last four codes are not in the program and take the next free
-        // values.
-        [StringValue("Mídia")]
+        // Spellings of the group editor (009 InformacoesViewModel): the media of a microfilm is
+        // taken to be the CD type and the microfilmed drawer, row and image folder the drawer,
+        // row and folder types, with the same texts; the last four codes are not in the program
+        // and take the next free values.
+        [StringValue("CD")]
         Midia = CD,
         [StringValue("Lacre Bag")]
         MaloteBag = LACREBAG,
         [StringValue("Lacre Bag")]
         BAG = LACREBAG,
-        [StringValue("Gaveta Microfilmada")]
+        [StringValue("Gaveta")]
         GAV_MICROFILMADA = GAVETA,
-        [StringValue("Fileira Microfilmado")]
+        [StringValue("Fileira")]
         FILEIRA_MICROFILMADO = FILEIRA,
-        [StringValue("Pasta Imagem Formulário")]
+        [StringValue("Pasta")]
         PASTA_IMAGEM_FORMULARIO = PASTA,
         [StringValue("Local Rua Importação")]
         LOCAL_RUA_IMPORTACAO = 30,

@@ -66,6 +66,14 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             LimparCamposCmd = new DelegateCommand<object>(o => Limpar());
 
             TiposConferencia = _documentoService.ListConferenceTypes();
+
+            // Hosted in the group editor, whose tab hides the search fields, the package's
+            // records are listed when its group is set.
+            AgrupadorChanged += (s, e) =>
+            {
+                if (ParentViewModel != null && Agrupador != null && Agrupador.CO_SEQ_GRUPO > 0)
+                    PesquisarDocumentosCmd.Execute(null);
+            };
         }
 
         #region Filtros
@@ -242,12 +250,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 TipoConferencia = CodTipoConferencia.HasValue ? new POCO.Pesquisa.TipoConferencia { Codigo = CodTipoConferencia } : null,
                 MotivoConferencia = IsTipoAnaliseMalote && MotivoPesquisaAnaliseMalote != null
                     ? new POCO.Pesquisa.MotivoConferencia { Codigo = MotivoPesquisaAnaliseMalote.CO_SEQ_MOTIVO_CONFERENCIA }
-                    : null,
-                Descricao = string.IsNullOrEmpty(MetadadoPrincipal) ? null : MetadadoPrincipal
+                    : null
             };
 
-            if (CodDocumento.HasValue)
-                filtro.Documento = new POCO.Pesquisa.Documento { Codigo = CodDocumento.Value };
+            if (CodDocumento.HasValue || !string.IsNullOrEmpty(MetadadoPrincipal))
+                filtro.Documento = new POCO.Pesquisa.Documento
+                {
+                    Codigo = CodDocumento,
+                    MetadataPrincipal = string.IsNullOrEmpty(MetadadoPrincipal) ? null : new POCO.Pesquisa.Metadata { Valor = MetadadoPrincipal }
+                };
 
             if (ParentViewModel != null && Agrupador != null && Agrupador.CO_SEQ_GRUPO > 0)
                 filtro.Agrupador = new POCO.Pesquisa.Agrupador { Codigo = Agrupador.CO_SEQ_GRUPO };

@@ -2,6 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
+using System.Windows.Media;
+using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.Module.Protocolo.Base;
 using Idioma = WelvoZo.Corporativo.Module.Protocolo.Localization.Language;
@@ -38,7 +40,20 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 AddTab<RelacaoView, RelacaoViewModel>(Idioma.Armazenamento, Idioma.Armazenamento);
 
                 ViewModel.DocumentoSalvo += ViewModel_DocumentoSalvo;
+                Loaded += DocNewView_Loaded;
             }
+        }
+
+        /// <summary>
+        /// Placed inside another screen (document search, package editor, loan, rejected image,
+        /// envelope), the registration does not rename the shell tab: IsModal marks that case.
+        /// </summary>
+        private void DocNewView_Loaded(object sender, RoutedEventArgs e)
+        {
+            DependencyObject pai = VisualTreeHelper.GetParent(this);
+            while (pai != null && !(pai is CLViewBase))
+                pai = VisualTreeHelper.GetParent(pai);
+            ViewModel.IsModal = pai != null;
         }
 
         /// <summary>

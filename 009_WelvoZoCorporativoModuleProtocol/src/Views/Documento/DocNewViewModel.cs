@@ -24,6 +24,7 @@ using WelvoZo.Corporativo.ServiceClient.DocumentoService;
 using WelvoZo.Corporativo.ServiceClient.MaloteService;
 using WelvoZo.Util.Paginacao;
 using TB_USUARIO = WelvoZo.Core.Security.POCO.TB_USUARIO;
+using WindowState = Microsoft.Windows.Controls.WindowState;
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 {
@@ -43,7 +44,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
         private bool _isBusy;
         private Visibility _btnLimparVisibility = Visibility.Visible;
-        private Visibility _documentosPaiVisibility = Visibility.Collapsed;
+        private WindowState _estadoDocumentosPai = WindowState.Closed;
         private bool _docPrincipalVinculado;
         private ObservableCollection<TB_DOCUMENTOS> _documentosPai = new ObservableCollection<TB_DOCUMENTOS>();
         private TB_DOCUMENTOS _documentoPaiSelecionado;
@@ -102,10 +103,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             set { _documentoPaiSelecionado = value; RaisePropertyChanged(() => DocumentoPaiSelecionado); }
         }
 
-        public Visibility DocumentosPaiVisibility
+        /// <summary>
+        /// Opens the list of parent candidates (extDocumentosPai).
+        /// </summary>
+        public WindowState EstadoDocumentosPai
         {
-            get { return _documentosPaiVisibility; }
-            set { _documentosPaiVisibility = value; RaisePropertyChanged(() => DocumentosPaiVisibility); }
+            get { return _estadoDocumentosPai; }
+            set { _estadoDocumentosPai = value; RaisePropertyChanged(() => EstadoDocumentosPai); }
         }
 
         public InfoBasicViewModel InfoBasicViewModel
@@ -208,7 +212,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             if (ProdutoTipoDocumento != null && ProdutoTipoDocumento.CO_PRODUTO_TIPODOC_PAI.HasValue)
             {
                 RL_PRODUTO_TIPODOCUMENTO tipoPai = TipoDocumentoCache.GetRlProdTipoDoc(ProdutoTipoDocumento.CO_PRODUTO_TIPODOC_PAI.Value);
-                MetaPrincipalPai = tipoPai == null ? null : tipoPai.TA_TIPO_METADATA;
+                TA_TIPO_METADATA principal = tipoPai == null ? null : tipoPai.TA_TIPO_METADATA;
+                if (principal == null && tipoPai != null && tipoPai.CO_METADATA_PRINCIPAL.HasValue && tipoPai.RL_PRODUTO_TIPODOC_METADATA != null)
+                {
+                    RL_PRODUTO_TIPODOC_METADATA meta = tipoPai.RL_PRODUTO_TIPODOC_METADATA.FirstOrDefault(m => m.CO_METADATA == tipoPai.CO_METADATA_PRINCIPAL.Value);
+                    principal = meta == null ? null : meta.TA_TIPO_METADATA;
+                }
+                MetaPrincipalPai = principal;
             }
             else
             {
@@ -228,13 +238,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 Documento.CO_DOCUMENTO_PAI = null;
                 DocPrincipalVinculado = false;
                 DocumentosPai = new ObservableCollection<TB_DOCUMENTOS>();
-                DocumentosPaiVisibility = Visibility.Collapsed;
+                EstadoDocumentosPai = WindowState.Closed;
                 return;
             }
 
             if (parametro is bool)
             {
-                DocumentosPaiVisibility = DocumentosPai.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
+                EstadoDocumentosPai = DocumentosPai.Count > 0 ? WindowState.Open : WindowState.Closed;
                 return;
             }
 
@@ -258,7 +268,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             }
             else if (DocumentosPai.Count > 1)
             {
-                DocumentosPaiVisibility = Visibility.Visible;
+                EstadoDocumentosPai = WindowState.Open;
             }
             else
             {
@@ -268,16 +278,17 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
         private void SelecionarDocumentoPai()
         {
-            DocumentosPaiVisibility = Visibility.Collapsed;
+            EstadoDocumentosPai = WindowState.Closed;
             if (DocumentoPaiSelecionado == null)
                 return;
 
             Documento.CO_DOCUMENTO_PAI = DocumentoPaiSelecionado.CO_SEQ_DOCUMENTO;
             Documento.TB_DOCUMENTOS_PAI = DocumentoPaiSelecionado;
             DocPrincipalVinculado = true;
-            // Re-setting the type raises TipoDocumentoChanged, so the parent-metadata tab shows the
-            // linked parent without reloading (and losing) the document being edited.
-            ProdutoTipoDocumento = ProdutoTipoDocumento;
+            // Only the parent-metadata tab is refreshed, so values typed in the other tabs stay.
+            MetasDocumentoPrincipalView principal = GetTabContent<MetasDocumentoPrincipalView>();
+            if (principal != null && principal.ViewModel.CarregarDocumentoPrincipalCmd != null)
+                principal.ViewModel.CarregarDocumentoPrincipalCmd.Execute(null);
         }
 
         private void RedirecionaCheckList()
@@ -471,7 +482,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             IsFilaMaloteInvalido = false;
             DocPrincipalVinculado = false;
             DocumentosPai = new ObservableCollection<TB_DOCUMENTOS>();
-            DocumentosPaiVisibility = Visibility.Collapsed;
+            EstadoDocumentosPai = WindowState.Closed;
 
             if (ImagensViewModel != null && ImagensViewModel.ProtocoloViewModel != null)
                 ImagensViewModel.ProtocoloViewModel.Limpar();

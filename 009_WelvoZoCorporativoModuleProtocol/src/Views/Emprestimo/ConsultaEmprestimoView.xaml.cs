@@ -78,6 +78,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         private void btnPesquisar_Click(object sender, RoutedEventArgs e)
         {
             this.ViewModel.TipoGrupoSelecionado = cboTipoGrupo.Text;
+            // The unit selector is not bindable; its choice is handed over here.
+            this.ViewModel.UnidadeRequisitante = unidadeRequisitante.Unidade;
             if (ValidaCampos())
             {
                 busyIndicator1.IsBusy = true;

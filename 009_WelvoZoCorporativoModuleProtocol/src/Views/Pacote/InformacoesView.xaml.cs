@@ -995,6 +995,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     ViewModel.TipoDocumento = autoTipoDocumento.Text;
                 }
 
+                // The label unit picked on the form is the one the group is saved with.
+                ViewModel.Unidade = selUnidadeCaixa.Unidade;
                 ViewModel.GerarAgrupadorCmd.Execute("");
             }
         }

@@ -199,7 +199,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                             {
                                 TipoGrupo = TipoGrupo.Malote,
                                 Metadatas = new List<Metadata> { new Metadata { Codigo = 225, Valor = metadatasAgrupador.First(p => p.CO_METADATA == 225).NU_CONTEUDO } }
-                            });
+                            }, null);
                         }
                         if (Grupo.CO_SEQ_TIPO_GRUPO == 19)
                         {
@@ -207,7 +207,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                             {
                                 TipoGrupo = TipoGrupo.MaloteBag,
                                 Metadatas = new List<Metadata> { new Metadata { Codigo = 225, Valor = metadatasAgrupador.First(p => p.CO_METADATA == 225).NU_CONTEUDO } }
-                            });
+                            }, null);
                         }
                         if (agrupadores.Any())
                         {
@@ -261,7 +261,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                                      TB_UNIDADE filial = _empresaService.LoadUnit(new WelvoZo.Corporativo.POCO.Pesquisa.Unidade()
                                      {
                                          Codigo = UsuarioWPF.Unidade.CO_UNIDADE_JAD
-                                     });
+                                     }, null);
 
                                      if (filial != null && !string.IsNullOrEmpty(filial.DS_EMAIL_FILIAL))
                                      {
@@ -453,7 +453,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                         agrupadorSalvo = _agrupadorService.Load(new Agrupador()
                         {
                             Codigo = agrupadorSalvo.CO_SEQ_GRUPO
-                        });
+                        }, null);
                     }
 
                     // Agrupador still has key 0 only when it was new; only types 2 and 8 are then
@@ -606,6 +606,346 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 MessageBox.Show(ex.Message, "eror", MessageBoxButton.OK, MessageBoxImage.Asterisk);
             }
             return String.Empty;
+        }
+        /// <summary>
+        /// An existing group set here (by the group editor or after a save) fills the form:
+        /// number, type, product, document type, dimension, metadata and the microfilm buttons,
+        /// and the view locks the fields of a saved group.
+        /// </summary>
+        private void InformacoesViewModel_AgrupadorChanged(object sender, EventArgs e)
+        {
+            if (Agrupador == null || Agrupador.CO_SEQ_GRUPO <= 0)
+                return;
+
+            NumeroAgrupador = Agrupador.CO_SEQ_GRUPO;
+            NumeroAgrupadorFormatado = Agrupador.NUMERO_FORMATADO;
+            UsuarioCadastro = string.Format("Cadastrado em {0:dd/MM/yyyy HH:mm}{1}", Agrupador.DT_CRIACAO,
+                Agrupador.VW_USUARIO_CADASTRO != null ? " por " + Agrupador.VW_USUARIO_CADASTRO.DS_NOME : string.Empty);
+
+            Grupo = ListaGrupo.FirstOrDefault(g => g.CO_SEQ_TIPO_GRUPO == Agrupador.CO_TIPO_GRUPO);
+            Produto = ListaProduto.FirstOrDefault(p => p.CO_SEQ_PRODUTO == Agrupador.CO_PRODUTO) ?? ListaProduto.First();
+            NomeProduto = Agrupador.VW_PRODUTO != null ? Agrupador.VW_PRODUTO.NO_PRODUTO : string.Empty;
+            TipoDocumento = Agrupador.VW_TIPO_DOCUMENTO != null ? Agrupador.VW_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO : string.Empty;
+
+            CarregarMetadatas(Agrupador.CO_TIPO_GRUPO);
+            CarregarDimensao(Agrupador.CO_TIPO_GRUPO);
+            Dimensao = ListaDimensao == null ? null : ListaDimensao.FirstOrDefault(d => d.CO_SEQ_DIMENSAO == Agrupador.CO_DIMENSAO);
+
+            bool isMicrofilme = Agrupador.CO_TIPO_GRUPO == (int)TipoGrupo.MICROFILME;
+            MicrofilmeFinalizado = isMicrofilme && MetadatasAgrupador != null && MetadatasAgrupador.Any(p => p.ITipoMetadata != null
+                && p.ITipoMetadata.DescricaoFinal == "Data Conclusão" && p.Conteudo != null && !string.IsNullOrEmpty(p.Conteudo.ToString()));
+            FinalizarMicrofilmeVisible = isMicrofilme && !MicrofilmeFinalizado ? Visibility.Visible : Visibility.Collapsed;
+            DuplicarMicrofilmeVisible = isMicrofilme && MicrofilmeFinalizado ? Visibility.Visible : Visibility.Collapsed;
+
+            if (AgrupadorSalvoCMD != null)
+                AgrupadorSalvoCMD.Execute(false);
+        }
+
+        /// <summary>
+        /// Builds the metadata fields of a group type from its data groups, filled with the
+        /// values the current group already has.
+        /// </summary>
+        private void CarregarMetadatas(object tipoGrupo)
+        {
+            if (tipoGrupo == null)
+                return;
+
+            TGGrupoDados = _agrupadorService.FilterTGGrupoDados(new TGGrupoDados { TipoGrupo = (TipoGrupo)Convert.ToInt32(tipoGrupo) },
+                new ObservableCollection<string> { "TB_GRUPO_DADOS.RL_GRUPO_DADOS_METADATA.TA_TIPO_METADATA" }).ToList();
+
+            rlMetaGenerator = new WelvoZo.Corporativo.POCO.Common.RLMetaGenerator<RL_AGRUPADOR_METADATA, RL_TG_GRUPO_DADOS>();
+            MetadatasAgrupador = new ObservableCollection<RL_AGRUPADOR_METADATA>(
+                rlMetaGenerator.CriarMetadatasGrupo(TGGrupoDados, Agrupador != null ? Agrupador.RL_AGRUPADOR_METADATA : null));
+        }
+
+        /// <summary>
+        /// "+" beside a field repeats the data group that field belongs to.
+        /// </summary>
+        private void AdicionarMetadatas(object codigoMetadata)
+        {
+            if (codigoMetadata == null || TGGrupoDados == null || rlMetaGenerator == null)
+                return;
+
+            short codigo = Convert.ToInt16(codigoMetadata);
+            var grupoDados = TGGrupoDados.FirstOrDefault(g => g.TB_GRUPO_DADOS != null && g.TB_GRUPO_DADOS.RL_GRUPO_DADOS_METADATA.Any(m => m.CO_METADATA == codigo));
+            if (grupoDados == null)
+                return;
+
+            var novos = rlMetaGenerator.CriarMetadatasGrupo(grupoDados);
+            if (novos == null)
+                return;
+
+            var metadatas = new ObservableCollection<RL_AGRUPADOR_METADATA>(MetadatasAgrupador ?? new ObservableCollection<RL_AGRUPADOR_METADATA>());
+            foreach (var novo in novos)
+                metadatas.Add(novo);
+            MetadatasAgrupador = metadatas;
+        }
+
+        private void CarregarDimensao(object tipoGrupo)
+        {
+            if (tipoGrupo == null)
+                return;
+
+            ListaDimensao = _agrupadorService.RecuperarDimensoesCaixa(Convert.ToInt32(tipoGrupo));
+            // A locked dimension is kept for the next group of the same type.
+            if (!TravarcbDimensao || Dimensao == null)
+                Dimensao = ListaDimensao.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The parent pallet typed in GrupoPai must exist and be a pallet; a red border tells
+        /// otherwise.
+        /// </summary>
+        private void PesquisarPallet()
+        {
+            if (string.IsNullOrEmpty(GrupoPai))
+            {
+                TextBoxPalletBorderBrush = System.Windows.Media.Brushes.Gray;
+                return;
+            }
+
+            TB_AGRUPADOR pallet = _agrupadorService.CapturarAgrupador(GrupoPai.ToUpper());
+            bool valido = pallet != null && pallet.CO_SEQ_GRUPO > 0 && pallet.CO_TIPO_GRUPO == TipoGrupoCache.BuscarGrupo("PL").CO_SEQ_TIPO_GRUPO;
+            TextBoxPalletBorderBrush = valido ? System.Windows.Media.Brushes.Green : System.Windows.Media.Brushes.Red;
+        }
+
+        /// <summary>
+        /// New package (type 1): the number comes from the service; with a quantity above one,
+        /// the others are made in the same way and kept in Agrupadores for batch printing.
+        /// </summary>
+        private void GerarPacote(bool imprimir)
+        {
+            int quantidade = string.IsNullOrEmpty(Quantidade) ? 1 : Math.Max(1, int.Parse(Quantidade));
+            short? coProduto = Produto != null && Produto.CO_SEQ_PRODUTO > 0 ? Produto.CO_SEQ_PRODUTO : (short?)null;
+            short coUnidade = Unidade != null && Unidade.CO_SEQ_UNIDADE > 0 ? Unidade.CO_SEQ_UNIDADE : UsuarioWPF.GetUser().Unidade;
+
+            var gerados = new List<TB_AGRUPADOR>();
+            for (int i = 0; i < quantidade; i++)
+                gerados.Add(_agrupadorService.GerarAgrupadorComUsuario(coProduto, (byte)Grupo.CO_SEQ_TIPO_GRUPO, coUnidade, UsuarioWPF.GetUser().CodUsuario));
+            Agrupadores = gerados;
+
+            IsPrinted = !imprimir;
+            if (quantidade > 1)
+            {
+                if (AgrupadorSalvoCMD != null) AgrupadorSalvoCMD.Execute("impressaoLote");
+                return;
+            }
+
+            TB_AGRUPADOR pacote = _agrupadorService.Load(new Agrupador { Codigo = gerados[0].CO_SEQ_GRUPO },
+                new ObservableCollection<string> { "RL_DOC_GRUPO", "RL_AGRUPADOR_METADATA", "VW_UNIDADE", "VW_PRODUTO", "VW_USUARIO_CADASTRO" });
+            System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() =>
+            {
+                Agrupador = pacote;
+                _eventAggregator.GetEvent<ModificarTabEvent>().Publish(new TabEventArgs { Header = pacote.NUMERO_FORMATADO });
+            }));
+        }
+
+        /// <summary>
+        /// MD, ST and PT with a quantity above one: Quantidade groups of the chosen type, each with
+        /// the metadata typed on the screen.
+        /// </summary>
+        private void GerarAgrupadoresEmLote()
+        {
+            int quantidade = int.Parse(Quantidade);
+            short? coProduto = Produto != null && Produto.CO_SEQ_PRODUTO > 0 ? Produto.CO_SEQ_PRODUTO : (short?)null;
+            short coUnidade = Unidade != null && Unidade.CO_SEQ_UNIDADE > 0 ? Unidade.CO_SEQ_UNIDADE : UsuarioWPF.GetUser().Unidade;
+
+            var gerados = new List<TB_AGRUPADOR>();
+            for (int i = 0; i < quantidade; i++)
+            {
+                TB_AGRUPADOR gerado = _agrupadorService.GerarAgrupadorComUsuario(coProduto, (byte)Grupo.CO_SEQ_TIPO_GRUPO, coUnidade, UsuarioWPF.GetUser().CodUsuario);
+                if (MetadatasAgrupador != null)
+                {
+                    foreach (var meta in MetadatasAgrupador.Where(m => m.DT_CONTEUDO != null || m.NU_CONTEUDO != null || !string.IsNullOrEmpty(m.DS_CONTEUDO.RemoveMask())))
+                    {
+                        _agrupadorService.SaveMeta(new RL_AGRUPADOR_METADATA
+                        {
+                            CO_GRUPO = gerado.CO_SEQ_GRUPO,
+                            CO_METADATA = meta.CO_METADATA,
+                            DS_CONTEUDO = meta.DS_CONTEUDO.RemoveMask(),
+                            DT_CONTEUDO = meta.DT_CONTEUDO,
+                            NU_CONTEUDO = meta.NU_CONTEUDO,
+                            CO_TG_GRUPO_DADOS = meta.CO_TG_GRUPO_DADOS,
+                            ST_ATIVO = true
+                        });
+                    }
+                }
+                gerados.Add(gerado);
+            }
+            Agrupadores = gerados;
+        }
+
+        /// <summary>
+        /// Value of a field as the search filter takes it: text without mask, else date, else
+        /// number.
+        /// </summary>
+        private object VerificaCampoConteudo(RL_AGRUPADOR_METADATA item)
+        {
+            if (!string.IsNullOrEmpty(item.DS_CONTEUDO))
+                return item.DS_CONTEUDO.RemoveMask();
+            if (item.DT_CONTEUDO != null)
+                return item.DT_CONTEUDO;
+            return item.NU_CONTEUDO;
+        }
+
+        /// <summary>
+        /// Text is stored without its mask.
+        /// </summary>
+        private RL_AGRUPADOR_METADATA VerificaMascaraTexto(RL_AGRUPADOR_METADATA item)
+        {
+            if (!string.IsNullOrEmpty(item.DS_CONTEUDO))
+                item.DS_CONTEUDO = item.DS_CONTEUDO.RemoveMask();
+            return item;
+        }
+
+        private IEnumerable<RL_AGRUPADOR_METADATA> VerificaMascaraTexto(IEnumerable<RL_AGRUPADOR_METADATA> itens)
+        {
+            return itens.Select(VerificaMascaraTexto).ToList();
+        }
+
+        /// <summary>
+        /// A seal number may be used again only after the given date (the last seal with it
+        /// plus 30 days).
+        /// </summary>
+        private bool ValidarDataLacre(Microsoft.Practices.Prism.Events.IEventAggregator eventAggregator, DateTime dataLiberacao)
+        {
+            if (DateTime.Now.Date >= dataLiberacao)
+                return true;
+
+            System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() => eventAggregator.GetEvent<MessageEvent>().Publish(
+                new MessageEventArgs(string.Format("Número de lacre já utilizado. Poderá ser usado novamente a partir de {0:dd/MM/yyyy}.", dataLiberacao), TipoBotao.OK, TipoInformacao.AVISO))));
+            if (ParentViewModel != null)
+                ((PesquisarPacoteViewModel)ParentViewModel).IsBusyEditarAgrupador = false;
+            return false;
+        }
+
+        private void DefineTipoDocumentoByNomeDocumento()
+        {
+            var tipo = string.IsNullOrEmpty(TipoDocumento) ? null : ListaTipoDocumentos.FirstOrDefault(t => t.DS_TIPO_DOCUMENTO == TipoDocumento);
+            Agrupador.CO_TIPO_DOCUMENTO = tipo != null ? tipo.CO_SEQ_TIPO_DOCUMENTO : (short?)null;
+        }
+
+        private void DefineProdutoByNomeProduto()
+        {
+            var produtoNome = string.IsNullOrEmpty(NomeProduto) ? null : Produtos.FirstOrDefault(p => p.NO_PRODUTO == NomeProduto);
+            if (produtoNome != null)
+                Agrupador.CO_PRODUTO = produtoNome.CO_SEQ_PRODUTO;
+        }
+
+        /// <summary>
+        /// Clears the group number from the tab header, for a new group.
+        /// </summary>
+        public void apagarNumeroFormatadoHeader()
+        {
+            _eventAggregator.GetEvent<ModificarTabEvent>().Publish(new TabEventArgs { Header = "Novo Agrupador" });
+        }
+
+        private void PopularMetadataRelacionamento(string siglaTipoGrupo)
+        {
+            MetadatasRelacionamento = _agrupadorService.GetTGGrupoDadosAndMetadata(siglaTipoGrupo) ?? new Dictionary<string, int>();
+        }
+
+        private void SalvarFake(object parametro)
+        {
+            GerarAgrupadorCmd.Execute(string.Empty);
+        }
+
+        private bool CanSaveExecute(object parametro)
+        {
+            return Grupo != null && !IsBusy;
+        }
+
+        /// <summary>
+        /// Labels of the groups made in a batch, into one PDF when no label printer is set.
+        /// </summary>
+        private void ImprimirEtiquetasEmLote()
+        {
+            string pasta = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (var agrupador in Agrupadores)
+            {
+                WelvoZo.Corporativo.Infrastructure.Util.Impressao.PathPDF = System.IO.Path.Combine(pasta, Guid.NewGuid() + ".pdf");
+                WelvoZo.Corporativo.Infrastructure.Util.Impressao.ImprimirEtiquetaAgrupador(agrupador, string.Empty, Unidade != null ? Unidade.DS_NOME_UNIDADE : string.Empty, NomeProduto, TipoDocumento);
+            }
+            PdfGerado = WelvoZo.Corporativo.Infrastructure.Util.Impressao.ImpressoraTSC ? string.Empty : WelvoZo.Corporativo.Infrastructure.Util.Impressao.PathPDF;
+        }
+
+        /// <summary>
+        /// Microfilm opening term, written beside the program; PdfGerado holds its path.
+        /// </summary>
+        private void GerarTermoAbertura()
+        {
+            BuildOpenAgreement();
+            PdfGerado = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid() + ".pdf");
+            _pdfTermoAbertura.Save(PdfGerado);
+        }
+
+        /// <summary>
+        /// Microfilm closing term: number, closing date and the documents it holds.
+        /// </summary>
+        private void GerarTermoFechamento()
+        {
+            _pdfTermoFechamento = new C1.WPF.Pdf.C1PdfDocument(C1.WPF.Pdf.PaperKind.A4);
+            Rect pagina = _pdfTermoFechamento.PageRectangle;
+            var titulo = new C1.WPF.Pdf.Font("ARIAL", 14, C1.WPF.Pdf.PdfFontStyle.Bold);
+            var texto = new C1.WPF.Pdf.Font("ARIAL", 11, C1.WPF.Pdf.PdfFontStyle.Regular);
+            int documentos = Agrupador.RL_DOC_GRUPO == null ? 0 : Agrupador.RL_DOC_GRUPO.Count(d => !d.DT_REMOCAO.HasValue);
+
+            _pdfTermoFechamento.DrawString("TERMO DE ENCERRAMENTO", titulo, System.Windows.Media.Colors.Black, new Rect(40, 60, pagina.Width - 80, 30));
+            _pdfTermoFechamento.DrawString(string.Format("Microfilme {0}, encerrado em {1:dd/MM/yyyy}, contendo {2} documento(s).",
+                Agrupador.NUMERO_FORMATADO, DateTime.Now, documentos), texto, System.Windows.Media.Colors.Black, new Rect(40, 110, pagina.Width - 80, 60));
+            _pdfTermoFechamento.DrawString(UsuarioWPF.GetUser().Name, texto, System.Windows.Media.Colors.Black, new Rect(40, 200, pagina.Width - 80, 20));
+
+            PdfGerado = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid() + ".pdf");
+            _pdfTermoFechamento.Save(PdfGerado);
+        }
+
+        /// <summary>
+        /// Finishing a microfilm dates its "Data Conclusão" field, saves it and links its
+        /// documents; afterwards only duplication is offered.
+        /// </summary>
+        private void FinalizarMicrofilme()
+        {
+            IsFinalizingMicrofilme = true;
+            try
+            {
+                var conclusao = MetadatasAgrupador == null ? null : MetadatasAgrupador.FirstOrDefault(p => p.ITipoMetadata != null && p.ITipoMetadata.DescricaoFinal == "Data Conclusão");
+                if (conclusao != null)
+                {
+                    conclusao.DT_CONTEUDO = DateTime.Now;
+                    conclusao.CO_GRUPO = Agrupador.CO_SEQ_GRUPO;
+                    conclusao.ST_ATIVO = true;
+                    _agrupadorService.SaveMeta(conclusao);
+                }
+
+                _agrupadorService.VincularDocumentosMicrofilme(Agrupador.CO_SEQ_GRUPO, UsuarioWPF.GetUser().CodUsuario);
+                MicrofilmeFinalizado = true;
+                FinalizarMicrofilmeVisible = Visibility.Collapsed;
+                DuplicarMicrofilmeVisible = Visibility.Visible;
+                _eventAggregator.GetEvent<MessageEvent>().Publish(new MessageEventArgs("Microfilme finalizado com sucesso!", TipoBotao.OK, TipoInformacao.SUCESSO));
+            }
+            finally
+            {
+                IsFinalizingMicrofilme = false;
+                IsBusy = false;
+            }
+        }
+
+        /// <summary>
+        /// Duplication runs in the background; until it ends the main window stays open
+        /// (IsCompleteDuplicate).
+        /// </summary>
+        private void DuplicarMicrofilme()
+        {
+            IsCompleteDuplicate = false;
+            int coGrupo = Agrupador.CO_SEQ_GRUPO;
+            System.Threading.Tasks.Task.Factory.StartNew(() => _agrupadorService.DuplicarMicrofilme(coGrupo)).ContinueWith(t =>
+            {
+                IsCompleteDuplicate = true;
+                IsBusy = false;
+                _eventAggregator.GetEvent<MessageEvent>().Publish(t.Exception == null
+                    ? new MessageEventArgs("Microfilme duplicado com sucesso!", TipoBotao.OK, TipoInformacao.SUCESSO)
+                    : new MessageEventArgs(t.Exception.InnerException.Message, TipoBotao.OK, TipoInformacao.ERRO));
+            }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
         }
         #endregion
     }

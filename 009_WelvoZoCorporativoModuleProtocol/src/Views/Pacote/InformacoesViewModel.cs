@@ -50,6 +50,71 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         private readonly IProdutoService _produtoService;
         private readonly IMailService _mailService;
 
+        private TB_UNIDADE _unidade;
+        private List<string> _nomesProdutos = new List<string>();
+        private List<string> _nomesTipoDocumentos = new List<string>();
+        private List<TB_AGRUPADOR> agrupadores = new List<TB_AGRUPADOR>();
+        private string _pdfGerado = string.Empty;
+        private ObservableCollection<TB_TIPO_DOCUMENTO> _listaTipoDocumentos = new ObservableCollection<TB_TIPO_DOCUMENTO>();
+        private Brush _textBoxPalletBorderBrush = Brushes.Gray;
+        private Visibility _FinalizarMicrofilmeVisible = Visibility.Collapsed;
+        private Visibility _DuplicarMicrofilmeVisible = Visibility.Collapsed;
+        private Dictionary<string, int> _metadatasRelacionamento = new Dictionary<string, int>();
+        private List<short> _idsMetasReadOnlyMicrofilme = new List<short>();
+        private List<short> _idsMetasReadOnlyGaveta = new List<short>();
+        private List<short> _idsMetasReadOnlyFileira = new List<short>();
+        private string _textoBusy = "Processando...";
+        private string _qtdeImagensPacote;
+        private Visibility _visibilidadeQtdeImagensPacote = Visibility.Collapsed;
+        private Visibility _visibilidadeImpressao = Visibility.Visible;
+        // No duplication is running until DuplicarMicrofilmeCmd starts one; the view keeps the
+        // main window open while this is false.
+        private bool _isCompleteDuplicate = true;
+        private TA_TIPO_GRUPO grupo;
+        private TB_DIMENSAO dimensao;
+
+        #endregion
+
+        #region [ Construtor ]
+
+        [ImportingConstructor]
+        public InformacoesViewModel(IEventAggregator eventAggregator, IAgrupadorService agrupadorService, IEmpresaService empresaService,
+            IProdutoService produtoService, IMailService mailService)
+        {
+            _eventAggregator = eventAggregator;
+            _agrupadorService = agrupadorService;
+            _empresaService = empresaService;
+            _produtoService = produtoService;
+            _mailService = mailService;
+
+            GerarAgrupadorCmd = new AsyncCommand<string, string>(GerarAgrupador);
+            CarregarMetadatasCmd = new DelegateCommand<object>(CarregarMetadatas);
+            AdicionarMetadatasCmd = new DelegateCommand<object>(AdicionarMetadatas);
+            CarregarDimensaoCmd = new DelegateCommand<object>(CarregarDimensao);
+            PesquisarPalletCmd = new DelegateCommand<object>(o => PesquisarPallet());
+            ImprimirEtiquetasEmLoteCMD = new DelegateCommand<object>(o => ImprimirEtiquetasEmLote());
+            GerarTermoAberturaCmd = new DelegateCommand<object>(o => GerarTermoAbertura());
+            GerarTermoFechamentoCmd = new DelegateCommand<object>(o => GerarTermoFechamento());
+            FinalizarMicrofilmeCmd = new DelegateCommand<object>(o => FinalizarMicrofilme());
+            DuplicarMicrofilmeCmd = new DelegateCommand<object>(o => DuplicarMicrofilme());
+
+            var produtos = new ObservableCollection<TB_PRODUTO>(_produtoService.ListarProdutos().OrderBy(p => p.NO_PRODUTO));
+            Produtos = produtos;
+            NomesProdutos = produtos.Select(p => p.NO_PRODUTO).ToList();
+            // The first entry is "no product", the one a change of group type falls back to.
+            produtos.Insert(0, new TB_PRODUTO { NO_PRODUTO = "Selecione" });
+            ListaProduto = produtos;
+
+            ListaTipoDocumentos = _produtoService.FiltrarTiposDocumentos(null, null, null, null);
+            NomesTipoDocumentos = ListaTipoDocumentos.Select(t => t.DS_TIPO_DOCUMENTO).ToList();
+            ListaGrupo = new ObservableCollection<TA_TIPO_GRUPO>(TipoGrupoCache.BuscarListaGrupos());
+            IdsMetasReadOnlyMicrofilme = _agrupadorService.GetIdsMetasReadOnlyMicrofilme().ToList();
+            IdsMetasReadOnlyGaveta = _agrupadorService.GetIdsMetasReadOnlyGaveta().ToList();
+            IdsMetasReadOnlyFileira = _agrupadorService.GetIdsMetasReadOnlyFileira().ToList();
+
+            AgrupadorChanged += InformacoesViewModel_AgrupadorChanged;
+        }
+
         #endregion
 
         #region [ Properties ]

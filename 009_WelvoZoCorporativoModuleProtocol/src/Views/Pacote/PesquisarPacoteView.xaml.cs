@@ -273,6 +273,32 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             }
         }
 
+        /// <summary>
+        /// "Atualizar" and "Selecionar Todos" act on the grid of the tab in front.
+        /// </summary>
+        private UIElement AbaAtual
+        {
+            get { return tabControl.SelectedIndex < 0 ? null : ViewModel.Tabs[tabControl.SelectedIndex].Content; }
+        }
+
+        private void btnRefresh_Click(object sender, RoutedEventArgs e)
+        {
+            var aba = AbaAtual;
+            if (aba is DocumentoGrid) ((DocumentoGrid)aba).Atualizar();
+            else if (aba is GrupoGrid) ((GrupoGrid)aba).Atualizar();
+            else if (aba is MaloteGridView) ((MaloteGridView)aba).Atualizar();
+            else if (aba is ImageRejeitadaGrid) ((ImageRejeitadaGrid)aba).Atualizar();
+            else if (aba is ConferenciaView) ((ConferenciaView)aba).Atualizar();
+        }
+
+        private void btnCheckAll_Click(object sender, RoutedEventArgs e)
+        {
+            var aba = AbaAtual;
+            if (aba is DocumentoGrid) ((DocumentoGrid)aba).SelecionarTodos();
+            else if (aba is GrupoGrid) ((GrupoGrid)aba).SelecionarTodos();
+            else if (aba is ConferenciaView) ((ConferenciaView)aba).SelecionarTodos();
+        }
+
         private void btnSalvarTodos_Click(object sender, RoutedEventArgs e)
         {
             ViewModel.FinalizarConfCMD.Execute(null);

@@ -62,6 +62,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             FinalizarConfCMD = new DelegateCommand<object>(o => { var conf = GetTabContent<ConferenciaView>(); if (conf != null) conf.SalvarTodos(); });
             CarregarQtdeImagensCMD = new DelegateCommand<object>(o => ExcluirImagens());
             ImprimirListaMicrofilmagemCmd = new DelegateCommand<object>(o => ImprimirListaMicrofilmagem());
+
+            AgrupadorChanged += (s, e) => RepassarAgrupador();
         }
 
         #region Propriedades
@@ -201,11 +203,21 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             if (parameter == null)
                 return;
 
-            var includes = new ObservableCollection<string> { "VW_UNIDADE", "VW_PRODUTO", "VW_TIPO_DOCUMENTO", "RL_AGRUPADOR_METADATA", "RL_AGRUPADOR_AGRUPADOR_PAIS.TB_AGRUPADOR_PAI" };
             long codigo;
-            TB_AGRUPADOR agrupador = long.TryParse(parameter.ToString(), out codigo)
-                ? _agrupadorService.Load(new POCO.Pesquisa.Agrupador { Codigo = codigo }, includes)
-                : _agrupadorService.CapturarAgrupador(parameter.ToString());
+            if (!long.TryParse(parameter.ToString(), out codigo))
+            {
+                TB_AGRUPADOR capturado = _agrupadorService.CapturarAgrupador(parameter.ToString());
+                codigo = capturado == null ? 0 : capturado.CO_SEQ_GRUPO;
+            }
+
+            // The same related data the Informações tab loads after a save.
+            TB_AGRUPADOR agrupador = codigo <= 0 ? null : _agrupadorService.Load(new POCO.Pesquisa.Agrupador { Codigo = codigo },
+                new ObservableCollection<string>
+                {
+                    "TA_TIPO_GRUPO", "RL_AGRUPADOR_AGRUPADOR_PAIS", "RL_AGRUPADOR_AGRUPADOR_PAIS.TB_AGRUPADOR_PAI", "RL_DOC_GRUPO",
+                    "RL_AGRUPADOR_METADATA", "RL_AGRUPADOR_METADATA.VW_TIPO_METADATA", "VW_UNIDADE", "VW_PRODUTO", "VW_TIPO_DOCUMENTO",
+                    "VW_USUARIO_CADASTRO", "VW_UNIDADE_ETIQUETA", "TB_DIMENSAO", "RL_AGRUPADOR_AGRUPADOR_FILHOS"
+                });
 
             if (agrupador == null)
             {
@@ -220,6 +232,27 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         #endregion
 
         #region Métodos
+
+        /// <summary>
+        /// The routing and storage tabs are document views with their own group: a saved group
+        /// set here is handed to them, which loads their lists.
+        /// </summary>
+        private void RepassarAgrupador()
+        {
+            if (Agrupador == null || Agrupador.CO_SEQ_GRUPO <= 0)
+                return;
+
+            var tramite = GetTabContent<Tramite.TramiteView>();
+            if (tramite != null)
+                tramite.SetValue(Tramite.TramiteView.AgrupadorProperty, Agrupador);
+
+            var relacao = GetTabContent<RelacaoView>();
+            if (relacao != null)
+            {
+                relacao.ViewModel.Agrupador = Agrupador;
+                relacao.ViewModel.CarregaRelacaoAgrupador();
+            }
+        }
 
         private TB_USUARIO UsuarioAtual
         {
@@ -366,8 +399,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         }
 
         /// <summary>
-        /// Finds the destination package and lists the active documents of this group, the ones
-        /// a transfer moves.
+        /// Finds the destination package and lists the documents ticked in the Documentos tab,
+        /// the ones a transfer moves.
         /// </summary>
         private void PesquisarAgrupadorTransfer(object numero)
         {
@@ -382,12 +415,12 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             var grid = GetTabContent<DocumentoGrid>();
             ListaDocs = grid == null
                 ? new ObservableCollection<RL_DOC_GRUPO>()
-                : new ObservableCollection<RL_DOC_GRUPO>(grid.ViewModel.ListaDocs.Where(d => !d.DT_REMOCAO.HasValue));
+                : new ObservableCollection<RL_DOC_GRUPO>(grid.RlsTransfer.Where(d => !d.DT_REMOCAO.HasValue));
         }
 
         /// <summary>
         /// Runs on every key of the destination box: a code of five or more characters is looked
-        /// up, and the active child groups of this group are listed for the transfer.
+        /// up, and the groups ticked in the Grupos tab are listed for the transfer.
         /// </summary>
         private void PesquisarGrupoGrupoTransfer(object numero)
         {
@@ -406,10 +439,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 return;
             }
 
-            var grupo = _agrupadorService.Load(new POCO.Pesquisa.Agrupador { Codigo = Agrupador.CO_SEQ_GRUPO }, new ObservableCollection<string> { "RL_AGRUPADOR_AGRUPADOR_FILHOS" });
-            ListaGrupos = grupo == null
+            var grid = GetTabContent<GrupoGrid>();
+            ListaGrupos = grid == null
                 ? new ObservableCollection<RL_AGRUPADOR_AGRUPADOR>()
-                : new ObservableCollection<RL_AGRUPADOR_AGRUPADOR>(grupo.RL_AGRUPADOR_AGRUPADOR_FILHOS.Where(g => !g.DT_REMOCAO.HasValue));
+                : new ObservableCollection<RL_AGRUPADOR_AGRUPADOR>(grid.ViewModel.ListaHierarquiaSelecionados
+                    .Where(h => h.RL_AGRUPADOR_AGRUPADOR != null && !h.DataRemocaoGrupo.HasValue).Select(h => h.RL_AGRUPADOR_AGRUPADOR));
         }
 
         private void TransferirDocs()
@@ -426,7 +460,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             }
 
             var grid = GetTabContent<DocumentoGrid>();
-            if (grid != null) grid.ViewModel.Paginar("1");
+            if (grid != null)
+            {
+                grid.LimparTransferencia();
+                grid.ViewModel.Paginar("1");
+            }
             Mensagem(string.Format("{0} documento(s) transferido(s) para {1}.", ListaDocs.Count, AgrupadorTransfer.NUMERO_FORMATADO), TipoInformacao.SUCESSO);
         }
 
@@ -435,7 +473,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             int total = _agrupadorService.TransferGroups(AgrupadorTransfer, ListaGrupos, UsuarioAtual);
 
             var grid = GetTabContent<GrupoGrid>();
-            if (grid != null) grid.ViewModel.Paginar("1");
+            if (grid != null)
+            {
+                grid.ViewModel.ListaHierarquiaSelecionados = new ObservableCollection<POCO.Retorno.Hierarquia>();
+                grid.ViewModel.Paginar("1");
+            }
             Mensagem(string.Format("{0} agrupador(es) transferido(s) para {1}.", total, AgrupadorTransfer.NUMERO_FORMATADO), TipoInformacao.SUCESSO);
         }
 

@@ -31,6 +31,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
 			// view model's worker always ends up in this view's dispatcher call.
 			this.CarregarDocumentoPrincipalCmd = new DelegateCommand(this.CarregarDocumentoPai);
 			this.ViewModel.CarregarDocumentoPrincipalCmd = this.CarregarDocumentoPrincipalCmd;
+			// The parent's metadata is only shown here, never typed.
+			this.metasView.ViewModel.IsReadOnly = true;
 		}
 
 		private void MetasDocumentoPrincipalView_TrocarDocumentoPrincipal(object sender, DocumentSelecionadoArgs e)
