@@ -168,14 +168,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
         private void GerarCaixa(object o)
         {
             item = OProduto;
-            TB_AGRUPADOR caixa = _agrupadorService.Save(new TB_AGRUPADOR
-            {
-                CO_TIPO_GRUPO = (byte)TipoAgrupador.Caixa,
-                CO_PRODUTO = OProduto.CO_SEQ_PRODUTO,
-                CO_UNIDADE_ORIGEM = UsuarioWPF.GetUser().Unidade,
-                CO_USUARIO_CADASTRO = UsuarioWPF.GetUser().CodUsuario,
-                DT_CRIACAO = DateTime.Now
-            });
+            TB_AGRUPADOR caixa = _agrupadorService.GerarAgrupadorComUsuario(OProduto.CO_SEQ_PRODUTO, (byte)TipoAgrupador.Caixa,
+                UsuarioWPF.GetUser().Unidade, UsuarioWPF.GetUser().CodUsuario);
             nrCaixa = caixa.CO_SEQ_GRUPO;
             NumeroProduto = caixa.NUMERO_FORMATADO;
             _ContainerCaixa.Clear();

@@ -18,7 +18,6 @@ using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.Infrastructure.Util;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.Module.Protocolo.Base;
-using WelvoZo.Corporativo.Module.Protocolo.Properties;
 using WelvoZo.Corporativo.Module.Protocolo.Views.Tramite;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Pesquisa;
