@@ -65,9 +65,15 @@ namespace WelvoZo.Corporativo.Joins.Tests
         {
             var faults = new List<string>();
             var views = Types.Where(t => ViewModelOf(t) != null).ToList();
+            // A view that the parts' own code builds with new needs no constructor for the shell.
+            var created = new HashSet<string>();
+            foreach (var n in Present)
+            {
+                TabTargets(Files[n], created);
+            }
             foreach (var view in views)
             {
-                if (!CanBeBuilt(view))
+                if (!CanBeBuilt(view) && !created.Contains(view.FullName))
                 {
                     faults.Add(view.FullName + ": no public parameterless constructor (nor one taking " + view.FullName + "Model)");
                 }
@@ -250,7 +256,8 @@ namespace WelvoZo.Corporativo.Joins.Tests
 
         // Each ViewName string and ViewType typeof set on a TabEventArgs in the IL: (method, view name, assembly of a typeof).
         // Where a class sets ViewName from a variable, the "WelvoZo....View" strings of its code (its constants) are taken.
-        private static IEnumerable<Tuple<string, string, string>> TabTargets(string file)
+        // The types whose constructors a newobj calls go into created, where given.
+        private static IEnumerable<Tuple<string, string, string>> TabTargets(string file, ISet<string> created = null)
         {
             var found = new List<Tuple<string, string, string>>();
             var literals = new Dictionary<string, List<string>>();
@@ -301,6 +308,18 @@ namespace WelvoZo.Corporativo.Joins.Tests
                                 if (s.StartsWith("WelvoZo.") && s.EndsWith("View"))
                                 {
                                     literals[owner].Add(s);
+                                }
+                            }
+                            // newobj of a constructor defined here or referenced.
+                            int row = BitConverter.ToInt32(il, i + 1) & 0xFFFFFF;
+                            if (created != null && il[i] == 0x73 && (il[i + 4] == 0x06 || il[i + 4] == 0x0A) && row > 0 && row <= md.GetTableRowCount((TableIndex)il[i + 4]))
+                            {
+                                var ctor = MetadataTokens.EntityHandle(BitConverter.ToInt32(il, i + 1));
+                                var built = ctor.Kind == HandleKind.MethodDefinition ? md.GetMethodDefinition((MethodDefinitionHandle)ctor).GetDeclaringType()
+                                    : md.GetMemberReference((MemberReferenceHandle)ctor).Parent;
+                                if (built.Kind == HandleKind.TypeDefinition || built.Kind == HandleKind.TypeReference)
+                                {
+                                    created.Add(TypeName(md, built, where, null).Item2);
                                 }
                             }
                             // callvirt/call of a setter, after ldstr "name" or after ldtoken T; call GetTypeFromHandle.

@@ -7,14 +7,12 @@ using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.Commands;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.ServiceClient.ProdutoService;
-using WelvoZo.Corporativo.POCO.EntidadeTransferencia.Cache;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Enums;
 using WelvoZo.Corporativo.Infrastructure;
 using WelvoZo.Util.Extensions;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
-using WelvoZo.Corporativo.ServiceClient.GrupoDadosService;
 using Microsoft.Windows.Controls;
 using C1.WPF;
 using C1.WPF.DataGrid;
@@ -151,9 +149,9 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
 
         private void cbGrupo_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // The unboxing cast needs the selected value to be a boxed byte; with no selection it
-            // throws.
-            ViewModel.AgrupadorSelecionado = (byte)cbGrupo.SelectedValue;
+            // The selected value is the type's byte code; a cleared selection keeps the type.
+            if (cbGrupo.SelectedValue != null)
+                ViewModel.AgrupadorSelecionado = (byte)cbGrupo.SelectedValue;
         }
     }
 }

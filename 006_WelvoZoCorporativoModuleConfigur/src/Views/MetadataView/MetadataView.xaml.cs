@@ -20,6 +20,64 @@ using System.ComponentModel.Composition.Hosting;
 
 namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
 {
+    #region View
+
+    /// <summary>
+    /// Search screen for metadata types and data groups: one grid per search type, paged 25 rows
+    /// at a time; the grid buttons open the metadata-type editor or the data-group editor.
+    /// </summary>
+    [PartCreationPolicy(CreationPolicy.NonShared)]
+    public partial class MetadataView : CLViewBase<MetadataViewModel>
+    {
+        public MetadataView()
+        {
+            InitializeComponent();
+            dgPage.PgControl = ViewModel.PgControl;
+            ViewModel.PesquisarCmd.WorkedCompleted += PesquisarCmd_WorkedCompleted;
+        }
+
+        private void PesquisarCmd_WorkedCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            busyIndicator1.IsBusy = false;
+            dgPage.PgControl = ViewModel.PgControl;
+        }
+
+        private void btnPesquisar_Click(object sender, RoutedEventArgs e)
+        {
+            // A new search starts on the first page; only the grid of the chosen type is shown.
+            ViewModel.PgControl.PaginaAtual = 1;
+            bool grupo = "Grupo Dados".Equals(ViewModel.TipoMetaSelecionado);
+            dgGrupoDados.Visibility = grupo ? Visibility.Visible : Visibility.Collapsed;
+            dgMetadatas.Visibility = grupo ? Visibility.Collapsed : Visibility.Visible;
+            busyIndicator1.IsBusy = true;
+            ViewModel.PesquisarCmd.Execute(string.Empty);
+        }
+
+        private void btnLimpar_Click(object sender, RoutedEventArgs e)
+        {
+            ViewModel.LimparCmd.Execute(string.Empty);
+        }
+
+        private void dgPage_DataPageEventHandler(object sender, Controls.Events.CLDataPageEventArgs args)
+        {
+            ViewModel.PgControl.PaginaAtual = args.NuPagina;
+            busyIndicator1.IsBusy = true;
+            ViewModel.PesquisarCmd.Execute(args.NuPagina.ToString());
+        }
+
+        private void btnEditar_Click(object sender, RoutedEventArgs e)
+        {
+            ViewModel.EditarCmd.Execute(((System.Windows.Controls.Button)sender).Tag);
+        }
+
+        private void btnEditarGrupoDados_Click(object sender, RoutedEventArgs e)
+        {
+            ViewModel.EditarGrupoDadosCmd.Execute(((System.Windows.Controls.Button)sender).Tag);
+        }
+    }
+
+    #endregion View
+
     /// <summary>
     /// One instance per import, so each tab that opens this screen gets its own filters, results
     /// and paging state.

@@ -241,11 +241,10 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
         }
 
         /// <summary>
-        /// The unit is cleared before the save and field-reset commands run, in this order.
+        /// Saves the chosen unit's permissions, then resets the fields (which clears the unit).
         /// </summary>
         private void btnSalvar_Click(object sender, RoutedEventArgs e)
         {
-            ViewModel.Unidade = null;
             ViewModel.SalvarCmd.Execute(null);
             ViewModel.LimparCamposCmd.Execute(null);
         }

@@ -30,7 +30,6 @@ using System.Collections.ObjectModel;
 using System.Reflection;
 using System.IO;
 using System.Runtime.Serialization;
-using WelvoZo.Corporativo.ServiceClient.UnidadeService;
 using WelvoZo.Corporativo.ServiceClient.EmpresaService;
 
 namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView

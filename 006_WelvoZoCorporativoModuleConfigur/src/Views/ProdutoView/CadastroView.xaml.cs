@@ -86,12 +86,19 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
 
                 _produtoSelecionadoCMD = new DelegateCommand<object>(this.ProdutoSelecionado);
                 this.ViewModel.ProdutoSelecionadoCMD = _produtoSelecionadoCMD;
+                // The view model reports the linked type chosen in the tree; its metadata modal
+                // opens here.
+                this.ViewModel.TipoDocSelecionadoCMD = new DelegateCommand<object>(o => this.trvDocsVinculados_TipoDocSelecionado(this, (RlProdutoTipoDocEventArgs)o));
             }
 
             // Runs in design mode as well. The tree receives this view's Guid instead of keeping
             // its own.
             this.Guid = System.Guid.NewGuid();
             this.trvDocsVinculados.Guid = this.Guid;
+            // The shell gives the tab a Guid of its own after construction; the tree follows it,
+            // so the tree's selections still reach this view's view model.
+            DependencyPropertyDescriptor.FromProperty(GuidProperty, typeof(CadastroView))
+                .AddValueChanged(this, (s, e) => this.trvDocsVinculados.Guid = this.Guid);
             
         }
 
@@ -119,7 +126,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
             }
             else
             {
-                if (e.DropTarget.GetType() == typeof(TipoDocumentoView))
+                if (e.DropTarget.GetType() == typeof(WelvoZo.Corporativo.Controls.Views.TipoDocumentoView))
                 {
                     obj[0] = null;
                 }
@@ -331,6 +338,26 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
 
         private void LimparUnidade()
         {
+        }
+
+        /// <summary>
+        /// Shows the loaded product's unit in the picker.
+        /// </summary>
+        public override void DefineTab(object parameter)
+        {
+            base.DefineTab(parameter);
+            if (this.ViewModel.Unidade != null)
+                this.selecionarUnidade.Unidade = this.ViewModel.Unidade;
+        }
+
+        /// <summary>
+        /// The unit comes from the picker, which has no binding, so it is handed over before the
+        /// save.
+        /// </summary>
+        private void btnCadastrar_Click(object sender, RoutedEventArgs e)
+        {
+            this.ViewModel.Unidade = this.selecionarUnidade.Unidade;
+            this.ViewModel.SalvarCmd.Execute(null);
         }
         #endregion
         /// <summary>

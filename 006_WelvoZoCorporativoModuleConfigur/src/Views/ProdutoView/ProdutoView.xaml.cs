@@ -50,8 +50,9 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
 
         private void menuItem_Click(object sender, RoutedEventArgs e)
         {
-            var item = (TB_PRODUTO) lstRegras.Tag;
-            ViewModel.EditarCmd.Execute(item.CO_SEQ_PRODUTO);
+            var item = lstRegras.SelectedItem as TB_PRODUTO;
+            if (item != null)
+                ViewModel.EditarCmd.Execute(item.CO_SEQ_PRODUTO);
         }
 
         private void btnVincular_Click(object sender, RoutedEventArgs e)

@@ -241,19 +241,19 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
         {
             try
             {
-                // The unit always comes from the logged-in user, not from UnidadeSelecionada or
-                // Unidade. A null TipoDocumento sends a null code, and a null Ativo leaves the
-                // active flag unset. For example, Nome "Caneta" with Ativo true and no type asks
-                // for active products in the user's unit whose name matches "Caneta". The include
-                // list asks the service to load each product's unit together with that unit's
-                // company.
+                // The unit chosen on the screen filters the search; with none chosen the
+                // logged-in user's unit is used. A null TipoDocumento sends a null code, and a
+                // null Ativo leaves the active flag unset. For example, Nome "Caneta" with Ativo
+                // true and no type asks for active products in the unit whose name matches
+                // "Caneta". The include list asks the service to load each product's unit
+                // together with that unit's company.
                 Lista = _produtoService.FilterNovo(new Corporativo.POCO.Pesquisa.Produto()
                 {
                     Ativo = Ativo,
                     Nome = nome,
                     Unidade = new Corporativo.POCO.Pesquisa.Unidade()
                     {
-                        Codigo = UsuarioWPF.GetUser().Unidade,
+                        Codigo = Unidade != null && Unidade.CO_SEQ_UNIDADE > 0 ? Unidade.CO_SEQ_UNIDADE : UsuarioWPF.GetUser().Unidade,
                     },
                     TipoDocumento = new TipoDocumento()
                     {
@@ -264,12 +264,10 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
                      "TB_UNIDADE.TB_EMPRESA"
                  }));
 
-                // Counts only the rows in the returned list. If the service returned null, this
-                // line throws, and the exception is shown by the catch below.
-                _pgControl.TotalRegistros = lista.Count;
-
-                // An empty result publishes an informational message through MessageEvent and
-                // returns early, so paging is not enabled for it.
+                // The service fills the paging totals through the ref argument. An empty result
+                // (a null list throws here and is shown by the catch below) publishes an
+                // informational message through MessageEvent and returns early, so paging is not
+                // enabled for it.
                 if (lista.Count == 0)
                 {
                     // Exibir a mensagem na aplicação

@@ -116,8 +116,8 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
 
         private void btnAceitarReitarSolicitacao_Click(object sender, RoutedEventArgs e)
         {
-            // The button's Tag is bound to its row's data item, and that item's ToString result is
-            // what the details command receives.
+            // The button's Tag is bound to its row's CO_SEQ_PERMISSAO, which the details command
+            // parses.
             this.ViewModel.PreencheDetalhesCmd.Execute(((System.Windows.Controls.Button)sender).Tag.ToString());
             extDetalhe.Show();
         }

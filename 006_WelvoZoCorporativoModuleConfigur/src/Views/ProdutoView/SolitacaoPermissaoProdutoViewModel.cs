@@ -17,7 +17,6 @@ using System;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Util.Extensions;
 using WelvoZo.Util.Paginacao;
-using WelvoZo.Corporativo.ServiceClient.CNCSService;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using System.Linq;
 namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
@@ -207,10 +206,9 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
         {
             RL_PERMISSAO_PRODUTO objPermissao = new RL_PERMISSAO_PRODUTO();
             DetalhesSolicitacao = string.Empty;
-            // The id arrives as the command parameter's text and is parsed as a 16-bit value, so
-            // ids above 32767 or non-numeric parameters throw here; it is then kept in
-            // CoSeqPermissao for the grant and deny commands.
-            CoSeqPermissao = Int16.Parse(obj.ToString());
+            // The id arrives as the command parameter's text; a non-numeric parameter throws
+            // here. It is then kept in CoSeqPermissao for the grant and deny commands.
+            CoSeqPermissao = int.Parse(obj.ToString());
 
             // Details come from the page already loaded, not from the service, so the selected id
             // must belong to the current ListPermissaoProduto; a miss leaves objPermissao null and

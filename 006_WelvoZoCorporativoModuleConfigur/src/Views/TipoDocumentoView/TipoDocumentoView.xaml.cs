@@ -2,7 +2,6 @@ using C1.WPF.DataGrid;
 using WelvoZo.Corporativo.Controls;
 using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Infrastructure.Base;
-using WelvoZo.Corporativo.Infrastructure.ViewModel;
 using WelvoZo.Corporativo.ServiceClient.ProdutoService;
 using WelvoZo.Corporativo.ServiceClient.BarramentoDocumentoService;
 using WelvoZo.Corporativo.ServiceClient.ProdutoTipoDocumentoHcpService;
@@ -92,10 +91,9 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.TipoDocumentoView
         private void btnPesquisar_Click(object sender, RoutedEventArgs e)
         {
             busyIndicator1.IsBusy = true;
-            // The search runs before the page is reset to 1, so a search after paging uses the old
-            // page number; the grid shows that page until the next search.
+            // A new search starts on the first page.
+            this.ViewModel.PgControl.PaginaAtual = 1;
             this.ViewModel.PesquisarCmd.Execute("");
-            this.ViewModel.PgControl.PaginaAtual = 1;            
         }
 
         private void btnEdit_Click(object sender, RoutedEventArgs e) {
@@ -334,8 +332,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.TipoDocumentoView
         {
             using (HttpClient client = new HttpClient())
             {
-                HttpResponseMessage json = client.GetAsync(@"https://services.example/ProverBarramentoRabbit/ListaTipoDocumentoHcp
-").Result;
+                HttpResponseMessage json = client.GetAsync(@"https://services.example/ProverBarramentoRabbit/ListaTipoDocumentoHcp").Result;
                 if (json.IsSuccessStatusCode)
                 {
                     var strJson = json.Content.ReadAsStringAsync().Result;

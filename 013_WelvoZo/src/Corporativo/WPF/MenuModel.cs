@@ -12,7 +12,6 @@ using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Core.Security.POCO;
 using System.Linq;
 using WelvoZo.Core.Security.TOB;
-using WelvoZo.Core.Security.Interface;
 using System.Security.Principal;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Core.Security;

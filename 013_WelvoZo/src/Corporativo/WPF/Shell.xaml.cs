@@ -42,6 +42,8 @@ using CheckBox = System.Windows.Controls.CheckBox;
 using MessageBox = System.Windows.MessageBox;
 using UserControl = System.Windows.Controls.UserControl;
 using Window = System.Windows.Window;
+using WindowStartupLocation = System.Windows.WindowStartupLocation;
+using WindowState = System.Windows.WindowState;
 
 namespace WelvoZo.Corporativo.WPF {
 	/// <summary>
@@ -795,11 +797,10 @@ namespace WelvoZo.Corporativo.WPF {
 
 		private void dckTabControlTop_TabItemClosing(object sender, CancelSourceEventArgs e)
 		{
-			// The tab's content is identified by its type's full name, which is what ToString
-			// returns for these views; the matching view model's Guid tells subscribers which tab
-			// closed. Unknown content gets a fresh Guid, so no subscriber keyed by an existing
-			// Guid will match.
-			string conteudo = ((ContentControl)e.Source).Content.ToString();
+			// The tab's content is identified by its type's full name; the matching view model's
+			// Guid tells subscribers which tab closed. Unknown content gets a fresh Guid, so no
+			// subscriber keyed by an existing Guid will match.
+			string conteudo = ((ContentControl)e.Source).Content.GetType().FullName;
 
 			Guid guid;
 			if(conteudo.Equals(typeof(TipificarDocumentosView).FullName))
@@ -909,7 +910,7 @@ namespace WelvoZo.Corporativo.WPF {
 			var scrollViewer = new C1ScrollViewer();
 			scrollViewer.HorizontalAlignment = HorizontalAlignment.Center;
 			scrollViewer.VerticalAlignment = VerticalAlignment.Stretch;
-			scrollViewer.VerticalScrollBarVisibility = Visibility.Visible;
+			scrollViewer.VerticalScrollBarVisibility = ScrollBarVisibility.Visible;
 			tbContent.SetValue(Grid.RowProperty, 1);
 			scrollViewer.SetValue(Grid.RowProperty, 1);
 			scrollViewer.SetValue(Grid.ColumnSpanProperty, 2);

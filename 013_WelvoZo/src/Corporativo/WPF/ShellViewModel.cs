@@ -12,34 +12,24 @@ using WelvoZo.Corporativo.Infrastructure.Events;
 using Microsoft.Practices.Prism.ViewModel;
 using System.Windows.Input;
 using Microsoft.Practices.ServiceLocation;
-using WelvoZo.Corporativo.Model.Malote.ManutencaoMalote;
-using WelvoZo.Corporativo.Model.Malote.Home;
 using WelvoZo.Corporativo.Controls;
 using WelvoZo.Corporativo.Controls.Event;
 using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Infrastructure.Interfaces;
-using WelvoZo.Corporativo.Model.Malote.OperadorExterno;
 using WelvoZo.Corporativo.Model.Tipificador;
 using WelvoZo.Corporativo.Infrastructure;
 using System.Windows;
-using WelvoZo.Corporativo.Model.Protocolo.Documentos;
 using WelvoZo.Corporativo.Infrastructure.Tabs;
 using WelvoZo.Corporativo.ServiceClient.EmpresaService;
 using WelvoZo.Corporativo.POCO;
 using System.Collections.ObjectModel;
 using WelvoZo.Corporativo.POCO.Enums;
-using WelvoZo.Corporativo.Model.Protocolo.Documentos.SolicitarArquivos;
 using WelvoZo.Library.Exceptions;
-using WelvoZo.Corporativo.Model.Protocolo.Configuracao.Destinatario;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Util.Paginacao;
 using WelvoZo.Corporativo.Module.Protocolo.Views.Documento;
-using WelvoZo.Corporativo.Model.Protocolo.Documentos.Movimento;
-using WelvoZo.Corporativo.Model.Protocolo.Documentos.Pesquisa;
-using WelvoZo.Corporativo.Model.Protocolo.Documentos.Movimento.EditarDoc;
-using WelvoZo.Corporativo.Model.Protocolo.Documentos.LeituraOriginalDoc;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.Module.Security.Views.Usuario;
 using WelvoZo.Corporativo.ServiceClient.UsuarioService;
@@ -431,7 +421,8 @@ namespace WelvoZo.Corporativo.WPF
             Type viewModel = assembly.GetTypes().FirstOrDefault(n => n.FullName.ToUpper().Equals(myTypeView.FullName.ToUpper() + "MODEL"));
 
             //Usado diretamente pela janela de Message
-            if (myTypeView.GetConstructor(new Type[] { viewModel }) != null)
+            // A view with no "<View>Model" type is created by its parameterless constructor.
+            if (viewModel != null && myTypeView.GetConstructor(new Type[] { viewModel }) != null)
             {
                 if (e.Model != null)
                 {
@@ -460,6 +451,13 @@ namespace WelvoZo.Corporativo.WPF
                 myProp2 = viewObject.GetType().GetProperty("Guid");
                 if (myProp2 != null)
                 {
+                    // Each tab gets its own Guid unless the publisher chose one. Through the view
+                    // it reaches the view model (which registers its events then) and comes back
+                    // with CloseTabEvent when the tab closes.
+                    if (e.Guid == Guid.Empty)
+                    {
+                        e.Guid = Guid.NewGuid();
+                    }
                     myProp2.SetValue(viewObject, e.Guid, null);
                 }
 

@@ -13,13 +13,15 @@ using WelvoZo.Core.Security.WPF;
 using WelvoZo.Corporativo.ServiceClient.EmpresaService;
 using WelvoZo.Corporativo.ServiceClient.UsuarioService;
 using System.Configuration;
+using System.Security.Policy;
+using System.ServiceModel;
 using System.Collections.ObjectModel;
-using WelvoZo.Core.Security.WPF.Exceptions;
 using WelvoZo.Corporativo.ServiceClient.PerfilService;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Core.Security.POCO;
+using TB_EMPRESA = WelvoZo.Corporativo.POCO.TB_EMPRESA;
 
 #endregion
 namespace WelvoZo.Controles.WPF.Login
@@ -401,23 +403,34 @@ namespace WelvoZo.Controles.WPF.Login
 
         private void Logar(string usuario, string senha)
         {
-            bool conectou = false, permissao = false;
+            bool usuarioExiste = false, permissao = false;
+            Principal pri;
 
-            // Principal reports through two out flags. conectou is false when the security service
-            // could not be reached. permissao is used below both to report a blocked account and
-            // to recognise a reset password.
-            var pri = new Principal(usuario, senha, out conectou, out permissao);
-
-            // A null Identity means sign-in failed. The three messages are checked in this order:
-            // no connection first, then no permission, then wrong login or password.
-            if (pri.Identity == null)
+            // Principal reports through two out flags: usuarioExiste is false for an unknown or a
+            // disabled login, and permissao (more than 45 days without a login) is used below both
+            // to report a blocked account and to recognise a reset password. A security service
+            // that cannot be reached throws.
+            try
+            {
+                pri = new Principal(usuario, senha, out usuarioExiste, out permissao);
+            }
+            catch (Exception ex) when (ex is CommunicationException || ex is TimeoutException)
             {
                 /* SECURITY */
-                if (!conectou)
-                    MessageBox.Show(ResourcesControles.ERRO_005, "Alerta", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show(ResourcesControles.ERRO_005, "Alerta", MessageBoxButton.OK, MessageBoxImage.Warning);
+                return;
+            }
+
+            // A null Identity means sign-in failed: no permission, an inactive user, or a wrong
+            // login or password.
+            if (pri.Identity == null)
+            {
                 /* PERMISSAO */
-                else if (permissao)
+                if (permissao)
                     MessageBox.Show("Você não possui permissão de acesso.", "Alerta", MessageBoxButton.OK, MessageBoxImage.Warning);
+                /* INATIVO */
+                else if (!usuarioExiste && (currentUser = _usuarioService.CapturarUsuario(usuario)) != null && currentUser.TP_SITUACAO == 3)
+                    UsuarioInativo();
                 /* LOGIN */
                 else
                     MessageBox.Show(ResourcesControles.ERRO_004, "Alerta", MessageBoxButton.OK, MessageBoxImage.Warning);
@@ -443,7 +456,15 @@ namespace WelvoZo.Controles.WPF.Login
             // The principal is set on both the AppDomain and the current thread. The constructor
             // recognises a signed-in user by the thread principal's identity type, and the
             // UsuarioWPF calls that follow act on the user signed in here.
-            AppDomain.CurrentDomain.SetThreadPrincipal(pri);
+            // The AppDomain's default principal can be set once only; a second sign-in in this
+            // process (after a cancelled panel, or over the Windows account's) keeps the thread's.
+            try
+            {
+                AppDomain.CurrentDomain.SetThreadPrincipal(pri);
+            }
+            catch (PolicyException)
+            {
+            }
             System.Threading.Thread.CurrentPrincipal = pri;
 
             currentUser = _usuarioService.CapturarUsuario(usuario);
@@ -475,10 +496,7 @@ namespace WelvoZo.Controles.WPF.Login
 
             if (currentUser.TP_SITUACAO == 3)
             {
-                MessageBox.Show("Usuário inativo!", "Aviso", MessageBoxButton.OK, MessageBoxImage.Warning);
-                // An inactive user (situation 3) shuts down the whole application, not only this
-                // window.
-                Application.Current.Shutdown();
+                UsuarioInativo();
                 return;
             }
 
@@ -487,6 +505,14 @@ namespace WelvoZo.Controles.WPF.Login
             PasswordUsuario = senha;
 
             Close();
+        }
+
+        private void UsuarioInativo()
+        {
+            MessageBox.Show("Usuário inativo!", "Aviso", MessageBoxButton.OK, MessageBoxImage.Warning);
+            // An inactive user (situation 3) shuts down the whole application, not only this
+            // window.
+            Application.Current.Shutdown();
         }
 
         private void CarregarDadosUsuarioAntigo(TB_USUARIO_ANTIGO usuarioAntigo)
@@ -631,6 +657,7 @@ namespace WelvoZo.Controles.WPF.Login
             if (this.txtCpfUsuario.Text.Length < 14)
             {
                 MessageBox.Show(ResourcesControles.VALIDACAO_002, "Alerta", MessageBoxButton.OK, MessageBoxImage.Warning);
+                return false;
             }
 
             if (String.IsNullOrEmpty(cbDataNasc.Text) || !ValidaDataNascimento())

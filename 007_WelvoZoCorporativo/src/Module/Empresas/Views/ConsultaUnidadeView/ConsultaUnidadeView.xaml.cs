@@ -8,7 +8,6 @@ using C1.WPF.DataGrid;
 using WelvoZo.Corporativo.Controls;
 using WelvoZo.Corporativo.Controls.Events;
 using WelvoZo.Corporativo.Infrastructure.Base;
-using WelvoZo.Corporativo.Infrastructure.Windows;
 using WelvoZo.Corporativo.POCO;
 
 #endregion

@@ -15,7 +15,6 @@ using System.Threading;
 using System.Windows;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
-using WelvoZo.Corporativo.Client.Views.ContatoView;
 using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Command;

@@ -12,7 +12,6 @@ using WelvoZo.Corporativo.Infrastructure.Util;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.ServiceClient.EmpresaService;
-using WelvoZo.Corporativo.ServiceClient.UnidadeService;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;

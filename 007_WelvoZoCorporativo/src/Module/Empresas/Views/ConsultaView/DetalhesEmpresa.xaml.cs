@@ -121,6 +121,8 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaView
     
     }
 
+    [System.ComponentModel.Composition.Export(typeof(DetalhesEmpresaViewModel))]
+    [System.ComponentModel.Composition.PartCreationPolicy(System.ComponentModel.Composition.CreationPolicy.NonShared)]
     public class DetalhesEmpresaViewModel : CLViewModelBase
     {
         #region Constructor

@@ -115,6 +115,8 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaView
         #endregion 
     }
 
+    [System.ComponentModel.Composition.Export(typeof(DetalhesUnidadesViewModel))]
+    [System.ComponentModel.Composition.PartCreationPolicy(System.ComponentModel.Composition.CreationPolicy.NonShared)]
     public class DetalhesUnidadesViewModel : CLViewModelBase
     {
         #region Constructor

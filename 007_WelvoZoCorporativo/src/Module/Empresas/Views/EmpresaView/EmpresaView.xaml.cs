@@ -69,8 +69,8 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.EmpresaView
 
         private void menuItem_Click(object sender, RoutedEventArgs e)
         {
-            // Tag holds the bound grid row, so this passes the row's ToString text to DeletarCmd;
-            // a null Tag throws before the null check.
+            // Tag holds the row's phone number, which DeletarCmd matches; a null Tag throws before
+            // the null check.
             var empresaID = ((System.Windows.Controls.Button)sender).Tag.ToString();
             if (empresaID != null)
             {
@@ -186,8 +186,7 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.EmpresaView
             if (base.ViewModel.Telefones == null || base.ViewModel.Telefones.Count == 0)
                 msgerro += "Informe o(s) Telefone(s)\n";
 
-            // E-mail is optional: it is checked only when something is typed, and the box has no
-            // binding to Current.
+            // E-mail is optional: it is checked only when something is typed.
             if (!string.IsNullOrEmpty(txtEmail.Text) && !ValidationUtils.ValidaEmail(txtEmail.Text))
                 msgerro += "Informe um E-mail válido";
 

@@ -25,7 +25,6 @@ using System.Collections.ObjectModel;
 using System.Windows.Controls.Primitives;
 using Microsoft.Practices.Prism.Commands;
 using WelvoZo.Corporativo.ServiceClient.EmpresaService;
-using WelvoZo.Corporativo.Infrastructure.Helper;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.Controls;
 using System.Windows.Media.TextFormatting;

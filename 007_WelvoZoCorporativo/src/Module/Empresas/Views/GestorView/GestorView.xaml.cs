@@ -47,8 +47,7 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.GestorView
 
         private void menuItem_Click(object sender, RoutedEventArgs e)
         {
-            // Tag is bound to the whole phone row, so the command receives that item's ToString()
-            // text.
+            // Tag is bound to the row's phone number, which DeletarCmd matches.
             ViewModel.DeletarCmd.Execute(((Button)sender).Tag.ToString());
         }
 

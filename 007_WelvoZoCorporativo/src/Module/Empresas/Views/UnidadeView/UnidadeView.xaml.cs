@@ -25,7 +25,7 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.UnidadeView
             InitializeComponent();
             // "Rotas Internas" with id 0 is placed first, ahead of the units returned for the
             // Matriz filter, so it is always offered as a carrier choice.
-            cmbTransportadora.ItemsSource = new List<TB_UNIDADE>() { new TB_UNIDADE { DS_NOME_UNIDADE = "Rotas Internas", CO_SEQ_UNIDADE = 0 } }.Concat(ServiceLocator.Current.GetInstance<IEmpresaService>().FilterUnitNotPaged(new POCO.Pesquisa.Unidade {TipoUnidade = Enums.TipoUnidade.Matriz}));
+            cmbTransportadora.ItemsSource = new List<TB_UNIDADE>() { new TB_UNIDADE { DS_NOME_UNIDADE = "Rotas Internas", CO_SEQ_UNIDADE = 0 } }.Concat(ServiceLocator.Current.GetInstance<IEmpresaService>().FilterUnitNotPaged(new POCO.Pesquisa.Unidade {TipoUnidade = POCO.Enums.TipoUnidade.MATRIZ}, null));
 
             LimparEnderecoCmd = new DelegateCommand(LimparEndereco);
             ViewModel.LimparEndereco = LimparEnderecoCmd;
@@ -99,6 +99,8 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.UnidadeView
             var tipoUnidade = (TB_TIPO_UNIDADE)this.cboTipoUnidade.SelectedItem;
             if (tipoUnidade != null)
             {
+                // The view model saves the unit with this type.
+                this.ViewModel.TipoUnidade = tipoUnidade;
                 // Type ids 8, 7 and 16 show the agency fields and the parent unit picker, and tab
                 // order moves to agency type, then agency number.
                 if (tipoUnidade.CO_SEQ_TIPOUNIDADE == 8 || tipoUnidade.CO_SEQ_TIPOUNIDADE == 7 || tipoUnidade.CO_SEQ_TIPOUNIDADE == 16)
@@ -144,7 +146,13 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.UnidadeView
         private void cboEmpresa_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             var empresa = (TB_EMPRESA)this.cboEmpresa.SelectedItem;
+            if (empresa == null)
+                return;
             this.ViewModel.CarregarUnidadeCmd.Execute(empresa.CO_SEQ_EMPRESA);
+            // A saved unit keeps its data but takes the chosen company, which the save compares
+            // with the unit's own to confirm a move.
+            if (this.ViewModel.Unidade.CO_SEQ_UNIDADE > 0)
+                this.ViewModel.Empresa = empresa;
             // The company data is copied in only when a real company is picked and the unit is
             // still unsaved, so an existing unit's data is not overwritten.
             if (empresa.CO_SEQ_EMPRESA != 0 && this.ViewModel.Unidade.CO_SEQ_UNIDADE == 0)

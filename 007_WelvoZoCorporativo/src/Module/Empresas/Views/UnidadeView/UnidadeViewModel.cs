@@ -12,7 +12,6 @@ using WelvoZo.Corporativo.Controls.Event;
 using System.Linq;
 using Microsoft.Windows.Controls;
 using WelvoZo.Corporativo.Infrastructure;
-using WelvoZo.Corporativo.Infrastructure.Services;
 using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Controls.Enums;
 using Microsoft.Practices.Prism.Events;
@@ -488,8 +487,8 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.UnidadeView
                 // not from the NumeroAgencia property.
                 if (Unidade.GetType()==typeof(TB_UNIDADE_AGENCIA) && string.IsNullOrEmpty(((TB_UNIDADE_AGENCIA)Unidade).NU_AGENCIA))
                 {
-                    MessageEventArgs evt = new MessageEventArgs("O número da unidade é obrigatório!", TipoBotao.OK, TipoInformacao.Erro);
-                    _eventAggregator.GetEvent<MessageEvent>().Publish(evt);
+                    MessageEventArgs evtAgencia = new MessageEventArgs("O número da unidade é obrigatório!", TipoBotao.OK, TipoInformacao.Erro);
+                    _eventAggregator.GetEvent<MessageEvent>().Publish(evtAgencia);
                     return;
                 }
 
