@@ -61,6 +61,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ConsultarSolicitacaoView
             {
                 busyIndicator1.IsBusy = true;
                 ViewModel.PgControl.PaginaAtual = 1;
+                ViewModel.UnidadeDestino = unidadeDestino.Unidade;
                 ViewModel.PesquisarCmd.Execute(null);
             }
         }

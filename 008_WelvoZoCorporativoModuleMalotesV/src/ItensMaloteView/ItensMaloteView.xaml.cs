@@ -203,6 +203,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
 
         private void btnEncaminharMalote_Click(object sender, RoutedEventArgs e)
         {
+            ViewModel.UnidadeSelecionada = controlSelecionarUnidade.Unidade;
             ViewModel.EncaminharMaloteCmd.Execute(null);
         }
 

@@ -264,6 +264,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 MessageBox.Show("Para salvar é necessário escolher uma unidade!", "Envelope", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;
             }
+            ViewModel.UnidadeDestino = unidadeDestino.Unidade;
             // Saving needs a destination unit and at least one item; the busy indicator stays on
             // until SalvarCmd reports completion.
             if (ViewModel.MaloteItens.Count() == 0)

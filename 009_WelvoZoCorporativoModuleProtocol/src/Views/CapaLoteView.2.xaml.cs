@@ -804,11 +804,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
             if (!string.IsNullOrEmpty(NuAgrupador))
             {
-                // filtro.Codigo is never set before this test, so the test compares whatever the
-                // Agrupador filter starts with against the "LC" and "LB" group codes; the typed
-                // number goes to Codigo in every other case.
-                if (filtro.Codigo == Controls.TipoGrupoCache.BuscarGrupo("LC").CO_SEQ_TIPO_GRUPO
-                    || filtro.Codigo == Controls.TipoGrupoCache.BuscarGrupo("LB").CO_SEQ_TIPO_GRUPO)
+                // A seal (LC) or seal bag (LB) is looked up by its number in metadata 225; any
+                // other group by its code.
+                if (TipoGrupo != null && (TipoGrupo.CO_SEQ_TIPO_GRUPO == Controls.TipoGrupoCache.BuscarGrupo("LC").CO_SEQ_TIPO_GRUPO
+                    || TipoGrupo.CO_SEQ_TIPO_GRUPO == Controls.TipoGrupoCache.BuscarGrupo("LB").CO_SEQ_TIPO_GRUPO))
                 {
                     filtro.Metadatas.Add(new Metadata() { Codigo = 225, Valor = CapturarNumAgrupador(NuAgrupador).ToString() });
                 }

@@ -9,6 +9,7 @@ using Microsoft.Practices.Prism.Commands;
 using WelvoZo.Corporativo.ServiceClient.TramitacaoService;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
+using WelvoZo.Corporativo.Infrastructure.Events;
 using System.Collections.ObjectModel;
 using System.Windows;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
@@ -203,6 +204,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                 msg = new WelvoZo.Corporativo.Controls.EventsArgs.MessageEventArgs("Procedimento realizado com sucesso",
                            Controls.Enums.TipoBotao.OK, Controls.Enums.TipoInformacao.Informacao);
                 this._eventAggregator.GetEvent<WelvoZo.Corporativo.Controls.Event.MessageEvent>().Publish(msg);
+                this._eventAggregator.GetEvent<DivergenciaCloseEvent>().Publish(
+                    new DivergenciaCloseEventArgs { GUID = this.Guid, CoTramite = this.CoTramite, OperacaoRealizada = true });
             }
             catch (Exception ex)
             {

@@ -367,15 +367,16 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             _validBusca = true;
 
             // The filters typed in this view are handed to the view model before checking them.
-            if (produtoTipoDocView.Produto != null)
-                ViewModel.ProdutoConsulta = produtoTipoDocView.Produto;
-            if (produtoTipoDocView.ProdutoTipoDocumento != null)
-                ViewModel.TipoDocumentoConsulta = produtoTipoDocView.ProdutoTipoDocumento;
+            ViewModel.ProdutoConsulta = produtoTipoDocView.Produto;
+            ViewModel.TipoDocumentoConsulta = produtoTipoDocView.ProdutoTipoDocumento;
             ViewModel.UnidadeSegmento = selUnidadeDocumento.Unidade;
+            ViewModel.UnidadeOrigemTramite = selUnidadeOrigem.Unidade;
+            ViewModel.UnidadeDestinoTramite = selUnidadeDestino.Unidade;
             ViewModel.DataInicial = dtDe.Value;
             ViewModel.DataFinal = dtAte.Value;
 
             string numeroEnvelope = this.txtNumeroEnvelope.Text.ToUpper();
+            ViewModel.NumeroEnvelope = numeroEnvelope;
 
             if (numeroEnvelope.Length > 0)
             {
@@ -823,6 +824,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 if (ViewModel.CanSelectDocument)
                 {
                     ViewModel.DocSelecionadoCmd.Execute(coDocumento);
+                    ((ConsultaUnificadaView)ParentView).RaiseDocumentoSelecionado(ViewModel.DocumentoSelecionado);
                     return;
                 }
 

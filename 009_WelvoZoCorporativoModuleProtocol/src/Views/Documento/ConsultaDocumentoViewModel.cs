@@ -12,6 +12,7 @@ using WelvoZo.Corporativo.Controls;
 using WelvoZo.Corporativo.Controls.Enums;
 using WelvoZo.Corporativo.Controls.Event;
 using WelvoZo.Corporativo.Controls.EventsArgs;
+using WelvoZo.Corporativo.Controls.ExtensionMethods;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Command;
 using WelvoZo.Corporativo.Infrastructure.Events;
@@ -77,11 +78,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         public string TxMetadata { get; set; }
         public string CodDocumento { get; set; }
         public string NumeroAgrupador { get; set; }
+        public string NumeroEnvelope { get; set; }
         public TB_UNIDADE UnidadeSegmento { get; set; }
+        public TB_UNIDADE UnidadeOrigemTramite { get; set; }
+        public TB_UNIDADE UnidadeDestinoTramite { get; set; }
         public TB_PRODUTO ProdutoConsulta { get; set; }
         public bool ComImagem { get; set; }
         public bool SemImagem { get; set; }
         public bool CanSelectDocument { get; set; }
+        public TB_DOCUMENTOS DocumentoSelecionado { get; private set; }
 
         public RL_PRODUTO_TIPODOCUMENTO TipoDocumentoConsulta
         {
@@ -193,8 +198,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             POCO.Pesquisa.Documento filtro = new POCO.Pesquisa.Documento
             {
                 Codigo = long.TryParse(CodDocumento, out codigo) ? (long?)codigo : null,
-                DtCriacaoInicial = DataInicial,
-                DtCriacaoFinal = DataFinal,
                 PossuiImagem = ComImagem == SemImagem ? (bool?)null : ComImagem
             };
 
@@ -204,10 +207,24 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 filtro.Agrupador = new POCO.Pesquisa.Agrupador { Codigo = agrupador == null ? -1 : agrupador.CO_SEQ_GRUPO };
             }
 
+            long numeroEnvelope;
+            if (!string.IsNullOrEmpty(NumeroEnvelope) && long.TryParse(NumeroEnvelope.DesformataNumeroMalote(), out numeroEnvelope))
+                filtro.Malote = new POCO.Pesquisa.Malote { TipoMalote = byte.Parse(NumeroEnvelope.Substring(0, 2)), Numero = numeroEnvelope };
+
             if (TipoDocumentoConsulta != null)
                 filtro.ProdutoTipoDocumento = new POCO.Pesquisa.ProdutoTipoDocumento { Codigo = TipoDocumentoConsulta.CO_SEQ_PRODUTO_TIPODOC };
             else if (ProdutoConsulta != null)
                 filtro.ProdutoTipoDocumento = new POCO.Pesquisa.ProdutoTipoDocumento { Produto = new POCO.Pesquisa.Produto { Codigo = ProdutoConsulta.CO_SEQ_PRODUTO } };
+
+            // The period and the two units of the "Trâmite" box filter the document's routings.
+            if (DataInicial.HasValue || DataFinal.HasValue || UnidadeOrigemTramite != null || UnidadeDestinoTramite != null)
+                filtro.Tramite = new POCO.Pesquisa.Tramite
+                {
+                    DataInicial = DataInicial,
+                    DataFinal = DataFinal,
+                    UnidadeOrigem = UnidadeOrigemTramite == null ? null : new POCO.Pesquisa.Unidade { Codigo = UnidadeOrigemTramite.CO_SEQ_UNIDADE },
+                    UnidadeDestino = UnidadeDestinoTramite == null ? null : new POCO.Pesquisa.Unidade { Codigo = UnidadeDestinoTramite.CO_SEQ_UNIDADE }
+                };
 
             if (UnidadeSegmento != null)
                 filtro.UnidadeOrigem = new POCO.Pesquisa.Unidade { Codigo = UnidadeSegmento.CO_SEQ_UNIDADE };
@@ -321,7 +338,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             if (coDocumento == null)
                 return;
             long codigo = Convert.ToInt64(coDocumento);
-            TB_DOCUMENTOS documento = ListaDocumentos.FirstOrDefault(d => d.CO_SEQ_DOCUMENTO == codigo) ?? _documentoService.LoadById(codigo);
+            TB_DOCUMENTOS documento = DocumentoSelecionado = ListaDocumentos.FirstOrDefault(d => d.CO_SEQ_DOCUMENTO == codigo) ?? _documentoService.LoadById(codigo);
 
             _eventAggregator.GetEvent<DocumentSelecionadoEvent>().Publish(new DocumentSelecionadoArgs
             {
@@ -335,8 +352,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         {
             CodDocumento = null;
             NumeroAgrupador = null;
+            NumeroEnvelope = null;
             TxMetadata = null;
             UnidadeSegmento = null;
+            UnidadeOrigemTramite = null;
+            UnidadeDestinoTramite = null;
             ProdutoConsulta = null;
             TipoDocumentoConsulta = null;
             DataInicial = null;
