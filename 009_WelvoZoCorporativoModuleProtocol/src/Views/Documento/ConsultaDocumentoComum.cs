@@ -4,21 +4,115 @@ using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Windows;
 using C1.WPF.Excel;
+using Microsoft.Practices.Prism.Events;
+using WelvoZo.Corporativo.Controls.Enums;
+using WelvoZo.Corporativo.Controls.Event;
+using WelvoZo.Corporativo.Controls.EventsArgs;
+using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.ServiceClient.DistribuirImageService;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
+using WelvoZo.Util.Paginacao;
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 {
     /// <summary>
-    /// Work shared by the document searches: the PDF of the chosen documents' images, the list by
-    /// digitisation date, the Excel export and the expansion of a document's attachments in the
-    /// result grid.
+    /// Work shared by the document searches: the filter and page asked for, the PDF of the chosen
+    /// documents' images, the list by digitisation date, the Excel export, the expansion of a
+    /// document's attachments in the result grid, handing on the picked document and the messages.
     /// </summary>
     internal static class ConsultaDocumentoComum
     {
+        /// <summary>
+        /// The page asked for (empty starts at the first page), with the page size in use.
+        /// </summary>
+        public static PaginacaoControl PaginaPedida(string pagina, PaginacaoControl atual)
+        {
+            int numeroPagina;
+            return new PaginacaoControl
+            {
+                PaginaAtual = int.TryParse(pagina, out numeroPagina) && numeroPagina > 0 ? numeroPagina : 1,
+                RegistrosPorPagina = atual.RegistrosPorPagina > 0 ? atual.RegistrosPorPagina : 50
+            };
+        }
+
+        /// <summary>
+        /// With or without images (both or neither: any), and the document type or else the product.
+        /// </summary>
+        public static POCO.Pesquisa.Documento Filtro(bool comImagem, bool semImagem, TB_PRODUTO produto, RL_PRODUTO_TIPODOCUMENTO tipoDocumento)
+        {
+            POCO.Pesquisa.Documento filtro = new POCO.Pesquisa.Documento
+            {
+                PossuiImagem = comImagem == semImagem ? (bool?)null : comImagem
+            };
+            if (tipoDocumento != null)
+                filtro.ProdutoTipoDocumento = new POCO.Pesquisa.ProdutoTipoDocumento { Codigo = tipoDocumento.CO_SEQ_PRODUTO_TIPODOC };
+            else if (produto != null)
+                filtro.ProdutoTipoDocumento = new POCO.Pesquisa.ProdutoTipoDocumento { Produto = new POCO.Pesquisa.Produto { Codigo = produto.CO_SEQ_PRODUTO } };
+            return filtro;
+        }
+
+        /// <summary>
+        /// A document may go to the PDF list only when it has images and the user may see it.
+        /// </summary>
+        public static bool VerificaDocumento(IEnumerable<TB_DOCUMENTOS> lista, long coDocumento, IEventAggregator eventAggregator)
+        {
+            TB_DOCUMENTOS documento = lista.FirstOrDefault(d => d.CO_SEQ_DOCUMENTO == coDocumento);
+            if (documento == null)
+                return false;
+            if (!documento.PermissaoAcesso)
+            {
+                Publicar(eventAggregator, "Você não possui permissão de acesso a este documento!", TipoInformacao.AVISO);
+                return false;
+            }
+            if (documento.NU_IMAGENS <= 0)
+            {
+                Publicar(eventAggregator, "Documento não possui imagem para gerar PDF.", TipoInformacao.AVISO);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Hands the picked document to the screen that asked for it (DocumentSelecionadoEvent
+        /// with that screen's Guid).
+        /// </summary>
+        public static void Entregar(IEventAggregator eventAggregator, Guid guid, TB_DOCUMENTOS documento)
+        {
+            eventAggregator.GetEvent<DocumentSelecionadoEvent>().Publish(new DocumentSelecionadoArgs
+            {
+                GUID = guid,
+                Document = documento,
+                ConsultaDoc = true
+            });
+        }
+
+        public static void Publicar(IEventAggregator eventAggregator, string mensagem, TipoInformacao tipo)
+        {
+            Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                eventAggregator.GetEvent<MessageEvent>().Publish(new MessageEventArgs(mensagem, TipoBotao.OK, tipo))));
+        }
+
+        /// <summary>
+        /// The PDF of the given rows; a failure is shown as a message.
+        /// </summary>
+        public static string BaixarPdf(IEnumerable<TB_DOCUMENTOS> linhas, IDocumentoService documentoService, IDistribuirImageService imagemService,
+            IEventAggregator eventAggregator)
+        {
+            try
+            {
+                GerarPdf(linhas, documentoService, imagemService);
+            }
+            catch (Exception ex)
+            {
+                Publicar(eventAggregator, ex.Message, TipoInformacao.ERRO);
+            }
+            return string.Empty;
+        }
+
         /// <summary>
         /// One row per image (a copy of the document holding only that image), ordered by the date
         /// the image was classified.

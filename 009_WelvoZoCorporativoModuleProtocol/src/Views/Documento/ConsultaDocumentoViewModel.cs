@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel.Composition;
 using System.Linq;
-using System.Windows;
 using System.Windows.Input;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
 using WelvoZo.Corporativo.Controls;
 using WelvoZo.Corporativo.Controls.Enums;
-using WelvoZo.Corporativo.Controls.Event;
-using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Controls.ExtensionMethods;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Command;
@@ -170,7 +167,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
             PesquisarCmd = new AsyncCommand<string, string>(Pesquisar);
             ExportXslCmd = new AsyncCommand<string, string>(ExportarExcel);
-            BaixarPDFCmd = new AsyncCommand<bool?, string>(BaixarPDF);
+            // True keeps the order of the chosen documents, false uses the digitisation order.
+            BaixarPDFCmd = new AsyncCommand<bool?, string>(ordemDocumento => ConsultaDocumentoComum.BaixarPdf(
+                ordemDocumento != false ? DocumentosSelecionados : DocumentosPorDataDigitalizacao, _documentoService, _imagemService, _eventAggregator));
             DocSelecionadoCmd = new DelegateCommand<object>(DocSelecionado);
             LimparCamposCmd = new DelegateCommand(LimparCampos);
             GeraDocumentoFilhoCmd = new DelegateCommand<object>(args => ConsultaDocumentoComum.GerarFilhos(ListaDocumentos, args, _documentoService));
@@ -195,11 +194,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         private POCO.Pesquisa.Documento MontarFiltro()
         {
             long codigo;
-            POCO.Pesquisa.Documento filtro = new POCO.Pesquisa.Documento
-            {
-                Codigo = long.TryParse(CodDocumento, out codigo) ? (long?)codigo : null,
-                PossuiImagem = ComImagem == SemImagem ? (bool?)null : ComImagem
-            };
+            POCO.Pesquisa.Documento filtro = ConsultaDocumentoComum.Filtro(ComImagem, SemImagem, ProdutoConsulta, TipoDocumentoConsulta);
+            filtro.Codigo = long.TryParse(CodDocumento, out codigo) ? (long?)codigo : null;
 
             if (!string.IsNullOrEmpty(NumeroAgrupador))
             {
@@ -210,11 +206,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             long numeroEnvelope;
             if (!string.IsNullOrEmpty(NumeroEnvelope) && long.TryParse(NumeroEnvelope.DesformataNumeroMalote(), out numeroEnvelope))
                 filtro.Malote = new POCO.Pesquisa.Malote { TipoMalote = byte.Parse(NumeroEnvelope.Substring(0, 2)), Numero = numeroEnvelope };
-
-            if (TipoDocumentoConsulta != null)
-                filtro.ProdutoTipoDocumento = new POCO.Pesquisa.ProdutoTipoDocumento { Codigo = TipoDocumentoConsulta.CO_SEQ_PRODUTO_TIPODOC };
-            else if (ProdutoConsulta != null)
-                filtro.ProdutoTipoDocumento = new POCO.Pesquisa.ProdutoTipoDocumento { Produto = new POCO.Pesquisa.Produto { Codigo = ProdutoConsulta.CO_SEQ_PRODUTO } };
 
             // The period and the two units of the "Trâmite" box filter the document's routings.
             if (DataInicial.HasValue || DataFinal.HasValue || UnidadeOrigemTramite != null || UnidadeDestinoTramite != null)
@@ -248,13 +239,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         /// </summary>
         private string Pesquisar(string pagina)
         {
-            int numeroPagina;
-            PaginacaoControl paginacao = new PaginacaoControl
-            {
-                PaginaAtual = int.TryParse(pagina, out numeroPagina) && numeroPagina > 0 ? numeroPagina : 1,
-                RegistrosPorPagina = PgControl.RegistrosPorPagina > 0 ? PgControl.RegistrosPorPagina : 50
-            };
-
+            PaginacaoControl paginacao = ConsultaDocumentoComum.PaginaPedida(pagina, PgControl);
             try
             {
                 ObservableCollection<TB_DOCUMENTOS> documentos = _documentoService.FilterAdvanced(
@@ -291,42 +276,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             return string.Empty;
         }
 
-        /// <summary>
-        /// True keeps the order of the chosen documents, false uses the digitisation order.
-        /// </summary>
-        private string BaixarPDF(bool? ordemDocumento)
-        {
-            try
-            {
-                ConsultaDocumentoComum.GerarPdf(ordemDocumento != false ? DocumentosSelecionados : DocumentosPorDataDigitalizacao,
-                    _documentoService, _imagemService);
-            }
-            catch (Exception ex)
-            {
-                Publicar(ex.Message, TipoInformacao.ERRO);
-            }
-            return string.Empty;
-        }
-
-        /// <summary>
-        /// A document may go to the PDF list only when it has images and the user may see it.
-        /// </summary>
         public bool VerificaDocumento(long coDocumento)
         {
-            TB_DOCUMENTOS documento = ListaDocumentos.FirstOrDefault(d => d.CO_SEQ_DOCUMENTO == coDocumento);
-            if (documento == null)
-                return false;
-            if (!documento.PermissaoAcesso)
-            {
-                Publicar("Você não possui permissão de acesso a este documento!", TipoInformacao.AVISO);
-                return false;
-            }
-            if (documento.NU_IMAGENS <= 0)
-            {
-                Publicar("Documento não possui imagem para gerar PDF.", TipoInformacao.AVISO);
-                return false;
-            }
-            return true;
+            return ConsultaDocumentoComum.VerificaDocumento(ListaDocumentos, coDocumento, _eventAggregator);
         }
 
         /// <summary>
@@ -338,14 +290,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             if (coDocumento == null)
                 return;
             long codigo = Convert.ToInt64(coDocumento);
-            TB_DOCUMENTOS documento = DocumentoSelecionado = ListaDocumentos.FirstOrDefault(d => d.CO_SEQ_DOCUMENTO == codigo) ?? _documentoService.LoadById(codigo);
-
-            _eventAggregator.GetEvent<DocumentSelecionadoEvent>().Publish(new DocumentSelecionadoArgs
-            {
-                GUID = Guid,
-                Document = documento,
-                ConsultaDoc = true
-            });
+            DocumentoSelecionado = ListaDocumentos.FirstOrDefault(d => d.CO_SEQ_DOCUMENTO == codigo) ?? _documentoService.LoadById(codigo);
+            ConsultaDocumentoComum.Entregar(_eventAggregator, Guid, DocumentoSelecionado);
         }
 
         private void LimparCampos()
@@ -370,8 +316,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
         private void Publicar(string mensagem, TipoInformacao tipo)
         {
-            Application.Current.Dispatcher.BeginInvoke(new Action(() =>
-                _eventAggregator.GetEvent<MessageEvent>().Publish(new MessageEventArgs(mensagem, TipoBotao.OK, tipo))));
+            ConsultaDocumentoComum.Publicar(_eventAggregator, mensagem, tipo);
         }
 
         public void Dispose()

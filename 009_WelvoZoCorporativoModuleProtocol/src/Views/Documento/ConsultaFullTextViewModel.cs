@@ -2,14 +2,11 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel.Composition;
 using System.Linq;
-using System.Windows;
 using System.Windows.Input;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
 using WelvoZo.Corporativo.Controls.Enums;
-using WelvoZo.Corporativo.Controls.Event;
-using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Command;
 using WelvoZo.Corporativo.Infrastructure.Events;
@@ -112,7 +109,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             SemImagem = true;
 
             PesquisaDocumentosCmd = new AsyncCommand<string, string>(PesquisarDocumentos);
-            BaixarPDFCmd = new AsyncCommand<bool?, string>(BaixarPDF);
+            BaixarPDFCmd = new AsyncCommand<bool?, string>(ordemDocumento => ConsultaDocumentoComum.BaixarPdf(
+                ordemDocumento != false ? DocumentosSelecionados : DocumentosPorDataDigitalizacao, _documentoService, _imagemService, _eventAggregator));
             DocSelecionadoCmd = new DelegateCommand<object>(DocSelecionado);
             LimparCamposCmd = new DelegateCommand(LimparCampos);
             GeraDocumentoFilhoCmd = new DelegateCommand<object>(args => ConsultaDocumentoComum.GerarFilhos(DocumentosPesquisados, args, _documentoService));
@@ -136,22 +134,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         /// </summary>
         private string PesquisarDocumentos(string pagina)
         {
-            int numeroPagina;
-            PaginacaoControl paginacao = new PaginacaoControl
-            {
-                PaginaAtual = int.TryParse(pagina, out numeroPagina) && numeroPagina > 0 ? numeroPagina : 1,
-                RegistrosPorPagina = PgControl.RegistrosPorPagina > 0 ? PgControl.RegistrosPorPagina : 50
-            };
-
-            POCO.Pesquisa.Documento filtro = new POCO.Pesquisa.Documento
-            {
-                PossuiImagem = ComImagem == SemImagem ? (bool?)null : ComImagem
-            };
-            if (TipoDocumento != null)
-                filtro.ProdutoTipoDocumento = new POCO.Pesquisa.ProdutoTipoDocumento { Codigo = TipoDocumento.CO_SEQ_PRODUTO_TIPODOC };
-            else if (Produto != null)
-                filtro.ProdutoTipoDocumento = new POCO.Pesquisa.ProdutoTipoDocumento { Produto = new POCO.Pesquisa.Produto { Codigo = Produto.CO_SEQ_PRODUTO } };
-
+            PaginacaoControl paginacao = ConsultaDocumentoComum.PaginaPedida(pagina, PgControl);
+            POCO.Pesquisa.Documento filtro = ConsultaDocumentoComum.Filtro(ComImagem, SemImagem, Produto, TipoDocumento);
             try
             {
                 ObservableCollection<TB_DOCUMENTOS> documentos = _documentoService.FilterFullText(
@@ -168,36 +152,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             return string.Empty;
         }
 
-        private string BaixarPDF(bool? ordemDocumento)
-        {
-            try
-            {
-                ConsultaDocumentoComum.GerarPdf(ordemDocumento != false ? DocumentosSelecionados : DocumentosPorDataDigitalizacao,
-                    _documentoService, _imagemService);
-            }
-            catch (Exception ex)
-            {
-                Publicar(ex.Message, TipoInformacao.ERRO);
-            }
-            return string.Empty;
-        }
-
         public bool VerificaDocumento(long coDocumento)
         {
-            TB_DOCUMENTOS documento = DocumentosPesquisados.FirstOrDefault(d => d.CO_SEQ_DOCUMENTO == coDocumento);
-            if (documento == null)
-                return false;
-            if (!documento.PermissaoAcesso)
-            {
-                Publicar("Você não possui permissão de acesso a este documento!", TipoInformacao.AVISO);
-                return false;
-            }
-            if (documento.NU_IMAGENS <= 0)
-            {
-                Publicar("Documento não possui imagem para gerar PDF.", TipoInformacao.AVISO);
-                return false;
-            }
-            return true;
+            return ConsultaDocumentoComum.VerificaDocumento(DocumentosPesquisados, coDocumento, _eventAggregator);
         }
 
         /// <summary>
@@ -210,13 +167,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 return;
             long codigo = Convert.ToInt64(coDocumento);
             DocumentoSelecionado = DocumentosPesquisados.FirstOrDefault(d => d.CO_SEQ_DOCUMENTO == codigo) ?? _documentoService.LoadById(codigo);
-
-            _eventAggregator.GetEvent<DocumentSelecionadoEvent>().Publish(new DocumentSelecionadoArgs
-            {
-                GUID = Guid,
-                Document = DocumentoSelecionado,
-                ConsultaDoc = true
-            });
+            ConsultaDocumentoComum.Entregar(_eventAggregator, Guid, DocumentoSelecionado);
         }
 
         private void LimparCampos()
@@ -233,8 +184,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
         private void Publicar(string mensagem, TipoInformacao tipo)
         {
-            Application.Current.Dispatcher.BeginInvoke(new Action(() =>
-                _eventAggregator.GetEvent<MessageEvent>().Publish(new MessageEventArgs(mensagem, TipoBotao.OK, tipo))));
+            ConsultaDocumentoComum.Publicar(_eventAggregator, mensagem, tipo);
         }
     }
 }
