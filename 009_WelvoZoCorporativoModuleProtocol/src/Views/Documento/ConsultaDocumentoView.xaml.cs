@@ -205,10 +205,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
             ViewModel.LoadTelaAnexoCmd = _cmdTelaAnexo;
 
-            // The chosen document type fills the metadata list offered for the search.
+            // The product and type chosen in the picker narrow the search; the type also fills
+            // the metadata list offered for the search.
             produtoTipoDocView.ViewModel.PropertyChanged += (s, e) =>
             {
-                if (e.PropertyName == "RlProdutoTipoDocSelecionada" && produtoTipoDocView.ProdutoTipoDocumento != null)
+                if (e.PropertyName == "ProdutoSelecionado")
+                    ViewModel.ProdutoConsulta = produtoTipoDocView.Produto;
+                else if (e.PropertyName == "RlProdutoTipoDocSelecionada")
                     ViewModel.TipoDocumentoConsulta = produtoTipoDocView.ProdutoTipoDocumento;
             };
         }
@@ -367,8 +370,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             _validBusca = true;
 
             // The filters typed in this view are handed to the view model before checking them.
-            ViewModel.ProdutoConsulta = produtoTipoDocView.Produto;
-            ViewModel.TipoDocumentoConsulta = produtoTipoDocView.ProdutoTipoDocumento;
             ViewModel.UnidadeSegmento = selUnidadeDocumento.Unidade;
             ViewModel.UnidadeOrigemTramite = selUnidadeOrigem.Unidade;
             ViewModel.UnidadeDestinoTramite = selUnidadeDestino.Unidade;
