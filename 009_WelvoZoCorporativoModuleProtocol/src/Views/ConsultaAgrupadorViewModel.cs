@@ -373,11 +373,14 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         }
 
         /// <summary>
-        /// Same normalisation as the simple search: upper case, letter O read as zero, the type
-        /// prefix and the check digit dropped; 0 when nothing numeric is left.
+        /// Reads a typed grouping number: upper case, letter O read as zero, the check digit after
+        /// the '-' and every non-digit (the type prefix) dropped; 0 when nothing numeric is left.
+        /// The loan details read their box and document numbers the same way.
         /// </summary>
-        private static long CapturarNumAgrupador(string numero)
+        internal static long CapturarNumAgrupador(string numero)
         {
+            if (string.IsNullOrWhiteSpace(numero))
+                return 0;
             string texto = numero.ToUpper().Replace("O", "0");
             if (texto.Contains("-"))
                 texto = texto.Substring(0, texto.IndexOf('-'));

@@ -393,7 +393,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         private void VincularPasta(object parametro)
         {
             TB_EMPRESTIMO_ITEM item = ItemSelecionado();
-            item.CO_GRUPO = (int)CapturarNumero(TxtCaixaVinculo);
+            item.CO_GRUPO = (int)ConsultaAgrupadorViewModel.CapturarNumAgrupador(TxtCaixaVinculo);
             Executar(() => _emprestimoService.VincularLegadoPasta(item), "Pasta vinculada.");
         }
 
@@ -403,7 +403,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         private void VincularCaixa(object parametro)
         {
             Executar(() => _emprestimoService.VincularCaixaItem(NovoEvento(EventoItemEmprestimo.REENVIADO_BUSCA), ItemEmprestimoSelecionado.NumeroFormatado,
-                (int)CapturarNumero(TxtCaixaVinculo), EmprestimoSelecionado.CO_SEQ_EMPRESTIMO), "Caixa vinculada.");
+                (int)ConsultaAgrupadorViewModel.CapturarNumAgrupador(TxtCaixaVinculo), EmprestimoSelecionado.CO_SEQ_EMPRESTIMO), "Caixa vinculada.");
         }
 
         /// <summary>
@@ -440,7 +440,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         /// </summary>
         private void ConsultarSISDOC(object parametro)
         {
-            long codigo = CapturarNumero(TxtConsultaSISDOC);
+            long codigo = ConsultaAgrupadorViewModel.CapturarNumAgrupador(TxtConsultaSISDOC);
             if (codigo <= 0 || !_emprestimoService.DisponibilidadeLegado(codigo))
             {
                 Mensagem("SISDOC não encontrado ou indisponível para empréstimo.", TipoInformacao.AVISO);
@@ -455,17 +455,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         {
             var documento = _documentoService.LoadById(Convert.ToInt64(codigo));
             Impressao.ImprimirEtiquetaDocumento(documento, 1, 1);
-        }
-
-        private static long CapturarNumero(string texto)
-        {
-            if (string.IsNullOrWhiteSpace(texto))
-                return 0;
-            string numero = texto.ToUpper().Replace("O", "0");
-            if (numero.Contains("-"))
-                numero = numero.Substring(0, numero.IndexOf('-'));
-            long valor;
-            return long.TryParse(new string(numero.Where(char.IsDigit).ToArray()), out valor) ? valor : 0;
         }
 
         private void Mensagem(string texto, TipoInformacao tipo)

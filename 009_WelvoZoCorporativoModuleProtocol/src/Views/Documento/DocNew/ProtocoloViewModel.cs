@@ -192,7 +192,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                         Id = imagem.Codigo ?? 0,
                         NuOrdem = ++ordem,
                         ByteOriginal = imagem.Conteudo,
-                        ThumbnailImage0 = CriarImagem(imagem.Conteudo, 0)
+                        ThumbnailImage0 = CriarImagem(imagem.Conteudo)
                     });
                 }
                 ImagemSelecionada = ImagemGrid.FirstOrDefault();
@@ -204,7 +204,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
         /// Decodes the first frame of the bytes (JPEG, PNG, TIFF, BMP ...); other content, such
         /// as a PDF, gives no picture.
         /// </summary>
-        private static BitmapSource CriarImagem(byte[] conteudo, double angulo)
+        private static BitmapSource CriarImagem(byte[] conteudo)
         {
             if (conteudo == null || conteudo.Length == 0)
                 return null;
@@ -214,8 +214,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                 {
                     BitmapDecoder decoder = BitmapDecoder.Create(stream, BitmapCreateOptions.None, BitmapCacheOption.OnLoad);
                     BitmapSource imagem = decoder.Frames[0];
-                    if (angulo != 0)
-                        imagem = new TransformedBitmap(imagem, new RotateTransform(angulo));
                     imagem.Freeze();
                     return imagem;
                 }
