@@ -95,10 +95,6 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
             // its own.
             this.Guid = System.Guid.NewGuid();
             this.trvDocsVinculados.Guid = this.Guid;
-            // The shell gives the tab a Guid of its own after construction; the tree follows it,
-            // so the tree's selections still reach this view's view model.
-            DependencyPropertyDescriptor.FromProperty(GuidProperty, typeof(CadastroView))
-                .AddValueChanged(this, (s, e) => this.trvDocsVinculados.Guid = this.Guid);
             
         }
 

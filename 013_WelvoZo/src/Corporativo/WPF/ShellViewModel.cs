@@ -451,12 +451,14 @@ namespace WelvoZo.Corporativo.WPF
                 myProp2 = viewObject.GetType().GetProperty("Guid");
                 if (myProp2 != null)
                 {
-                    // Each tab gets its own Guid unless the publisher chose one. Through the view
-                    // it reaches the view model (which registers its events then) and comes back
-                    // with CloseTabEvent when the tab closes.
+                    // Each tab gets its own Guid unless the publisher chose one, or its view model
+                    // already made one (and may have handed it to the views it hosts). Through the
+                    // view it reaches the view model (which registers its events then) and comes
+                    // back with CloseTabEvent when the tab closes.
                     if (e.Guid == Guid.Empty)
                     {
-                        e.Guid = Guid.NewGuid();
+                        var atual = (viewObject as FrameworkElement)?.DataContext as CLViewModelBase;
+                        e.Guid = atual != null && atual.Guid != Guid.Empty ? atual.Guid : Guid.NewGuid();
                     }
                     myProp2.SetValue(viewObject, e.Guid, null);
                 }
