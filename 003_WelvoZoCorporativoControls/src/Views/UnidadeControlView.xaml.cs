@@ -19,6 +19,11 @@ namespace WelvoZo.Corporativo.Controls.Views
         /// </summary>
         public bool _travarEmpresa;
 
+        /// <summary>
+        /// Raised each time a unit is resolved into the view model (typed, picked or set).
+        /// </summary>
+        public event WelvoZo.Corporativo.Controls.Events.SelecionarUnidadeHandler UnidadeSelecionadaEvent;
+
         public UnidadeControlViewModel ViewModel
         {
             get { return DataContext as UnidadeControlViewModel; }
@@ -33,6 +38,11 @@ namespace WelvoZo.Corporativo.Controls.Views
             {
                 ViewModel = (UnidadeControlViewModel)Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance(typeof(UnidadeControlViewModel));
                 ViewModel.Unidade = null;
+                ViewModel.PropertyChanged += (s, e) =>
+                {
+                    if (e.PropertyName == "Unidade" && ViewModel.Unidade != null && UnidadeSelecionadaEvent != null)
+                        UnidadeSelecionadaEvent(this, new WelvoZo.Corporativo.Controls.Events.UnidadeEventArgs(ViewModel.Unidade));
+                };
             }
         }
 

@@ -37,15 +37,6 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
             // btnRemove_Click see the final value.
             ViewModel.IsSistemaSecurity = CODIGO_SISTEMA == CODIGO_SECURITYEDIT;
             this.Loaded += new RoutedEventHandler(UsuarioEditView_Loaded);
-            // The unit picker resolves a unit into its view model; each unit it resolves is the
-            // user's main unit.
-            selUnidadeUsuario.ViewModel.PropertyChanged += (s, e) =>
-            {
-                if (e.PropertyName == "Unidade" && selUnidadeUsuario.Unidade != null)
-                {
-                    selUnidadeUsuario_UnidadeSelecionadaEvent(selUnidadeUsuario, new UnidadeEventArgs(selUnidadeUsuario.Unidade));
-                }
-            };
         }
 
         void UsuarioEditView_Loaded(object sender, RoutedEventArgs e)
