@@ -15,7 +15,6 @@ namespace WelvoZo.Corporativo.Module.Malotes.Base
     public class PrepararMaloteViewModelBase : CLTabbedViewModelBase
     {
         private ObservableCollection<TB_MALOTE_ITENS> _maloteItens;
-        private PrepararMaloteViewModelBase _principal;
         private readonly List<PrepararMaloteViewModelBase> _abas = new List<PrepararMaloteViewModelBase>();
         private bool _exibeJanelaCadastroDocumento;
 
@@ -29,21 +28,28 @@ namespace WelvoZo.Corporativo.Module.Malotes.Base
                 var aba = e.ViewModel as PrepararMaloteViewModelBase;
                 if (aba != null)
                 {
-                    aba._principal = this;
                     _abas.Add(aba);
                     aba.OnMaloteItensChanged();
                 }
             };
         }
 
+        /// <summary>
+        /// The screen's view model that opened this one as a tab; null for the screen's own.
+        /// </summary>
+        private PrepararMaloteViewModelBase Principal
+        {
+            get { return ParentViewModel as PrepararMaloteViewModelBase; }
+        }
+
         public ObservableCollection<TB_MALOTE_ITENS> MaloteItens
         {
-            get { return _principal != null ? _principal.MaloteItens : _maloteItens; }
+            get { return Principal != null ? Principal.MaloteItens : _maloteItens; }
             set
             {
-                if (_principal != null)
+                if (Principal != null)
                 {
-                    _principal.MaloteItens = value;
+                    Principal.MaloteItens = value;
                     return;
                 }
                 if (_maloteItens != null)
