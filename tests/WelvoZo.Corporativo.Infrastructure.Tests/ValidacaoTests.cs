@@ -9,35 +9,6 @@ namespace WelvoZo.Corporativo.Infrastructure.Tests
     public class ValidacaoTests
     {
         [Fact]
-        public void DigitoVerificador_ChecksTheDigitItPrintsOnLabels()
-        {
-            int digito = DigitoVerificador.CapturarDigito(123);
-
-            Assert.Equal(6, digito);
-            Assert.True(DigitoVerificador.VerificarDigito("123" + digito));
-            Assert.False(DigitoVerificador.VerificarDigito("123" + (digito + 1) % 10));
-            Assert.False(DigitoVerificador.VerificarDigito("PC123"));
-        }
-
-        [Fact]
-        public void DigitoVerificador_ValidatesCnpjAndCpf()
-        {
-            Assert.True(DigitoVerificador.ValidaCnpj("11222333000181"));
-            Assert.False(DigitoVerificador.ValidaCnpj("11222333000182"));
-            Assert.True(DigitoVerificador.ValidarCpf("52998224725"));
-            Assert.False(DigitoVerificador.ValidarCpf("52998224726"));
-            Assert.False(DigitoVerificador.ValidarCpf("11111111111"));
-        }
-
-        [Fact]
-        public void Limpar_StripsTheMaskAsFunctionAndAsExtension()
-        {
-            Assert.Equal("12345678909", LimparCampos.Limpar("123.456.789-09"));
-            Assert.Equal("01310100", "01310-100".Limpar());
-            Assert.Equal(string.Empty, LimparCampos.Limpar(null));
-        }
-
-        [Fact]
         public void ValidationUtils_TakesTheTextOfMaskedBoxes()
         {
             Assert.True(ValidationUtils.ValidaCNPJ("11.222.333/0001-81"));

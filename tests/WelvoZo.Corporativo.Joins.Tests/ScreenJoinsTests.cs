@@ -125,14 +125,6 @@ namespace WelvoZo.Corporativo.Joins.Tests
             var targets = Present.SelectMany(n => TabTargets(Files[n])).ToList();
             foreach (var target in targets)
             {
-                // A view of a catalog part that this project does not reference yet is checked once it joins.
-                string owner = target.Item3 ?? Catalog.Where(n => target.Item2.StartsWith(n + ".", StringComparison.OrdinalIgnoreCase))
-                    .OrderByDescending(n => n.Length).FirstOrDefault();
-                if (owner != null && Catalog.Contains(owner) && !Present.Contains(owner))
-                {
-                    continue;
-                }
-
                 var view = Types.FirstOrDefault(t => string.Equals(t.FullName, target.Item2, StringComparison.OrdinalIgnoreCase));
                 if (view == null || !CanBeBuilt(view))
                 {
@@ -254,12 +246,12 @@ namespace WelvoZo.Corporativo.Joins.Tests
             return type.FullName.Replace('+', '.');
         }
 
-        // Each ViewName string and ViewType typeof set on a TabEventArgs in the IL: (method, view name, assembly of a typeof).
+        // Each ViewName string and ViewType typeof set on a TabEventArgs in the IL: (method, view name).
         // Where a class sets ViewName from a variable, the "WelvoZo....View" strings of its code (its constants) are taken.
         // The types whose constructors a newobj calls go into created, where given.
-        private static IEnumerable<Tuple<string, string, string>> TabTargets(string file, ISet<string> created = null)
+        private static IEnumerable<Tuple<string, string>> TabTargets(string file, ISet<string> created = null)
         {
-            var found = new List<Tuple<string, string, string>>();
+            var found = new List<Tuple<string, string>>();
             var literals = new Dictionary<string, List<string>>();
             var indirect = new HashSet<string>();
             using (var pe = new PEReader(File.OpenRead(file)))
@@ -319,7 +311,7 @@ namespace WelvoZo.Corporativo.Joins.Tests
                                     : md.GetMemberReference((MemberReferenceHandle)ctor).Parent;
                                 if (built.Kind == HandleKind.TypeDefinition || built.Kind == HandleKind.TypeReference)
                                 {
-                                    created.Add(TypeName(md, built, where, null).Item2);
+                                    created.Add(TypeName(md, built, where).Item2);
                                 }
                             }
                             // callvirt/call of a setter, after ldstr "name" or after ldtoken T; call GetTypeFromHandle.
@@ -330,7 +322,7 @@ namespace WelvoZo.Corporativo.Joins.Tests
                             if (setter == "set_ViewName" && i >= 5 && il[i - 5] == 0x72)
                             {
                                 var s = (UserStringHandle)MetadataTokens.Handle(BitConverter.ToInt32(il, i - 4));
-                                found.Add(Tuple.Create(where, md.GetUserString(s), (string)null));
+                                found.Add(Tuple.Create(where, md.GetUserString(s)));
                             }
                             else if (setter == "set_ViewName")
                             {
@@ -339,26 +331,24 @@ namespace WelvoZo.Corporativo.Joins.Tests
                             else if (i >= 10 && il[i - 10] == 0xD0)
                             {
                                 var t = MetadataTokens.EntityHandle(BitConverter.ToInt32(il, i - 9));
-                                found.Add(TypeName(md, t, where, Path.GetFileNameWithoutExtension(file)));
+                                found.Add(TypeName(md, t, where));
                             }
                         }
                     }
                 }
             }
-            return found.Concat(indirect.SelectMany(o => literals[o].Distinct().Select(s => Tuple.Create(o, s, (string)null))));
+            return found.Concat(indirect.SelectMany(o => literals[o].Distinct().Select(s => Tuple.Create(o, s))));
         }
 
-        private static Tuple<string, string, string> TypeName(MetadataReader md, EntityHandle handle, string where, string self)
+        private static Tuple<string, string> TypeName(MetadataReader md, EntityHandle handle, string where)
         {
             if (handle.Kind == HandleKind.TypeDefinition)
             {
                 var d = md.GetTypeDefinition((TypeDefinitionHandle)handle);
-                return Tuple.Create(where, md.GetString(d.Namespace) + "." + md.GetString(d.Name), self);
+                return Tuple.Create(where, md.GetString(d.Namespace) + "." + md.GetString(d.Name));
             }
             var r = md.GetTypeReference((TypeReferenceHandle)handle);
-            string assembly = r.ResolutionScope.Kind == HandleKind.AssemblyReference
-                ? md.GetString(md.GetAssemblyReference((AssemblyReferenceHandle)r.ResolutionScope).Name) : null;
-            return Tuple.Create(where, md.GetString(r.Namespace) + "." + md.GetString(r.Name), assembly);
+            return Tuple.Create(where, md.GetString(r.Namespace) + "." + md.GetString(r.Name));
         }
     }
 }

@@ -3,11 +3,11 @@
  * (Level, 1 for a root), its children, and the check and expand state the grid binds two-way.
  */
 using System.Collections.Generic;
-using System.ComponentModel;
+using Microsoft.Practices.Prism.ViewModel;
 
 namespace WelvoZo.Corporativo.Infrastructure.VO
 {
-    public class Produto : INotifyPropertyChanged
+    public class Produto : NotificationObject
     {
         private bool _checked;
         private bool _isExpanded;
@@ -17,8 +17,6 @@ namespace WelvoZo.Corporativo.Infrastructure.VO
             Filhos = new List<Produto>();
             Level = 1;
         }
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public string Descricao { get; set; }
 
@@ -32,7 +30,7 @@ namespace WelvoZo.Corporativo.Infrastructure.VO
             set
             {
                 _checked = value;
-                OnPropertyChanged("Checked");
+                RaisePropertyChanged("Checked");
             }
         }
 
@@ -42,15 +40,8 @@ namespace WelvoZo.Corporativo.Infrastructure.VO
             set
             {
                 _isExpanded = value;
-                OnPropertyChanged("IsExpanded");
+                RaisePropertyChanged("IsExpanded");
             }
-        }
-
-        private void OnPropertyChanged(string propertyName)
-        {
-            PropertyChangedEventHandler handler = PropertyChanged;
-            if (handler != null)
-                handler(this, new PropertyChangedEventArgs(propertyName));
         }
     }
 }
