@@ -157,7 +157,9 @@ namespace WelvoZo.Corporativo.POCO.Tests
 
             Assert.Equal("CX000000123-6", new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.CAIXA }.NUMERO_FORMATADO);
             Assert.Equal("PC000000123-6", new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.DOCUMENTO }.NUMERO_FORMATADO);
-            Assert.Null(new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.PASTA }.NUMERO_FORMATADO);
+            // The dispatch screen reads "CA" back as an administrative box.
+            Assert.Equal("CA000000123-6", new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.CAIXAADMINISTRATIVA }.NUMERO_FORMATADO);
+            Assert.Null(new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.MODULO }.NUMERO_FORMATADO);
             var lacre = new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.LACRE };
             Assert.Equal("LACRE", lacre.NUMERO_FORMATADO);
             lacre.RL_AGRUPADOR_METADATA.Add(new RL_AGRUPADOR_METADATA { NU_CONTEUDO = 998877 });

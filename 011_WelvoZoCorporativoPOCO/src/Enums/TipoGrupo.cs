@@ -117,7 +117,6 @@ namespace WelvoZo.Corporativo.POCO.Enums
         LACREBAG = 19,
 
         // Spellings used by the acceptance screen (008 Aceite), which casts TA_TIPO_GRUPO codes.
-        [StringValue("Todos")]
         Todos = VAZIO,
         [StringValue("Pacote")]
         Pacote = PACOTE,
