@@ -1,18 +1,11 @@
 // Part of the ComponentOne C1.WPF stand-in: builds the small control templates its controls use.
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Data;
 
 namespace C1.WPF.Utilities
 {
     internal static class Templates
     {
-        internal static FrameworkElementFactory Bound(FrameworkElementFactory factory, DependencyProperty target, string path, BindingMode mode = BindingMode.OneWay)
-        {
-            factory.SetBinding(target, new Binding(path) { RelativeSource = RelativeSource.TemplatedParent, Mode = mode });
-            return factory;
-        }
-
         internal static FrameworkElementFactory Element<T>(string name = null)
         {
             var factory = new FrameworkElementFactory(typeof(T));

@@ -47,13 +47,6 @@ namespace C1.WPF.DataGrid
 
         public double Value { get { return _length.Value; } }
         public bool IsAbsolute { get { return _length.IsAbsolute; } }
-        public bool IsAuto { get { return _length.IsAuto; } }
-        public bool IsStar { get { return _length.IsStar; } }
-
-        internal GridLength ToGridLength()
-        {
-            return _length;
-        }
 
         public override string ToString()
         {

@@ -15,8 +15,6 @@ namespace Microsoft.Practices.Prism.Regions
         /// <summary>The region of that name; KeyNotFoundException when no host declares it.</summary>
         IRegion this[string regionName] { get; }
 
-        bool ContainsRegionWithName(string regionName);
-
         void Add(IRegion region);
     }
 

@@ -111,14 +111,6 @@ namespace Microsoft.Practices.Prism.Regions
                 }
             }
 
-            public bool ContainsRegionWithName(string regionName)
-            {
-                lock (this.byName)
-                {
-                    return this.byName.ContainsKey(regionName);
-                }
-            }
-
             public void Add(IRegion region)
             {
                 lock (this.byName)
