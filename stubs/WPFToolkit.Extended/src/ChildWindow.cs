@@ -46,6 +46,7 @@ namespace Microsoft.Windows.Controls
 
         private FrameworkElement _window;
         private Button _closeButton;
+        private bool _raisingClosing;
 
         static ChildWindow()
         {
@@ -113,12 +114,21 @@ namespace Microsoft.Windows.Controls
 
         public void Close()
         {
-            if (WindowState == WindowState.Closed)
+            // A Close() called from a Closing handler is ignored: the close under way goes on.
+            if (WindowState == WindowState.Closed || _raisingClosing)
                 return;
 
             CancelEventArgs e = new CancelEventArgs();
-            if (Closing != null)
-                Closing(this, e);
+            _raisingClosing = true;
+            try
+            {
+                if (Closing != null)
+                    Closing(this, e);
+            }
+            finally
+            {
+                _raisingClosing = false;
+            }
 
             if (!e.Cancel)
                 WindowState = WindowState.Closed;
