@@ -61,6 +61,11 @@ namespace WelvoZo.Corporativo.WPF
         protected override void InitializeShell()
         {
             base.InitializeShell();
+
+            // The shared caches of document types and group types, loaded once: each Load adds its
+            // handlers again, and both reach their services through the ServiceLocator set by now.
+            TipoDocumentoCache.Load();
+            TipoGrupoCache.Load();
                 
             // The base stored the object from CreateShell in Shell; the cast throws unless it is a
             // Window.
