@@ -222,9 +222,13 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
         {
             if ((Unidade != null) && (Unidade.CO_SEQ_UNIDADE > 0))
             {
-                // The unit filter applies only when a unit with a positive key is chosen. Clearing
-                // the unit does not reset CO_UNIDADE, so a previous unit stays in the filter.
+                // The unit filter applies only when a unit with a positive key is chosen; with none,
+                // the filter of an earlier search is cleared.
                 this.Usuario.CO_UNIDADE = (int?)Unidade.CO_SEQ_UNIDADE;
+            }
+            else
+            {
+                this.Usuario.CO_UNIDADE = null;
             }
 
             if (!string.IsNullOrEmpty(this.Usuario.NU_CPF))
