@@ -408,9 +408,9 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
             _listaPerfil = this._perfilService.GetPerfilSistema(decimal.Parse(coSistema.ToString()));
             base.RaisePropertyChanged(() => ListaPerfil);
             _listaRecurso = this._recursoService.GetRecursos(_sistema.CO_SEQ_SISTEMA);
-            // The filtered field starts as an alias of the full list, without raising
-            // PropertyChanged, and it stays an alias until the first Filtrar call.
-            _listaRecursoFiltro = _listaRecurso;
+            // The filtered list starts as an alias of the full list, and it stays an alias until
+            // the first Filtrar call.
+            this.ListaRecursoFiltro = _listaRecurso;
         }
 
         /// <summary>
