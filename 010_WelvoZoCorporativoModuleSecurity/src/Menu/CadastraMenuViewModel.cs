@@ -148,7 +148,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Menu
         {
             // Systems are ordered by DS_NOME so the selection list is alphabetical.
             ListaSistema = new ObservableCollection<TB_SISTEMA>(_sistemaService.ListarSistemas().OrderBy(s => s.DS_NOME));
-            this.Menu = new TB_MENU();
+            this.Menu = new TB_MENU { NU_ORDEM = 1 };
             ListaMenus = new ObservableCollection<TB_MENU>();
         }
 
@@ -208,7 +208,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Menu
                 ListaRecursos = new ObservableCollection<TB_RECURSO>(_recursoService.GetRecursos(Convert.ToInt32(coSistema)));
                 // A new Menu is created after the lists are loaded, so switching system discards
                 // any unsaved edits.
-                Menu = new TB_MENU();
+                Menu = new TB_MENU { NU_ORDEM = 1 };
                 Menu.CO_SISTEMA = Convert.ToInt32(coSistema);
             }
             else
