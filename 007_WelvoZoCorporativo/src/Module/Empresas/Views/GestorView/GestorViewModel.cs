@@ -337,10 +337,11 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.GestorView
             Rl_Contatos_Fones = new ObservableCollection<RL_CONTATO_FONES>();
             Rl_Unidade_ContatoVinculados = new ObservableCollection<RL_UNIDADE_CONTATO>();
             ListaUnidade = new ObservableCollection<TB_UNIDADE>();
-            Empresa = new TB_EMPRESA();
             // The constructor reloads ListaEmpresa right after Limpar, using FiltrarEmpresa with
-            // empty arguments.
+            // empty arguments. A new list clears cbEmpresa's selection, which writes null into
+            // Empresa, so the list is replaced before the blank company is set.
             ListaEmpresa = _empresaService.ListarEmpresa();
+            Empresa = new TB_EMPRESA();
             // Assigning through the property also runs Filtrar, which returns at once because
             // Empresa was just reset.
             Filtro = string.Empty;
