@@ -36,6 +36,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.ViewModels.MetadataViewModel
         private ObservableCollection<TA_TIPO_METADATA> _listaMetadatasAll;
         private ObservableCollection<RL_GRUPO_DADOS_METADATA> _listaMetadatasVinculadas;
         private ObservableCollection<RL_GRUPO_DADOS_METADATA> _listaMetadatasExcluidas = new ObservableCollection<RL_GRUPO_DADOS_METADATA>();
+        private ObservableCollection<RL_GRUPO_DADOS_METADATA> _listaMetadatasAtuais = new ObservableCollection<RL_GRUPO_DADOS_METADATA>();
 
         [ImportingConstructor]
         public GrupoMetaViewModel(IProdutoService produtoService, IEventAggregator eventAggregator)
@@ -142,8 +143,8 @@ namespace WelvoZo.Corporativo.Module.Configuracao.ViewModels.MetadataViewModel
             if (link == null || !ListaMetadatasVinculadas.Remove(link))
                 return;
 
-            // Only a link already stored has to be deleted on save.
-            if (link.CO_GRUPO_DADOS > 0)
+            // Only a link that Carregar loaded is stored and has to be deleted on save.
+            if (_listaMetadatasAtuais.Contains(link))
                 _listaMetadatasExcluidas.Add(link);
             RaisePropertyChanged(() => ListaMetadatas);
         }
@@ -193,6 +194,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.ViewModels.MetadataViewModel
             ListaMetadatasVinculadas = new ObservableCollection<RL_GRUPO_DADOS_METADATA>(
                 _produtoService.FilterDataGroupMetadata(new GrupoDadosMetadata() { Grupo = new GrupoDados() { Codigo = coGrupoDados } },
                                                         new ObservableCollection<string>() { "TA_TIPO_METADATA" }));
+            _listaMetadatasAtuais = new ObservableCollection<RL_GRUPO_DADOS_METADATA>(ListaMetadatasVinculadas);
         }
 
         #endregion
