@@ -1,6 +1,7 @@
 /*
  * Backs the metadata-type editor: Current is loaded by code (CapturarMetadata) when the tab is
- * opened for editing, or is a new TA_TIPO_METADATA; Salvar sends it to SalvarMetadata.
+ * opened for editing, or is a new TA_TIPO_METADATA; Salvar sends it to SalvarMetadata, which
+ * returns nothing, so a new type gives way to a fresh form instead of being inserted again.
  */
 using System;
 using System.Collections.Generic;
@@ -85,6 +86,8 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
                 return;
             }
             _eventAggregator.GetEvent<MessageEvent>().Publish(new MessageEventArgs(string.Format("Metadado {0} com sucesso!", novo ? "cadastrado" : "alterado"), TipoBotao.OK, TipoInformacao.SUCESSO));
+            if (novo)
+                Novo();
         }
 
         #region ITabDefinition
