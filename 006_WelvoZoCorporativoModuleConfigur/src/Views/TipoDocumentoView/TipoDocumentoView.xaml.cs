@@ -332,7 +332,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.TipoDocumentoView
         {
             using (HttpClient client = new HttpClient())
             {
-                HttpResponseMessage json = client.GetAsync(@"https://services.example/ProverBarramentoRabbit/ListaTipoDocumentoHcp").Result;
+                HttpResponseMessage json = client.GetAsync(System.Configuration.ConfigurationManager.AppSettings["ListaTipoDocumentoHcpAddress"]).Result;
                 if (json.IsSuccessStatusCode)
                 {
                     var strJson = json.Content.ReadAsStringAsync().Result;
