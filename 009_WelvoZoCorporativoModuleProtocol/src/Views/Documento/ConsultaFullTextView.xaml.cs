@@ -635,6 +635,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         public void btnPesquisaDocumentos_Click(object sender, RoutedEventArgs e)
         {
             ViewModel.PgControl.PaginaAtual = 1;
+            ViewModel.NomePesquisa = txtIdentificador.Text;
 
             if (VerificaDigitoTipoEnvelope())
             {
