@@ -95,7 +95,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         private void tabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // This event can fire while the tabs are still being added, before both tab contents
-            // exist, so clearing waits for both.
+            // exist, so clearing waits for both. A combo inside a tab raises the same routed
+            // event, which must not clear the search.
+            if (e.OriginalSource != tabControl)
+                return;
             if ((this.ViewModel.ConsultaDocumento != null) && (this.ViewModel.ConsultaFullText != null))
             {
                 this.ViewModel.ConsultaDocumento.LimparCamposConsultaDocumento();
