@@ -1,6 +1,7 @@
 // Stand-in security server: the data it answers from, read from an XML file (seguranca.xml) whose
 // elements are the POCOs of WelvoZo.Core.Security.POCO, attributes their properties, and child
-// elements the items of the parent's collection of that type. It also keeps what it is sent.
+// elements the items of the parent's collection of that type; a date given as a whole number is that
+// many days from the day the data is read. It also keeps what it is sent.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,7 +45,10 @@ namespace WelvoZo.Core.Security.Server
             {
                 PropertyInfo propriedade = tipo.GetProperty(atributo.Name.LocalName);
                 Type tipoValor = Nullable.GetUnderlyingType(propriedade.PropertyType) ?? propriedade.PropertyType;
-                propriedade.SetValue(objeto, Convert.ChangeType(atributo.Value, tipoValor, CultureInfo.InvariantCulture), null);
+                int dias;
+                object valor = tipoValor == typeof(DateTime) && int.TryParse(atributo.Value, out dias)
+                    ? DateTime.Today.AddDays(dias) : Convert.ChangeType(atributo.Value, tipoValor, CultureInfo.InvariantCulture);
+                propriedade.SetValue(objeto, valor, null);
             }
             foreach (XElement elementoFilho in elemento.Elements())
             {
