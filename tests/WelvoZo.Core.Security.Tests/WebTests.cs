@@ -49,6 +49,17 @@ namespace WelvoZo.Core.Security.Tests
         }
 
         [Fact]
+        public void ControleDaPaginaFicaDesabilitadoParaQuemNaoTemOPerfil()
+        {
+            // The page's child resource lnkRestrito needs profile 11: usuario.teste has it, maria does not.
+            Resposta comPerfil = _ambiente.Site.Enviar("GET", "/Default.aspx", "", null, Entrar("usuario.teste", "senha123"));
+            Assert.Contains("<a id=\"lnkRestrito\" href=\"Restrito.aspx\">", comPerfil.Corpo);
+
+            Resposta semPerfil = _ambiente.Site.Enviar("GET", "/Default.aspx", "", null, Entrar("maria", "maria123"));
+            Assert.Contains("<a id=\"lnkRestrito\" class=\"aspNetDisabled\">", semPerfil.Corpo);
+        }
+
+        [Fact]
         public void UsuarioQueDeveTrocarASenhaVaiParaATrocaDeSenha()
         {
             Resposta resposta = _ambiente.Site.Enviar("GET", "/Default.aspx", "", null, Entrar("trocar", "trocar123"));

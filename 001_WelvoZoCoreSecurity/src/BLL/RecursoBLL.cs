@@ -57,6 +57,8 @@ namespace WelvoZo.Core.Security.BLL
                             nomeRecurso = lstRecursos[i].DS_FORM;
 
                         Recurso recurso = new Recurso(lstRecursos[i].CO_SEQ_RECURSO, nomeRecurso, perfis);
+                        foreach (TB_RECURSO filho in lstRecursos[i].TB_RECURSO1)
+                            recurso.AdicionarRecursoFilho(filho.DS_NOME, filho.RL_TBPERFIL_TBRECURSO.Select(perfil => (decimal)perfil.CO_PERFIL).ToArray());
                         m_RecursosPai.Add(recurso);
                     }
                 }
