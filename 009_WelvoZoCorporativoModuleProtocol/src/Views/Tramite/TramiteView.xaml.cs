@@ -323,6 +323,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
         {
             ViewModel.HeightRowListaTramite = "*";
             ViewModel.HeightRowGraficoTramite = "0";
+            ViewModel.VisibilidadeLista = Visibility.Visible;
 
             btnExportar.IsEnabled = false;
 

@@ -653,6 +653,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
             // Only a positive id leads to a query. With "0" the previous lists stay as they are.
             if (!string.IsNullOrEmpty(CodigoItemTramite) && CodigoItemTramite != "0")
             {
+                // With an item loaded, its entry and exit can start.
+                IsShowButton = Visibility.Visible;
+
                 // The pouch is checked before the group here, but the id above prefers the group.
                 // If both are set, the id can come from the group while the type comes from the
                 // pouch.
