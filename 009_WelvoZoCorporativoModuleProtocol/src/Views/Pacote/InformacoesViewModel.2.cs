@@ -17,6 +17,7 @@ using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Core.Security.POCO;
 using WelvoZo.Util.Extensions;
+using Microsoft.Practices.ServiceLocation;
 
 #endregion
 
@@ -711,7 +712,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
         /// <summary>
         /// New package (type 1): the number comes from the service; with a quantity above one,
-        /// the others are made in the same way and kept in Agrupadores for batch printing.
+        /// the others are made in the same way, and their covers share one PDF.
         /// </summary>
         private void GerarPacote(bool imprimir)
         {
@@ -722,17 +723,23 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             var gerados = new List<TB_AGRUPADOR>();
             for (int i = 0; i < quantidade; i++)
                 gerados.Add(_agrupadorService.GerarAgrupadorComUsuario(coProduto, (byte)Grupo.CO_SEQ_TIPO_GRUPO, coUnidade, UsuarioWPF.GetUser().CodUsuario));
-            Agrupadores = gerados;
+
+            // The covers of the new packages, as the group search prints them, in the PDF that
+            // the view shows after the save.
+            PdfGerado = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid() + ".pdf");
+            ((CapaLoteViewModel)ServiceLocator.Current.GetInstance(typeof(CapaLoteViewModel))).ReemprimirCapas(gerados, PdfGerado);
 
             IsPrinted = !imprimir;
             if (quantidade > 1)
-            {
-                if (AgrupadorSalvoCMD != null) AgrupadorSalvoCMD.Execute("impressaoLote");
                 return;
-            }
 
             TB_AGRUPADOR pacote = _agrupadorService.Load(new Agrupador { Codigo = gerados[0].CO_SEQ_GRUPO },
-                new ObservableCollection<string> { "RL_DOC_GRUPO", "RL_AGRUPADOR_METADATA", "VW_UNIDADE", "VW_PRODUTO", "VW_USUARIO_CADASTRO" });
+                new ObservableCollection<string>
+                {
+                    "TA_TIPO_GRUPO", "RL_AGRUPADOR_AGRUPADOR_PAIS", "RL_AGRUPADOR_AGRUPADOR_PAIS.TB_AGRUPADOR_PAI", "RL_DOC_GRUPO",
+                    "RL_AGRUPADOR_METADATA", "RL_AGRUPADOR_METADATA.VW_TIPO_METADATA", "VW_UNIDADE", "VW_PRODUTO", "VW_TIPO_DOCUMENTO",
+                    "VW_USUARIO_CADASTRO", "VW_UNIDADE_ETIQUETA", "TB_DIMENSAO", "RL_AGRUPADOR_AGRUPADOR_FILHOS"
+                });
             System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() =>
             {
                 Agrupador = pacote;
