@@ -53,9 +53,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Base {
                 } else {
                     _agrupador = value;
                 }
-                // Raised on the instance whose setter was called, after the value has reached the
-                // root, so listeners see the new shared value.
-                if (AgrupadorChanged != null) {
+                // Raised by the root alone, which holds its tabs' handlers too, so each runs once
+                // and sees the new shared value.
+                if (ParentViewModel == null && AgrupadorChanged != null) {
                     AgrupadorChanged(this, null);
                 }
                 RaisePropertyChanged(() => Agrupador);

@@ -14,7 +14,6 @@ using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Infrastructure.Base;
 using WelvoZo.Corporativo.Infrastructure.Command;
 using WelvoZo.Corporativo.Infrastructure.Events;
-using WelvoZo.Corporativo.Infrastructure.Interfaces;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Pesquisa;
@@ -32,7 +31,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
     /// </summary>
     [Export(typeof(ConsultaAgrupadorViewModel))]
     [PartCreationPolicy(CreationPolicy.NonShared)]
-    public class ConsultaAgrupadorViewModel : CLTabbedViewModelBase, ITabDefinition
+    public class ConsultaAgrupadorViewModel : CLTabbedViewModelBase
     {
         private const string PESQUISAR_PACOTE_VIEW = "WelvoZo.Corporativo.Module.Protocolo.Views.Pacote.PesquisarPacoteView";
 
@@ -392,14 +391,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         private void Mensagem(string texto, Controls.Enums.TipoInformacao tipo)
         {
             _eventAggregator.GetEvent<MessageEvent>().Publish(new MessageEventArgs(texto, Controls.Enums.TipoBotao.OK, tipo));
-        }
-
-        public void DefineTab(object parameter)
-        {
-        }
-
-        public void DefineTab(IDictionary<string, object> parameters)
-        {
         }
 
         #endregion

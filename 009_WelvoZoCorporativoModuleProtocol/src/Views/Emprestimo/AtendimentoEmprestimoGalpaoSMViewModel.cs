@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel.Composition;
 using System.Linq;
@@ -10,7 +9,6 @@ using WelvoZo.Corporativo.Controls.Enums;
 using WelvoZo.Corporativo.Controls.Event;
 using WelvoZo.Corporativo.Controls.EventsArgs;
 using WelvoZo.Corporativo.Infrastructure.Base;
-using WelvoZo.Corporativo.Infrastructure.Interfaces;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.Infrastructure.VO;
 using WelvoZo.Corporativo.POCO;
@@ -34,7 +32,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
     /// </summary>
     [Export(typeof(AtendimentoEmprestimoGalpaoSMViewModel))]
     [PartCreationPolicy(CreationPolicy.NonShared)]
-    public class AtendimentoEmprestimoGalpaoSMViewModel : CLViewModelBase, ITabDefinition
+    public class AtendimentoEmprestimoGalpaoSMViewModel : CLViewModelBase
     {
         private readonly IEventAggregator _eventAggregator;
         private readonly IEmprestimoService _emprestimoService;
@@ -140,14 +138,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         {
             _eventAggregator.GetEvent<MessageEvent>().Publish(new MessageEventArgs(mensagem, TipoBotao.OK, TipoInformacao.SUCESSO));
             CarregarItens();
-        }
-
-        public void DefineTab(object parameter)
-        {
-        }
-
-        public void DefineTab(IDictionary<string, object> parameters)
-        {
         }
     }
 }

@@ -72,9 +72,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             this.NextPageCmd = new DelegateCommand(this.NextPage);
             this._commandPdfGerado = new DelegateCommand<object> (this.PrintPDF);
 
-            // The PDF print command is handed to the view model, which triggers the print on the
-            // viewer here.
-            this.ViewModel.PrintfPDFCmd = _commandPdfGerado;
             this.ViewModel.ItemNaoEncontradoCMD = new DelegateCommand(this.ItemNaoEncontrado);
             this.ViewModel.CloseAllWindowCMD = new DelegateCommand(this.CloseAllWindow);
 

@@ -164,7 +164,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         public ICommand ImprimirListaMicrofilmagemCmd { get; private set; }
 
         // Set by PesquisarPacoteView.
-        public ICommand PrintfPDFCmd { get; set; }
         public ICommand ItemNaoEncontradoCMD { get; set; }
         public ICommand CloseAllWindowCMD { get; set; }
 
