@@ -124,7 +124,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
         private void btnEditar_Click(object sender, RoutedEventArgs e)
         {
-            // The button's Tag holds the row Id bound in the grid template.
+            // The button's Tag holds the row's seal number (LACRE), bound in the grid template.
             ViewModel.EditarCmd.Execute(((System.Windows.Controls.Button)sender).Tag.ToString());
         }
 

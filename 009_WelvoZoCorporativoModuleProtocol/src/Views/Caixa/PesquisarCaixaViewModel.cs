@@ -2,6 +2,7 @@ using System;
 using WelvoZo.Util.Paginacao;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Controls;
@@ -127,7 +128,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
                 return;
 
             PaginacaoControl pgControl = new PaginacaoControl { PaginaAtual = 1, RegistrosPorPagina = int.MaxValue };
-            foreach (RL_DOC_GRUPO docGrupo in _agrupadorService.ListarRlsDocs(new Agrupador { Codigo = agrupador.CO_SEQ_GRUPO }, ref pgControl))
+            foreach (RL_DOC_GRUPO docGrupo in _agrupadorService.ListarRlsDocs(new Agrupador { Codigo = agrupador.CO_SEQ_GRUPO }, ref pgControl).Where(d => !d.DT_REMOCAO.HasValue))
             {
                 _ContainerCaixa.Add(new ContainerCaixa
                 {

@@ -102,7 +102,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             {
                 CO_EMPRESTIMO_ITEM = coEmprestimoItem,
                 CO_EVENTO = (byte)evento,
-                CO_USUARIO = UsuarioWPF.GetUser().CodUsuario
+                CO_USUARIO = UsuarioWPF.GetUser().CodUsuario,
+                DT_EVENTO = DateTime.Now
             };
         }
 
