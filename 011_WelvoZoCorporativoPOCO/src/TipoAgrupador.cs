@@ -2,16 +2,16 @@ namespace WelvoZo.Corporativo.POCO
 {
     /// <summary>
     /// Grouping types (CO_TIPO_GRUPO) that give TB_AGRUPADOR.NUMERO_FORMATADO its prefix.
-    /// Pacote, Caixa, Documento, Lacre and LacreBag carry the codes of Enums.TipoGrupo; so do the
+    /// Pacote, Caixa, Lacre and LacreBag carry the codes of Enums.TipoGrupo; so do the
     /// types whose prefix the dispatch screen (008 DespachoMalote) reads back as a TipoGrupo (CA, CD,
     /// MF, PL, PA). The other codes are not known from this code base and are numbered after the
-    /// codes that TipoGrupo uses.
+    /// codes that TipoGrupo uses. Documento is Pacote under 011's name: its number starts "PC".
     /// </summary>
     public enum TipoAgrupador : byte
     {
         Pacote = (byte)Enums.TipoGrupo.PACOTE,
         Caixa = (byte)Enums.TipoGrupo.CAIXA,
-        Documento = (byte)Enums.TipoGrupo.DOCUMENTO,
+        Documento = Pacote,
         Lacre = (byte)Enums.TipoGrupo.LACRE,
         LacreBag = (byte)Enums.TipoGrupo.LACREBAG,
         Caminhao = (byte)Enums.TipoGrupo.CAIXAADMINISTRATIVA,
@@ -28,7 +28,7 @@ namespace WelvoZo.Corporativo.POCO
 
         // Spellings of the group editor (009 GrupoGridViewModel): the type of "DC" codes, the
         // microfilm, the pallet and the seal bag.
-        EnvelopeDocs = Documento,
+        EnvelopeDocs = (byte)Enums.TipoGrupo.DOCUMENTO,
         Microfilme = Memorando,
         Paletizacao = PoligonoCorte,
         SACOLAO = LacreBag

@@ -156,7 +156,7 @@ namespace WelvoZo.Corporativo.POCO.Tests
             Assert.Equal("DC000001234-" + PocoUtil.CapturarDigito(1234), new TB_DOCUMENTOS { CO_SEQ_DOCUMENTO = 1234 }.NUMERO_FORMATADO);
 
             Assert.Equal("CX000000123-6", new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.CAIXA }.NUMERO_FORMATADO);
-            Assert.Equal("PC000000123-6", new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.DOCUMENTO }.NUMERO_FORMATADO);
+            Assert.Equal("PC000000123-6", new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.PACOTE }.NUMERO_FORMATADO);
             // The dispatch screen reads "CA" back as an administrative box.
             Assert.Equal("CA000000123-6", new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.CAIXAADMINISTRATIVA }.NUMERO_FORMATADO);
             Assert.Null(new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.MODULO }.NUMERO_FORMATADO);
