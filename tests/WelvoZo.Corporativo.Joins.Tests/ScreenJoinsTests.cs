@@ -13,6 +13,9 @@ using System.Reflection;
 using System.Reflection.Metadata;
 using System.Reflection.Metadata.Ecma335;
 using System.Reflection.PortableExecutable;
+using System.Resources;
+using System.Text;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace WelvoZo.Corporativo.Joins.Tests
@@ -45,6 +48,7 @@ namespace WelvoZo.Corporativo.Joins.Tests
             .SelectMany(n => new[] { Path.Combine(Dir, n + ".dll"), Path.Combine(Dir, n + ".exe") }).Where(File.Exists)
             .ToDictionary(Path.GetFileNameWithoutExtension);
         private static readonly string[] Present = Files.Keys.ToArray();
+        private static MetadataLoadContext Context;
         private static readonly Type[] Types = LoadParts();
         // Each export as "contract name|type identity", and the contract names alone.
         private static readonly HashSet<string> Exported = new HashSet<string>(Types.SelectMany(Exports).Concat(HostExports.Select(h => h + "|" + h)));
@@ -56,8 +60,8 @@ namespace WelvoZo.Corporativo.Joins.Tests
                 .First(a => a.Key == "FrameworkReferenceAssemblies").Value;
             var paths = Directory.GetFiles(framework, "*.dll").Concat(Directory.GetFiles(Path.Combine(framework, "Facades"), "*.dll"))
                 .Concat(Directory.GetFiles(Dir, "*.dll")).Concat(Directory.GetFiles(Dir, "*.exe"));
-            var context = new MetadataLoadContext(new PathAssemblyResolver(paths), "mscorlib");
-            return Present.SelectMany(n => context.LoadFromAssemblyPath(Files[n]).GetTypes()).ToArray();
+            Context = new MetadataLoadContext(new PathAssemblyResolver(paths), "mscorlib");
+            return Present.SelectMany(n => Context.LoadFromAssemblyPath(Files[n]).GetTypes()).ToArray();
         }
 
         [Fact]
@@ -133,6 +137,54 @@ namespace WelvoZo.Corporativo.Joins.Tests
             }
 
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
+
+        [Fact]
+        public void EveryImageThatAViewNamesByPackUriIsBuilt()
+        {
+            // "/Assembly;component/path" in a view is read by WPF from that assembly's .g.resources, under
+            // the path in lower case, once the assembly lies beside the program.
+            var faults = new List<string>();
+            foreach (var n in Present)
+            {
+                foreach (var baml in WpfResources(Files[n]).Where(r => r.Key.EndsWith(".baml")))
+                {
+                    foreach (Match uri in Regex.Matches(Encoding.UTF8.GetString(baml.Value), @"/([\w.]+);component/([\w./-]+?\.(?:png|jpe?g|gif|ico|bmp))"))
+                    {
+                        string file = Path.Combine(Dir, uri.Groups[1].Value + ".dll");
+                        if (!File.Exists(file) || !WpfResources(file).ContainsKey(uri.Groups[2].Value.ToLowerInvariant()))
+                        {
+                            faults.Add(n + " " + baml.Key + ": names " + uri.Value + ", which no built assembly holds");
+                        }
+                    }
+                }
+            }
+
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
+
+        // The entries of an assembly's WPF resources (<assembly>.g.resources), by name.
+        private static Dictionary<string, byte[]> WpfResources(string file)
+        {
+            var entries = new Dictionary<string, byte[]>();
+            var assembly = Context.LoadFromAssemblyPath(file);
+            using (var stream = assembly.GetManifestResourceStream(assembly.GetName().Name + ".g.resources"))
+            {
+                if (stream == null)
+                {
+                    return entries;
+                }
+                using (var reader = new ResourceReader(stream))
+                {
+                    var entry = reader.GetEnumerator();
+                    while (entry.MoveNext())
+                    {
+                        reader.GetResourceData((string)entry.Key, out _, out byte[] data);
+                        entries[(string)entry.Key] = data;
+                    }
+                }
+            }
+            return entries;
         }
 
         // The T of the CLViewBase<T> a concrete view derives from (CLTabbedViewBase<T> included).
