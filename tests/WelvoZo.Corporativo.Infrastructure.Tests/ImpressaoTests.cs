@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -87,26 +88,78 @@ namespace WelvoZo.Corporativo.Infrastructure.Tests
             Assert.Contains("^FD" + agrupador.NUMERO_FORMATADO + "^FS", zpl);
         }
 
-        [Fact]
-        public void WithNoLabelPrinter_TheLabelsGoToThePdfAtPathPDF()
+        private static void SemImpressoraDeEtiquetas(Action teste)
         {
             FieldInfo selecionada = typeof(Impressao).GetField("_impressoraSelecionada", BindingFlags.NonPublic | BindingFlags.Static);
             object anterior = selecionada.GetValue(null);
             selecionada.SetValue(null, null);
-            Impressao.PathPDF = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
             try
             {
                 Assert.False(Impressao.ImpressoraTSC);
-                Impressao.ImprimirEtiquetaDocumento(new TB_DOCUMENTOS { CO_SEQ_DOCUMENTO = 45 }, 2, 1);
-
-                var pdf = new PdfReader(Impressao.PathPDF);
-                Assert.Equal(2, pdf.NumberOfPages);
-                Assert.Contains("(DC000000045-", Encoding.ASCII.GetString(pdf.GetPageContent(2)));
-                pdf.Close();
+                teste();
             }
             finally
             {
                 selecionada.SetValue(null, anterior);
+            }
+        }
+
+        private static List<string> Paginas(string arquivo)
+        {
+            var pdf = new PdfReader(arquivo);
+            List<string> paginas = Enumerable.Range(1, pdf.NumberOfPages).Select(p => Encoding.ASCII.GetString(pdf.GetPageContent(p))).ToList();
+            pdf.Close();
+            return paginas;
+        }
+
+        /// <summary>
+        /// No program opens PDFs on this machine, so starting the viewer fails (Win32Exception) once
+        /// the new file is written: that failure shows the viewer was asked for, and its absence on
+        /// the first label that it was not.
+        /// </summary>
+        [Fact]
+        public void WithNoLabelPrinter_TheLabelsGoToThePdfAtPathPDF_OrElseToANewFileOpenedInTheViewer()
+        {
+            string definido = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+            SemImpressoraDeEtiquetas(() =>
+            {
+                Impressao.PathPDF = definido;
+                Impressao.ImprimirEtiquetaDocumento(new TB_DOCUMENTOS { CO_SEQ_DOCUMENTO = 45 }, 2, 1);
+
+                Assert.Throws<Win32Exception>(() => Impressao.ImprimirEtiquetaFila("FL12-3", 1));
+            });
+            string novo = Impressao.PathPDF;
+            try
+            {
+                List<string> paginas = Paginas(definido);
+                Assert.Equal(2, paginas.Count);
+                Assert.Contains("(DC000000045-", paginas[1]);
+                Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Guid.Parse(Path.GetFileNameWithoutExtension(novo)) + ".pdf"), novo);
+                Assert.Contains("(FL12-3)", Paginas(novo).Single());
+            }
+            finally
+            {
+                File.Delete(definido);
+                File.Delete(novo);
+            }
+        }
+
+        [Fact]
+        public void WithNoLabelPrinter_ABatchOfGroupingsGoesToOnePdf()
+        {
+            var agrupadores = new[] { 1, 2 }.Select(i => new TB_AGRUPADOR { CO_SEQ_GRUPO = i, CO_TIPO_GRUPO = (byte)TipoAgrupador.Caixa }).ToList();
+            Impressao.PathPDF = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+            try
+            {
+                SemImpressoraDeEtiquetas(() => Impressao.ImprimirEtiquetaAgrupador(agrupadores, null, "Matriz", null, null));
+
+                List<string> paginas = Paginas(Impressao.PathPDF);
+                Assert.Equal(2, paginas.Count);
+                Assert.Contains("(" + agrupadores[0].NUMERO_FORMATADO + ")", paginas[0]);
+                Assert.Contains("(" + agrupadores[1].NUMERO_FORMATADO + ")", paginas[1]);
+            }
+            finally
+            {
                 File.Delete(Impressao.PathPDF);
             }
         }

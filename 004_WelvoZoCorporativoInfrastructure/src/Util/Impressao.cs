@@ -6,11 +6,13 @@
  * another, or none, with AbrirSelecionarImpressora. With a label printer selected (ImpressoraTSC)
  * the label is sent to it as ZPL through WelvoZo.Printers.Zebra / WelvoZo.Protocolo.Printers;
  * otherwise the label is written as a PDF at PathPDF, which the screens then show to be printed on
- * an ordinary printer.
+ * an ordinary printer, or, when the caller has not set PathPDF for this label, to a new PDF beside
+ * the program, opened in the system's PDF viewer.
  */
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -34,9 +36,13 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
         private static string _impressoraSelecionada = ImpressorasEtiqueta.FirstOrDefault();
 
         /// <summary>
-        /// Where the PDF of the next label goes when no label printer is selected.
+        /// Where the PDF of the next label goes when no label printer is selected. Each label takes
+        /// it, printed or not; a label whose caller has not set it (it is empty or still what the
+        /// last label took) gets a new file.
         /// </summary>
         public static string PathPDF { get; set; }
+
+        private static string _ultimoPdf;
 
         /// <summary>
         /// True when a label printer is selected, so labels go straight to it and no PDF is made.
@@ -104,15 +110,28 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
             ImprimirEtiquetaAgrupador(agrupador, null, null, null, null);
         }
 
-        /// <summary>
-        /// The grouping's cover label: company, kind and number of the grouping, unit, product and
-        /// document type, with the number as a bar code.
-        /// </summary>
         public static void ImprimirEtiquetaAgrupador(TB_AGRUPADOR agrupador, string nomeEmpresa, string nomeUnidade, string produto, string tipoDocumento)
         {
-            string tipo = agrupador.TA_TIPO_GRUPO != null ? agrupador.TA_TIPO_GRUPO.DS_DESCRICAO : null;
-            if (ImpressoraTSC)
+            ImprimirEtiquetaAgrupador(new[] { agrupador }, nomeEmpresa, nomeUnidade, produto, tipoDocumento);
+        }
+
+        /// <summary>
+        /// The groupings' cover labels: company, kind and number of the grouping, unit, product and
+        /// document type, with the number as a bar code; with no label printer, all in one PDF.
+        /// </summary>
+        public static void ImprimirEtiquetaAgrupador(IEnumerable<TB_AGRUPADOR> agrupadores, string nomeEmpresa, string nomeUnidade, string produto, string tipoDocumento)
+        {
+            if (!ImpressoraTSC)
             {
+                GerarPdf(agrupadores.Select(agrupador => Tuple.Create(agrupador.NUMERO_FORMATADO, new[] { nomeEmpresa,
+                    agrupador.TA_TIPO_GRUPO != null ? agrupador.TA_TIPO_GRUPO.DS_DESCRICAO : null, agrupador.NUMERO_FORMATADO,
+                    Campo("Unidade", nomeUnidade), Campo("Produto", produto), Campo("Tipo Documento", tipoDocumento) })).ToList());
+                return;
+            }
+            _ultimoPdf = PathPDF;
+            foreach (TB_AGRUPADOR agrupador in agrupadores)
+            {
+                string tipo = agrupador.TA_TIPO_GRUPO != null ? agrupador.TA_TIPO_GRUPO.DS_DESCRICAO : null;
                 var caixa = new Caixa(TipoCaixa.CX, NovaImpressora())
                 {
                     TipoCaixaDescricao = tipo,
@@ -125,11 +144,6 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                     CO_SEQ = agrupador.CO_SEQ_GRUPO.ToString()
                 };
                 caixa.ImprimirEtiqueta();
-            }
-            else
-            {
-                GerarPdf(1, agrupador.NUMERO_FORMATADO, nomeEmpresa, tipo, agrupador.NUMERO_FORMATADO,
-                    Campo("Unidade", nomeUnidade), Campo("Produto", produto), Campo("Tipo Documento", tipoDocumento));
             }
         }
 
@@ -223,16 +237,17 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
 
         /// <summary>
         /// copias labels with the given lines (empty ones left out) and, when codigoBarras is set,
-        /// that text as a Code 128, to the selected label printer or else to the PDF at PathPDF.
+        /// that text as a Code 128, to the selected label printer or else to a PDF.
         /// </summary>
         private static void Imprimir(int copias, string codigoBarras, params string[] linhas)
         {
             if (!ImpressoraTSC)
             {
-                GerarPdf(copias, codigoBarras, linhas);
+                GerarPdf(Enumerable.Repeat(Tuple.Create(codigoBarras, linhas), copias).ToList());
                 return;
             }
 
+            _ultimoPdf = PathPDF;
             for (int i = 0; i < copias; i++)
             {
                 ZPLPrinter impressora = NovaImpressora();
@@ -253,28 +268,40 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
             }
         }
 
-        private static void GerarPdf(int copias, string codigoBarras, params string[] linhas)
+        /// <summary>
+        /// The labels (bar code text, lines) into one PDF at PathPDF; when the caller has not set
+        /// it, into a new file beside the program, named as 009's screens name theirs, which the
+        /// system's PDF viewer then opens.
+        /// </summary>
+        private static void GerarPdf(IList<Tuple<string, string[]>> etiquetas)
         {
-            // A 100 x 70 mm label page per copy.
+            bool novo = string.IsNullOrEmpty(PathPDF) || PathPDF == _ultimoPdf;
+            if (novo)
+                PathPDF = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid() + ".pdf");
+            _ultimoPdf = PathPDF;
+
+            // A 100 x 70 mm label page per label.
             using (var arquivo = new FileStream(PathPDF, FileMode.Create, FileAccess.Write))
             {
                 var documento = new Document(new iTextSharp.text.Rectangle(283f, 198f), 14f, 14f, 14f, 14f);
                 PdfWriter escritor = PdfWriter.GetInstance(documento, arquivo);
                 documento.Open();
-                for (int i = 0; i < copias; i++)
+                for (int i = 0; i < etiquetas.Count; i++)
                 {
                     if (i > 0)
                         documento.NewPage();
-                    foreach (string linha in linhas.Where(l => !string.IsNullOrEmpty(l)))
+                    foreach (string linha in etiquetas[i].Item2.Where(l => !string.IsNullOrEmpty(l)))
                         documento.Add(new Paragraph(linha, FontFactory.GetFont(FontFactory.HELVETICA, 10)));
-                    if (!string.IsNullOrEmpty(codigoBarras))
+                    if (!string.IsNullOrEmpty(etiquetas[i].Item1))
                     {
-                        var barras = new Barcode128 { Code = codigoBarras };
+                        var barras = new Barcode128 { Code = etiquetas[i].Item1 };
                         documento.Add(barras.CreateImageWithBarcode(escritor.DirectContent, null, null));
                     }
                 }
                 documento.Close();
             }
+            if (novo)
+                Process.Start(PathPDF);
         }
     }
 }

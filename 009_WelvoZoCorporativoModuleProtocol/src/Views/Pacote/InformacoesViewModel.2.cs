@@ -860,12 +860,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         /// </summary>
         private void ImprimirEtiquetasEmLote()
         {
-            string pasta = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (var agrupador in Agrupadores)
-            {
-                WelvoZo.Corporativo.Infrastructure.Util.Impressao.PathPDF = System.IO.Path.Combine(pasta, Guid.NewGuid() + ".pdf");
-                WelvoZo.Corporativo.Infrastructure.Util.Impressao.ImprimirEtiquetaAgrupador(agrupador, string.Empty, Unidade != null ? Unidade.DS_NOME_UNIDADE : string.Empty, NomeProduto, TipoDocumento);
-            }
+            WelvoZo.Corporativo.Infrastructure.Util.Impressao.PathPDF = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid() + ".pdf");
+            WelvoZo.Corporativo.Infrastructure.Util.Impressao.ImprimirEtiquetaAgrupador(Agrupadores, string.Empty, Unidade != null ? Unidade.DS_NOME_UNIDADE : string.Empty, NomeProduto, TipoDocumento);
             PdfGerado = WelvoZo.Corporativo.Infrastructure.Util.Impressao.ImpressoraTSC ? string.Empty : WelvoZo.Corporativo.Infrastructure.Util.Impressao.PathPDF;
         }
 
