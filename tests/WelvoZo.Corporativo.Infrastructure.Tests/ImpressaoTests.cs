@@ -88,6 +88,18 @@ namespace WelvoZo.Corporativo.Infrastructure.Tests
             Assert.Contains("^FD" + agrupador.NUMERO_FORMATADO + "^FS", zpl);
         }
 
+        [Fact]
+        public void MicrofilmGroup_IsPrintedOnTheMicrofilmLabel()
+        {
+            var microfilme = new TB_AGRUPADOR { CO_SEQ_GRUPO = 77, CO_TIPO_GRUPO = (byte)TipoAgrupador.Microfilme };
+
+            string zpl = Receber(1, () => Impressao.ImprimirEtiquetaAgrupador(microfilme, "Empresa Exemplo", "Matriz", "Contratos", null)).Single();
+
+            Assert.Contains("Corte aqui", zpl);
+            Assert.Contains("Produto: Contratos", zpl);
+            Assert.Contains("^FD" + microfilme.NUMERO_FORMATADO + "^FS", zpl);
+        }
+
         private static void SemImpressoraDeEtiquetas(Action teste)
         {
             FieldInfo selecionada = typeof(Impressao).GetField("_impressoraSelecionada", BindingFlags.NonPublic | BindingFlags.Static);

@@ -117,7 +117,8 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
 
         /// <summary>
         /// The groupings' cover labels: company, kind and number of the grouping, unit, product and
-        /// document type, with the number as a bar code; with no label printer, all in one PDF.
+        /// document type, with the number as a bar code; a microfilm on 016's microfilm label, the
+        /// others on its box label; with no label printer, all in one PDF.
         /// </summary>
         public static void ImprimirEtiquetaAgrupador(IEnumerable<TB_AGRUPADOR> agrupadores, string nomeEmpresa, string nomeUnidade, string produto, string tipoDocumento)
         {
@@ -132,6 +133,18 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
             foreach (TB_AGRUPADOR agrupador in agrupadores)
             {
                 string tipo = agrupador.TA_TIPO_GRUPO != null ? agrupador.TA_TIPO_GRUPO.DS_DESCRICAO : null;
+                if (agrupador.CO_TIPO_GRUPO == (byte)TipoAgrupador.Microfilme)
+                {
+                    new Microfilme(NovaImpressora())
+                    {
+                        NumeroFormatado = agrupador.NUMERO_FORMATADO,
+                        NomeEmpresa = nomeEmpresa,
+                        Produto = produto,
+                        URL = agrupador.NUMERO_FORMATADO,
+                        CO_SEQ = agrupador.CO_SEQ_GRUPO.ToString()
+                    }.ImprimirEtiqueta();
+                    continue;
+                }
                 var caixa = new Caixa(TipoCaixa.CX, NovaImpressora())
                 {
                     TipoCaixaDescricao = tipo,
