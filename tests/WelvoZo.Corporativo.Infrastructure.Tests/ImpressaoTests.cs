@@ -100,6 +100,21 @@ namespace WelvoZo.Corporativo.Infrastructure.Tests
             Assert.Contains("^FD" + microfilme.NUMERO_FORMATADO + "^FS", zpl);
         }
 
+        [Fact]
+        public void EnvelopeLabel_NamesTheAddresseeAndSenderOfItsDispatch()
+        {
+            var malote = new TB_MALOTES { NU_MALOTE = 12345, TB_MALOTE_ENVIO = new TB_MALOTE_ENVIO
+            {
+                UnidadeDestino = new TB_UNIDADE { DS_NOME_UNIDADE = "Filial Sul" },
+                UnidadeOrigem = new TB_UNIDADE { DS_NOME_UNIDADE = "Matriz" }
+            } };
+
+            string zpl = Receber(1, () => Impressao.ImprimirEtiquetaMalote(malote)).Single();
+
+            Assert.Contains("Destinatário: Filial Sul", zpl);
+            Assert.Contains("Remetente: Matriz", zpl);
+        }
+
         private static void SemImpressoraDeEtiquetas(Action teste)
         {
             FieldInfo selecionada = typeof(Impressao).GetField("_impressoraSelecionada", BindingFlags.NonPublic | BindingFlags.Static);

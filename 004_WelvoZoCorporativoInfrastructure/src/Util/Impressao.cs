@@ -160,11 +160,18 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
             }
         }
 
+        /// <summary>
+        /// Envelope label: number, lot and unit and, when its dispatch names them, addressee and
+        /// sender units.
+        /// </summary>
         public static void ImprimirEtiquetaMalote(TB_MALOTES malote)
         {
+            TB_MALOTE_ENVIO envio = malote.TB_MALOTE_ENVIO;
             Imprimir(1, malote.NUMERO_FORMATADO, "Malote", malote.NUMERO_FORMATADO,
                 Campo("Lote", malote.NU_LOTE.ToString()),
-                Campo("Unidade", malote.VW_UNIDADE != null ? malote.VW_UNIDADE.DS_NOME_UNIDADE : null));
+                Campo("Unidade", malote.VW_UNIDADE != null ? malote.VW_UNIDADE.DS_NOME_UNIDADE : null),
+                Campo("Destinatário", envio != null && envio.UnidadeDestino != null ? envio.UnidadeDestino.DS_NOME_UNIDADE : null),
+                Campo("Remetente", envio != null && envio.UnidadeOrigem != null ? envio.UnidadeOrigem.DS_NOME_UNIDADE : null));
         }
 
         public static void ImprimirEtiquetaMalote(TB_UNIDADE origem, TB_UNIDADE destino)
