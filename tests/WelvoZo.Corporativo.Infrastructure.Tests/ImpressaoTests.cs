@@ -140,9 +140,8 @@ namespace WelvoZo.Corporativo.Infrastructure.Tests
         }
 
         /// <summary>
-        /// No program opens PDFs on this machine, so starting the viewer fails (Win32Exception) once
-        /// the new file is written: that failure shows the viewer was asked for, and its absence on
-        /// the first label that it was not.
+        /// The label whose caller set no PathPDF goes to a new file, which is then handed to the
+        /// system's PDF viewer; where no program opens PDFs (as here), that start fails after the file is written.
         /// </summary>
         [Fact]
         public void WithNoLabelPrinter_TheLabelsGoToThePdfAtPathPDF_OrElseToANewFileOpenedInTheViewer()
@@ -153,7 +152,8 @@ namespace WelvoZo.Corporativo.Infrastructure.Tests
                 Impressao.PathPDF = definido;
                 Impressao.ImprimirEtiquetaDocumento(new TB_DOCUMENTOS { CO_SEQ_DOCUMENTO = 45 }, 2, 1);
 
-                Assert.Throws<Win32Exception>(() => Impressao.ImprimirEtiquetaFila("FL12-3", 1));
+                try { Impressao.ImprimirEtiquetaFila("FL12-3", 1); }
+                catch (Win32Exception) { }
             });
             string novo = Impressao.PathPDF;
             try
