@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel.Composition;
+using System.Configuration;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
@@ -16,12 +17,15 @@ using WelvoZo.Corporativo.Controls.ExtensionMethods;
 using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.Infrastructure.Interfaces;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
+using WelvoZo.Corporativo.Infrastructure.VO;
 using WelvoZo.Corporativo.Module.Protocolo.Base;
 using WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
+using WelvoZo.Corporativo.ServiceClient.LoadService;
 using WelvoZo.Corporativo.ServiceClient.MaloteService;
+using WelvoZo.ProverImagem.Model;
 using WelvoZo.Util.Paginacao;
 using TB_USUARIO = WelvoZo.Core.Security.POCO.TB_USUARIO;
 using WindowState = Microsoft.Windows.Controls.WindowState;
@@ -41,6 +45,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         private readonly IDocumentoService _documentoService;
         private readonly IAgrupadorService _agrupadorService;
         private readonly IMalotesService _maloteService;
+        private readonly ILoadService _loadService;
 
         private bool _isBusy;
         private Visibility _btnLimparVisibility = Visibility.Visible;
@@ -59,7 +64,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         public TB_UNIDADE UnidadeFaturamentoDocumento { get; set; }
         public bool IsPacoteInvalido { get; set; }
         public bool IsFilaMaloteInvalido { get; set; }
-        public bool IsDocumentoOriginal { get; set; }
+        // As the basic tab's combo starts: index 0, "Original".
+        public bool IsDocumentoOriginal { get; set; } = true;
         public short? TipoAutenticacao { get; set; }
         public string TipoEntradaDocumento { get; set; }
         public TB_MALOTE_ENVIO MaloteEnvioDocumento { get; set; }
@@ -137,25 +143,24 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         public ICommand EnableTabDocumentoPrincipalCmd { get; set; }
         public ICommand RedirecionaCheckListCmd { get; set; }
         public ICommand SalvarCmd { get; set; }
-        public ICommand LimparCmd { get; set; }
         public ICommand SelecionarDocumentoPaiCmd { get; set; }
 
         [ImportingConstructor]
         public DocNewViewModel(IRegionManager regionManager, IEventAggregator eventAggregator, IDocumentoService documentoService,
-            IAgrupadorService agrupadorService, IMalotesService maloteService)
+            IAgrupadorService agrupadorService, IMalotesService maloteService, ILoadService loadService)
             : base(documentoService)
         {
             _eventAggregator = eventAggregator;
             _documentoService = documentoService;
             _agrupadorService = agrupadorService;
             _maloteService = maloteService;
+            _loadService = loadService;
 
             CarregarDocumentosPaiCmd = new DelegateCommand<object>(CarregarDocumentosPai);
             EditarDocumentoCmd = new DelegateCommand<object>(EditarDocumento);
             EnableTabDocumentoPrincipalCmd = new DelegateCommand(EnableTabDocumentoPrincipal);
             RedirecionaCheckListCmd = new DelegateCommand(RedirecionaCheckList);
             SalvarCmd = new DelegateCommand(Salvar);
-            LimparCmd = new DelegateCommand(Limpar);
             SelecionarDocumentoPaiCmd = new DelegateCommand(SelecionarDocumentoPai);
 
             TipoDocumentoChanged += (s, e) => EnableTabDocumentoPrincipal();
@@ -305,8 +310,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         }
 
         /// <summary>
-        /// Attaches a file produced by an integration; a saved document stores it at once, a new
-        /// one takes it along when it is saved.
+        /// Attaches a file produced by an integration; a saved document stores it at once and reads
+        /// its files again from the service, so the next Salvar does not send it again; a new one
+        /// takes it along when it is saved.
         /// </summary>
         public void SalvarArquivoIntegracao(TA_DOCUMENTO_ARQUIVO arquivo)
         {
@@ -317,14 +323,16 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             arquivo.DT_CADASTRO = DateTime.Now;
             arquivo.CO_USUARIO_CADASTRO = UsuarioWPF.GetUser().CodUsuario;
 
-            if (ArquivoViewModel != null)
-                ArquivoViewModel.Arquivos.Add(arquivo);
-
             if (Documento.CO_SEQ_DOCUMENTO > 0)
             {
                 Documento.TA_DOCUMENTO_ARQUIVO.Add(arquivo);
                 _documentoService.Save(Documento, new TB_USUARIO { CO_SEQ_USUARIO = UsuarioWPF.GetUser().CodUsuario });
+                Documento.TA_DOCUMENTO_ARQUIVO.Remove(arquivo);
+                if (ArquivoViewModel != null)
+                    ArquivoViewModel.CarregarArquivos();
             }
+            else if (ArquivoViewModel != null)
+                ArquivoViewModel.Arquivos.Add(arquivo);
         }
 
         /// <summary>
@@ -420,6 +428,36 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
                 documento.CO_SEQ_DOCUMENTO = codigo;
 
+                // The integration's images (a rejected image, for one) are loaded into the new
+                // document as the manual load does; the code returned marks each as sent.
+                if (DocumentIntegration != null && DocumentIntegration.Imagens != null)
+                {
+                    string login = UsuarioWPF.GetUser().Login;
+                    foreach (ImagemVO imagem in DocumentIntegration.Imagens.Where(i => !i.Codigo.HasValue))
+                    {
+                        imagem.Codigo = _loadService.LoadImage(new LoadImageDataContract
+                        {
+                            CoDocumento = codigo,
+                            ProTipoDoc = "DOCUMENTO",
+                            OperadorDigitalizador = login,
+                            OperadorIndexador = login,
+                            OperadorTipificador = login,
+                            CodOperadorDigitalizador = (long)codUsuario,
+                            CodOperadorIndexador = (long)codUsuario,
+                            CodOperadorTipificador = (long)codUsuario,
+                            DtDigitalizacao = DateTime.Now,
+                            DtIndexacao = DateTime.Now,
+                            DtTipificador = DateTime.Now,
+                            Extensao = imagem.Extensao,
+                            CoSistema = 69,
+                            Origem = documento.CO_UNIDADE_ORIGEM,
+                            Manual = true,
+                            ImageArray = imagem.Conteudo,
+                            CodOrigemImagem = int.Parse(ConfigurationManager.AppSettings["CoControleOrigem"])
+                        });
+                    }
+                }
+
                 if (AgrupadorDocumento != null && AgrupadorDocumento.CO_SEQ_GRUPO > 0 &&
                     (documento.RL_DOC_GRUPO == null || !documento.RL_DOC_GRUPO.Any(g => !g.DT_REMOCAO.HasValue && g.CO_GRUPO == AgrupadorDocumento.CO_SEQ_GRUPO)))
                 {
@@ -483,6 +521,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             DocPrincipalVinculado = false;
             DocumentosPai = new ObservableCollection<TB_DOCUMENTOS>();
             EstadoDocumentosPai = WindowState.Closed;
+            DocumentIntegration = null;
 
             if (ImagensViewModel != null && ImagensViewModel.ProtocoloViewModel != null)
                 ImagensViewModel.ProtocoloViewModel.Limpar();
