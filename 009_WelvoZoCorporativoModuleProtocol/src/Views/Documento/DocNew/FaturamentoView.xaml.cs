@@ -1,6 +1,7 @@
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
 {
 	using WelvoZo.Corporativo.Module.Protocolo.Base;
+	using System;
 	using System.Windows;
 	using System.Windows.Controls;
 
@@ -13,6 +14,17 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
 		{
 			this.InitializeComponent();
 			this.Loaded += new RoutedEventHandler(FaturamentoView_Loaded);
+			// The unit picker takes no binding: CarregarFaturamento (on a worker thread) and the
+			// product rule hand it the billing unit, and an invoice number locks it.
+			this.ViewModel.PropertyChanged += (s, e) =>
+			{
+				if (e.PropertyName == "UnidadeFaturamento" || e.PropertyName == "HabilitaUnidade")
+					this.Dispatcher.BeginInvoke(new Action(() =>
+					{
+						unidadeFaturamento.Unidade = ViewModel.UnidadeFaturamento;
+						unidadeFaturamento.EmpresaReadOnly = unidadeFaturamento.UnidadeReadOnly = !ViewModel.HabilitaUnidade;
+					}));
+			};
 		}
 
 		private void FaturamentoView_Loaded(object sender, RoutedEventArgs e)

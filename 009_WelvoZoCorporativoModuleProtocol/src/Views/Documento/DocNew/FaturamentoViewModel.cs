@@ -305,6 +305,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                 // A non-empty invoice number also hides the button, through the NumeroFatura
                 // setter.
                 NumeroFatura = this.Documento.TB_DOCUMENTO_FATURA_NEW.NU_FATURA.HasValue ? this.Documento.TB_DOCUMENTO_FATURA_NEW.NU_FATURA.ToString() : string.Empty;
+                DataFaturamento = this.Documento.TB_DOCUMENTO_FATURA_NEW.DT_FATURAMENTO.ToString("dd/MM/yyyy");
                 // The user name is looked up only when a user code is stored, and is empty
                 // otherwise.
                 UsuarioFaturamento = this.Documento.TB_DOCUMENTO_FATURA_NEW.CO_USUARIO.HasValue ? _usuarioService.CapturarUsuarioId(this.Documento.TB_DOCUMENTO_FATURA_NEW.CO_USUARIO.Value).DS_NOME : string.Empty;
