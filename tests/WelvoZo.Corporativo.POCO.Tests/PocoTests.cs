@@ -141,6 +141,11 @@ namespace WelvoZo.Corporativo.POCO.Tests
             Assert.Equal("Dígito verificador inválido. \nCampo obrigatório. \n", cpf["TX_CONTEUDO"]);
             cpf.Obrigatorio = false;
             Assert.Equal(string.Empty, cpf["TX_CONTEUDO"]);
+            // The registration grid shows the mask; Salvar hands the value on without the mask's separators.
+            cpf.TX_CONTEUDO = "529.982.247-25";
+            Assert.Equal("Dígito verificador inválido. \n", cpf["TX_CONTEUDO"]);
+            cpf.TX_CONTEUDO = UtilPoco.Limpar("529.982.247-25", "999.999.999-99");
+            Assert.Equal(string.Empty, cpf["TX_CONTEUDO"]);
 
             var cep = new RL_DOCUMENTO_METADATA { TA_TIPO_METADATA = new TA_TIPO_METADATA { DS_DESCRICAO = "CEP", DS_MASCARA = "99999-999", TP_CAMPO = 1 } };
             cep.TA_TIPO_METADATA.TA_REGRA_VALID.Add(new TA_REGRA_VALID { DS_DESCRICAO = "8 dígitos", TX_REGULAR_EXP = @"^\d{8}$" });

@@ -21,6 +21,7 @@ using WelvoZo.Corporativo.Infrastructure.VO;
 using WelvoZo.Corporativo.Module.Protocolo.Base;
 using WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew;
 using WelvoZo.Corporativo.POCO;
+using WelvoZo.Corporativo.POCO.Util;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
 using WelvoZo.Corporativo.ServiceClient.LoadService;
@@ -404,7 +405,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                             CO_SEQ_DOCUMENTO_METADATA = m.CO_SEQ_DOCUMENTO_METADATA,
                             CO_DOCUMENTO = documento.CO_SEQ_DOCUMENTO,
                             CO_METADATA = m.CO_METADATA,
-                            TX_CONTEUDO = m.TX_CONTEUDO,
+                            // The grid shows the mask; the value goes without its separators, the form
+                            // RL_DOCUMENTO_METADATA's check reads (a masked CPF is checked as a CNPJ).
+                            TX_CONTEUDO = UtilPoco.Limpar(m.TX_CONTEUDO, m.TA_TIPO_METADATA.DS_MASCARA),
                             ST_ATIVO = true
                         }).ToList();
                 }
