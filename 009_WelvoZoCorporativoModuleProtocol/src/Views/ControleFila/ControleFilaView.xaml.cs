@@ -110,6 +110,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
             }
         }
 
+        /// <summary>
+        /// The envelope picked in the grid loads its documents (MaloteEnvio), which the documents
+        /// grid shows and from which "Adicionar documento" and "Retirar" work.
+        /// </summary>
+        private void listMalote_SelectionChanged(object sender, DataGridSelectionChangedEventArgs e)
+        {
+            this.ViewModel.MaloteEnvio = this.listMalote.SelectedItem as TB_MALOTE_ENVIO;
+        }
+
         private void ButtonDigi_Click(object sender, RoutedEventArgs e)
         {
             if (this.ViewModel.FilaDigitalizacao != null)
