@@ -431,6 +431,34 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
                 documento.CO_SEQ_DOCUMENTO = codigo;
 
+                if (AgrupadorDocumento != null && AgrupadorDocumento.CO_SEQ_GRUPO > 0 &&
+                    (documento.RL_DOC_GRUPO == null || !documento.RL_DOC_GRUPO.Any(g => !g.DT_REMOCAO.HasValue && g.CO_GRUPO == AgrupadorDocumento.CO_SEQ_GRUPO)))
+                {
+                    _agrupadorService.AdicionarDocGrupoUnidadesValidas(new RL_DOC_GRUPO
+                    {
+                        CO_DOCUMENTO = codigo,
+                        CO_GRUPO = AgrupadorDocumento.CO_SEQ_GRUPO,
+                        DT_ENTRADA = DateTime.Now,
+                        CO_USUARIO_ENTRADA = codUsuario
+                    }, usuario);
+                }
+
+                if (MaloteEnvioDocumento != null && MaloteEnvioDocumento.CO_MALOTE > 0)
+                {
+                    documento.TB_MALOTE_ITENS = new List<TB_MALOTE_ITENS>
+                    {
+                        new TB_MALOTE_ITENS
+                        {
+                            CO_DOCUMENTO = codigo,
+                            CO_MALOTE = MaloteEnvioDocumento.CO_MALOTE,
+                            CO_UNID_DESTINO = MaloteEnvioDocumento.CO_UNID_DESTINO,
+                            TX_INFO_DESTINATARIO = MaloteEnvioDocumento.TX_INFO_DESTINATARIO,
+                            CO_USUARIO_CADASTRO = codUsuario
+                        }
+                    };
+                    _maloteService.AdicionarDocMalote(documento);
+                }
+
                 // The integration's images (a rejected image, for one) are loaded into the new
                 // document as the manual load does; the code returned marks each as sent.
                 if (DocumentIntegration != null && DocumentIntegration.Imagens != null)
@@ -459,34 +487,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                             CodOrigemImagem = int.Parse(ConfigurationManager.AppSettings["CoControleOrigem"])
                         });
                     }
-                }
-
-                if (AgrupadorDocumento != null && AgrupadorDocumento.CO_SEQ_GRUPO > 0 &&
-                    (documento.RL_DOC_GRUPO == null || !documento.RL_DOC_GRUPO.Any(g => !g.DT_REMOCAO.HasValue && g.CO_GRUPO == AgrupadorDocumento.CO_SEQ_GRUPO)))
-                {
-                    _agrupadorService.AdicionarDocGrupoUnidadesValidas(new RL_DOC_GRUPO
-                    {
-                        CO_DOCUMENTO = codigo,
-                        CO_GRUPO = AgrupadorDocumento.CO_SEQ_GRUPO,
-                        DT_ENTRADA = DateTime.Now,
-                        CO_USUARIO_ENTRADA = codUsuario
-                    }, usuario);
-                }
-
-                if (MaloteEnvioDocumento != null && MaloteEnvioDocumento.CO_MALOTE > 0)
-                {
-                    documento.TB_MALOTE_ITENS = new List<TB_MALOTE_ITENS>
-                    {
-                        new TB_MALOTE_ITENS
-                        {
-                            CO_DOCUMENTO = codigo,
-                            CO_MALOTE = MaloteEnvioDocumento.CO_MALOTE,
-                            CO_UNID_DESTINO = MaloteEnvioDocumento.CO_UNID_DESTINO,
-                            TX_INFO_DESTINATARIO = MaloteEnvioDocumento.TX_INFO_DESTINATARIO,
-                            CO_USUARIO_CADASTRO = codUsuario
-                        }
-                    };
-                    _maloteService.AdicionarDocMalote(documento);
                 }
 
                 // Reloads the stored document so every tab shows what was saved.
