@@ -6,12 +6,14 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using WelvoZo.Corporativo.Infrastructure.Command;
+using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.Module.Malotes.Base;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.ServiceClient.TramitacaoService;
 using WelvoZo.Util.Paginacao;
 using Microsoft.Practices.Prism.Commands;
+using Microsoft.Practices.Prism.Events;
 using MessageBox = Microsoft.Windows.Controls.MessageBox;
 
 namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
@@ -19,7 +21,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
     /// <summary>
     /// Aba "Envelopes" do aceite: lista paginada dos envelopes pendentes de recebimento
     /// (ParametroTramite vem da pesquisa do AceiteViewModel). Aceitar um envelope abre os
-    /// itens do malote pela tela pai.
+    /// itens do malote pela tela pai; salvos os itens, o envelope sai da lista e a janela fecha.
     /// </summary>
     [Export(typeof(GridAceiteMalotesViewModel))]
     [PartCreationPolicy(CreationPolicy.NonShared)]
@@ -33,12 +35,14 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
         private bool _isBusy;
 
         [ImportingConstructor]
-        public GridAceiteMalotesViewModel(ITramitacaoService tramiteService)
+        public GridAceiteMalotesViewModel(ITramitacaoService tramiteService, IEventAggregator eventAggregator)
         {
             _tramiteService = tramiteService;
             FiltrarTramitesMalotes = new AsyncCommand<string, string>(FiltrarTramites_Cmd);
             FiltrarTramitesMalotes.WorkedCompleted += FiltrarTramitesMalotes_WorkedCompleted;
             AceitarMaloteCmd = new DelegateCommand<object>(AceitarMalote);
+            eventAggregator.GetEvent<MaloteItemCloseEvent>()
+                .Subscribe(OnMaloteItemClose, ThreadOption.PublisherThread, true, p => p.GUID == Guid);
         }
 
         public ObservableCollection<TB_TRAMITE> ListaTramite
@@ -136,6 +140,16 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
             parentViewModel.CoTramite = tramite.CO_SEQ_TRAMITE;
             parentViewModel.CoMalote = tramite.CO_MALOTE;
             parentViewModel.AceitarItem();
+        }
+
+        private void OnMaloteItemClose(MaloteItemCloseEventArgs e)
+        {
+            if (!(bool)e.OperacaoRealizada)
+            {
+                return;
+            }
+            ListaTramite.Remove(ListaTramite.FirstOrDefault(p => p.CO_SEQ_TRAMITE == (long)e.CoTramiteMalote));
+            ((AceiteViewModel)ParentViewModel).FecharItensMalote();
         }
     }
 }
