@@ -54,6 +54,15 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
             unidadeOrigem.IsEnabled = false;
             itensMaloteView.Salvo += itensMaloteView_Salvo;
             ViewModel.AbrirModalSelecaoLacresCmd = new DelegateCommand(AbrirModalSelecaoLacres);
+            // A unidade de destino que a view model define (pelo trâmite ou pelo envelope) aparece
+            // no seletor.
+            ViewModel.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == "UnidadeDestino" && ViewModel.UnidadeDestino != null && unidadeDestino.Unidade != ViewModel.UnidadeDestino)
+                {
+                    unidadeDestino.Unidade = ViewModel.UnidadeDestino;
+                }
+            };
 
             // JAD and SOLREVIA get their fixed setup last, after ChangeModo has returned early for
             // them.
@@ -500,7 +509,11 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
 
                     // Cor must not be null here, or Equals throws.
                     if (!ViewModel.IsUsuarioJAD && !ViewModel.IsUsuarioSOLREVIA)
+                    {
                         unidadeDestino.Limpar();
+                        ViewModel.EmpresaDestino = null;
+                        ViewModel.UnidadeDestino = null;
+                    }
                 }
             }
         }

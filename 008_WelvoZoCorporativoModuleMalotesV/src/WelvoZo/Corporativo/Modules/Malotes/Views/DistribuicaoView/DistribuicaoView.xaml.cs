@@ -22,7 +22,7 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.DistribuicaoView
             ViewModel.NotificarMalote = new DelegateCommand<int?>(NotificarMalote);
             ViewModel.NotificarLote = new DelegateCommand<int?>(NotificarLote);
             ViewModel.NotificarUnidade = new DelegateCommand<object>(p => MostrarUnidadeDestino());
-            ViewModel.LimparUnidadeCmd = new DelegateCommand<object>(p => unidadeDestino.Limpar());
+            ViewModel.LimparUnidadeCmd = new DelegateCommand<object>(p => LimparUnidadeDestino());
             ViewModel.PropertyChanged += (sender, e) =>
             {
                 if (e.PropertyName == "UnidadeDestino")
@@ -32,6 +32,13 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.DistribuicaoView
             };
             MostrarUnidadeDestino();
             Loaded += (sender, e) => txtMalote.Focus();
+        }
+
+        private void LimparUnidadeDestino()
+        {
+            unidadeDestino.Limpar();
+            ViewModel.EmpresaDestino = null;
+            ViewModel.UnidadeDestino = null;
         }
 
         private void MostrarUnidadeDestino()
@@ -100,7 +107,7 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.DistribuicaoView
 
         private void btnLimpar_Click(object sender, RoutedEventArgs e)
         {
-            unidadeDestino.Limpar();
+            LimparUnidadeDestino();
             txtMensagem.Text = string.Empty;
             txtMalote.Focus();
         }
