@@ -323,7 +323,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                     // window. It saves with the CanceladoPeloGestor reason and a fixed text, then
                     // resets the reason to the first entry so the next action starts clean.
                     if (ViewModel.MalotesSelecionados.Any(p => p.ST_SITUACAO == ((SituacaoMalote)((int)SituacaoMalote.CANCELADO)).ToStringValue())
-                        && ViewModel.Situacao == ((SituacaoMalote)((int)SituacaoMalote.DISPONIVEL)).ToStringValue())
+                        && ViewModel.SituacaoStringToChar(ViewModel.Situacao) == ((SituacaoMalote)((int)SituacaoMalote.DISPONIVEL)).ToStringValue())
                     {
                         ViewModel.MotivoAcaoSelecionado = ViewModel.ListaMotivoDaAcao.FirstOrDefault(p => p.CO_SEQ_MOTIVO.Equals((byte)MotivoMalote.CanceladoPeloGestor));
                         ViewModel.DescricaoMotivoAcao = "Disponibilização dos malotes para uso da unidade";
@@ -338,6 +338,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 }
                 else
                 {
+                    ViewModel.UnidadeTransferida = suUnidade.Unidade;
                     if (ViewModel.UnidadeTransferida == null)
                     {
                         Microsoft.Windows.Controls.MessageBox.Show("O campo unidade é obrigatório!", "Alteração de Envelope",
@@ -459,6 +460,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             }
 
             cboSituacaoLote.SelectedValue = ViewModel.SituacaoCharToString(ViewModel.MaloteLoteSelecionado.ST_SITUACAO);
+            selUnidade.Unidade = ViewModel.UnidadeSelecionada;
 
             extModificarLote.Show();
 
@@ -511,6 +513,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             // cboTipo uses SelectedValuePath="Key", so this stores the byte key as text, not the
             // display name.
             ViewModel.MaloteLoteSelecionado.DS_TIPO_MALOTE = cboTipo.SelectedValue.ToString();
+            ViewModel.UnidadeSelecionada = selUnidade.Unidade;
 
             // isAlterarSituacao is not cleared here. isSaveLote is tested first in
             // btnSalvarMotivoAcao_Click, so the batch save takes priority.

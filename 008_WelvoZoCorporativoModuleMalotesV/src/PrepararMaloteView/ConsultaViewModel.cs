@@ -498,6 +498,14 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 return _motivoAcaoSelecionado;
             }
         }
+
+        /// <summary>
+        /// Código do motivo escolhido; nulo sem motivo ou com o "Selecionar" (código 0).
+        /// </summary>
+        private byte? CoMotivoAcao
+        {
+            get { return MotivoAcaoSelecionado != null && MotivoAcaoSelecionado.CO_SEQ_MOTIVO > 0 ? MotivoAcaoSelecionado.CO_SEQ_MOTIVO : (byte?)null; }
+        }
         private Visibility _visibilityDescricaoMotivaAcao;
         public Visibility VisibilityDescricaoMotivaAcao
         {
@@ -876,7 +884,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             if (!string.IsNullOrEmpty(DescricaoMotivoAcao) && DescricaoMotivoAcao.Contains("\r\n"))
             { DescricaoMotivoAcao = DescricaoMotivoAcao.Replace("\r\n", " "); }
 
-            _commonService.SaveEnvelopeLoteHistory(malote, UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao, MotivoAcaoSelecionado?.CO_SEQ_MOTIVO);
+            _commonService.SaveEnvelopeLoteHistory(malote, UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao, CoMotivoAcao);
 
             WelvoZo.Corporativo.Controls.EventsArgs.MessageEventArgs msge = new WelvoZo.Corporativo.Controls.EventsArgs.MessageEventArgs("Lote de Envelope alterados com sucesso!", WelvoZo.Corporativo.Controls.Enums.TipoBotao.Ok, WelvoZo.Corporativo.Controls.Enums.TipoInformacao.Informacao);
             _eventAggregator.GetEvent<WelvoZo.Corporativo.Controls.Event.MessageEvent>().Publish(msge);
@@ -1048,8 +1056,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 {
                     // The selected objects are the grid rows themselves, so the new status is also
                     // visible in the grid without another search.
-                    item.ST_SITUACAO = Situacao;
-                    _malotesService.UpdateMaloteWithLog(item, UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao, MotivoAcaoSelecionado?.CO_SEQ_MOTIVO);
+                    item.ST_SITUACAO = SituacaoStringToChar(Situacao);
+                    _malotesService.UpdateMaloteWithLog(item, UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao, CoMotivoAcao);
                 }
             }
         }
@@ -1067,7 +1075,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
 
                 foreach (var item in this.MalotesSelecionados)
                 {
-                    _malotesService.UpdateMaloteAGWithLog(item, unidadeTransferida.CO_SEQ_UNIDADE.ToString(), UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao, MotivoAcaoSelecionado?.CO_SEQ_MOTIVO);
+                    _malotesService.UpdateMaloteAGWithLog(item, unidadeTransferida.CO_SEQ_UNIDADE.ToString(), UsuarioWPF.GetUser().CodUsuario, DescricaoMotivoAcao, CoMotivoAcao);
                 }
             }
         }
