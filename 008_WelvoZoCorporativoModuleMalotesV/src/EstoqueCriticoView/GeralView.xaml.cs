@@ -134,6 +134,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.EstoqueCriticoView
                 busyIndicator1.IsBusy = true;
                 ViewModel.QtdeMinima = rgSliderMin.Value;
                 ViewModel.QtdeMax = rgSliderMax.Value;
+                ViewModel.UnidadeOrigem = UCunidadeSelecionada.Unidade;
                 // Each new search restarts from page 1; paging requests come through
                 // dgGridPage_DataPageEventHandler instead.
                 ViewModel.PgControl.PaginaAtual = 1;
