@@ -153,8 +153,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
 
         private void btnVerDivergenciaEncerramento_Click(object sender, RoutedEventArgs e)
         {
-            // The Hyperlink's Tag is passed as text. Both links share this handler and differ only
-            // by their Tag, and a null Tag throws here.
+            // The Hyperlink's Tag is passed as text: "D" (divergence) or "E" (closing). Both links
+            // share this handler and differ only by their Tag.
             ViewModel.VerDivergenciaEnceramentoCmd.Execute(((Hyperlink) sender).Tag.ToString());
 
             // The discrepancy window opens only when the command leaves a non-empty text. A null
