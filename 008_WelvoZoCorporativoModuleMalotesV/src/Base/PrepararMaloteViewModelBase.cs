@@ -16,7 +16,6 @@ namespace WelvoZo.Corporativo.Module.Malotes.Base
     {
         private ObservableCollection<TB_MALOTE_ITENS> _maloteItens;
         private readonly List<PrepararMaloteViewModelBase> _abas = new List<PrepararMaloteViewModelBase>();
-        private bool _exibeJanelaCadastroDocumento;
 
         public event EventHandler MaloteItensChanged;
 
@@ -35,7 +34,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Base
         }
 
         /// <summary>
-        /// The screen's view model that opened this one as a tab; null for the screen's own.
+        /// View model da tela que abriu este como aba; nulo no view model da própria tela.
         /// </summary>
         private PrepararMaloteViewModelBase Principal
         {
@@ -59,16 +58,6 @@ namespace WelvoZo.Corporativo.Module.Malotes.Base
                 _maloteItens = value ?? new ObservableCollection<TB_MALOTE_ITENS>();
                 _maloteItens.CollectionChanged += MaloteItens_CollectionChanged;
                 NotificarMaloteItens();
-            }
-        }
-
-        public bool ExibeJanelaCadastroDocumento
-        {
-            get { return _exibeJanelaCadastroDocumento; }
-            set
-            {
-                _exibeJanelaCadastroDocumento = value;
-                RaisePropertyChanged(() => ExibeJanelaCadastroDocumento);
             }
         }
 

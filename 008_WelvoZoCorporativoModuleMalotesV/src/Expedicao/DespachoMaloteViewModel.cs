@@ -115,7 +115,6 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
             RegistrarCommands();
 
             Guid = System.Guid.NewGuid();
-            _eventAggregator.GetEvent<MaloteItemCloseEvent>().Subscribe(OnMaloteItemClose, ThreadOption.PublisherThread, true, p => p.GUID == Guid);
 
             var ic = new InstanceContext(this);
 
@@ -1844,16 +1843,6 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                 tramiteTob.QtdeMaloteFila, tramiteTob.QtdeTotalFila) : string.Empty;
             SetMensagem(tramiteTob.Messagem, cor, true);
             this.AgrupadorLacre = null;
-        }
-
-        private void OnMaloteItemClose(MaloteItemCloseEventArgs e)
-        {
-            if (true.Equals(e.OperacaoRealizada))
-            {
-                TramiteRetorno.Tramites = new System.Collections.Generic.List<TB_TRAMITE>();
-
-                var tramite = TramiteRetorno.Tramites.FirstOrDefault(p => p.CO_SEQ_TRAMITE.Equals(e.CoTramiteMalote));
-            };
         }
 
 		private void CarregarUnidadeDestino(string nuDigitado)

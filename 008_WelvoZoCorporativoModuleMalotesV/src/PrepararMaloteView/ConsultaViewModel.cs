@@ -579,9 +579,6 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             this._historicoService = historicoService;
             this.thread = new BackgroundWorker();
             _guidSun = Guid.NewGuid().ToString();
-            // Registers this screen instance under a new GUID. PesquisarItem sends the same GUID,
-            // so replies can be matched to this instance.
-            GuidControl.AddGuid(this._guidSun, (byte)GuidControl.enumTelas.Par);
             DictioTipoMalote = EnumHelper<TipoMalote>.ToDictionary();
             Combo = new List<string>(Enum.GetNames(typeof(SituacaoMalote)));
             Combo.Add("TODOS");
