@@ -189,7 +189,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
 
         private void btnVerDivergenciaEncerramento_Click(object sender, RoutedEventArgs e)
         {
-            // The hyperlink Tag, "Divergencia" or "Encerramento", selects what the command loads;
+            // The hyperlink Tag, "D" (divergence) or "E" (closing), selects what the command loads;
             // the window opens only if text came back.
             ViewModel.VerDivergenciaEncerramentoCmd.Execute(((sender as Hyperlink).Tag).ToString());
             if (!string.IsNullOrEmpty(ViewModel.ApresentaDivergenciaEncerramento))
