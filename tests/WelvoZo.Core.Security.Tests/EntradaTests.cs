@@ -55,9 +55,9 @@ namespace WelvoZo.Core.Security.Tests
         public void EntradaSoPeloLoginContaParaARegraDos45Dias()
         {
             bool existe, passou;
-            Assert.NotNull(new Principal("maria", out existe).Identity);
+            Assert.NotNull(new Principal("ausente", out existe).Identity);
 
-            Assert.NotNull(new Principal("maria", "maria123", out existe, out passou).Identity);
+            Assert.NotNull(new Principal("ausente", "maria123", out existe, out passou).Identity);
             Assert.False(passou);
         }
 
