@@ -27,7 +27,6 @@ using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.ServiceClient.DistribuirImageService;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
-using WelvoZo.ProverImagem.Model.Parametro;
 using WelvoZo.Util.Paginacao;
 
 namespace WelvoZo.Corporativo.Controls.ViewModels
@@ -138,7 +137,7 @@ namespace WelvoZo.Corporativo.Controls.ViewModels
         private string GerarPDF(string parametro)
         {
             TB_DOCUMENTOS documento = GetDocumentLoaded();
-            byte[] pdf = _distribuirImageService.RequestImagesAsPDFFullTextExact(UsuarioPesquisa(), new Documento { Codigo = documento.CO_SEQ_DOCUMENTO }, InformacoesUsuario());
+            byte[] pdf = _distribuirImageService.RequestImagesAsPDFFullTextExact(UsuarioPesquisa(), new Documento { Codigo = documento.CO_SEQ_DOCUMENTO }, UsuarioWPF.InformacoesUsuarioConsulta);
             return Gravar(documento.NUMERO_FORMATADO + ".pdf", pdf);
         }
 
@@ -206,19 +205,6 @@ namespace WelvoZo.Corporativo.Controls.ViewModels
         private static Usuario UsuarioPesquisa()
         {
             return new Usuario { Codigo = UsuarioWPF.GetUser().CodUsuario };
-        }
-
-        /// <summary>
-        /// Who asks for the images, as the image service logs it.
-        /// </summary>
-        private static InformacoesUsuarioConsulta InformacoesUsuario()
-        {
-            return new InformacoesUsuarioConsulta
-            {
-                CodigoUsuario = UsuarioWPF.GetUser().CodUsuario,
-                LoginUsuario = UsuarioWPF.GetUser().Login,
-                HostNameUsuario = Environment.MachineName
-            };
         }
     }
 }
