@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel.Composition;
-using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using C1.WPF.Excel;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using WelvoZo.Corporativo.Controls.Event;
@@ -254,29 +252,19 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             // Every page of the current search, not just the one shown.
             var lista = _agrupadorService.FilterNotPaged(MontarFiltro(), Includes);
 
-            C1XLBook livro = new C1XLBook();
-            var sheet = livro.Sheets[0];
-            string[] cabecalho = { "Código", "Número", "Tipo de Grupo", "Produto", "Tipo de Documento", "Empresa", "Unidade" };
-            for (int i = 0; i < cabecalho.Length; i++)
-                sheet[0, i].Value = cabecalho[i];
-
-            int linha = 1;
-            foreach (var item in lista)
-            {
-                sheet[linha, 0].Value = item.CO_SEQ_GRUPO;
-                sheet[linha, 1].Value = item.NUMERO_FORMATADO;
-                sheet[linha, 2].Value = item.TA_TIPO_GRUPO != null ? item.TA_TIPO_GRUPO.DS_DESCRICAO : item.CO_TIPO_GRUPO.ToString();
-                sheet[linha, 3].Value = item.VW_PRODUTO != null ? item.VW_PRODUTO.NO_PRODUTO : null;
-                sheet[linha, 4].Value = item.VW_TIPO_DOCUMENTO != null ? item.VW_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO : null;
-                sheet[linha, 5].Value = item.VW_UNIDADE_ETIQUETA != null ? item.VW_UNIDADE_ETIQUETA.DS_NOME_EMPRESA : null;
-                sheet[linha, 6].Value = item.VW_UNIDADE_ETIQUETA != null ? item.VW_UNIDADE_ETIQUETA.DS_NOME_UNIDADE : null;
-                linha++;
-            }
-
-            string arquivo = Path.Combine(Path.GetTempPath(), string.Format("Agrupadores_{0:yyyyMMddHHmmss}.xlsx", DateTime.Now));
-            livro.Save(arquivo);
-            System.Diagnostics.Process.Start(arquivo);
-            return arquivo;
+            return Planilha.Exportar(lista,
+                new[] { "Código", "Número", "Tipo de Grupo", "Produto", "Tipo de Documento", "Empresa", "Unidade" },
+                item => new object[]
+                {
+                    item.CO_SEQ_GRUPO,
+                    item.NUMERO_FORMATADO,
+                    item.TA_TIPO_GRUPO != null ? item.TA_TIPO_GRUPO.DS_DESCRICAO : item.CO_TIPO_GRUPO.ToString(),
+                    item.VW_PRODUTO != null ? item.VW_PRODUTO.NO_PRODUTO : null,
+                    item.VW_TIPO_DOCUMENTO != null ? item.VW_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO : null,
+                    item.VW_UNIDADE_ETIQUETA != null ? item.VW_UNIDADE_ETIQUETA.DS_NOME_EMPRESA : null,
+                    item.VW_UNIDADE_ETIQUETA != null ? item.VW_UNIDADE_ETIQUETA.DS_NOME_UNIDADE : null
+                },
+                string.Format("Agrupadores_{0:yyyyMMddHHmmss}.xlsx", DateTime.Now));
         }
 
         private void Limpar(object parametro)

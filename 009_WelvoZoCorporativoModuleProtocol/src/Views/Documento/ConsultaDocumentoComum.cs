@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows;
-using C1.WPF.Excel;
 using Microsoft.Practices.Prism.Events;
 using WelvoZo.Corporativo.Controls.Enums;
 using WelvoZo.Corporativo.Controls.Event;
@@ -198,27 +197,14 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         /// </summary>
         public static void ExportarExcel(IEnumerable<TB_DOCUMENTOS> documentos, string nome)
         {
-            C1XLBook livro = new C1XLBook();
-            XLSheet planilha = livro.Sheets[0];
-            string[] cabecalho = { "Documento", "Produto", "Tipo de documento", "Identificador", "Imagens", "Cadastro" };
-            for (int coluna = 0; coluna < cabecalho.Length; coluna++)
-                planilha[0, coluna].Value = cabecalho[coluna];
-
-            int linha = 1;
-            foreach (TB_DOCUMENTOS documento in documentos)
-            {
-                planilha[linha, 0].Value = documento.NUMERO_FORMATADO;
-                planilha[linha, 1].Value = documento.DescricaoProduto;
-                planilha[linha, 2].Value = documento.DescricaoTipoDocumento;
-                planilha[linha, 3].Value = documento.ValorMetadataPrincipal;
-                planilha[linha, 4].Value = documento.NU_IMAGENS;
-                planilha[linha, 5].Value = documento.DT_CRIACAO.ToString("dd/MM/yyyy HH:mm");
-                linha++;
-            }
-
-            string caminho = Path.Combine(Path.GetTempPath(), string.Format("{0}_{1:ddMMyyyyHHmmss}.xlsx", nome, DateTime.Now));
-            livro.Save(caminho);
-            Process.Start(caminho);
+            Planilha.Exportar(documentos,
+                new[] { "Documento", "Produto", "Tipo de documento", "Identificador", "Imagens", "Cadastro" },
+                documento => new object[]
+                {
+                    documento.NUMERO_FORMATADO, documento.DescricaoProduto, documento.DescricaoTipoDocumento,
+                    documento.ValorMetadataPrincipal, documento.NU_IMAGENS, documento.DT_CRIACAO.ToString("dd/MM/yyyy HH:mm")
+                },
+                string.Format("{0}_{1:ddMMyyyyHHmmss}.xlsx", nome, DateTime.Now));
         }
 
         /// <summary>

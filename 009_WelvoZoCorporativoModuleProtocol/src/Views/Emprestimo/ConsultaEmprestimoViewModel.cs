@@ -2,10 +2,8 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
-using System.IO;
 using System.Windows;
 using System.Windows.Input;
-using C1.WPF.Excel;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using WelvoZo.Corporativo.Controls.Enums;
@@ -180,31 +178,21 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         {
             var lista = _emprestimoService.FilterNotPaged(MontarFiltro(), Includes);
 
-            C1XLBook livro = new C1XLBook();
-            var sheet = livro.Sheets[0];
-            string[] cabecalho = { "Empréstimo", "Solicitação", "Vencimento", "Status", "Prioridade", "Especial", "Escaninho", "Solicitante", "Unidade" };
-            for (int i = 0; i < cabecalho.Length; i++)
-                sheet[0, i].Value = cabecalho[i];
-
-            int linha = 1;
-            foreach (var item in lista)
-            {
-                sheet[linha, 0].Value = item.CO_SEQ_EMPRESTIMO;
-                sheet[linha, 1].Value = item.DT_SOLICITACAO.ToString("dd/MM/yyyy HH:mm");
-                sheet[linha, 2].Value = item.DT_VENCIMENTO.ToString("dd/MM/yyyy");
-                sheet[linha, 3].Value = item.TA_STATUS_EMPRESTIMO != null ? item.TA_STATUS_EMPRESTIMO.DS_STATUS : null;
-                sheet[linha, 4].Value = item.TB_PRIORIDADE != null ? item.TB_PRIORIDADE.DS_PRIORIDADE : null;
-                sheet[linha, 5].Value = item.ST_ESPECIAL == true ? "Sim" : "Não";
-                sheet[linha, 6].Value = item.TB_ESCANINHO != null ? item.TB_ESCANINHO.DS_ESCANINHO : null;
-                sheet[linha, 7].Value = item.VW_USUARIO != null ? item.VW_USUARIO.DS_NOME : item.DS_USUARIO_REQUISITANTE_INFORMADO;
-                sheet[linha, 8].Value = item.VW_UNIDADE != null ? item.VW_UNIDADE.DS_NOME_UNIDADE : item.DS_UNIDADE_REQUISITANTE_INFORMADO;
-                linha++;
-            }
-
-            string arquivo = Path.Combine(Path.GetTempPath(), string.Format("Emprestimos_{0:yyyyMMddHHmmss}.xlsx", DateTime.Now));
-            livro.Save(arquivo);
-            System.Diagnostics.Process.Start(arquivo);
-            return arquivo;
+            return Planilha.Exportar(lista,
+                new[] { "Empréstimo", "Solicitação", "Vencimento", "Status", "Prioridade", "Especial", "Escaninho", "Solicitante", "Unidade" },
+                item => new object[]
+                {
+                    item.CO_SEQ_EMPRESTIMO,
+                    item.DT_SOLICITACAO.ToString("dd/MM/yyyy HH:mm"),
+                    item.DT_VENCIMENTO.ToString("dd/MM/yyyy"),
+                    item.TA_STATUS_EMPRESTIMO != null ? item.TA_STATUS_EMPRESTIMO.DS_STATUS : null,
+                    item.TB_PRIORIDADE != null ? item.TB_PRIORIDADE.DS_PRIORIDADE : null,
+                    item.ST_ESPECIAL == true ? "Sim" : "Não",
+                    item.TB_ESCANINHO != null ? item.TB_ESCANINHO.DS_ESCANINHO : null,
+                    item.VW_USUARIO != null ? item.VW_USUARIO.DS_NOME : item.DS_USUARIO_REQUISITANTE_INFORMADO,
+                    item.VW_UNIDADE != null ? item.VW_UNIDADE.DS_NOME_UNIDADE : item.DS_UNIDADE_REQUISITANTE_INFORMADO
+                },
+                string.Format("Emprestimos_{0:yyyyMMddHHmmss}.xlsx", DateTime.Now));
         }
 
         private void LimparCampos(object parametro)
