@@ -99,6 +99,18 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Base {
         }
 
         /// <summary>
+        /// The related data a group is loaded with to be shown in the group editor: type, parents
+        /// and children, documents, metadata, units, product, document type, creator and dimension.
+        /// </summary>
+        protected static ObservableCollection<string> IncludesEdicao() {
+            return new ObservableCollection<string> {
+                "TA_TIPO_GRUPO", "RL_AGRUPADOR_AGRUPADOR_PAIS", "RL_AGRUPADOR_AGRUPADOR_PAIS.TB_AGRUPADOR_PAI", "RL_DOC_GRUPO",
+                "RL_AGRUPADOR_METADATA", "RL_AGRUPADOR_METADATA.VW_TIPO_METADATA", "VW_UNIDADE", "VW_PRODUTO", "VW_TIPO_DOCUMENTO",
+                "VW_USUARIO_CADASTRO", "VW_UNIDADE_ETIQUETA", "TB_DIMENSAO", "RL_AGRUPADOR_AGRUPADOR_FILHOS"
+            };
+        }
+
+        /// <summary>
         /// True only when the EmpresaSolrevia setting is present and the group has a unit whose
         /// CO_EMPRESA equals it; Int16.Parse throws if the setting is not a valid short.
         /// </summary>

@@ -733,13 +733,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             if (quantidade > 1)
                 return;
 
-            TB_AGRUPADOR pacote = _agrupadorService.Load(new Agrupador { Codigo = gerados[0].CO_SEQ_GRUPO },
-                new ObservableCollection<string>
-                {
-                    "TA_TIPO_GRUPO", "RL_AGRUPADOR_AGRUPADOR_PAIS", "RL_AGRUPADOR_AGRUPADOR_PAIS.TB_AGRUPADOR_PAI", "RL_DOC_GRUPO",
-                    "RL_AGRUPADOR_METADATA", "RL_AGRUPADOR_METADATA.VW_TIPO_METADATA", "VW_UNIDADE", "VW_PRODUTO", "VW_TIPO_DOCUMENTO",
-                    "VW_USUARIO_CADASTRO", "VW_UNIDADE_ETIQUETA", "TB_DIMENSAO", "RL_AGRUPADOR_AGRUPADOR_FILHOS"
-                });
+            TB_AGRUPADOR pacote = _agrupadorService.Load(new Agrupador { Codigo = gerados[0].CO_SEQ_GRUPO }, IncludesEdicao());
             System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() =>
             {
                 Agrupador = pacote;

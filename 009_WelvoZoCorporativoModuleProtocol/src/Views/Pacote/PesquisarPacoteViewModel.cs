@@ -210,13 +210,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             }
 
             // The same related data the Informações tab loads after a save.
-            TB_AGRUPADOR agrupador = codigo <= 0 ? null : _agrupadorService.Load(new POCO.Pesquisa.Agrupador { Codigo = codigo },
-                new ObservableCollection<string>
-                {
-                    "TA_TIPO_GRUPO", "RL_AGRUPADOR_AGRUPADOR_PAIS", "RL_AGRUPADOR_AGRUPADOR_PAIS.TB_AGRUPADOR_PAI", "RL_DOC_GRUPO",
-                    "RL_AGRUPADOR_METADATA", "RL_AGRUPADOR_METADATA.VW_TIPO_METADATA", "VW_UNIDADE", "VW_PRODUTO", "VW_TIPO_DOCUMENTO",
-                    "VW_USUARIO_CADASTRO", "VW_UNIDADE_ETIQUETA", "TB_DIMENSAO", "RL_AGRUPADOR_AGRUPADOR_FILHOS"
-                });
+            TB_AGRUPADOR agrupador = codigo <= 0 ? null : _agrupadorService.Load(new POCO.Pesquisa.Agrupador { Codigo = codigo }, IncludesEdicao());
 
             if (agrupador == null)
             {
