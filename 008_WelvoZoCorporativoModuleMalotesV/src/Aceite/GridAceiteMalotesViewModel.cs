@@ -55,7 +55,13 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
             }
         }
 
-        public int TotalRegistrosEnvelopes { get; set; }
+        /// <summary>
+        /// Total de envelopes da última pesquisa, como o serviço o devolve na paginação.
+        /// </summary>
+        public int TotalRegistrosEnvelopes
+        {
+            get { return PgControl.TotalRegistros; }
+        }
 
         public PaginacaoControl PgControl
         {
@@ -107,7 +113,6 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
                 "VW_USUARIO",
                 "TB_MALOTES"
             });
-            TotalRegistrosEnvelopes = PgControl.TotalRegistros;
             return str;
         }
 
