@@ -258,9 +258,7 @@ namespace WelvoZo.Corporativo.Joins.Tests
                 // ViewExportAttribute, the only attribute derived from ExportAttribute, exports as object.
                 return "System.Object|System.Object";
             }
-            var args = a.ConstructorArguments;
-            Type identity = args.Count > 0 ? (args[args.Count - 1].Value as Type ?? bearer) : bearer;
-            return (args.Count > 0 && args[0].Value is string name ? name : Contract(identity)) + "|" + Contract(identity);
+            return Key(a.ConstructorArguments, bearer);
         }
 
         // The contract of an [Import] (or of an importing-constructor parameter): null where none is required.
@@ -272,14 +270,20 @@ namespace WelvoZo.Corporativo.Joins.Tests
             {
                 return null;
             }
-            var args = a?.ConstructorArguments ?? new CustomAttributeTypedArgument[0];
             string generic = type.IsGenericType ? type.GetGenericTypeDefinition().FullName : null;
             if (generic == "System.Lazy`1" || generic == "System.Lazy`2" || generic == Mef + "ExportFactory`1" || generic == Mef + "ExportFactory`2")
             {
                 type = type.GetGenericArguments()[0];
             }
+            return Tuple.Create(Key(a?.ConstructorArguments ?? new CustomAttributeTypedArgument[0], type), where);
+        }
+
+        // "contract name|type identity" of an [Export] or [Import] with these constructor arguments
+        // ((), (name), (type) or (name, type)) on a member of the given type.
+        private static string Key(IList<CustomAttributeTypedArgument> args, Type type)
+        {
             Type identity = args.Count > 0 ? (args[args.Count - 1].Value as Type ?? type) : type;
-            return Tuple.Create((args.Count > 0 && args[0].Value is string name ? name : Contract(identity)) + "|" + Contract(identity), where);
+            return (args.Count > 0 && args[0].Value is string name ? name : Contract(identity)) + "|" + Contract(identity);
         }
 
         private static bool Has(IEnumerable<CustomAttributeData> attributes, string name)
