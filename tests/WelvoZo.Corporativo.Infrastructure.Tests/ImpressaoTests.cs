@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading.Tasks;
 using iTextSharp.text.pdf;
 using WelvoZo.Corporativo.Infrastructure.Util;
 using WelvoZo.Corporativo.POCO;
+using WelvoZo.Printers.Zebra.Tests;
 using Xunit;
 
 namespace WelvoZo.Corporativo.Infrastructure.Tests
@@ -33,31 +31,10 @@ namespace WelvoZo.Corporativo.Infrastructure.Tests
             Assert.Equal((byte)tipo, inputType);
         }
 
+        // The label printer of App.config: the listener at its port takes the labels the job prints.
         private static List<string> Receber(int etiquetas, Action impressao)
         {
-            var listener = new TcpListener(IPAddress.Loopback, 39143);
-            listener.Start();
-            try
-            {
-                Task<List<string>> recebidas = Task.Run(() =>
-                {
-                    var lidas = new List<string>();
-                    for (int i = 0; i < etiquetas; i++)
-                    {
-                        using (TcpClient client = listener.AcceptTcpClient())
-                        using (var reader = new StreamReader(client.GetStream(), Encoding.UTF8))
-                            lidas.Add(reader.ReadToEnd());
-                    }
-                    return lidas;
-                });
-                impressao();
-                Assert.True(recebidas.Wait(TimeSpan.FromSeconds(10)), "the labels did not reach the printer");
-                return recebidas.Result;
-            }
-            finally
-            {
-                listener.Stop();
-            }
+            return PrinterListener.Receive(39143, etiquetas, port => impressao());
         }
 
         [Fact]

@@ -6,6 +6,9 @@ using WelvoZo.Printers.Zebra.Commands.ZPLCommands.Enums;
 using WelvoZo.Printers.Zebra.Commands.ZPLCommands.RFIDCommands;
 using Xunit;
 
+// The listeners of these tests take their labels one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WelvoZo.Printers.Zebra.Tests
 {
     public class CommandTests
