@@ -28,23 +28,23 @@ namespace C1.WPF
             _lastItem = SelectedItem;
             _lastIndex = SelectedIndex;
             if (!Equals(oldItem, _lastItem) && SelectedItemChanged != null)
-                SelectedItemChanged(this, new PropertyChangedEventArgs<object>(oldItem, _lastItem));
+                SelectedItemChanged(this, new PropertyChangedEventArgs<object>(_lastItem));
             if (oldIndex != _lastIndex && SelectedIndexChanged != null)
-                SelectedIndexChanged(this, new PropertyChangedEventArgs<int>(oldIndex, _lastIndex));
+                SelectedIndexChanged(this, new PropertyChangedEventArgs<int>(_lastIndex));
         }
 
         protected override void OnDropDownOpened(EventArgs e)
         {
             base.OnDropDownOpened(e);
             if (IsDropDownOpenChanged != null)
-                IsDropDownOpenChanged(this, new PropertyChangedEventArgs<bool>(false, true));
+                IsDropDownOpenChanged(this, new PropertyChangedEventArgs<bool>(true));
         }
 
         protected override void OnDropDownClosed(EventArgs e)
         {
             base.OnDropDownClosed(e);
             if (IsDropDownOpenChanged != null)
-                IsDropDownOpenChanged(this, new PropertyChangedEventArgs<bool>(true, false));
+                IsDropDownOpenChanged(this, new PropertyChangedEventArgs<bool>(false));
         }
 
         protected override void OnGotKeyboardFocus(KeyboardFocusChangedEventArgs e)

@@ -6,16 +6,14 @@ using System.Windows;
 
 namespace C1.WPF
 {
-    /// <summary>Old and new value of a property that a C1 control reports through an event.</summary>
+    /// <summary>The new value of a property that a C1 control reports through an event.</summary>
     public class PropertyChangedEventArgs<T> : EventArgs
     {
-        public PropertyChangedEventArgs(T oldValue, T newValue)
+        public PropertyChangedEventArgs(T newValue)
         {
-            OldValue = oldValue;
             NewValue = newValue;
         }
 
-        public T OldValue { get; private set; }
         public T NewValue { get; private set; }
     }
 
@@ -41,14 +39,8 @@ namespace C1.WPF
         public FrameworkElement Element { get; private set; }
     }
 
-    /// <summary>An event about Source.</summary>
+    /// <summary>The arguments of C1's ItemExpanding event; 003 names the type in a handler that nothing hooks.</summary>
     public class SourcedEventArgs : EventArgs
     {
-        public SourcedEventArgs(object source)
-        {
-            Source = source;
-        }
-
-        public object Source { get; private set; }
     }
 }

@@ -274,10 +274,9 @@ namespace C1.WPF.DataGrid
 
         private void Select(List<object> selection)
         {
-            var removed = _selected.Where(item => !selection.Contains(item)).ToList();
-            var added = selection.Where(item => !_selected.Contains(item)).ToList();
+            bool changed = _selected.Any(item => !selection.Contains(item)) || selection.Any(item => !_selected.Contains(item));
             _selected = selection;
-            if (removed.Count == 0 && added.Count == 0)
+            if (!changed)
                 return;
             for (int i = 0; i < Items.Count; i++)
             {
@@ -285,7 +284,7 @@ namespace C1.WPF.DataGrid
                 if (presenter != null)
                     presenter.ShowSelected(_selected.Contains(Items[i]));
             }
-            Raise(SelectionChanged, new DataGridSelectionChangedEventArgs(added, removed));
+            Raise(SelectionChanged, new DataGridSelectionChangedEventArgs());
         }
 
         private bool ShowsRowHeaders

@@ -184,16 +184,9 @@ namespace C1.WPF.DataGrid
         public DataGridColumn Column { get; private set; }
     }
 
+    /// <summary>Raised when the selected rows change; the handlers read the grid's selection.</summary>
     public class DataGridSelectionChangedEventArgs : EventArgs
     {
-        public DataGridSelectionChangedEventArgs(IList<object> addedItems, IList<object> removedItems)
-        {
-            AddedItems = addedItems;
-            RemovedItems = removedItems;
-        }
-
-        public IList<object> AddedItems { get; private set; }
-        public IList<object> RemovedItems { get; private set; }
     }
 
     /// <summary>Raised when the user starts a new row; this grid offers no new-row line, so it is not raised.</summary>
