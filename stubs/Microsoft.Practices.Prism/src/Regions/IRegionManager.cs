@@ -30,10 +30,6 @@ namespace Microsoft.Practices.Prism.Regions
 
         void Add(object view);
 
-        void Remove(object view);
-
-        void Activate(object view);
-
         void Deactivate(object view);
     }
 

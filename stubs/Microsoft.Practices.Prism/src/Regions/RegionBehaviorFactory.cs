@@ -10,8 +10,6 @@ namespace Microsoft.Practices.Prism.Regions
     {
         void AddIfMissing(string behaviorKey, Type behaviorType);
 
-        bool ContainsKey(string behaviorKey);
-
         IRegionBehavior CreateFromKey(string key);
     }
 
@@ -36,15 +34,10 @@ namespace Microsoft.Practices.Prism.Regions
             {
                 throw new ArgumentException("The type must be a region behaviour.", "behaviorType");
             }
-            if (!this.ContainsKey(behaviorKey))
+            if (!this.registered.Exists(p => p.Key == behaviorKey))
             {
                 this.registered.Add(new KeyValuePair<string, Type>(behaviorKey, behaviorType));
             }
-        }
-
-        public bool ContainsKey(string behaviorKey)
-        {
-            return this.registered.Exists(p => p.Key == behaviorKey);
         }
 
         public IRegionBehavior CreateFromKey(string key)
