@@ -511,8 +511,12 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                     if (!ViewModel.IsUsuarioJAD && !ViewModel.IsUsuarioSOLREVIA)
                     {
                         unidadeDestino.Limpar();
-                        ViewModel.EmpresaDestino = null;
-                        ViewModel.UnidadeDestino = null;
+                        // With the padlock closed the view model keeps the fixed destination.
+                        if (!_travarUnidadeDestino)
+                        {
+                            ViewModel.EmpresaDestino = null;
+                            ViewModel.UnidadeDestino = null;
+                        }
                     }
                 }
             }

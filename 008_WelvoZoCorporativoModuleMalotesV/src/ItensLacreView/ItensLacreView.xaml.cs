@@ -178,6 +178,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
 
         private void btnEncaminharLacre_Click(object sender, RoutedEventArgs e)
         {
+            ViewModel.UnidadeSelecionada = controlSelecionarUnidade.Unidade;
             ViewModel.EncaminharLacreCmd.Execute();
         }
 
