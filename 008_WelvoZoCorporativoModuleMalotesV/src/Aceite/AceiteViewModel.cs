@@ -234,7 +234,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
 
         public IEnumerable<SituacaoTramite> SituacaoTramites
         {
-            get { return Enum.GetValues(typeof(SituacaoTramite)).Cast<SituacaoTramite>(); }
+            get { return Enum.GetValues(typeof(SituacaoTramite)).Cast<SituacaoTramite>().Distinct(); }
         }
 
         /// <summary>
