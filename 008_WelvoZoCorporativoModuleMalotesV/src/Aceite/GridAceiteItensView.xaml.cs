@@ -220,6 +220,13 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
             extEncerrar.Close();
         }
 
+        private void extEncerrar_Closed(object sender, EventArgs e)
+        {
+            // The reason is the same Divergencia that AceitarTramite sends, so it does not outlive
+            // the window.
+            ViewModel.Divergencia = null;
+        }
+
         private void btnVisualizarDocumentoPacote_Click(object sender, RoutedEventArgs e)
         {
             ViewModel.ApresentarDocumentoPacotesCMD.Execute(((Button)sender).Tag.ToString());
