@@ -510,10 +510,11 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                     // Cor must not be null here, or Equals throws.
                     if (!ViewModel.IsUsuarioJAD && !ViewModel.IsUsuarioSOLREVIA)
                     {
-                        unidadeDestino.Limpar();
-                        // With the padlock closed the view model keeps the fixed destination.
+                        // With the padlock closed the picker and the view model keep the fixed
+                        // destination.
                         if (!_travarUnidadeDestino)
                         {
+                            unidadeDestino.Limpar();
                             ViewModel.EmpresaDestino = null;
                             ViewModel.UnidadeDestino = null;
                         }
@@ -565,14 +566,19 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
         }
 
         /// <summary>
-        /// Only envelope numbers (01 or 02) look up a destination. This runs on Return in exit mode
-        /// and each time the field loses focus.
+        /// Envelope numbers (01 or 02) look up the envelope's destination; any other code looks up
+        /// the unit that borrowed the item (exit mode, archive units). This runs on Return in exit
+        /// mode and each time the field loses focus.
         /// </summary>
         private void PreencherUnidadeDestino()
         {
             if (txtNumero.Text.StartsWith("01") || txtNumero.Text.StartsWith("02"))
             {
                 ViewModel.CarregarUnidadeDestinoCmd.Execute(txtNumero.Text);
+            }
+            else
+            {
+                ViewModel.CarregarUnidadeDestinoEmprestimoCmd.Execute(txtNumero.Text);
             }
         }
 
