@@ -353,10 +353,12 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.UnidadeView
             this.NumeroAgencia = null;
             this.Telefones = new ObservableCollection<TB_TELEFONES>();
             this.Empresa = new TB_EMPRESA();
-            this.TipoUnidade = new TB_TIPO_UNIDADE();
             // Unidade is assigned a second time, which replaces the instance given a fresh
             // TB_EMPRESA above. The unit left behind therefore has no TB_EMPRESA set here.
             this.Unidade = new TB_UNIDADE();
+            // After Unidade, as in the constructor: the Unidade setter nulls the type, which
+            // CarregarUnidades reads when the next company is chosen.
+            this.TipoUnidade = new TB_TIPO_UNIDADE();
 
             CarregarUnidades(0);
             // LimparEndereco is never assigned in RegistrarCommand. This call relies on the view
