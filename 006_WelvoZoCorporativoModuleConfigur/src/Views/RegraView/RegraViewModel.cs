@@ -189,9 +189,11 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.RegraView
 
         private void Atualizar()
         {
-            // Replaces Lista with the service result in its returned order, unsorted;
-            // ListaFiltrada is rebuilt from it only on the next Pesquisar.
+            // Replaces Lista with the service result; the grid shows ListaFiltrada, so it is
+            // taken from the new list, filtered again when a search text is set.
             Lista = _produtoService.ListarRegras();
+            ListaFiltrada = Lista;
+            Pesquisar(null);
         }
 
         /// <summary>
