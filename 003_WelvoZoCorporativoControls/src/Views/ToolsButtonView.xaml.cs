@@ -225,14 +225,15 @@ namespace WelvoZo.Corporativo.Controls.Views
         }
         private void btnBaixarPDF_Click(object sender, RoutedEventArgs e)
         {
-            RoutedEventArgs args = new RoutedEventArgs(ToolsButtonBusyEvent);
-            this.RaiseEvent(args);
-
             if (!ViewModel.Documento.ST_POSSUI_IMAGEM && ViewModel.GetDocumentLoaded().PossuiArquivo)
             {
                 AbrirArquivo();
                 return;
             }
+
+            // Busy only when the command runs, since its completion is what raises NotBusy.
+            RoutedEventArgs args = new RoutedEventArgs(ToolsButtonBusyEvent);
+            this.RaiseEvent(args);
 
             ViewModel.BaixarPDFCmd.Execute(null);                
         }
