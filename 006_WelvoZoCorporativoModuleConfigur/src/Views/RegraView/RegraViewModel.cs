@@ -190,10 +190,9 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.RegraView
         private void Atualizar()
         {
             // Replaces Lista with the service result; the grid shows ListaFiltrada, so it is
-            // taken from the new list, filtered again when a search text is set.
+            // taken from the new list, which shows every rule again.
             Lista = _produtoService.ListarRegras();
             ListaFiltrada = Lista;
-            Pesquisar(null);
         }
 
         /// <summary>
