@@ -307,7 +307,9 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
             // Salvar returns the generated key, which is written back so later grant, revoke and
             // delete calls can find this item by CO_SEQ_RECURSO.
             recurso.CO_SEQ_RECURSO = this._recursoService.Salvar(recurso);
-            this.ListaRecursoFiltro.Add(recurso);
+            // Right after Buscar both names hold one list, which takes the resource once.
+            if (this.ListaRecursoFiltro != this.ListaRecurso)
+                this.ListaRecursoFiltro.Add(recurso);
             this.ListaRecurso.Add(recurso);   
             // Assigning each property to itself raises PropertyChanged, so the bindings refresh
             // both lists.
