@@ -179,6 +179,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             if (ValidaCampos())
             {
                 busyIndicator1.IsBusy = true;
+                ViewModel.NuAgrupador = txtNuPacote.Text;
+                ViewModel.PalavraChave = txtPalavraChave.Text;
+                ViewModel.UnidadeEtiqueta = unidadeEtiqueta.Unidade;
 
                 // Needs at least two characters because the first two are read as the type prefix.
                 if (!string.IsNullOrEmpty(txtNuPacote.Text)
@@ -291,6 +294,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
         private void btnSalvarImpressaoCaixaModal_Click(object sender, RoutedEventArgs e)
         {
+            ViewModel.EmpresaModal = selUnidadeEmpresaModal.Empresa;
+            ViewModel.UnidadeModal = selUnidadeEmpresaModal.Unidade;
             ViewModel.SalvarUnidadeCmd.Execute(null);
             extImpressaoCaixaModal.Close();
             ImprimirEtiqueta();
