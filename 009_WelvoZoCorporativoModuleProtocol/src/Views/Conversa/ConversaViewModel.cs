@@ -178,9 +178,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Conversa
         {
                 long cotram=0;
                 bool isMalote=false;
-                    // A bundle routing loaded by OnSelect takes precedence; the answer is then
-                    // saved against it with isMalote true, otherwise against the plain routing.
-                    if (this._tramiteMalote != null)
+                    // IsMalote picks the routing OnSelect loaded for it: the bundle routing, saved
+                    // with isMalote true, or the plain routing.
+                    if (this.IsMalote)
                 {
                     cotram = this._tramiteMalote.CO_SEQ_TRAMITE;
                     isMalote=true;
