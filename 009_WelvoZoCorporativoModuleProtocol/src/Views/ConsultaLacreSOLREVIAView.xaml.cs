@@ -89,6 +89,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         bool ValidaCampos()
         {
             if (!ValidaData()) return false;
+            ViewModel.UnidadeSOLREVIA = unidadeSOLREVIA.Unidade;
 
             // A unit is required only when "Todas" is unchecked.
             if (!ViewModel.CbTodasSOLREVIA)
