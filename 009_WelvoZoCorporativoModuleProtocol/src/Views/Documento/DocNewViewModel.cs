@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel.Composition;
-using System.Configuration;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
@@ -26,7 +25,7 @@ using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
 using WelvoZo.Corporativo.ServiceClient.LoadService;
 using WelvoZo.Corporativo.ServiceClient.MaloteService;
-using WelvoZo.ProverImagem.Model;
+using WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas;
 using WelvoZo.Util.Paginacao;
 using TB_USUARIO = WelvoZo.Core.Security.POCO.TB_USUARIO;
 using WindowState = Microsoft.Windows.Controls.WindowState;
@@ -463,29 +462,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 // document as the manual load does; the code returned marks each as sent.
                 if (DocumentIntegration != null && DocumentIntegration.Imagens != null)
                 {
-                    string login = UsuarioWPF.GetUser().Login;
                     foreach (ImagemVO imagem in DocumentIntegration.Imagens.Where(i => !i.Codigo.HasValue))
                     {
-                        imagem.Codigo = _loadService.LoadImage(new LoadImageDataContract
-                        {
-                            CoDocumento = codigo,
-                            ProTipoDoc = "DOCUMENTO",
-                            OperadorDigitalizador = login,
-                            OperadorIndexador = login,
-                            OperadorTipificador = login,
-                            CodOperadorDigitalizador = (long)codUsuario,
-                            CodOperadorIndexador = (long)codUsuario,
-                            CodOperadorTipificador = (long)codUsuario,
-                            DtDigitalizacao = DateTime.Now,
-                            DtIndexacao = DateTime.Now,
-                            DtTipificador = DateTime.Now,
-                            Extensao = imagem.Extensao,
-                            CoSistema = 69,
-                            Origem = documento.CO_UNIDADE_ORIGEM,
-                            Manual = true,
-                            ImageArray = imagem.Conteudo,
-                            CodOrigemImagem = int.Parse(ConfigurationManager.AppSettings["CoControleOrigem"])
-                        });
+                        imagem.Codigo = _loadService.LoadImage(ImageDigitalizadaViewModel.CargaManual(codigo, documento.CO_UNIDADE_ORIGEM, imagem.Extensao, imagem.Conteudo));
                     }
                 }
 

@@ -131,6 +131,38 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
             this._eventAggregator.GetEvent<DocumentSelecionadoEvent>().Subscribe(DocConsultado, ThreadOption.PublisherThread, true, e => e.GUID == this.Guid);
         }
 
+        /// <summary>
+        /// A manual load of one image into a document: the same operator and the same moment are
+        /// recorded for digitalization, indexing and typing, since the whole load is done by hand
+        /// in one step.
+        /// </summary>
+        internal static LoadImageDataContract CargaManual(long coDocumento, short? origem, string extensao, byte[] imagem)
+        {
+            long coUserCl = Convert.ToInt64(UsuarioWPF.GetUser().CodUsuario);
+            string loginCl = UsuarioWPF.GetUser().Login;
+
+            return new LoadImageDataContract()
+            {
+                CoDocumento = coDocumento,
+                ProTipoDoc = "DOCUMENTO",
+                OperadorDigitalizador = loginCl,
+                OperadorIndexador = loginCl,
+                OperadorTipificador = loginCl,
+                CodOperadorDigitalizador = coUserCl,
+                CodOperadorIndexador = coUserCl,
+                CodOperadorTipificador = coUserCl,
+                DtDigitalizacao = DateTime.Now,
+                DtIndexacao = DateTime.Now,
+                DtTipificador = DateTime.Now,
+                Extensao = extensao,
+                CoSistema = 69,
+                Origem = origem,
+                Manual = true,
+                ImageArray = imagem,
+                CodOrigemImagem = int.Parse(ConfigurationManager.AppSettings["CoControleOrigem"])
+            };
+        }
+
         private void DocConsultado(DocumentSelecionadoArgs args)
         {
             // Only attach the image when a lookup was started for that purpose;
@@ -142,31 +174,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
                 {
                     var doc = args.Document as TB_DOCUMENTOS;
 
-                    long coUserCl = Convert.ToInt64(UsuarioWPF.GetUser().CodUsuario);
-                    string loginCl = UsuarioWPF.GetUser().Login;
-
-                    // The same operator and the same moment are recorded for digitalization,
-                    // indexing and typing, since the whole load is done by hand in one step.
-                    var objImage = new LoadImageDataContract()
-                    {
-                        CoDocumento = doc.CO_SEQ_DOCUMENTO,
-                        ProTipoDoc = "DOCUMENTO",
-                        OperadorDigitalizador = loginCl,
-                        OperadorIndexador = loginCl,
-                        OperadorTipificador = loginCl,
-                        CodOperadorDigitalizador = coUserCl,
-                        CodOperadorIndexador = coUserCl,
-                        CodOperadorTipificador = coUserCl,
-                        DtDigitalizacao = DateTime.Now,
-                        DtIndexacao = DateTime.Now,
-                        DtTipificador = DateTime.Now,
-                        Extensao = imagemRejeitada.DS_EXTENSAO,
-                        CoSistema = 69,
-                        Origem = doc.CO_UNIDADE_ORIGEM,
-                        Manual = true,
-                        ImageArray = imagemRejeitada.BL_IMAGEM,
-                        CodOrigemImagem = int.Parse(ConfigurationManager.AppSettings["CoControleOrigem"])
-                    };
+                    var objImage = CargaManual(doc.CO_SEQ_DOCUMENTO, doc.CO_UNIDADE_ORIGEM, imagemRejeitada.DS_EXTENSAO, imagemRejeitada.BL_IMAGEM);
 
                     // The bytes sent are whatever BL_IMAGEM holds now, so a rotation or file
                     // replacement made beforehand is what gets attached.
