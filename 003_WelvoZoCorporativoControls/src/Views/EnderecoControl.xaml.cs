@@ -99,6 +99,14 @@ namespace WelvoZo.Corporativo.Controls.Views
             }
         }
 
+        private void cbCidade_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            // A city picked by hand sets the address's city code too, as a found CEP does.
+            TA_CIDADE cidade = cbCidade.SelectedItem as TA_CIDADE;
+            if (cidade != null && ViewModel.Current != null)
+                ViewModel.Current.CO_CIDADE = cidade.CO_SEQ_CIDADE;
+        }
+
         private void txtCEP_FocusableChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
         }
