@@ -253,8 +253,9 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
 
         private void Registrar()
         {
-            // In exit mode, a lent item with one of these prefixes is sent at once. This happens
-            // before the destination-unit check and the envelope rules below.
+            // In exit mode, a lent item with one of these prefixes is sent at once (after the
+            // weighing when "Balança" is ticked). This happens before the destination-unit check
+            // and the envelope rules below.
             if (TextoModo.Equals("Saída"))
             {
                 if (ViewModel.Codigo.ToUpper().StartsWith("DC") ||
@@ -265,7 +266,10 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                 {
                     if (ViewModel.IsItemEmprestado)
                     {
-                        Tramitar();
+                        if (ViewModel.StPeso)
+                            ViewModel.ExecuteModalPesoCmd.Execute(true);
+                        else
+                            Tramitar();
                         return;
                     }
                 }
@@ -320,6 +324,14 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
             // The cleaned code is written back before Tramitar, because IdentificarCmd reads
             // ViewModel.Codigo.
             ViewModel.Codigo = codigo;
+
+            // With "Balança" ticked the scale is read first. OpenModalPeso(false) sends the item
+            // once a positive weight arrives, so the item-entry steps below do not run.
+            if (ViewModel.StPeso)
+            {
+                ViewModel.ExecuteModalPesoCmd.Execute(true);
+                return;
+            }
 
             Tramitar();
 

@@ -720,8 +720,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
         {
             Peso = SerialComPort.Peso;
 
-            // The weight dialog opens only for a positive reading. A zero reading leaves the
-            // dialog closed.
+            // Only a positive reading sends the item and closes the weight dialog. A zero reading
+            // leaves the dialog open.
             if(Peso > 0)
             {
                 ExecuteModalPesoCmd.Execute(false);
