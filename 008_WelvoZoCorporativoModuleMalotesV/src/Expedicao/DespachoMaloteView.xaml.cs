@@ -108,7 +108,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                                                          {
                                                              if (ViewModel.Peso > 0)
                                                              {
-                                                                 Tramitar();
+                                                                 Registrar(true);
                                                              }
                                                              else
                                                              {
@@ -251,7 +251,11 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
             }
         }
 
-        private void Registrar()
+        /// <summary>
+        /// With "Balança" ticked, the first pass only starts the weighing; a positive reading runs
+        /// Registrar again with pesado true, which sends the item and opens item entry.
+        /// </summary>
+        private void Registrar(bool pesado = false)
         {
             // In exit mode, a lent item with one of these prefixes is sent at once (after the
             // weighing when "Balança" is ticked). This happens before the destination-unit check
@@ -266,7 +270,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                 {
                     if (ViewModel.IsItemEmprestado)
                     {
-                        if (ViewModel.StPeso)
+                        if (ViewModel.StPeso && !pesado)
                             ViewModel.ExecuteModalPesoCmd.Execute(true);
                         else
                             Tramitar();
@@ -325,9 +329,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
             // ViewModel.Codigo.
             ViewModel.Codigo = codigo;
 
-            // With "Balança" ticked the scale is read first. OpenModalPeso(false) sends the item
-            // once a positive weight arrives, so the item-entry steps below do not run.
-            if (ViewModel.StPeso)
+            // With "Balança" ticked the scale is read first; the positive reading comes back here.
+            if (ViewModel.StPeso && !pesado)
             {
                 ViewModel.ExecuteModalPesoCmd.Execute(true);
                 return;
