@@ -108,7 +108,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                                                          {
                                                              if (ViewModel.Peso > 0)
                                                              {
-                                                                 Tramitar();
+                                                                 Registrar(true);
                                                              }
                                                              else
                                                              {
@@ -251,10 +251,15 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
             }
         }
 
-        private void Registrar()
+        /// <summary>
+        /// With "Balança" ticked, the first pass only starts the weighing; a positive reading runs
+        /// Registrar again with pesado true, which sends the item and opens item entry.
+        /// </summary>
+        private void Registrar(bool pesado = false)
         {
-            // In exit mode, a lent item with one of these prefixes is sent at once. This happens
-            // before the destination-unit check and the envelope rules below.
+            // In exit mode, a lent item with one of these prefixes is sent at once (after the
+            // weighing when "Balança" is ticked). This happens before the destination-unit check
+            // and the envelope rules below.
             if (TextoModo.Equals("Saída"))
             {
                 if (ViewModel.Codigo.ToUpper().StartsWith("DC") ||
@@ -265,7 +270,10 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                 {
                     if (ViewModel.IsItemEmprestado)
                     {
-                        Tramitar();
+                        if (ViewModel.StPeso && !pesado)
+                            ViewModel.ExecuteModalPesoCmd.Execute(true);
+                        else
+                            Tramitar();
                         return;
                     }
                 }
@@ -320,6 +328,13 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
             // The cleaned code is written back before Tramitar, because IdentificarCmd reads
             // ViewModel.Codigo.
             ViewModel.Codigo = codigo;
+
+            // With "Balança" ticked the scale is read first; the positive reading comes back here.
+            if (ViewModel.StPeso && !pesado)
+            {
+                ViewModel.ExecuteModalPesoCmd.Execute(true);
+                return;
+            }
 
             Tramitar();
 
