@@ -72,7 +72,7 @@ namespace WelvoZo.Core.Security
             for (Int32 i = 0; i < controlesHTML.Count(); i++)
             {
                 string nomeRecurso = HttpContext.Current.Request.AppRelativeCurrentExecutionFilePath.Replace("~", "");
-                Recurso recursoFormulario = null;
+                Recurso recursoFormulario = SistemaAtual.RecursoSistemaBLL.ListRecursoPai.Find((rl) => { return rl.UrlRecurso.ToUpper() == nomeRecurso.ToUpper(); });
                 if (recursoFormulario != null)
                 {
                     #region Validação para controles HTML
