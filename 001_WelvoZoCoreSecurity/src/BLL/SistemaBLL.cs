@@ -191,7 +191,13 @@ namespace WelvoZo.Core.Security.BLL
             {
                 if (instance == null)
                 {
-                    instance = new SistemaBLL();
+                    lock (_lock)
+                    {
+                        if (instance == null)
+                        {
+                            instance = new SistemaBLL();
+                        }
+                    }
                 }
 
                 return instance;
