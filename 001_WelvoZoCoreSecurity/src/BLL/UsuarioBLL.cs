@@ -102,7 +102,7 @@ namespace WelvoZo.Core.Security.BLL
 
             POCO.TB_USUARIO usuario = usuarioService.CapturarUsuario(login);
 
-            if (usuario != null)
+            if (usuario != null && (SituacaoUsuario?)usuario.TP_SITUACAO != SituacaoUsuario.Desabilitado)
             {
                 existeUsuario = true;
 
