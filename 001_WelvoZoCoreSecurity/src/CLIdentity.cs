@@ -163,6 +163,12 @@ namespace WelvoZo.Core.Security
             if (!string.IsNullOrEmpty(this.Login))
             {
                 TB_USUARIO tbUsuario = SecurityUnityController.Instance.Resolve<IUsuarioService>().CapturarUsuario(this.Login);
+                if (tbUsuario == null)
+                {
+                    m_IsAuthenticated = false;
+                    m_Regras = new decimal[0];
+                    return;
+                }
                 ConfiguraPropriedades(tbUsuario);
             }
         }
