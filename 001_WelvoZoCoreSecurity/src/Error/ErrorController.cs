@@ -33,7 +33,10 @@ namespace WelvoZo.Core.Security.Error
             // A new Guid per call, so Add never sees a duplicate key.
             Guid g = Guid.NewGuid();
 
-            m_hsError.Add(g.ToString(), exception);
+            lock (m_hsError.SyncRoot)
+            {
+                m_hsError.Add(g.ToString(), exception);
+            }
 
             return g;
         }
@@ -48,11 +51,16 @@ namespace WelvoZo.Core.Security.Error
             // used.
             string guid = QueryString.RecuperarQueryString().RequestQueryString<string>("guiderror");
 
-            Object ex = m_hsError[guid];
+            Object ex;
 
-            // Each error can be read only once: a second call with the same guid returns null.
-            if (ex != null)
-                m_hsError.Remove(guid);
+            lock (m_hsError.SyncRoot)
+            {
+                ex = m_hsError[guid];
+
+                // Each error can be read only once: a second call with the same guid returns null.
+                if (ex != null)
+                    m_hsError.Remove(guid);
+            }
 
             return ex;
         }
