@@ -55,10 +55,10 @@ namespace WelvoZo.Core.Security.Handler
 
             if (xml != null)
             {
-                // The per-user menu is marked public and kept for seven days, so any cache in
-                // between may serve it until it expires.
-                context.Response.Cache.SetCacheability(HttpCacheability.Public);
-                context.Response.Cache.SetExpires(DateTime.Now.AddDays(7));
+                // The per-user menu is marked as not cacheable and expires at once, so no cache
+                // in between may serve it to another user or after a role change.
+                context.Response.Cache.SetCacheability(HttpCacheability.NoCache);
+                context.Response.Cache.SetExpires(DateTime.Now);
                 context.Response.ContentType = "text/xml";
                 HttpContext.Current.Response.AddHeader("Content-Disposition", "inline;");
                 context.Response.Write(xml.InnerXml);
