@@ -138,12 +138,12 @@ namespace WelvoZo.Core.Security.Modules
                             queryString.Add("id_usuario", codUsuario.ToString());
                             // Slashes are stripped from the login setting, e.g. "/Login.aspx"
                             // becomes "Login.aspx" before the site URL is prepended.
-                            queryString.Add("LoginUrl", UtilSecurity.GetSiteUrl() + ConfigurationManager.AppSettings[CHAVE_URL_LOGIN].Replace("/", ""));
+                            queryString.Add("LoginUrl", UtilSecurity.GetSiteUrl() + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", ""));
 
                             // se nÃ£o for a pagina de troca de senha
                             if (httpRequest.Url.AbsoluteUri.Contains(stTrocarSenhaUrl) == false)
                             {
-                                httpResponse.Redirect(string.Format("{0}{1}?ReturnUrl={2}", stTrocarSenhaUrl, queryString.ToString(), UtilSecurity.GetSiteUrl() + ConfigurationManager.AppSettings[CHAVE_URL_LOGIN].Replace("/", "")), true);
+                                httpResponse.Redirect(string.Format("{0}{1}?ReturnUrl={2}", stTrocarSenhaUrl, queryString.ToString(), UtilSecurity.GetSiteUrl() + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", "")), true);
                             }
                         }
                     }
@@ -186,7 +186,7 @@ namespace WelvoZo.Core.Security.Modules
                             decimal codUsuario = ((CLIdentity)cLObject.Identity).CodUsuario;
                             QueryString queryString = new QueryString();
                             queryString.Add("id_usuario", codUsuario.ToString());
-                            queryString.Add("LoginUrl", UtilSecurity.GetSiteUrl() + ConfigurationManager.AppSettings[CHAVE_URL_LOGIN].Replace("/", ""));
+                            queryString.Add("LoginUrl", UtilSecurity.GetSiteUrl() + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", ""));
 
                             string responseEmailUrl = ConfigurationManager.AppSettings[CHAVE_URL_ATUALIZACAOEMAIL];
                             if (string.IsNullOrEmpty(responseEmailUrl))
@@ -208,7 +208,9 @@ namespace WelvoZo.Core.Security.Modules
                         UsuarioServiceClient proxy = new UsuarioServiceClient();
 
 
-                        if (!proxy.ValidaSessaoUsuario(((CLIdentity)cLObject.Identity).CodUsuario, httpRequest.UserHostAddress, int.Parse(idSistema)))
+                        bool sessaoValida = proxy.ValidaSessaoUsuario(((CLIdentity)cLObject.Identity).CodUsuario, httpRequest.UserHostAddress, int.Parse(idSistema));
+                        proxy.Close();
+                        if (!sessaoValida)
                         {
                             
                             QueryString queryString = new QueryString();
@@ -247,10 +249,10 @@ namespace WelvoZo.Core.Security.Modules
 
         private string FormataReturnUrl(string url, string requestPath, NameValueCollection querystringCollection)
         {
-            // Output looks like "{site}/Login.aspx?ReturnUrl=/p.aspx?a=1"; a second '?' is added
+            // Output looks like "{site}/Login.aspx?ReturnUrl=/p.aspx?a%3d1%26b%3d2"; a second '?' is added
             // even when the query is empty.
             return UtilSecurity.FormataUrl(string.Format("{0}/{1}?ReturnUrl={2}?{3}",
-                                                         UtilSecurity.GetSiteUrl(), url, requestPath, querystringCollection));
+                                                         UtilSecurity.GetSiteUrl(), url, requestPath, HttpUtility.UrlEncode(querystringCollection.ToString())));
         }
 
         public void Init(HttpApplication httpApplication)
