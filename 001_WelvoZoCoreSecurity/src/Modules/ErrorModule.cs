@@ -48,6 +48,7 @@ namespace WelvoZo.Core.Security.Modules
             {
                 // Gera um guid que pode ser utilizado para gerar uma querystring e identificar o erro ocorrido
                 Guid guid = ErrorController.AdicionarErro(this.m_HttpApplication.Server.GetLastError().GetBaseException());
+                this.m_HttpApplication.Server.ClearError();
 
                 QueryString oQueryString = new QueryString();
                 oQueryString.Add("guiderror", guid.ToString());
