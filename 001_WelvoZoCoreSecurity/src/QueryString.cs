@@ -41,7 +41,7 @@ namespace WelvoZo.Core.Security
             _TabelaChaveValor = new Dictionary<string, string>();
             foreach (string parm in _parametrosArray)
             {
-                string[] parametro = parm.Split('=');
+                string[] parametro = parm.Split(new[] { '=' }, 2);
                 if (parametro.Length != 1)
                 {
                     _TabelaChaveValor.Add(parametro[0], parametro[1]);
