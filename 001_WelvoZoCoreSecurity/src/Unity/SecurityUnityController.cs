@@ -23,6 +23,7 @@ namespace WelvoZo.Core.Security.Unity
         /// </summary>
         private static IUnityContainer _container = new UnityContainer();
         private object _lockObject = new object();
+        private static readonly object _instanceLock = new object();
         
         #endregion
 
@@ -32,15 +33,17 @@ namespace WelvoZo.Core.Security.Unity
         {
             get
             {
-                // This check takes no lock, so two threads calling at the same time can each build
-                // a controller. The lock in the constructor is per instance and does not prevent
-                // that.
-                if (_unityControllerSingle == null)
+                // The check runs under a static lock, so only one controller is ever built.
+                // The lock in the constructor is per instance and does not provide that.
+                lock (_instanceLock)
                 {
-                    _unityControllerSingle = new SecurityUnityController();
-                }
+                    if (_unityControllerSingle == null)
+                    {
+                        _unityControllerSingle = new SecurityUnityController();
+                    }
 
-                return _unityControllerSingle;
+                    return _unityControllerSingle;
+                }
             }
         }
 
