@@ -49,7 +49,8 @@ namespace WelvoZo.Core.Security
 
         public static string GetSecurityUrl()
         {
-            return GetSiteUrl()+"SecuritySite";
+            string siteUrl = GetSiteUrl();
+            return (siteUrl.EndsWith("/") ? siteUrl : siteUrl + "/") + "SecuritySite";
         }
 
         public static string FormataUrl(string url)
