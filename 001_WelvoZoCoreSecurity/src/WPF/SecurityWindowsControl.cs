@@ -49,7 +49,7 @@ namespace WelvoZo.Core.Security.WPF
             {
                 string nomeFormulario = this.GetType().ToString();
                 Recurso recursoFormulario = Autorizacao.SistemaAtual.RecursoSistemaBLL.ListRecursoPai.Find((rl) => { return rl.UrlRecurso.ToUpper() == nomeFormulario.ToUpper(); });
-                if (recursoFormulario != null && Thread.CurrentPrincipal.GetType() == typeof(Principal) && !Autorizacao.IsInAnyRole(((Principal)Thread.CurrentPrincipal).Identity, recursoFormulario.RolesList))
+                if (recursoFormulario != null && (!(Thread.CurrentPrincipal is Principal) || !Autorizacao.IsInAnyRole(((Principal)Thread.CurrentPrincipal).Identity, recursoFormulario.RolesList)))
                 {
                     this.IsEnabled = false;
                 }
