@@ -57,7 +57,7 @@ namespace WelvoZo.Corporativo.Controls.Controls
         #region [ DependencyProperty ]
         public static readonly DependencyProperty SourceProperty =
             DependencyProperty.Register("Lista", typeof(List<string>), typeof(CLAutoComplete),
-               new FrameworkPropertyMetadata(new List<string>(), FrameworkPropertyMetadataOptions.Inherits));
+               new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
         public static readonly DependencyProperty ValidationProperty =
            DependencyProperty.Register("IsValid", typeof(Boolean), typeof(CLAutoComplete),
@@ -204,6 +204,7 @@ namespace WelvoZo.Corporativo.Controls.Controls
             // and Begin fails later.
             storeBoardIni = (Storyboard)Resources["storyboardListItems"];
             storeBoardFim = (Storyboard)Resources["storyboardListClose"];
+            SetCurrentValue(SourceProperty, new List<string>());
 
         }
 
