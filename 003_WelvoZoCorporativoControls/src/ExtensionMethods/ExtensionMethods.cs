@@ -34,10 +34,10 @@ namespace WelvoZo.Corporativo.Controls.ExtensionMethods
                     numDoc = LimparCampos.Limpar(numDoc);
                 }
 
-                // numDoc[0] throws if the cleaned text is empty, for example input "-5".
-                if (!int.TryParse(numDoc[0].ToString(), out result))
+                // Empty cleaned text, for example input "-5", yields null.
+                if (numDoc.Length == 0 || !int.TryParse(numDoc[0].ToString(), out result))
                 {
-                    numDoc = numDoc.Substring(2);
+                    numDoc = numDoc.Length >= 2 ? numDoc.Substring(2) : string.Empty;
                 }
 
                 if (!long.TryParse(numDoc, out documento))
@@ -79,9 +79,11 @@ namespace WelvoZo.Corporativo.Controls.ExtensionMethods
                 }
                 else
                 {
-                    // A single character goes through long.Parse and throws FormatException when
+                    // A single character goes through long.TryParse and yields 0 when
                     // it is not a digit.
-                    valor = long.Parse(numeroDocumento);
+                    long val;
+                    long.TryParse(numeroDocumento, out val);
+                    valor = val;
                 }
 
             }
@@ -132,7 +134,9 @@ namespace WelvoZo.Corporativo.Controls.ExtensionMethods
                 }
                 else
                 {
-                    valor = int.Parse(numeroFila);
+                    int val;
+                    if (int.TryParse(numeroFila, out val))
+                        valor = val;
                 }
 
             }
@@ -170,7 +174,9 @@ namespace WelvoZo.Corporativo.Controls.ExtensionMethods
                 }
                 else
                 {
-                    pacote = int.Parse(numeroPacote);
+                    int val;
+                    if (int.TryParse(numeroPacote, out val))
+                        pacote = val;
                 }
 
             }
