@@ -304,6 +304,7 @@ namespace WelvoZo.Corporativo.Controls
 
             // Bytes are converted to MB, e.g. 52428800 / 1024^2 = 50.00.
             Double currentMemUse = workingSetCounter.NextValue() / Math.Pow(1024,2);
+            workingSetCounter.Dispose();
 
             String configSis = String.Format("\nMemória total : {0:n2}GB\nMemória disponível: {1:n2}GB\nSistema Operacional : {2}\nMemória da aplicação: {3:n2}MB", totalMem, memAward, so, currentMemUse);
             ComputerConfiguration = configSis;
