@@ -210,7 +210,7 @@ namespace WelvoZo.Corporativo.Controls
                 // The description is upper-cased and matched with a case-sensitive Contains, so it
                 // matches only stored descriptions that contain the upper-cased text. Both a
                 // description and a parent code above 0 are required.
-                if (!String.IsNullOrEmpty(_dsTipoDoc) && _coProTipoDocPai > 0)
+                if (!String.IsNullOrEmpty(_dsTipoDoc) && _coProTipoDocPai > 0 && ProdutoSelecionado != null)
                     produtoTipoDoc = TipoDocumentoCache.GetsRls(ProdutoSelecionado.CO_SEQ_PRODUTO).FirstOrDefault(n => n.CO_PRODUTO_TIPODOC_PAI == _coProTipoDocPai && n.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.Contains(_dsTipoDoc));
             }
             else
