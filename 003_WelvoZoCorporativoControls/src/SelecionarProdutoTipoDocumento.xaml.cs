@@ -86,11 +86,18 @@ namespace WelvoZo.Corporativo.Controls
         {
             if (ViewModel.ProdutoSelecionado != null)
             {
+                ViewModel.RlProdutoTipoDocSelecionada = null;
                 ViewModel.SelecionarTipoDocCMD.Execute(coProTipoDoc);
-                // Assumes the command found a link. If the key matched nothing,
-                // RlProdutoTipoDocSelecionada keeps its previous value, or is null when nothing
-                // was chosen before.
-                txtTipoDocSelecionado.Text = ViewModel.RlProdutoTipoDocSelecionada.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.ToUpper().ToString();
+                // If the key matched nothing, RlProdutoTipoDocSelecionada stays null and the text
+                // box is cleared.
+                if (ViewModel.RlProdutoTipoDocSelecionada != null)
+                {
+                    txtTipoDocSelecionado.Text = ViewModel.RlProdutoTipoDocSelecionada.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.ToUpper().ToString();
+                }
+                else
+                {
+                    txtTipoDocSelecionado.Text = String.Empty;
+                }
             }
         }
 
