@@ -144,9 +144,9 @@ namespace WelvoZo.Corporativo.Controls
             CarregarProdutos();
             ShowViews = true;
             SelecionarTipoDocCMD = new DelegateCommand<Object>(SelecionarTipoDoc);
-            // The keepSubscriberReferenceAlive flag is true, so the aggregator holds this view
-            // model alive. The filter drops replies meant for other instances of the control.
-            _eventAggregator.GetEvent<ProdutoTipoDocumentoOldSelectedEvent>().Subscribe(OnTipoDocSelecionado,ThreadOption.UIThread,true,(p) => p.GUID == this.GUID);
+            // The keepSubscriberReferenceAlive flag is false, so the aggregator holds this view
+            // model weakly. The filter drops replies meant for other instances of the control.
+            _eventAggregator.GetEvent<ProdutoTipoDocumentoOldSelectedEvent>().Subscribe(OnTipoDocSelecionado,ThreadOption.UIThread,false,(p) => p.GUID == this.GUID);
         }
 
         #endregion
@@ -181,7 +181,7 @@ namespace WelvoZo.Corporativo.Controls
                 // Both parts are required: an empty description or a parent key of 0 or less
                 // leaves nothing selected. The description is matched with Contains, so "NOTA"
                 // matches any type whose name contains it, and the first one found wins.
-                if (!String.IsNullOrEmpty(dsTipoDoc) && coProTipoDocPai > 0)
+                if (!String.IsNullOrEmpty(dsTipoDoc) && coProTipoDocPai > 0 && ProdutoSelecionado != null)
                 {
                     RlSeleionada = TipoDocumentoCache.GetsRls(ProdutoSelecionado.CO_SEQ_PRODUTO).FirstOrDefault((n) => n.CO_PRODUTO_TIPODOC_PAI == coProTipoDocPai && n.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.Contains(dsTipoDoc));
                 }
