@@ -258,8 +258,7 @@ namespace WelvoZo.Corporativo.Controls
         protected virtual void OnUnidadeSelecionada(Events.UnidadeEventArgs e)
         {
             // Hides the unit asterisk after every notification, even when the unit is null.
-            // ValidarUnidade sets the asterisk visible first, so in that path it ends up hidden
-            // again.
+            // ValidarUnidade shows it again afterwards when a required unit was not found.
             if (this.UnidadeSelecionadaEvent != null)
             {
                 this.UnidadeSelecionadaEvent(this, e);
@@ -374,6 +373,7 @@ namespace WelvoZo.Corporativo.Controls
         private void ValidarUnidade(string unidade)
         {
             ViewModel.NomeUnidadeEscolhida = unidade;
+            bool unidadeInvalida = false;
             if (ViewModel.UnidadeEscolhida != null && unidade != "")
             {
                 // Updates the private fields only. The view model and the combo are left
@@ -387,15 +387,16 @@ namespace WelvoZo.Corporativo.Controls
                 LimparUnidade();
                 this.exUnidade.IsExpanded = false;
                 ViewModel.UnidadeConfirmada = false;
-
-                if (this._isCampoObrigatorio)
-                {
-                    this.lblObrigatorioUnidade.Visibility = System.Windows.Visibility.Visible;
-                }
+                unidadeInvalida = true;
             }
 
             WelvoZo.Corporativo.Controls.Events.UnidadeEventArgs unidadeSelecionada = new Events.UnidadeEventArgs(ViewModel.UnidadeEscolhida);
             this.OnUnidadeSelecionada(unidadeSelecionada);
+
+            if (unidadeInvalida && this._isCampoObrigatorio)
+            {
+                this.lblObrigatorioUnidade.Visibility = System.Windows.Visibility.Visible;
+            }
         }
 
         /// <summary>
