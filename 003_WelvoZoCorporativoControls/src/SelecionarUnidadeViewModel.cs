@@ -209,8 +209,8 @@ namespace WelvoZo.Corporativo.Controls
         }
 
         /// <summary>
-        /// A name found in Nomes is resolved through the cache code for the current Empresa, which
-        /// must be non-null here. Any other text is tried as an agency number within _coEmpresa.
+        /// A name found in Nomes is resolved through the cache code for _coEmpresa, the company
+        /// the names were loaded for. Any other text is tried as an agency number within _coEmpresa.
         /// </summary>
         private void PreencherUnidade()
         {
@@ -222,7 +222,7 @@ namespace WelvoZo.Corporativo.Controls
                 var unidade = this._nomes.FirstOrDefault(n => n.Equals(NomeUnidadeEscolhida));
                 if (unidade != null)
                 {
-                    this.UnidadeEscolhida = this._empresaService.CapturarUnidade(UnidadeNameCache.GetUnidadeCode(this.Empresa.CO_SEQ_EMPRESA, _nomeUnidadeEscolhida));
+                    this.UnidadeEscolhida = this._empresaService.CapturarUnidade(UnidadeNameCache.GetUnidadeCode(this._coEmpresa, _nomeUnidadeEscolhida));
                 }
                 else
                 {
