@@ -118,9 +118,11 @@ namespace WelvoZo.Corporativo.Controls
             }
 
             // Set only after the sorted copy is in place, so lookups that check CacheProduto see
-            // the final list. It is set even when DoWork threw, since the completion handler does
-            // not inspect e.Error.
-            _cacheProduto = true;
+            // the final list. It is not set when DoWork threw, so lookups keep using the service.
+            if (e.Error == null)
+            {
+                _cacheProduto = true;
+            }
         }
 
         static void _backGrouWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -142,7 +144,14 @@ namespace WelvoZo.Corporativo.Controls
                 try
                 {
                     // Verificar se ja foi carregado
-                    if (m_list.SingleOrDefault(item => item.CO_SEQ_PRODUTO == _listTodos[i].CO_SEQ_PRODUTO) == null)
+                    bool carregado;
+
+                    lock (m_list)
+                    {
+                        carregado = m_list.SingleOrDefault(item => item.CO_SEQ_PRODUTO == _listTodos[i].CO_SEQ_PRODUTO) != null;
+                    }
+
+                    if (!carregado)
                     {
                         // Capturar o produto com todos seus tipos de documentos
                         p = _produtoService.CapturarProduto(p.CO_SEQ_PRODUTO);
@@ -230,17 +239,23 @@ namespace WelvoZo.Corporativo.Controls
         {
             TB_PRODUTO prod = null;
 
-            // Used whether or not the cache is ready, so a product found here may be one added
-            // before the background load finished.
-            if (m_list.FirstOrDefault(p => p.CO_SEQ_PRODUTO == coProduto) != null)
+            lock (m_list)
             {
                 prod = m_list.FirstOrDefault(p => p.CO_SEQ_PRODUTO == coProduto);
             }
-            else
+
+            // Used whether or not the cache is ready, so a product found here may be one added
+            // before the background load finished.
+            if (prod == null)
             {
                 // A product missing from the cache is fetched and kept; if the service returns
-                // null, null is added to the list and the next line throws.
+                // null, nothing is kept and an empty list is returned.
                 prod = _produtoService.CapturarProduto(coProduto);
+
+                if (prod == null)
+                {
+                    return new List<RL_PRODUTO_TIPODOCUMENTO>();
+                }
 
                 lock (m_list)
                 {
@@ -317,9 +332,9 @@ namespace WelvoZo.Corporativo.Controls
 
             if (CacheProduto)
             {
-                // Single throws when the product is not in the cache or appears twice, unlike the
-                // service path.
-                prod = ListProdutos.Single(p => p.CO_SEQ_PRODUTO == coProduto);
+                // SingleOrDefault throws when the product appears twice; a product missing from the
+                // cache is fetched from the service.
+                prod = ListProdutos.SingleOrDefault(p => p.CO_SEQ_PRODUTO == coProduto) ?? _produtoService.CapturarProduto(coProduto);
             }
             else
             {
@@ -336,7 +351,7 @@ namespace WelvoZo.Corporativo.Controls
 
             if (CacheProduto)
             {
-                prod = ListProdutos.Single(p => p.CO_SEQ_PRODUTO == coProduto);
+                prod = ListProdutos.SingleOrDefault(p => p.CO_SEQ_PRODUTO == coProduto) ?? _produtoService.CapturarProduto(coProduto);
             }
             else
             {
@@ -349,9 +364,16 @@ namespace WelvoZo.Corporativo.Controls
         {
             // Null results from the service are not cached, so an unknown code asks the service on
             // every call.
-            if (m_list.FirstOrDefault(p => p.CO_SEQ_PRODUTO == coProduto) != null)
+            TB_PRODUTO cached;
+
+            lock (m_list)
             {
-                return m_list.FirstOrDefault(p => p.CO_SEQ_PRODUTO == coProduto);
+                cached = m_list.FirstOrDefault(p => p.CO_SEQ_PRODUTO == coProduto);
+            }
+
+            if (cached != null)
+            {
+                return cached;
             }
             else
             {
