@@ -86,7 +86,7 @@ namespace WelvoZo.Corporativo.Controls.Views
 
         public static readonly DependencyProperty SubscribeEventProperty =
            DependencyProperty.Register("SubscribeEvent", typeof(bool), typeof(TipoDocumentoAntigoView),
-                                       new PropertyMetadata(false));
+                                       new PropertyMetadata(false, OnSubscribeEventPropertyChanged));
 
         /// <summary>
         /// Changes are passed on to the view model's GUID by OnGuidPropertyChanged.
@@ -102,8 +102,8 @@ namespace WelvoZo.Corporativo.Controls.Views
         }
 
         /// <summary>
-        /// Reads come from the dependency property, while writes go to the view model's
-        /// SubscribeEvent.
+        /// Writes are stored in the dependency property, whose change callback passes them to
+        /// the view model's SubscribeEvent.
         /// </summary>
         public bool SubscribeEvent
         {
@@ -114,6 +114,7 @@ namespace WelvoZo.Corporativo.Controls.Views
 
             set
             {
+                SetValue(SubscribeEventProperty, value);
                 ViewModel.SubscribeEvent = value;
             }
         }
@@ -127,7 +128,11 @@ namespace WelvoZo.Corporativo.Controls.Views
 
         private static void OnGuidPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((d as TipoDocumentoAntigoView).ViewModel as TipoDocumentoAntigoViewModel).GUID = (System.Guid)e.NewValue;
+            System.Guid guid;
+            if (System.Guid.TryParse(e.NewValue as string, out guid))
+            {
+                ((d as TipoDocumentoAntigoView).ViewModel as TipoDocumentoAntigoViewModel).GUID = guid;
+            }
         }
 
         private static void OnItemsSourcePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -137,6 +142,7 @@ namespace WelvoZo.Corporativo.Controls.Views
 
         private static void OnSubscribeEventPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
+            (d as TipoDocumentoAntigoView).ViewModel.SubscribeEvent = (bool)e.NewValue;
         }
 
         private void OnItemsSourceChanged()
@@ -362,7 +368,7 @@ namespace WelvoZo.Corporativo.Controls.Views
                 DataGridRow row = dgrDocs.Rows[dgrDocs.SelectedIndex];
                 RL_PRODUTO_TIPODOCUMENTO indexacao = row.DataItem as RL_PRODUTO_TIPODOCUMENTO;
                 ToggleButton toggleButton = ((ToggleButton)row.HeaderPresenter.Content);
-                if (toggleButton.IsChecked == false)
+                if (toggleButton != null && toggleButton.IsChecked == false)
                 {
                     object[] objs = new object[] { indexacao.CO_SEQ_PRODUTO_TIPODOC, row.Index };
                     ViewModel.GeraDocumentoFilhoCmd.Execute(objs);
