@@ -89,8 +89,8 @@ namespace WelvoZo.Corporativo.Controls.Views
         }
 
         /// <summary>
-        /// The setter passes the value to ViewModel.SubscribeEvent, while the getter reads
-        /// SubscribeEventProperty, whose default is false.
+        /// The setter stores the value in SubscribeEventProperty, whose default is false, and
+        /// passes it to ViewModel.SubscribeEvent.
         /// </summary>
         public bool SubscribeEvent
         {
@@ -100,6 +100,7 @@ namespace WelvoZo.Corporativo.Controls.Views
             }
             set
             {
+                SetValue(SubscribeEventProperty, value);
                 ViewModel.SubscribeEvent = value;
             }
         }
@@ -193,7 +194,8 @@ namespace WelvoZo.Corporativo.Controls.Views
 
         private static void OnSubscribeEventPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-
+            var x = d as TipoDocumentoView;
+            x.ViewModel.SubscribeEvent = (bool)e.NewValue;
         }
 
         private void OnItemsSourceChanged()
@@ -587,11 +589,11 @@ namespace WelvoZo.Corporativo.Controls.Views
         #endregion Methods
         #region Dependency
         /// <summary>
-        /// Only ItemsSource, Guid and CanClose have change callbacks; SubscribeEvent uses plain
-        /// metadata with the default false.
+        /// ItemsSource, Guid, CanClose and SubscribeEvent have change callbacks; SubscribeEvent
+        /// has the default false.
         /// </summary>
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(IEnumerable), typeof(TipoDocumentoView), new FrameworkPropertyMetadata(OnItemsSourcePropertyChanged));
-        public static readonly DependencyProperty SubscribeEventProperty = DependencyProperty.Register("SubscribeEvent", typeof(bool), typeof(TipoDocumentoView), new PropertyMetadata(false));
+        public static readonly DependencyProperty SubscribeEventProperty = DependencyProperty.Register("SubscribeEvent", typeof(bool), typeof(TipoDocumentoView), new PropertyMetadata(false, OnSubscribeEventPropertyChanged));
         public static readonly DependencyProperty GuidProperty = DependencyProperty.Register("Guid", typeof(Guid), typeof(TipoDocumentoView), new FrameworkPropertyMetadata(OnGuidPropertyChanged));
         public static readonly DependencyProperty CanCloseProperty = DependencyProperty.Register("CanClose", typeof(bool), typeof(TipoDocumentoView), new FrameworkPropertyMetadata(OnCanClosePropertyChanged));
         #endregion Dependency
