@@ -74,8 +74,8 @@ namespace WelvoZo.Corporativo.Controls.Views
             get { return _guid; }
             set
             {
-                // An empty Guid is ignored. Every non-empty assignment adds another subscription,
-                // so assigning more than once causes duplicate handling.
+                // An empty Guid is ignored. Every non-empty assignment replaces the previous
+                // subscription, so assigning more than once does not duplicate handling.
                 if (value != Guid.Empty)
                 {
                     _guid = value;
@@ -217,9 +217,10 @@ namespace WelvoZo.Corporativo.Controls.Views
         public void RegisterEvents()
         {
             // Only events whose GUID matches this instance are handled, on the UI thread, and the
-            // subscription holds a strong reference to this view model.
+            // subscription holds a weak reference to this view model.
+            _eventAggregator.GetEvent<ProdutoTipoDocumentoSelectEvent>().Unsubscribe(OnTipoDocumentoSelect);
             _eventAggregator.GetEvent<ProdutoTipoDocumentoSelectEvent>()
-                          .Subscribe(OnTipoDocumentoSelect, ThreadOption.UIThread, true,
+                          .Subscribe(OnTipoDocumentoSelect, ThreadOption.UIThread, false,
                                      p => p.GUID == Guid);
         }
          
