@@ -132,7 +132,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Base
         {
             // Matches the exact runtime type, so a subclass of tipo is not selected, unlike the is
             // checks in GetTab and GetTabContent.
-            CLTabItem tabSelecionado = Tabs.FirstOrDefault(n => n.Content.GetType() == tipo);
+            CLTabItem tabSelecionado = Tabs.FirstOrDefault(n => n.Content != null && n.Content.GetType() == tipo);
             if (tabSelecionado != null)
             {
                 TabSelectedIndex = Tabs.IndexOf(tabSelecionado);
@@ -150,7 +150,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Base
             {
                 // The tab itself is then found by the full type name of its content, also ignoring
                 // case.
-                CLTabItem tabSelecionado = Tabs.FirstOrDefault(n => n.Content.GetType().FullName.ToUpper().Equals(tipo.ToUpper()));
+                CLTabItem tabSelecionado = Tabs.FirstOrDefault(n => n.Content != null && n.Content.GetType().FullName.ToUpper().Equals(tipo.ToUpper()));
                 if (tabSelecionado != null)
                 {
                     TabSelectedIndex = Tabs.IndexOf(tabSelecionado);
