@@ -342,6 +342,9 @@ namespace WelvoZo.Corporativo.Infrastructure.COM
         /// </summary>
         private static void PortaSerial_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            // Waits for the next event until the whole 8-byte frame is buffered.
+            if (_portaSerial.BytesToRead < 8) return;
+
             // Set before the read, so a failed read still stops the timeout event.
             DadoRecebido = true;
 
@@ -349,8 +352,7 @@ namespace WelvoZo.Corporativo.Infrastructure.COM
 
             try
             {
-                // Read may return fewer than 8 bytes. Bytes it does not fill stay zero and usually
-                // make the parse below fail.
+                // The whole frame is buffered at this point, so Read fills all 8 bytes.
                 _portaSerial.Read(responseBytes, 0, 8);
             }
             catch (Exception)
