@@ -23,7 +23,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
         {
             Dictionary<string, string> orderList = new Dictionary<string, string>();
 
-            if (value.GetType().Name.Equals("TA_TIPO_METADATA"))
+            if (value != null && value.GetType().Name.Equals("TA_TIPO_METADATA"))
             {
                 TA_TIPO_METADATA _tipo = value as TA_TIPO_METADATA;
                 if (_tipo != null)
@@ -45,9 +45,9 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
                         {
                             foreach (string item in d.Where(p => p != "^$"))
                             {
-                                // Options are used as both key and text. A repeated option throws
-                                // on Add, so "A|B|A" fails here.
-                                orderList.Add(item, item);
+                                // Options are used as both key and text. A repeated option is
+                                // kept once, so "A|B|A" yields A and B.
+                                orderList[item] = item;
                             }
 
                             return orderList;
@@ -88,7 +88,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
                         {
                             foreach (string item in d.Where(p => p != "^$"))
                             {
-                                orderList.Add(item, item);
+                                orderList[item] = item;
                             }
 
                             return orderList;
