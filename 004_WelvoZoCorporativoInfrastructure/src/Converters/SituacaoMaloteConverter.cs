@@ -14,8 +14,8 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             var situacao = string.Empty;
-            // A null value throws here.
-            switch (value.ToString())
+            // A null value gives an empty string.
+            switch (value?.ToString())
             {
                 case "E": situacao = "Enviado"; break;
                 case "P": situacao = "Pendente"; break;
