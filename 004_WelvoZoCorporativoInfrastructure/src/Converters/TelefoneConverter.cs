@@ -5,8 +5,8 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
     using System.Windows.Data;
 
     /// <summary>
-    /// Formats phone numbers. Masked text of 10 or 11 digits is rebuilt, and plain numbers are
-    /// zero-padded into an 11-digit mask.
+    /// Formats phone numbers. Masked text of 10 or 11 digits is rebuilt, plain 10-digit numbers
+    /// use a 10-digit mask, and other plain numbers are zero-padded into an 11-digit mask.
     /// </summary>
     public class TelefoneConverter : IValueConverter
     {
@@ -37,8 +37,11 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
 
                     // Se o valor possui espaços, remove os espaços
                     value = value.ToString().Replace(" ", "");
-                    // Pads to 11 digits, so 1134567890 becomes "01134567890", shown as "(01)
-                    // 13456-7890".
+                    string digitos = value.ToString();
+                    // 1134567890 (10 digits) is shown as "(11) 3456-7890".
+                    if (digitos.Length == 10)
+                        return string.Format("({0}) {1}-{2}", digitos.Substring(0, 2), digitos.Substring(2, 4), digitos.Substring(6, 4));
+                    // Other lengths are padded to 11 digits.
                     textProvider.Set(ZerosEsquerda(value.ToString(), 11));
                     return textProvider.ToString();
                 }
