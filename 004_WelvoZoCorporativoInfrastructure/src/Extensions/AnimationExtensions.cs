@@ -49,19 +49,19 @@ namespace WelvoZo.Corporativo.Infrastructure.Extensions
 
             DoubleAnimation da = new DoubleAnimation
             {
-                From = 1,
-                To = 0,
+                From = from,
+                To = to,
                 Duration = new Duration(ts)
             };
 
-            // Direction follows the current opacity: a fully transparent element fades from 0 to
-            // 1, and any other opacity fades from 1 to 0.
+            // Direction follows the given arguments: the animation always runs from the start
+            // value to the end value, whatever the current opacity.
             if (control.Opacity == 0)
             {
                 da = new DoubleAnimation
                 {
-                    From = 0,
-                    To = 1,
+                    From = from,
+                    To = to,
                     Duration = new Duration(ts)
                 };
             }
