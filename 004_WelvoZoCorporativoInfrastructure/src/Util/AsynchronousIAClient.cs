@@ -42,15 +42,21 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
         /// </summary>
         private static readonly ManualResetEvent sendDone = new ManualResetEvent(false);
 
+        /// <summary>
+        /// Held for a whole SendFileList or SendWakeUp call so calls sharing the static state run one at a time.
+        /// </summary>
+        private static readonly object sendLock = new object();
+
         #endregion
 
         #region Variaveis locais
 
         /// <summary>
-        /// Base directory for received files; ReceiveFileInfo appends "/" plus the received name to
-        /// this same static value.
+        /// Path of the file being received; ReceiveFileInfo sets it to fileSaveDirectory plus "/"
+        /// plus the received name.
         /// </summary>
         private static string fileSavePath = "C:/";
+        private static readonly string fileSaveDirectory = "C:/";
         private static string fileName;
         /// <summary>
         /// Byte length of the incoming file, read from the 8-byte header field.
@@ -96,39 +102,49 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
         /// </summary>
         public void SendFileList(string ipAddress, int port, string documentId, List<string> fileList)
         {
-            IpAddress = IPAddress.Parse(ipAddress);
-            Port = port;
-            // Cleared before connecting so that a true value left by an earlier call cannot make a
-            // failed connect look successful.
-            connected = false;
-
-            if (IpAddress == null)
-                return;
-
-            // Instancia uma rota remota
-            IPEndPoint remoteEp = new IPEndPoint(IpAddress, Port);
-
-            // Instancia um cliente de comunicação
-            Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-
-            // Conecta-se com o servidor
-            clientSocket.BeginConnect(remoteEp, new AsyncCallback(ConnectCallback), clientSocket);
-            // connectDone is an AutoResetEvent: this wait consumes the signal from ConnectCallback
-            // and leaves the event unsignaled for the next call.
-            connectDone.WaitOne();
-
-            if (connected)
+            lock (sendLock)
             {
-                // Envia a lista de arquivos
-                Send(clientSocket, documentId, fileList);
+                IpAddress = IPAddress.Parse(ipAddress);
+                Port = port;
+                // Cleared before connecting so that a true value left by an earlier call cannot make a
+                // failed connect look successful.
+                connected = false;
 
-                // Finaliza a conexão 
-                clientSocket.Shutdown(SocketShutdown.Both);
-                clientSocket.Close();
-            }
-            else
-            {
-                Thread.CurrentThread.Abort();
+                if (IpAddress == null)
+                    return;
+
+                // Instancia uma rota remota
+                IPEndPoint remoteEp = new IPEndPoint(IpAddress, Port);
+
+                // Instancia um cliente de comunicação
+                Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+
+                // Conecta-se com o servidor
+                clientSocket.BeginConnect(remoteEp, new AsyncCallback(ConnectCallback), clientSocket);
+                // connectDone is an AutoResetEvent: this wait consumes the signal from ConnectCallback
+                // and leaves the event unsignaled for the next call.
+                connectDone.WaitOne();
+
+                if (connected)
+                {
+                    // Envia a lista de arquivos
+                    Send(clientSocket, documentId, fileList);
+
+                    // Finaliza a conexão 
+                    try
+                    {
+                        clientSocket.Shutdown(SocketShutdown.Both);
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
+                    clientSocket.Close();
+                }
+                else
+                {
+                    clientSocket.Close();
+                    Thread.CurrentThread.Abort();
+                }
             }
         }
 
@@ -138,36 +154,45 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
         /// </summary>
         public void SendWakeUp(string ipAddress, int port)
         {
-
-            IpAddress = IPAddress.Parse(ipAddress);
-            Port = port;
-            connected = false;
-
-            if (IpAddress == null)
-                return;
-
-            // Instancia uma rota remota
-            IPEndPoint remoteEp = new IPEndPoint(IpAddress, Port);
-
-            // Instancia um cliente de comunicação
-            Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-
-            // Conecta-se com o servidor
-            clientSocket.BeginConnect(remoteEp, new AsyncCallback(ConnectCallback), clientSocket);
-            connectDone.WaitOne();
-
-            if (connected)
+            lock (sendLock)
             {
-                // Envia o sinal de despertar
-                SendWakeUpToken(clientSocket);
+                IpAddress = IPAddress.Parse(ipAddress);
+                Port = port;
+                connected = false;
 
-                // Finaliza a conexão 
-                clientSocket.Shutdown(SocketShutdown.Both);
-                clientSocket.Close();
-            }
-            else
-            {
-                Thread.CurrentThread.Abort();
+                if (IpAddress == null)
+                    return;
+
+                // Instancia uma rota remota
+                IPEndPoint remoteEp = new IPEndPoint(IpAddress, Port);
+
+                // Instancia um cliente de comunicação
+                Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+
+                // Conecta-se com o servidor
+                clientSocket.BeginConnect(remoteEp, new AsyncCallback(ConnectCallback), clientSocket);
+                connectDone.WaitOne();
+
+                if (connected)
+                {
+                    // Envia o sinal de despertar
+                    SendWakeUpToken(clientSocket);
+
+                    // Finaliza a conexão 
+                    try
+                    {
+                        clientSocket.Shutdown(SocketShutdown.Both);
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
+                    clientSocket.Close();
+                }
+                else
+                {
+                    clientSocket.Close();
+                    Thread.CurrentThread.Abort();
+                }
             }
         }
         #endregion
@@ -214,7 +239,8 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
 
             try
             {
-                clientSocket.Receive(bytes);
+                if (ReceiveAll(clientSocket, bytes) < bytes.Length)
+                    HandleDisconnectException();
             }
             catch
             {
@@ -228,7 +254,8 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
 
             try
             {
-                clientSocket.Receive(fileNameByte);
+                if (ReceiveAll(clientSocket, fileNameByte) < fileNameByte.Length)
+                    HandleDisconnectException();
             }
             catch
             {
@@ -236,11 +263,27 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                     HandleDisconnectException();
             }
 
-            fileName = Encoding.ASCII.GetString(fileNameByte, 0, fileNameLen);
-            fileSavePath = fileSavePath + "/" + fileName;
+            fileName = Path.GetFileName(Encoding.ASCII.GetString(fileNameByte, 0, fileNameLen));
+            fileSavePath = fileSaveDirectory + "/" + fileName;
+            if (File.Exists(fileSavePath))
+                File.Delete(fileSavePath);
             Byte[] fileLenBuffer = new Byte[8];
-            clientSocket.Receive(fileLenBuffer);
+            if (ReceiveAll(clientSocket, fileLenBuffer) < fileLenBuffer.Length)
+                HandleDisconnectException();
             fileLen = BitConverter.ToInt64(fileLenBuffer, 0);
+        }
+
+        private static int ReceiveAll(Socket clientSocket, byte[] buffer)
+        {
+            int total = 0;
+            while (total < buffer.Length)
+            {
+                int read = clientSocket.Receive(buffer, total, buffer.Length - total, SocketFlags.None);
+                if (read == 0)
+                    break;
+                total += read;
+            }
+            return total;
         }
 
         /// <summary>
@@ -280,7 +323,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
         /// block and appending on later ones. It then reports progress and queues the next read
         /// into the same buffer. A read of zero bytes means the peer closed its side; that ends the
         /// chain and sets receiveDone. If queuing the next read throws, the exception is discarded
-        /// and no further reads happen.
+        /// and receiveDone is set; no further reads happen.
         /// </summary>
         private void ReceiveCallback(IAsyncResult ar)
         {
@@ -291,7 +334,16 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
             Socket clientSocket = state.WorkSocket;
 
             // Finaliza a leitura e retorn a quantidade de bytes acessados do socket
-            int bytesReaded = clientSocket.EndReceive(ar);
+            int bytesReaded;
+            try
+            {
+                bytesReaded = clientSocket.EndReceive(ar);
+            }
+            catch (SocketException)
+            {
+                receiveDone.Set();
+                return;
+            }
             if (bytesReaded > 0)
             {
                 BinaryWriter outStream;
@@ -320,6 +372,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                 }
                 catch
                 {
+                    receiveDone.Set();
                 }
             }
             else
