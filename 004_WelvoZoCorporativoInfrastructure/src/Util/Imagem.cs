@@ -93,7 +93,10 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                 TiffBitmapEncoder enc = new TiffBitmapEncoder();
                 enc.Frames.Add(BitmapFrame.Create(bitmapsource));
                 enc.Save(outStream);
-                bitmap = new Drawing.Bitmap(outStream);
+                using (Drawing.Bitmap streamBitmap = new Drawing.Bitmap(outStream))
+                {
+                    bitmap = new Drawing.Bitmap(streamBitmap);
+                }
             }
             return bitmap;
         }
@@ -104,12 +107,23 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
         /// </summary>
         public static BitmapSource GetBitmapSource(Drawing.Bitmap bitmap)
         {
-            return Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                    bitmap.GetHbitmap(),
-                    System.IntPtr.Zero,
-                    Int32Rect.Empty,
-                    BitmapSizeOptions.FromEmptyOptions());
+            System.IntPtr hBitmap = bitmap.GetHbitmap();
+            try
+            {
+                return Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                        hBitmap,
+                        System.IntPtr.Zero,
+                        Int32Rect.Empty,
+                        BitmapSizeOptions.FromEmptyOptions());
+            }
+            finally
+            {
+                DeleteObject(hBitmap);
+            }
         }
+
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(System.IntPtr hObject);
 
         /// <summary>
         /// Serializes the image to a byte array with the System.Drawing ImageConverter type
