@@ -17,21 +17,29 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Info
         {
             StringBuilder sb = new StringBuilder(String.Empty);
 
-            Process me = Process.GetCurrentProcess();
-            sb.AppendFormat("{0}: {1}\n", "PagedMemorySize64", GetMemSizeStr(me.PagedMemorySize64));
-            sb.AppendFormat("{0}: {1}\n", "PagedSystemMemorySize64", GetMemSizeStr(me.PagedSystemMemorySize64));
-            sb.AppendFormat("{0}: {1}\n", "PeakPagedMemorySize64", GetMemSizeStr(me.PeakPagedMemorySize64));
-            sb.AppendFormat("{0}: {1}\n", "PeakVirtualMemorySize64", GetMemSizeStr(me.PeakVirtualMemorySize64));
-            sb.AppendFormat("{0}: {1}\n", "PeakWorkingSet64", GetMemSizeStr(me.PeakWorkingSet64));
-            sb.AppendFormat("{0}: {1}\n", "PrivateMemorySize64", GetMemSizeStr(me.PrivateMemorySize64));
+            using (Process me = Process.GetCurrentProcess())
+            {
+                sb.AppendFormat("{0}: {1}\n", "PagedMemorySize64", GetMemSizeStr(me.PagedMemorySize64));
+                sb.AppendFormat("{0}: {1}\n", "PagedSystemMemorySize64", GetMemSizeStr(me.PagedSystemMemorySize64));
+                sb.AppendFormat("{0}: {1}\n", "PeakPagedMemorySize64", GetMemSizeStr(me.PeakPagedMemorySize64));
+                sb.AppendFormat("{0}: {1}\n", "PeakVirtualMemorySize64", GetMemSizeStr(me.PeakVirtualMemorySize64));
+                sb.AppendFormat("{0}: {1}\n", "PeakWorkingSet64", GetMemSizeStr(me.PeakWorkingSet64));
+                sb.AppendFormat("{0}: {1}\n", "PrivateMemorySize64", GetMemSizeStr(me.PrivateMemorySize64));
+            }
 
             // Adds up the capacity of all memory modules. The total stays 0 if the query returns
             // no instances.
-            ManagementObjectSearcher q = new ManagementObjectSearcher("SELECT Capacity FROM Win32_PhysicalMemory");
             double capacity = 0;
-            foreach (ManagementObject w in q.Get())
+            using (ManagementObjectSearcher q = new ManagementObjectSearcher("SELECT Capacity FROM Win32_PhysicalMemory"))
+            using (ManagementObjectCollection results = q.Get())
             {
-                capacity += Convert.ToDouble(w.Properties["Capacity"].Value);
+                foreach (ManagementObject w in results)
+                {
+                    using (w)
+                    {
+                        capacity += Convert.ToDouble(w.Properties["Capacity"].Value);
+                    }
+                }
             }
             sb.AppendFormat("{0}: {1}\n", "Capacity", GetMemSizeStr(capacity));
 
@@ -143,27 +151,32 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Info
 
             try
             {
-                ManagementClass mc = new ManagementClass(stringIn);
-                ManagementObjectCollection moc = mc.GetInstances();
-                PropertyDataCollection pdc = mc.Properties;
-
-                foreach (ManagementObject q in moc)
+                using (ManagementClass mc = new ManagementClass(stringIn))
+                using (ManagementObjectCollection moc = mc.GetInstances())
                 {
-                    foreach (PropertyData s in pdc)
+                    PropertyDataCollection pdc = mc.Properties;
+
+                    foreach (ManagementObject q in moc)
                     {
-                        try
+                        using (q)
                         {
-                            // Properties with a null value throw on ToString and are skipped, so
-                            // each block lists only the properties that have values.
-                            sb.AppendLine(s.Name + ":  " + q.Properties[s.Name].Value.ToString());
-                        }
-                        catch
-                        {
+                            foreach (PropertyData s in pdc)
+                            {
+                                try
+                                {
+                                    // Properties with a null value throw on ToString and are skipped, so
+                                    // each block lists only the properties that have values.
+                                    sb.AppendLine(s.Name + ":  " + q.Properties[s.Name].Value.ToString());
+                                }
+                                catch
+                                {
+                                }
+                            }
+
+                            // A blank line separates one WMI instance from the next.
+                            sb.AppendLine();
                         }
                     }
-
-                    // A blank line separates one WMI instance from the next.
-                    sb.AppendLine();
                 }
             }
             catch
