@@ -156,6 +156,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
             set
             {
                 _agrupadorSelecionado = value;
+                ListaGruposAgrupadorExcluidos = new ObservableCollection<RL_TG_GRUPO_DADOS>();
                 OnEditarGrupoDados();
                 RaisePropertyChanged(() => this.AgrupadorSelecionado);
 
@@ -220,8 +221,8 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
         private void Salvar()
         {
             // ListaGruposAgrupadorVinculadas is null until a type is loaded or a group is added,
-            // so this check can throw before then.
-            if (ListaGruposAgrupadorExcluidos.Count == 0 && ListaGruposAgrupadorVinculadas.Count == 0)
+            // so it is treated as empty before then.
+            if (ListaGruposAgrupadorExcluidos.Count == 0 && (ListaGruposAgrupadorVinculadas == null || ListaGruposAgrupadorVinculadas.Count == 0))
             {
                 Microsoft.Windows.Controls.MessageBox.Show("Selecione grupo de dados para inserção ou exclusão!", "Título", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;
