@@ -36,7 +36,9 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
 
         void GrupoMetaView_Loaded(object sender, RoutedEventArgs e)
         {
+            dgMetasdadosSelecionados.LoadedRowPresenter -= GridPrincipal_LoadedRowPresenter;
             dgMetasdadosSelecionados.LoadedRowPresenter += GridPrincipal_LoadedRowPresenter;
+            dgrMetadatas.LoadedRowPresenter -= GridSecundario_LoadedRowPresenter;
             dgrMetadatas.LoadedRowPresenter += GridSecundario_LoadedRowPresenter;
         }
 
