@@ -103,7 +103,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
             if (sender.Equals(lstProdUnidade))
             {
                 IList listaSource = (IList)lstProdUnidade.ItemsSource;
-                foreach (var itemAddi in listaSource)
+                foreach (var itemAddi in listaSource.Cast<object>().ToList())
                 {
                     listaSource.Add(itemAddi);
                 }
@@ -111,7 +111,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
             else
             {
                 IList listaSource = (IList)lstProdUnidade.ItemsSource;
-                foreach (var itemRemove in listaSource)
+                foreach (var itemRemove in listaSource.Cast<object>().ToList())
                 {
                     listaSource.Remove(itemRemove);
                 }
