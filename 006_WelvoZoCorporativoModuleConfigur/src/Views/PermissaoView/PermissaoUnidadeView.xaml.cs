@@ -271,7 +271,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
 
         /// <summary>
         /// Handles both Checked and Unchecked, so IsChecked is read rather than assumed. Checked
-        /// sends TP_PERMISSAO 2 and unchecked sends 1 for the row's CO_SEQ_PERMISSAO. Rows with no
+        /// sends TP_PERMISSAO 2 and unchecked sends 1 for the row's CO_PRODUTO. Rows with no
         /// bound id send nothing.
         /// </summary>
         private void chkRamo_Checked(object sender, RoutedEventArgs e)
@@ -279,7 +279,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
             bool value = ((CheckBox)sender).IsChecked.Value;
             if(((CheckBox)sender).CommandParameter != null)
             {
-                RL_PERMISSAO_PRODUTO permissao = new RL_PERMISSAO_PRODUTO { CO_SEQ_PERMISSAO = (int)((CheckBox)sender).CommandParameter, TP_PERMISSAO = (byte)(value ? 2 : 1)};
+                RL_PERMISSAO_PRODUTO permissao = new RL_PERMISSAO_PRODUTO { CO_SEQ_PERMISSAO = (int)((CheckBox)sender).CommandParameter, CO_PRODUTO = ((RL_PERMISSAO_PRODUTO)((CheckBox)sender).DataContext).CO_PRODUTO, TP_PERMISSAO = (byte)(value ? 2 : 1)};
                 ViewModel.AlterarPermissaoCmd.Execute(permissao);
             }
         }

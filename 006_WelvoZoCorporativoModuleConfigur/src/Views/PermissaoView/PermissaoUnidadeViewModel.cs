@@ -47,8 +47,8 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
         private IProdutoService _produtoService;
 
         /// <summary>
-        /// Set by adding, removing or changing permissions. Nothing in this class clears it, so
-        /// after one edit, every later save goes through.
+        /// Set by adding, removing or changing permissions. It is cleared when the unit changes and
+        /// after a successful save.
         /// </summary>
         private bool _canSave;
 
@@ -146,6 +146,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
             set
             {
                 _unidade = value;
+                _canSave = false;
                 if (_unidade != null)
                 {                    
                     AtualizaProdutos();
@@ -381,6 +382,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
             // Sends the whole set of rows for the unit, not just the edited ones. Rows removed
             // with the remove command are simply absent from this list.
             _produtoService.SaveUnitPermissions(list);
+            _canSave = false;
 
             var messageOk = new MessageEventArgs(
                                           "Unidades salvas com sucesso!",
@@ -415,10 +417,10 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
             // left as it is.
             if (Unidade != null && Unidade.CO_SEQ_UNIDADE > 0)
             {
-                // Excludes products already in the unit's rows by reference and matches the name
-                // case-insensitively as a substring. An empty name matches every product, for
-                // example.
-                ListaProdutoFilter = new ObservableCollection<TB_PRODUTO>(_listaProduto.Except(ListaProdutoUnidade.Select(p => p.TB_PRODUTO)).Where(p => p.NO_PRODUTO.ToUpper().Contains(_nomeProduto.ToUpper())));
+                // Excludes products already in the unit's rows or granted through its property,
+                // matched by key, and matches the name case-insensitively as a substring. An empty
+                // name matches every product, for example.
+                ListaProdutoFilter = new ObservableCollection<TB_PRODUTO>(_listaProduto.Where(p => !ListaProdutoUnidade.Any(u => u.CO_PRODUTO == p.CO_SEQ_PRODUTO) && !ListaProdutoPropriedade.Any(r => r.CO_SEQ_PRODUTO == p.CO_SEQ_PRODUTO)).Where(p => p.NO_PRODUTO.ToUpper().Contains(_nomeProduto.ToUpper())));
             }
         }
 
@@ -427,10 +429,9 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
         {
             RL_PERMISSAO_PRODUTO prod = (RL_PERMISSAO_PRODUTO)
                 obj;
-            // Finds the target row by `CO_SEQ_PERMISSAO` and copies in the new type. If several
-            // rows share that key, only the first one is updated; if none matches, the null result
-            // throws.
-            ListaProdutoUnidade.FirstOrDefault(n => n.CO_SEQ_PERMISSAO == prod.CO_SEQ_PERMISSAO).TP_PERMISSAO = prod.TP_PERMISSAO;
+            // Finds the target row by `CO_PRODUTO` and copies in the new type. If none matches,
+            // the null result throws.
+            ListaProdutoUnidade.FirstOrDefault(n => n.CO_PRODUTO == prod.CO_PRODUTO).TP_PERMISSAO = prod.TP_PERMISSAO;
             _canSave = true;
         }
     }
