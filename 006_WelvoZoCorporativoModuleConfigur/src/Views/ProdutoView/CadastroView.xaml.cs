@@ -566,8 +566,9 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
                     trvDocsVinculados.Atualizar();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.MessageBox.Show(ex.Message, "Importação", MessageBoxButton.OK, MessageBoxImage.Error);
                 
             }
         }
@@ -648,7 +649,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
             if (e.Cell.Column.Header != null && e.Cell.Column.Header.Equals("Tipo Documento"))
             {
                 // Configura o identação do produto/filhos com base no nível dele.
-                e.Cell.Presenter.Padding = new Thickness(data.Level * 10, 0, 0, 0);
+                e.Cell.Presenter.Padding = new Thickness(data != null ? data.Level * 10 : 0, 0, 0, 0);
             }
             else
             {
