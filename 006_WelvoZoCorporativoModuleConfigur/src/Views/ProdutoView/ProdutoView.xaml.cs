@@ -33,11 +33,14 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
         void PesquisarCmd_WorkedCompleted( object sender, RunWorkerCompletedEventArgs e )
         {
             dgPage.PgControl = ViewModel.PgControl;
-            // The pager stays disabled until a search returns at least one page; it is never
-            // disabled again here.
+            // The pager is enabled only while the last search returned at least one page.
             if (dgPage.PgControl.TotalPaginas > 0)
             {
                 dgPage.IsEnabled = true;
+            }
+            else
+            {
+                dgPage.IsEnabled = false;
             }
         }
 
