@@ -128,6 +128,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.TipoDocumentoView
             // category back, keeping its checkbox flags.
             Current.DS_TIPO_DOCUMENTO = "";
             Current.TA_CATEG_DOC = Categorias[0];
+            Id = -1;
             MessageBox.Show("Tipo de Documento cadastrado com sucesso!", "CLProdução", MessageBoxButton.OK, MessageBoxImage.Information);
         }
 
