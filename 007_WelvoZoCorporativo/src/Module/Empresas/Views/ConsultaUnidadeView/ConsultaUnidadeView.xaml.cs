@@ -48,7 +48,10 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaUnidadeView
 
         private void menuItem_Click(object sender, RoutedEventArgs e)
         {
-            this.ViewModel.EditarUnidadeCmd.Execute(((TB_UNIDADE)lstUnidade.SelectedItem).CO_SEQ_UNIDADE);
+            if (this.lstUnidade.SelectedItem != null)
+            {
+                this.ViewModel.EditarUnidadeCmd.Execute(((TB_UNIDADE)lstUnidade.SelectedItem).CO_SEQ_UNIDADE);
+            }
         }
 
         private void DataGridPage_DataPageEventHandler(object sender, CLDataPageEventArgs args)
