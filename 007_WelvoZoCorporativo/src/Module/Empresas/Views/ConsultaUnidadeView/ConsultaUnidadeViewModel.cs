@@ -5,8 +5,8 @@
  * into a FiltrarUnidade call, using the page size and page number held in _pgControl. ExportXsl
  * runs the same filter again with its last flag set to true and writes the rows into a C1
  * workbook, which it saves to the working directory and opens. Both queries write the total
- * through the shared _qtdeRegistros field. The export can enlarge _pgControl's page size, and that
- * change stays in place until LimparCampos replaces the paging object.
+ * through the shared _qtdeRegistros field. The export can use a larger page size for its own query,
+ * without changing _pgControl.
  */
 using System;
 using System.ComponentModel.Composition;
@@ -184,7 +184,7 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaUnidadeView
         private String paginaAtual;
         /// <summary>
         /// Page size used only for the page-count arithmetic in thread_RunWorkerCompleted. It is
-        /// separate from _pgControl.RegistrosPorPagina, which the export can raise to 15000.
+        /// separate from _pgControl.RegistrosPorPagina.
         /// </summary>
         private int registrosPagina = 25;
         private bool isEnablePagina = false;
@@ -506,19 +506,21 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaUnidadeView
 
                 // When a company or a type is selected, up to 15000 units are fetched in one page.
                 // Otherwise the export covers only the current page at the current size, for
-                // example 25 rows. The enlarged size stays on _pgControl for later searches until
-                // LimparCampos runs.
+                // example 25 rows. The enlarged size is used only for this query and is not kept
+                // on _pgControl.
+                var registrosExport = _pgControl.RegistrosPorPagina;
+                var paginaExport = _pgControl.PaginaAtual;
                 if (vlCoEmpresa != 0 || coTipoUnidade != null)
                 {
-                    _pgControl.RegistrosPorPagina = 15000;
-                    _pgControl.PaginaAtual = 1;
+                    registrosExport = 15000;
+                    paginaExport = 1;
                 }
 
                 // This overwrites _qtdeRegistros but does not update PgControl.TotalRegistros.
                 var listaUnidades = _empresaService.FiltrarUnidade(out _qtdeRegistros, vlCoEmpresa, coTipoUnidade,
                                                                TxtNomeUnidade, NuAgencia, coSeqUnidadeMatriz,
-                                                               stAceitaUnidadeFilho, _pgControl.RegistrosPorPagina,
-                                                               _pgControl.PaginaAtual, true);
+                                                               stAceitaUnidadeFilho, registrosExport,
+                                                               paginaExport, true);
 
                 // With no rows, only the warning is published. No file is saved or opened.
                 if (listaUnidades.Count == 0)
@@ -763,7 +765,9 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaUnidadeView
                                 // Uses the style's font when the cell has one, or the workbook's
                                 // default font otherwise, so bold or larger header text is
                                 // measured at its real size.
-                                Size size = Size.Ceiling(g.MeasureString(text + "XX", new Font(font.FontName, (float)font.FontSize)));
+                                Size size;
+                                using (var measureFont = new Font(font.FontName, (float)font.FontSize))
+                                    size = Size.Ceiling(g.MeasureString(text + "XX", measureFont));
                                 if (size.Width > width)
                                 {
                                     width = size.Width;
@@ -785,7 +789,7 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaUnidadeView
 
         /// <summary>
         /// Resets the busy text and flag, and replaces PgControl with a fresh paging object at 25
-        /// rows per page on page 1, which undoes the export's 15000. Filter selections are left as
+        /// rows per page on page 1. Filter selections are left as
         /// they are.
         /// </summary>
         private void LimparCampos()
