@@ -127,8 +127,9 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaView
             if (ViewModel.UnidadesHierarquia.Count > 0)
             {
                 // The chart's root is the first unit that has children; if none has children, the
-                // header becomes null and the window opens empty.
-                _orgChart.Header = ViewModel.UnidadesHierarquia.FirstOrDefault(u => u.UnidadesFilhas != null && u.UnidadesFilhas.Count > 0);
+                // first unit is used.
+                _orgChart.Header = ViewModel.UnidadesHierarquia.FirstOrDefault(u => u.UnidadesFilhas != null && u.UnidadesFilhas.Count > 0)
+                    ?? ViewModel.UnidadesHierarquia.FirstOrDefault();
                 chOrg.Show();
             }
             else
@@ -146,9 +147,9 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaView
             dlg.Title = "Save an Image File";
             if (dlg.ShowDialog() == true)
             {
-                // The extension check is case-sensitive, so a name such as "Unidades.PNG" is
-                // rejected.
-                if (System.IO.Path.GetExtension(dlg.FileName) != ".png")
+                // The extension check ignores case, so a name such as "Unidades.PNG" is
+                // accepted.
+                if (!string.Equals(System.IO.Path.GetExtension(dlg.FileName), ".png", StringComparison.OrdinalIgnoreCase))
                 {
                     Microsoft.Windows.Controls.MessageBox.Show("Não foi possível salvar a imagem porque a extensão é diferente de .png.", "Imagem",
                         MessageBoxButton.OK, MessageBoxImage.Error);
