@@ -94,6 +94,7 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaView
             // Reads the grid selection rather than the menu item's Tag, so both the double-click
             // and the menu path use the same source.
             var detalhes = grid.SelectedItem as TB_UNIDADE;
+            if (detalhes == null) return;
 
             DetalhesUnidades detalharUnidade = new DetalhesUnidades(detalhes);
 
