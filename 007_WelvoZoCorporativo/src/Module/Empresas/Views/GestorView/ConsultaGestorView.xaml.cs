@@ -96,15 +96,21 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.GestorView
         {
             if (ValidarCampos())
             {
-                // Company and unit are copied only when a company is chosen; otherwise the view
-                // model keeps the values it already holds until LimparCampos resets them.
+                // Company and unit are copied when a company is chosen; otherwise both are cleared
+                // in the view model so the search runs without them.
                 if (ucSelecionarUnidade.Empresa != null)
                 {
                     ViewModel.Empresa = ucSelecionarUnidade.Empresa;
                     ViewModel.UnidadeSelecionada = ucSelecionarUnidade.Unidade;
                 }
+                else
+                {
+                    ViewModel.Empresa = null;
+                    ViewModel.UnidadeSelecionada = null;
+                }
 
                 busyIndicator1.IsBusy = true;
+                ViewModel.PgControl.PaginaAtual = 1;
                 base.ViewModel.PesquisarCmd.Execute(null);
             }
         }
