@@ -275,10 +275,12 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.GestorView
             Rl_Unidade_ContatoVinculados = new ObservableCollection<RL_UNIDADE_CONTATO>(Current.RL_UNIDADE_CONTATO);
             Rl_Contatos_Fones = new ObservableCollection<RL_CONTATO_FONES>(Current.RL_CONTATO_FONES);
             // The company is taken from the first linked unit only, so a contact with no linked
-            // units throws here. Setting Empresa reloads ListaUnidade through PreencherUnidade
+            // units keeps the blank company. Setting Empresa reloads ListaUnidade through PreencherUnidade
             // before the exclusion below runs.
-            Empresa = ListaEmpresa.Where(e => e.CO_SEQ_EMPRESA == Current.RL_UNIDADE_CONTATO.First().TB_UNIDADE.CO_EMPRESA)
-                 .FirstOrDefault();
+            var primeiroVinculo = Current.RL_UNIDADE_CONTATO.FirstOrDefault();
+            if (primeiroVinculo != null)
+                Empresa = ListaEmpresa.Where(e => e.CO_SEQ_EMPRESA == primeiroVinculo.TB_UNIDADE.CO_EMPRESA)
+                     .FirstOrDefault();
 
             // Repeats the exclusion because Empresa may equal the current instance, and the unit
             // list must reflect the links just loaded.
@@ -434,6 +436,8 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.GestorView
                                                     .FiltrarUnidade(out _qtdeTotal,
                                                     empresa.CO_SEQ_EMPRESA, null, null, null, null, null,
                                                     PgControl.RegistrosPorPagina, PgControl.PaginaAtual, false).ToList());
+
+            PgControl.TotalRegistros = _qtdeTotal;
 
             // Same exclusion as PreencherUnidade, applied after the filtered page is fetched, so a
             // linked unit stays hidden while a filter is typed.
