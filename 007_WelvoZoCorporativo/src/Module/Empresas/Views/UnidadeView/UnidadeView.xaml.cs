@@ -301,9 +301,9 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.UnidadeView
         private void txtNumeroAgencia_LostFocus(object sender, RoutedEventArgs e)
         {
             // The lookup runs for a new unit, or for a saved unit whose agency number was edited.
-            // For a saved unit, the cast assumes Unidade already holds a TB_UNIDADE_AGENCIA.
+            // A saved unit that is not yet a TB_UNIDADE_AGENCIA has no agency number, so it is looked up too.
             if (this.ViewModel.Unidade.CO_SEQ_UNIDADE == 0 ||
-                (this.ViewModel.Unidade.CO_SEQ_UNIDADE > 0 && ((TB_UNIDADE_AGENCIA)this.ViewModel.Unidade).NU_AGENCIA != this.txtNumeroAgencia.Text))
+                (this.ViewModel.Unidade.CO_SEQ_UNIDADE > 0 && (!(this.ViewModel.Unidade is TB_UNIDADE_AGENCIA) || ((TB_UNIDADE_AGENCIA)this.ViewModel.Unidade).NU_AGENCIA != this.txtNumeroAgencia.Text)))
             {
                 // When PesquisarAgencia returns true, the typed number is cleared so it cannot be
                 // saved with the unit.
