@@ -165,7 +165,7 @@ namespace WelvoZo.Corporativo.Modules.Empresas.Controls
 
             // The typed agency number is read but not used; the outcome depends only on whether a
             // unit is already set.
-            if (UnidadeSelecionada == null)
+            if (UnidadeSelecionada == null || UnidadeSelecionada.CO_SEQ_UNIDADE == -1)
             {
                 // CO_SEQ_UNIDADE -1 marks the "not found" placeholder; returning here keeps
                 // listeners from receiving it.
