@@ -232,8 +232,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
         {
             if (this.ValidaCampos())
             {
-                // UnidadeTramite is replaced only when a unit is chosen. Otherwise, the value
-                // already in the view model stays as it is.
+                // UnidadeTramite is replaced when a unit is chosen. Otherwise, it is cleared.
                 if (selUnidade.Unidade != null)
                 {
                     // Only CO_SEQ_UNIDADE is copied into a new TB_UNIDADE.
@@ -241,6 +240,10 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
                                                     {
                                                         CO_SEQ_UNIDADE = selUnidade.Unidade.CO_SEQ_UNIDADE
                                                     };
+                }
+                else
+                {
+                    this.ViewModel.UnidadeTramite = null;
                 }
 
                 this.ViewModel.PesquisarCmd.Execute(null);
