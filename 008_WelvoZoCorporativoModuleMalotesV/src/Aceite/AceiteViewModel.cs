@@ -712,7 +712,12 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
                         // "XX" adds about two characters of padding. Ceiling rounds up to whole
                         // pixels so text is not clipped; PixelsToTwips then converts to the
                         // sheet's unit.
-                        var siz = Size.Ceiling(g.MeasureString(text + "XX", new Font(font.FontName, (float)(font.FontSize))));
+                        SizeF sizF;
+                        using (var fnt = new Font(font.FontName, (float)(font.FontSize)))
+                        {
+                            sizF = g.MeasureString(text + "XX", fnt);
+                        }
+                        var siz = Size.Ceiling(sizF);
 
                         if (siz.Width > maxWidth)
                         {
@@ -772,8 +777,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
         private void PesquisarAceite(object obj)
         {
             short? tipoMetadata = 0;
-            // Throws if no type is selected, even though the check further down allows null.
-            var tipoGrupo = (TipoGrupo)TipoGrupoSelecionado.CO_SEQ_TIPO_GRUPO;
+            // No selection is treated as Todos, matching the check further down that allows null.
+            var tipoGrupo = TipoGrupoSelecionado != null ? (TipoGrupo)TipoGrupoSelecionado.CO_SEQ_TIPO_GRUPO : TipoGrupo.Todos;
 
             ParamTramiteItens = new Tramite();
             ParamTramiteMalotes = new Tramite();
@@ -817,7 +822,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
                 case TipoGrupo.Exportacao:
                 case TipoGrupo.Dossie:
                     var agrupador = new Agrupador { Codigo = NuAgrupador };
-                    agrupador.TipoGrupo = (TipoGrupoSelecionado.DS_DESCRICAO != "Todos") ? (TipoGrupo)Enum.Parse(typeof(TipoGrupo), TipoGrupoSelecionado.CO_SEQ_TIPO_GRUPO.ToString()) : (TipoGrupo?)null;
+                    agrupador.TipoGrupo = (TipoGrupoSelecionado != null && TipoGrupoSelecionado.DS_DESCRICAO != "Todos") ? (TipoGrupo)Enum.Parse(typeof(TipoGrupo), TipoGrupoSelecionado.CO_SEQ_TIPO_GRUPO.ToString()) : (TipoGrupo?)null;
                     ParamTramiteItens.Agrupador = agrupador;
                     break;
             }
@@ -876,13 +881,13 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
                 codigoUnidade = UnidadeTramite.CO_SEQ_UNIDADE;
             }
             // With neither direction chosen, both are assumed, and the view model's fields are
-            // changed too. If exactly one is null, .Value below throws.
+            // changed too. If exactly one is null, it counts as not chosen below.
             if (TipoRecebido == null && TipoEnviado == null)
             {
                 TipoRecebido = true;
                 TipoEnviado = true;
             }
-            if (TipoRecebido.Value.Equals(true) && TipoEnviado.Value.Equals(true))
+            if (TipoRecebido == true && TipoEnviado == true)
             {
                 tMalote.UnidadeOrigem = new Unidade { Codigo = codigoUnidade };
                 tMalote.UnidadeDestino = new Unidade { Codigo = UsuarioWPF.UnidadeUsuario };
@@ -890,7 +895,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
             }
             else
             {
-                if (TipoEnviado.Value.Equals(true))
+                if (TipoEnviado == true)
                 {
                     tMalote.UnidadeOrigem = new Unidade { Codigo = UsuarioWPF.UnidadeUsuario };
                     tMalote.UnidadeDestino = new Unidade { Codigo = codigoUnidade };
@@ -898,7 +903,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
                 }
                 else
                 {
-                    if (TipoRecebido.Value.Equals(true))
+                    if (TipoRecebido == true)
                     {
                         tMalote.UnidadeOrigem = new Unidade { Codigo = codigoUnidade };
                         tMalote.UnidadeDestino = new Unidade { Codigo = UsuarioWPF.UnidadeUsuario };
