@@ -239,7 +239,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
 			set
 			{
 				_apresentarDocumentoPacotesCMD = value;
-				RaisePropertyChanged(() => _apresentarDocumentoPacotesCMD);
+				RaisePropertyChanged(() => ApresentarDocumentoPacotesCMD);
 			}
 		}
 
@@ -411,6 +411,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
             set
             {
                 _numeroImagensPacote = value;
+                RaisePropertyChanged(() => NumeroImagensPacote);
             }
         }
 
@@ -455,11 +456,11 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
 
 			_eventAggregator
 				.GetEvent<DivergenciaCloseEvent>()
-				.Subscribe(OnDivergenciaClose, ThreadOption.PublisherThread, true, p => p.GUID == Guid);
+				.Subscribe(OnDivergenciaClose, ThreadOption.PublisherThread, false, p => p.GUID == Guid);
 
 			_eventAggregator
 				.GetEvent<LacreItemCloseEvent>()
-				.Subscribe(OnLacreItemClose, ThreadOption.PublisherThread, true, p => p.GUID == Guid);
+				.Subscribe(OnLacreItemClose, ThreadOption.PublisherThread, false, p => p.GUID == Guid);
             
             PgControl.PaginaAtual = 1;
             PgControl.RegistrosPorPagina = 25;
@@ -815,10 +816,10 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
 		/// </summary>
 		private void VisualizarImagem()
 		{
-			// The message in AbrirArquivo says the document has no image, yet this branch opens it
-			// only when an image flag and an attachment are both present. DocSelecionado must be
+			// The message in AbrirArquivo says the document has no image, and this branch opens it
+			// only when there is no image flag and an attachment is present. DocSelecionado must be
 			// set, or the flags throw before any null check.
-			if (DocSelecionado.ST_POSSUI_IMAGEM && DocSelecionado.PossuiArquivo)
+			if (!DocSelecionado.ST_POSSUI_IMAGEM && DocSelecionado.PossuiArquivo)
 			{
 				AbrirArquivo();
 			}
