@@ -18,8 +18,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.EstoqueCriticoView
     public partial class GeralView : CLViewBase<GeralViewModel>
     {
         /// <summary>
-        /// Only a fresh instance is assigned here, so QT_CRITICA comparisons below are against
-        /// whatever this instance holds rather than a grid row.
+        /// Holds the quantity shown when the field gained focus, so QT_CRITICA comparisons below
+        /// are against the row's previous value.
         /// </summary>
         TB_UNIDADE_ESTOQUE unid = new TB_UNIDADE_ESTOQUE();
 
@@ -96,6 +96,10 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.EstoqueCriticoView
 
         private void TextBox_GotFocus(object sender, RoutedEventArgs e)
         {
+            unid = new TB_UNIDADE_ESTOQUE();
+            short prev;
+            if (short.TryParse(((TextBox)e.Source).Text, out prev))
+                unid.QT_CRITICA = prev;
         }
 
         private void dgGridPage_DataPageEventHandler(object sender, WelvoZo.Corporativo.Controls.Events.CLDataPageEventArgs args)
