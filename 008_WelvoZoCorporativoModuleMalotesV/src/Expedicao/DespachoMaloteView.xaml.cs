@@ -723,6 +723,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                 return null;
             }
             ViewModel.CarregarLacre(coLacre);
+            string codigoLacre = (ViewModel.Codigo ?? string.Empty).ToUpper().Trim().Replace("SDV", "").Replace("EV", "");
 
             Tramitar();
 
@@ -747,7 +748,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
 
                         // The code is cleaned here with the same steps as in Registrar before the
                         // "LC" check.
-                        if (ViewModel.Codigo.ToUpper().Trim().Replace("SDV", "").Replace("EV", "").StartsWith("LC"))
+                        if (codigoLacre.StartsWith("LC"))
                         {
                             extLacreItens.Show();
 
