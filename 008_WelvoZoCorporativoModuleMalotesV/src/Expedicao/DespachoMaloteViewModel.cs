@@ -699,9 +699,9 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
         {
             TentativasPeso++;
 
-            // The counter starts at 1 and goes up on each timeout. When it passes 4 the retries
-            // stop, so at most four reads are requested per VerificaPeso.
-            if (TentativasPeso > 4)
+            // The counter starts at 1 and goes up on each timeout. When it passes 5 the retries
+            // stop, so at most five reads are requested per VerificaPeso.
+            if (TentativasPeso > 5)
             {
                 TentarNovamenteHabilitado = true;
                 ProgressoBalanca = "Não foi possível recuperar o peso!";
@@ -1242,9 +1242,10 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
 
                 var mensagemEmail = "JAD Logística Ltda";
                 string destino = "";
-                // A courier pickup e-mail is queued only on pouch exits from courier,
+                // A courier pickup e-mail is queued only on accepted pouch exits from courier,
                 // transport-branch or branch units.
-                if (tramite.TB_MALOTES != null && this.txtModo == "S")
+                if (tramite.TB_MALOTES != null && this.txtModo == "S"
+                    && TramiteRetorno != null && TramiteRetorno.IdErro == 0 && TramiteRetorno.Cor != "VERMELHO")
                 {
                     if (this.unidadeOrigem == null || this.unidadeOrigem.CO_SEQ_UNIDADE == 0)
                         this.unidadeOrigem = _empresaService.CapturarUnidade(tramite.CO_UNIDADE_ORIGEM);
@@ -1340,6 +1341,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
         /// </summary>
         private void TramitarLacre()
         {
+            TramiteRetorno = null;
+
 			if (AgrupadorLacre == null)
             {
                 Microsoft.Windows.Controls.MessageBox.Show("Ocorreu um problema ao tentar identificar o lacre", "Protocolo", MessageBoxButton.OK, MessageBoxImage.Exclamation);
