@@ -35,6 +35,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views
             int posX = 20;
             
            
+            if (_bitMap != null)
+                _bitMap.Dispose();
             _bitMap = new Bitmap(_pageWidth, _pageHeight);
             _bitMap.SetResolution(_pageResolution,_pageResolution);
             Graphics graphics = Graphics.FromImage(_bitMap);
@@ -58,6 +60,10 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views
                 graphics.DrawString(_unidadeDestino.TB_EMPRESA.TB_ENDERECO.DS_CEP, font, Brushes.Black, new PointF(posX, 130));                
                 graphics.DrawString(_unidadeDestino.TB_ENDERECO.TA_CIDADE.DS_NOME + "/" + _unidadeDestino.TB_ENDERECO.TA_CIDADE.DS_UF, font, Brushes.Black, new PointF(posX, 160));                
             }
+
+            font.Dispose();
+            qrcode.Dispose();
+            graphics.Dispose();
 
 
             System.Drawing.Imaging.Encoder enc = System.Drawing.Imaging.Encoder.Compression;
