@@ -118,12 +118,12 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
             if (ViewModel.CanApresentaMensagem)
             {
                 var mensagem = MessageBox.Show("Tem certeza que deseja finalizar o aceite do lacre?", "Lacre", MessageBoxButton.YesNo, MessageBoxImage.Question);
-                // The discrepancy is cleared even when the user answers Yes, so SalvarCmd runs
-                // with Divergencia null whenever this confirmation is shown.
-                ViewModel.Divergencia = null;
-
+                // The discrepancy is cleared only when the user does not answer Yes.
                 if (mensagem != MessageBoxResult.Yes)
+                {
+                    ViewModel.Divergencia = null;
                     return;
+                }
             }
 
             // Salvo is an optional public hook. It runs only after SalvarCmd, and only when save
@@ -143,10 +143,12 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
             }
 
             if (MessageBox.Show("Tem certeza que deseja extraviar o Lacre?", "Malote", MessageBoxButton.YesNo,
-                                MessageBoxImage.Question) == MessageBoxResult.Yes)
-                ViewModel.ExtraviarCmd.Execute();
+                                MessageBoxImage.Question) != MessageBoxResult.Yes)
+                return;
 
-            // Salvo runs even when the user answers No to the loss prompt.
+            ViewModel.ExtraviarCmd.Execute();
+
+            // Salvo runs only when the user answers Yes to the loss prompt.
             if(Salvo != null)
                 Salvo.Execute();
         }
