@@ -228,7 +228,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
         {
             // An item diverges when it is not accepted and is still editable; read-only items
             // never count.
-            get { return _documentoView.ViewModel.ListaItensDocs.Any(p => !p.DocAceito && !p.IsReadOnly); }
+            get { return _documentoView.ViewModel.ListaItensDocs != null && _documentoView.ViewModel.ListaItensDocs.Any(p => !p.DocAceito && !p.IsReadOnly); }
         }
         private bool _canApresentarMensagem = true;
 
@@ -410,6 +410,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
         private void Extraviar()
         {
             var tramitesExtravio = new Dictionary<long, bool>();
+            if (_documentoView.ViewModel.ListaCompleta != null)
             _documentoView.ViewModel.ListaCompleta.ForEach(a =>
             {
                 // Every document, every package and the seal's own tramite go into one dictionary
@@ -417,6 +418,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
                 // is called and nothing is marked as lost.
                 tramitesExtravio.Add(a.RetornaUltimoTramitePai().CO_SEQ_TRAMITE, false );
             });
+            if (_gruposView.ViewModel.ListaAgrupadorPacote != null)
             _gruposView.ViewModel.ListaAgrupadorPacote.ForEach(a =>
             {
                 tramitesExtravio.Add(a.RetornaUltimoTramitePai().CO_SEQ_TRAMITE, false);
@@ -449,16 +451,20 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
             var tramitesDivergencia = new ObservableCollection<TB_TRAMITE>();
 
             //Fazendo as consultas de acordo com os Aceites e/ou Divergência.
+            if (_documentoView.ViewModel.ListaItensDocs != null)
             tramitesAceite.AddRange(_documentoView.ViewModel.ListaItensDocs.Where(a => a.GetTramiteParaAceite() != null)
                                  .Select(a => a.GetTramiteParaAceite()));
+            if (_gruposView.ViewModel.ListaAgrupadorPacote != null)
             tramitesAceite.AddRange(_gruposView.ViewModel.ListaAgrupadorPacote.Where(a => a.GetTramiteParaAceite() != null)
                                  .Select(a => a.GetTramiteParaAceite()));
             // The seal's own tramite is accepted together with its items: it is the most recent
             // tramite with no parent. First throws if the seal has none.
             tramitesAceite.Add(Lacre.TB_TRAMITE.OrderByDescending(t => t.DT_TRAMITE).First(n => n.CO_TRAMITE_PAI == null));
 
+            if (_documentoView.ViewModel.ListaItensDocs != null)
             tramitesDivergencia.AddRange(_documentoView.ViewModel.ListaItensDocs.Where(a => a.GetTramiteParaDivergir() != null)
                                       .Select(a => a.GetTramiteParaDivergir()));
+            if (_gruposView.ViewModel.ListaAgrupadorPacote != null)
             tramitesDivergencia.AddRange(_gruposView.ViewModel.ListaAgrupadorPacote.Where( a => a.GetTramiteParaDivergir() != null)
                                       .Select(a => a.GetTramiteParaDivergir()));
             try
@@ -531,9 +537,9 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
                 Tramite =
                     Lacre.TB_TRAMITE.OrderByDescending(t => t.DT_TRAMITE).First(n => n.CO_TRAMITE_PAI == null);
                 // With status 1 the items are detached and the broken seal is recorded as soon as
-                // the seal is loaded. This runs on every load with that status, so each load
-                // appends another metadata entry.
-                if (Tramite.ST_TRAMITE == 1)
+                // the seal is loaded. This runs only while the seal has no active 1546 entry of "0"
+                // (unavailable), so the broken seal is recorded once.
+                if (Tramite.ST_TRAMITE == 1 && !Lacre.RL_AGRUPADOR_METADATA.Any(a => a.CO_METADATA == 1546 && a.ST_ATIVO && a.DS_CONTEUDO == "0"))
                 {
                     RemoverItensDoLacre();
                     RealizarRompimentoDoLacre();
@@ -570,7 +576,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
                 else
                 {
                     // When the seal has no documents both lists are cleared. ExisteDivergencia,
-                    // Extraviar and Salvar then iterate a null list.
+                    // Extraviar and Salvar then skip the null list.
                     _documentoView.ViewModel.ListaItensDocs = null;
                     _documentoView.ViewModel.ListaCompleta = null;
                 }
