@@ -76,13 +76,21 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
         {
             try
             {
-                // Setting IsReadOnly on the column affects every row, not just this one, so the
-                // last row loaded decides whether the whole Aceito column can be edited.
-                e.Row.DataGrid.Columns["DocAceito"].IsReadOnly = ((DocumentoLacreItem)e.Row.DataItem).IsReadOnly;
+                // The Aceito column's editability is decided per row when an edit begins, so
+                // each row follows its own item's read-only state.
+                e.Row.DataGrid.BeginningEdit -= DgrDocs_BeginningEdit;
+                e.Row.DataGrid.BeginningEdit += DgrDocs_BeginningEdit;
             }
             catch
             {
             }
+        }
+
+        private void DgrDocs_BeginningEdit(object sender, C1.WPF.DataGrid.DataGridBeginningEditEventArgs e)
+        {
+            var item = e.Row.DataItem as DocumentoLacreItem;
+            if (item != null && item.IsReadOnly && e.Column == ((C1DataGrid)sender).Columns["DocAceito"])
+                e.Cancel = true;
         }
     }
 }

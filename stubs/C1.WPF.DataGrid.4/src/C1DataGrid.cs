@@ -46,6 +46,7 @@ namespace C1.WPF.DataGrid
         public event EventHandler<DataGridColumnEventArgs> LoadedColumnHeaderPresenter;
         public event EventHandler<DataGridSelectionChangedEventArgs> SelectionChanged;
         public event EventHandler<DataGridCreatingRowEventArgs> CreatingRow;
+        public event EventHandler<DataGridBeginningEditEventArgs> BeginningEdit;
 
         public DataGridColumnCollection Columns
         {
@@ -415,6 +416,14 @@ namespace C1.WPF.DataGrid
                 _generated.Add(column);
                 _columns.Add(column);
             }
+        }
+
+        /// <summary>Raises BeginningEdit for a cell; false when a handler cancels the edit.</summary>
+        internal bool OnBeginningEdit(DataGridRow row, DataGridColumn column)
+        {
+            var args = new DataGridBeginningEditEventArgs(column, row);
+            Raise(BeginningEdit, args);
+            return !args.Cancel;
         }
 
         private void Raise<T>(EventHandler<T> handler, T args) where T : EventArgs

@@ -189,6 +189,19 @@ namespace C1.WPF.DataGrid
     {
     }
 
+    /// <summary>Raised before a cell is edited (a check box clicked, a text box opened); Cancel keeps it unchanged.</summary>
+    public class DataGridBeginningEditEventArgs : CancelEventArgs
+    {
+        public DataGridBeginningEditEventArgs(DataGridColumn column, DataGridRow row)
+        {
+            Column = column;
+            Row = row;
+        }
+
+        public DataGridColumn Column { get; private set; }
+        public DataGridRow Row { get; private set; }
+    }
+
     /// <summary>Raised when the user starts a new row; this grid offers no new-row line, so it is not raised.</summary>
     public class DataGridCreatingRowEventArgs : CancelEventArgs
     {

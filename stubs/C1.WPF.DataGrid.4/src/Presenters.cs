@@ -114,7 +114,14 @@ namespace C1.WPF.DataGrid
         {
             base.OnPreviewMouseLeftButtonDown(e);
             if (Column.IsEditable && Content is System.Windows.Controls.Primitives.ToggleButton)
+            {
+                if (!Row.DataGrid.OnBeginningEdit(Row, Column))
+                {
+                    e.Handled = true;
+                    return;
+                }
                 IsEditing = true;
+            }
             if (e.ClickCount == 2 && Column.CanEdit && !(Content is TextBox))
                 BeginEdit();
         }
@@ -143,6 +150,8 @@ namespace C1.WPF.DataGrid
 
         private void BeginEdit()
         {
+            if (!Row.DataGrid.OnBeginningEdit(Row, Column))
+                return;
             var editor = Column.CreateContent(true);
             Content = editor;
             IsEditing = true;
