@@ -19,12 +19,23 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
         {
             try
             {
-                // The column's IsReadOnly is shared by all rows, so the last row loaded sets it
-                // for the whole grid; errors are swallowed so a bad row does not stop loading.
-                e.Row.DataGrid.Columns["PcAceito"].IsReadOnly = ((GrupoLacreItem)e.Row.DataItem).IsReadOnly;
+                // The column's IsReadOnly is shared by all rows, so the read-only state of each row
+                // is applied when editing begins; errors are swallowed so a bad row does not stop loading.
+                var grid = e.Row.DataGrid;
+                grid.BeginningEdit -= DgrDocs_OnBeginningEdit;
+                grid.BeginningEdit += DgrDocs_OnBeginningEdit;
             }
             catch
             {
+            }
+        }
+
+        private void DgrDocs_OnBeginningEdit(object sender, C1.WPF.DataGrid.DataGridBeginningEditEventArgs e)
+        {
+            var item = e.Row.DataItem as GrupoLacreItem;
+            if (item != null && item.IsReadOnly && e.Column == e.Row.DataGrid.Columns["PcAceito"])
+            {
+                e.Cancel = true;
             }
         }
     }
