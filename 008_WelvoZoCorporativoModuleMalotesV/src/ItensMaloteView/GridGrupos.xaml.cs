@@ -56,8 +56,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
                 else
                 {
                     // Merges by CO_DOCUMENTO so entries already in the cache keep their edited
-                    // state; unlike the first load, this branch does not filter on DT_REMOCAO.
-                    foreach (var item in pacote.TB_AGRUPADOR.RL_DOC_GRUPO.Select(d => d).ToList())
+                    // state; like the first load, this branch keeps only links not removed.
+                    foreach (var item in pacote.TB_AGRUPADOR.RL_DOC_GRUPO.Where(d => d.DT_REMOCAO == null).Select(d => d).ToList())
                     {
                         if (!rl_documento_grupo.Any(r => r.CO_DOCUMENTO == item.CO_DOCUMENTO))
                         {
@@ -134,9 +134,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
                 var pacote = ViewModel.ListaAgrupadorPacote.First(p => p.CO_GRUPO == codGrupo);
                 pacote.ST_ACEITE = false;
 
-                // Points the package's link list at the shared cache, which also holds other
-                // packages' rows.
-                pacote.TB_AGRUPADOR.RL_DOC_GRUPO = rl_documento_grupo;
+                // Points the package's link list at this package's rows from the shared cache.
+                pacote.TB_AGRUPADOR.RL_DOC_GRUPO = rl_documento_grupo.Where(r => r.CO_GRUPO == pacote.CO_GRUPO).ToList();
 
 
 
@@ -160,9 +159,9 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
                     ViewModel.ListaAgrupadorPacote.First(
                         p =>
                             p.CO_GRUPO == codGrupo);
-                // Only links the cache to the package; checking every document does not set the
-                // package as accepted.
-                pacote.TB_AGRUPADOR.RL_DOC_GRUPO = rl_documento_grupo;
+                // Only links the package's cached rows to the package; checking every document does
+                // not set the package as accepted.
+                pacote.TB_AGRUPADOR.RL_DOC_GRUPO = rl_documento_grupo.Where(r => r.CO_GRUPO == pacote.CO_GRUPO).ToList();
             }
         }
         private void DocsDoPacote_CreatingRow(object sender, DataGridCreatingRowEventArgs e)
