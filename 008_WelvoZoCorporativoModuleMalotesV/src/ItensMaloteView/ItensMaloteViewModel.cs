@@ -597,12 +597,11 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
 
                 // The filter keeps document items (type 2) that match the number when one is given
                 // and the main metadata value when one is given. A null number or a null value
-                // means "match any". An empty ValorCampoPrincipal is not null, so after an
-                // envelope load, searching by number alone also requires an empty metadata value
-                // to match.
+                // means "match any". An empty ValorCampoPrincipal, as left by an envelope load,
+                // also means "match any", so searching by number alone works.
                 documentoView.ViewModel.ListaItensDocs = new ObservableCollection<TB_MALOTE_ITENS>(_malote.TB_MALOTE_ENVIO.TB_MALOTE_ITENS.Where(
                                                     p => p.CO_TIPOITEM_MALOTE == 2 && ((p.CO_DOCUMENTO == _numeroDocumento || !_numeroDocumento.HasValue) &&
-                                                    ((p.TB_DOCUMENTOS.ValorMetadataPrincipal != null && p.TB_DOCUMENTOS.ValorMetadataPrincipal.Equals(_valorCampoPrincipal)) || _valorCampoPrincipal == null))));
+                                                    ((p.TB_DOCUMENTOS.ValorMetadataPrincipal != null && p.TB_DOCUMENTOS.ValorMetadataPrincipal.Equals(_valorCampoPrincipal)) || string.IsNullOrEmpty(_valorCampoPrincipal)))));
                 
                 PreencheGridItens(documentoView.ViewModel.ListaItensDocs);
             }
@@ -812,9 +811,9 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
                 // divergence text.
                 retorno = _tramitacaoService.AceitarDivergir(CoTramite, UsuarioWPF.UnidadeUsuario, (int)UsuarioWPF.GetUser().CodUsuario, Divergencia, true, new ObservableCollection<WelvoZo.Corporativo.POCO.TB_MALOTE_ITENS>(todosDocumentos));
 
-                // The divergence email goes out only when Divergencia is not null, after the
-                // service call has returned without an exception. An empty string still sends it.
-                if (Divergencia != null)
+                // The divergence email goes out only when Divergencia is not null or empty, after
+                // the service call has returned without an exception.
+                if (!string.IsNullOrEmpty(Divergencia))
                 {
                     EnviarEmailDivergencia(emailUnidade,  emailUsuario);
                 }
@@ -997,6 +996,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
                     }
                 }
                 linha += 1;
+                gfx.Dispose();
+                font.Dispose();
             }
 
             //AutoSizeColumn
@@ -1055,8 +1056,12 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
                             // Two extra "XX" characters are measured as padding so that text does
                             // not touch the column edge. Each column takes the widest cell in
                             // pixels, converted to twips.
-                            var sz = Size.Ceiling(
-                            gfx.MeasureString(s + "XX", new Font(fnt.FontName, (float)fnt.FontSize)));
+                            Size sz;
+                            using (var cellFont = new Font(fnt.FontName, (float)fnt.FontSize))
+                            {
+                                sz = Size.Ceiling(
+                                gfx.MeasureString(s + "XX", cellFont));
+                            }
                             if (sz.Width > wid)
                             {
                                 wid = sz.Width;
