@@ -208,6 +208,10 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 ViewModel.Malote.Unidade = new WelvoZo.Corporativo.POCO.Pesquisa.Unidade();
                 ViewModel.Malote.Unidade.Codigo = selecionarUnidade.Unidade.CO_SEQ_UNIDADE;
             }
+            else
+            {
+                ViewModel.Malote.Unidade = null;
+            }
 
             // Cleared again in PesquisarCmd_WorkedCompleted once the background search ends.
             this.busyIndicator1.IsBusy = true;
@@ -244,8 +248,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 return false;
             }
 
-            long nuLote;
-            if (!string.IsNullOrEmpty(txtNumLote.Text) && !long.TryParse(txtNumLote.Text, out nuLote))
+            int nuLote;
+            if (!string.IsNullOrEmpty(txtNumLote.Text) && !int.TryParse(txtNumLote.Text, out nuLote))
             {
                 Microsoft.Windows.Controls.MessageBox.Show("O campo número do lote deve conter somente números!",
                     "Consulta de Envelope", MessageBoxButton.OK, MessageBoxImage.Exclamation);
@@ -663,7 +667,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
         {
             // Only Tab and top-row or keypad digits reach the batch box. Every other key is
             // swallowed.
-            if(e.Key == Key.Tab || (e.Key >= Key.D0 && e.Key <= Key.D9) || (e.Key >= Key.NumPad0 && e.Key <= Key.NumPad9))
+            if(e.Key == Key.Tab || (e.Key >= Key.D0 && e.Key <= Key.D9 && (Keyboard.Modifiers & ModifierKeys.Shift) == 0) || (e.Key >= Key.NumPad0 && e.Key <= Key.NumPad9))
             {
                 return;
             }
