@@ -740,8 +740,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
         /// <summary>
         /// Returns the date of the exit movement that distributed this pouch's batch, or null when
         /// the user is neither administrator nor pouch manager. The result is cached in
-        /// distribuicaoLotes under the key type + batch. For example, type 1 and batch 23 give the
-        /// key "123", so every pouch of that batch costs one service call per search.
+        /// distribuicaoLotes under the key type + "|" + batch. For example, type 1 and batch 23 give the
+        /// key "1|23", so every pouch of that batch costs one service call per search.
         /// </summary>
         private DateTime? BuscarDataDistribuicao(TB_MALOTES malote)
         {
@@ -752,7 +752,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
 
             // Only the first pouch of a batch queries the service. Later pouches of the same batch
             // read the cached tuple.
-            if (!distribuicaoLotes.Any(p => p.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + malote.NU_LOTE.ToString())))
+            if (!distribuicaoLotes.Any(p => p.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString())))
             {
                 // Finds an exit ("S") movement whose envelope item description is "Tipo: {type};
                 // Lote: {batch}". This is the same text that is matched against the items in the
@@ -782,17 +782,17 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 // this search.
                 if (tramiteSaida != null && itensMalote.Count > 0)
                 {
-                    distribuicaoLotes.Add(new Tuple<string, string, DateTime?>(malote.NU_TIPO_MALOTE.ToString() + malote.NU_LOTE.ToString(), tramiteSaida.VW_USUARIO.DS_NOME, tramiteSaida.DT_TRAMITE));
+                    distribuicaoLotes.Add(new Tuple<string, string, DateTime?>(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString(), tramiteSaida.VW_USUARIO.DS_NOME, tramiteSaida.DT_TRAMITE));
                 }
                 else
                 {
-                    distribuicaoLotes.Add(new Tuple<string, string, DateTime?>(malote.NU_TIPO_MALOTE.ToString() + malote.NU_LOTE.ToString(), null, null));
+                    distribuicaoLotes.Add(new Tuple<string, string, DateTime?>(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString(), null, null));
                 }
             }
 
             // First() cannot fail here, because the block above adds the key whenever it is
             // missing.
-            return distribuicaoLotes.First(x => x.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + malote.NU_LOTE.ToString())).Item3;
+            return distribuicaoLotes.First(x => x.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString())).Item3;
 
         }
         private void PesquisarItem(Object coMalote)
@@ -853,6 +853,13 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
         /// </summary>
         private void SalvarLoteModificado()
         {
+            if (UnidadeSelecionada == null)
+            {
+                WelvoZo.Corporativo.Controls.EventsArgs.MessageEventArgs msgUnidade = new WelvoZo.Corporativo.Controls.EventsArgs.MessageEventArgs("Informe a unidade!", WelvoZo.Corporativo.Controls.Enums.TipoBotao.Ok, WelvoZo.Corporativo.Controls.Enums.TipoInformacao.Aviso);
+                _eventAggregator.GetEvent<WelvoZo.Corporativo.Controls.Event.MessageEvent>().Publish(msgUnidade);
+                return;
+            }
+
             if (!UnidadeSelecionada.ST_ATIVA)
             {
                 WelvoZo.Corporativo.Controls.EventsArgs.MessageEventArgs msg = new WelvoZo.Corporativo.Controls.EventsArgs.MessageEventArgs("A unidade informada está inativada!", WelvoZo.Corporativo.Controls.Enums.TipoBotao.Ok, WelvoZo.Corporativo.Controls.Enums.TipoInformacao.Aviso);
@@ -982,7 +989,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             }
         }
         /// <summary>
-        /// Takes the earliest root movement (no CO_TRAMITE_PAI) of type exit "S" that was not sent
+        /// Takes the latest root movement (no CO_TRAMITE_PAI) of type exit "S" that was not sent
         /// by the configured system user. Without the UsuarioSistema setting, it always returns
         /// null, and the transit columns stay empty.
         /// </summary>
@@ -995,7 +1002,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                     .Where(n => !n.CO_TRAMITE_PAI.HasValue
                                 && n.CO_USUARIO_ENVIO != CodigoUsuarioSistema.Value
                                 && n.ST_TIPO_ACAO.Equals("S"))
-                    .FirstOrDefault();
+                    .LastOrDefault();
             }
 
             return null;
@@ -1010,8 +1017,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             if (!VerDataDistribuicao)
                 return null;
 
-            if (distribuicaoLotes.Any(p => p.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + malote.NU_LOTE.ToString()) && p.Item2 != null))
-            { return distribuicaoLotes.First(p => p.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + malote.NU_LOTE.ToString()) && p.Item2 != null).Item2; }
+            if (distribuicaoLotes.Any(p => p.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString()) && p.Item2 != null))
+            { return distribuicaoLotes.First(p => p.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString()) && p.Item2 != null).Item2; }
             return string.Empty;
         }
         /// <summary>
