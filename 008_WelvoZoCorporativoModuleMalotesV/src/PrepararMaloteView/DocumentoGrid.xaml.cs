@@ -37,9 +37,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
         {
             var button = (Button)sender;
 
-            // ToString on a null Tag throws here, so the null check below only sees what ToString
-            // returned.
-            string value = button.Tag.ToString();
+            // A null Tag stays null here, so the null check below can reach the envelope message.
+            string value = button.Tag == null ? null : button.Tag.ToString();
 
             if (value != null)
                 ViewModel.RemoverDocumento(value);
