@@ -501,7 +501,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
 
         private bool CanAdicionarItem(object o)
         {
-            if (documentoItem != null)
+            if (documentoItem != null && malote != null)
             {
                 if (!string.IsNullOrEmpty(documentoItem.TX_DESCRICAO))
                 {
@@ -663,6 +663,17 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
 
             // Salvar runs through AsyncCommand, so messages are marshalled to the UI thread. Each
             // failed check returns an empty string, just as success does.
+            if (UnidadeDestino == null)
+            {
+                Application.Current.Dispatcher.BeginInvoke((Action)delegate
+                {
+                    var args = new MessageEventArgs("A unidade de destino não foi informada!", TipoBotao.BotaoEsquerdo, TipoInformacao.Erro);
+                    _eventAggregator.GetEvent<MessageEvent>().Publish(args);
+                });
+
+                return string.Empty;
+            }
+
             if (UnidadeDestino != null && !UnidadeDestino.ST_ATIVA)
             {
                 Application.Current.Dispatcher.BeginInvoke((Action)delegate
@@ -690,8 +701,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             malote.TB_MALOTE_ENVIO = new TB_MALOTE_ENVIO();
             malote.TB_MALOTE_ENVIO.CO_MALOTE = this.Malote.CO_SEQ_MALOTE;
             malote.TB_MALOTE_ENVIO.DT_CRIACAO = DateTime.Now;
-            // UnidadeDestino may be null here, because the inactive check above skips null. A null
-            // destination fails on this line.
+            // UnidadeDestino is not null here, because a null destination returns above.
             malote.TB_MALOTE_ENVIO.CO_UNID_DESTINO = this.UnidadeDestino.CO_SEQ_UNIDADE;
             malote.TB_MALOTE_ENVIO.ST_ORIGEM_UNIDADE = true;
             malote.TB_MALOTE_ENVIO.CO_UNID_ORIGEM = this.UnidadeUsuario.CO_SEQ_UNIDADE;
@@ -762,6 +772,13 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 return;
             }
 
+            if (this.Malote == null)
+            {
+                var args = new MessageEventArgs("O envelope não foi localizado na base de dados!", TipoBotao.BotaoEsquerdo, TipoInformacao.Erro);
+                _eventAggregator.GetEvent<MessageEvent>().Publish(args);
+                return;
+            }
+
             // The item is added through the dispatcher because this handler runs on the
             // publisher's thread and the item collection is bound to the UI. The add happens
             // later, so the success message below can appear before the row does.
@@ -769,8 +786,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             {
                 var itensMalote = new TB_MALOTE_ITENS();
                 itensMalote.CO_DOCUMENTO = ((TB_DOCUMENTOS)e.Document).CO_SEQ_DOCUMENTO;
-                // Malote must already be loaded by Localizar. If it is null, this throws inside
-                // the dispatcher callback and not in OnDocument.
+                // Malote must already be loaded by Localizar. OnDocument checks this before
+                // queueing the callback.
                 itensMalote.CO_MALOTE = this.Malote.CO_SEQ_MALOTE;
                 itensMalote.CO_TIPOITEM_MALOTE = 2;
                 itensMalote.ST_ACEITE = false;
