@@ -240,11 +240,10 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.DistribuicaoView
                 // field always receives a new collection, even when the input is null. A
                 // destination is chosen automatically only while UnidadeDestino is still null.
                 _envelopesEstoqueCritico = ValidarUnidades(value);
-                if (value != null && value.Count() > 0 && UnidadeDestino == null)
+                if (value != null && _envelopesEstoqueCritico.Count() > 0 && UnidadeDestino == null)
                 {
-                    // The first remaining entry becomes the destination. If ValidarUnidades
-                    // dropped every entry, First() throws here, because the count check above
-                    // reads the unfiltered value.
+                    // The first remaining entry becomes the destination. The count check above
+                    // reads the filtered collection, so First() always finds an entry.
                     TB_UNIDADE destino = _empresaService.CapturarUnidade(_envelopesEstoqueCritico.First().CO_UNIDADE);
                     if (destino != null)
                     {
@@ -447,9 +446,10 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.DistribuicaoView
                 MessageBoxButton.OK, MessageBoxImage.Warning);
                 return;
             }
-            // Fails only when the envelope, destination and origin codes are all zero.
+            // Fails when the envelope, destination and origin codes are all zero, or when no valid
+            // envelope was found.
             var existeEnvelope = VerificaEnvelope(maloteEnvio);
-            if (existeEnvelope==false) 
+            if (existeEnvelope==false || malote == null || maloteEnvio.CO_MALOTE == 0) 
             {
                 MessageBox.Show("É obrigatório informar um campo para distribuição!", "Envelope",
                 MessageBoxButton.OK, MessageBoxImage.Warning);
@@ -467,7 +467,7 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.DistribuicaoView
                 maloteEnvio.UnidadeOrigem = unidadeOrigem;
 
                 // After the success dialog, malote is the envelope found by PreencherMalote; a
-                // repeated or unknown envelope leaves it null, and this line then throws.
+                // repeated or unknown envelope stops before the dispatch.
                 malote.TB_MALOTE_ENVIO = maloteEnvio;
 
                 if (MessageBox.Show("Deseja imprimir a etiqueta do envelope?", "Envelope",
@@ -743,13 +743,14 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.DistribuicaoView
             if (!String.IsNullOrEmpty(maloteLote))
             {
                 // Two characters or fewer cannot hold both the type prefix and a number. The
-                // message built here is never published, so the method returns without notifying
+                // message built here is published, and the method returns without notifying
                 // the view.
                 if (MaloteLote.Length <= 2)
                 {
                     MessageEventArgs msg = new MessageEventArgs("Número de envelopes inválido.",
                                                                 TipoBotao.OK,
                                                                 TipoInformacao.Informacao);
+                    _eventAggregator.GetEvent<MessageEvent>().Publish(msg);
                     return;
                 }
 
@@ -764,12 +765,21 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.DistribuicaoView
                     MessageEventArgs msg = new MessageEventArgs("Número de envelope inválido, é permitido apenas números",
                                                                 TipoBotao.OK,
                                                                 TipoInformacao.Alerta);
+                    _eventAggregator.GetEvent<MessageEvent>().Publish(msg);
                     return;
                 }
 
-                // long.Parse throws on any leftover text that is not a number, unlike the TryParse
-                // used in PreencherLote.
-                long lote_caixa = long.Parse(maloteLote.DesformataNumeroMalote());
+                // Leftover text that is not a number publishes a message, like the TryParse used
+                // in PreencherLote.
+                long lote_caixa;
+                if (!long.TryParse(maloteLote.DesformataNumeroMalote(), out lote_caixa))
+                {
+                    MessageEventArgs msg = new MessageEventArgs("Número de envelope inválido, é permitido apenas números",
+                                                                TipoBotao.OK,
+                                                                TipoInformacao.Alerta);
+                    _eventAggregator.GetEvent<MessageEvent>().Publish(msg);
+                    return;
+                }
 
                 Malote = _maloteService.CapturarMalote(lote_caixa, tipo_malote);
 
