@@ -84,10 +84,11 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.ImportacaoView
         {
             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
             {
-                // True hides Confirm only; false shows Confirm and hides Cancel.
+                // True hides Confirm and shows Cancel; false shows Confirm and hides Cancel.
                 if ((bool)obj)
                 {
                     btnConfImport.Visibility = Visibility.Collapsed;
+                    btnCancelImport.Visibility = Visibility.Visible;
                 }
                 else
                 {
@@ -129,13 +130,23 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.ImportacaoView
 
             if (!String.IsNullOrEmpty(txtLote.Text))
             {
-                // The key filter lets only digits through, but pasted text or values past
-                // Int32/Int64 range still make Convert throw.
-                ViewModel.FiltroArquivo.NU_LOTE = Convert.ToInt32(txtLote.Text);
+                // The key filter lets only digits through; pasted text or values past
+                // Int32/Int64 range are not searched.
+                int lote;
+                if (!int.TryParse(txtLote.Text, out lote))
+                {
+                    return;
+                }
+                ViewModel.FiltroArquivo.NU_LOTE = lote;
             }
             if (!String.IsNullOrEmpty(txtEnvelope.Text))
             {
-                ViewModel.FiltroArquivo.NU_MALOTE = Convert.ToInt64(txtEnvelope.Text);
+                long malote;
+                if (!long.TryParse(txtEnvelope.Text, out malote))
+                {
+                    return;
+                }
+                ViewModel.FiltroArquivo.NU_MALOTE = malote;
             }
             if (!String.IsNullOrEmpty(cboImportado.Text) && cboImportado.Text != "Todos")
             {
