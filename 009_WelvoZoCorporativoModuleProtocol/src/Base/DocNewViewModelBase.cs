@@ -92,7 +92,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Base
                     IsEdition = _documento.CO_SEQ_DOCUMENTO > 0;
                 }
 
-                if (DocumentoChanged != null) {
+                if (ParentViewModel == null && DocumentoChanged != null) {
                     DocumentoChanged(this, null);
                 }
 
@@ -209,6 +209,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Base
         }
 
         private WelvoZo.Corporativo.Module.Protocolo.Interfaces.IDocumentIntegration _documentIntegration;
+        private EventHandler _integrationWorkCompleted;
         public WelvoZo.Corporativo.Module.Protocolo.Interfaces.IDocumentIntegration DocumentIntegration {
             get {
                 if(ParentViewModel != null){
@@ -217,18 +218,22 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Base
                 return _documentIntegration;
             }
             // Only the root stores the integration and subscribes DocumentIntegrationWorkCompleted
-            // to its WorkCompleted; setting it again adds another subscription, and the old
-            // integration stays subscribed.
+            // to its WorkCompleted; setting it again first removes the previous subscription.
             set {
                 if(ParentViewModel != null) {
                     ((DocNewViewModelBase)ParentViewModel).DocumentIntegration = value;
                 } else{
+                    if (_documentIntegration != null && _integrationWorkCompleted != null) {
+                        _documentIntegration.WorkCompleted -= _integrationWorkCompleted;
+                    }
+                    _integrationWorkCompleted = null;
                     _documentIntegration = value;
                     if (DocumentIntegrationChanged != null) {
                         DocumentIntegrationChanged(this, null);
                     }
                     if (_documentIntegration != null && DocumentIntegrationWorkCompleted != null){
-                        _documentIntegration.WorkCompleted += DocumentIntegrationWorkCompleted;
+                        _integrationWorkCompleted = DocumentIntegrationWorkCompleted;
+                        _documentIntegration.WorkCompleted += _integrationWorkCompleted;
                     }
                 }
                 RaisePropertyChanged(() => DocumentIntegration);
