@@ -36,7 +36,17 @@ namespace WelvoZo.Corporativo.Module.Protocolo
             
             // The search runs on behalf of the current user, so access permission comes back on
             // the result.
-            var atividade = docService.FilterAdvanced(new Usuario() { Codigo = UsuarioWPF.GetUser().CodUsuario }, new Documento() { Codigo = coDocumento }, ref p).FirstOrDefault();
+            TB_DOCUMENTOS atividade;
+            try
+            {
+                atividade = docService.FilterAdvanced(new Usuario() { Codigo = UsuarioWPF.GetUser().CodUsuario }, new Documento() { Codigo = coDocumento }, ref p).FirstOrDefault();
+            }
+            catch
+            {
+                docService.Abort();
+                throw;
+            }
+            docService.Close();
             
             return atividade;
             
@@ -47,7 +57,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo
             var doc = GetDocumento(coDocumento);
 
             // On denial, only the error message is published, and no tab is opened.
-            if (!doc.PermissaoAcesso)
+            if (doc == null || !doc.PermissaoAcesso)
             {
                 _eventAggregator.GetEvent<MessageEvent>().Publish(new Controls.EventsArgs.MessageEventArgs("Você não possui permissão de acesso a este documento!", TipoBotao.OK, TipoInformacao.ERRO));
                 return;
