@@ -200,7 +200,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
                 {
                     if (tb_IMAGEM_REJEITADA_METADATA.CO_METADA == taTipoMeta.Codigo)
                     {
-                        if (taTipoMeta.Tipo == TipoMetadata.Texto || taTipoMeta.Tipo == TipoMetadata.Geospacial || taTipoMeta.Tipo == TipoMetadata.Data)
+                        if (taTipoMeta.Tipo == TipoMetadata.Texto || taTipoMeta.Tipo == TipoMetadata.Geospacial || taTipoMeta.Tipo == TipoMetadata.Data ||
+                            taTipoMeta.Tipo == TipoMetadata.Decimal || taTipoMeta.Tipo == TipoMetadata.Moeda || taTipoMeta.Tipo == TipoMetadata.Numero)
                         {
                             if(tb_IMAGEM_REJEITADA_METADATA.TX_CONTEUDO.Contains("?"))
                                 return string.Empty;
