@@ -141,6 +141,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
 
             // Numbers starting with "69999" are tried first as rejected images. If LoadProposta
             // returns null, control falls through to the normal proposal lookup below.
+            ImagemRejeitada = null;
             if (numeroProposta.ToString().StartsWith("69999"))
             {                
                 #region Capturar Imagem da Proposta
@@ -148,6 +149,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
 
                 if (ImagemRejeitada != null)
                 {
+                    Imagens.Clear();
                     // An image without content is not added, but its product and metadata are
                     // still used.
                     if (ImagemRejeitada.BL_IMAGEM != null)
