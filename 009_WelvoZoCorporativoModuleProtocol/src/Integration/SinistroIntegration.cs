@@ -85,20 +85,20 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
                 try
                 {
                      // Claims with these prefixes come from the automation service; if that call
-                     // throws, the method returns without raising Error or WorkCompleted.
+                     // throws, Error is raised and the method returns.
                      Integracao = _setipAutomationService.GetSinistro(NumeroSinistro.Value.ToString());
                 }
                 catch (Exception)
                 {
+                    DocumentoIntegracao = null;
+                    Error(this, new MessageEventArgs("Não foi possível consultar o sinistro informado!", TipoBotao.Ok, TipoInformacao.Alerta));
                     return;
                 }
 
-                // This runs before the null check below, so a null result from GetSinistro throws
-                // here.
-                Integracao.RL_PRODUTO_TIPODOCUMENTO = _produtoService.CapturarRlPRodutoTipoDoc(Integracao.CO_PRODUTO_TIPODOCUMENTO);
-
                 if (Integracao != null)
                 {
+                    Integracao.RL_PRODUTO_TIPODOCUMENTO = _produtoService.CapturarRlPRodutoTipoDoc(Integracao.CO_PRODUTO_TIPODOCUMENTO);
+
                     ObservableCollection<TB_PRODUTO> produtosBag;
                     if (TipoDocumentoCache.CacheProduto)
                         produtosBag = new ObservableCollection<TB_PRODUTO>(TipoDocumentoCache.ListProdutos);
@@ -272,9 +272,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
                 DocumentoIntegracao.CO_DOCUMENTO_PAI = coDocumentoPai;
                 DocumentoIntegracao.CO_UNIDADE_ORIGEM = DocumentoPaiSinistro.CO_UNIDADE_ORIGEM;
                 DocumentoIntegracao.ST_ORIGINAL = true;
-                // FirstOrDefault followed by a member access throws if the parent's product has no
+                // The document type is left unset if the parent's product has no
                 // "PROCESSO DE SINISTRO" document type.
-                DocumentoIntegracao.CO_PROTIPODOC = _produtoService.FiltrarRlsProdTipoDoc((int)DocumentoPaiSinistro.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO).Where(p => p.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.Equals("PROCESSO DE SINISTRO")).FirstOrDefault().CO_SEQ_PRODUTO_TIPODOC;
+                var tipoDocPai = _produtoService.FiltrarRlsProdTipoDoc((int)DocumentoPaiSinistro.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO).Where(p => p.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.Equals("PROCESSO DE SINISTRO")).FirstOrDefault();
+                if (tipoDocPai != null)
+                    DocumentoIntegracao.CO_PROTIPODOC = tipoDocPai.CO_SEQ_PRODUTO_TIPODOC;
 
                 DocumentoIntegracao.TB_DOCUMENTOS_PAI = DocumentoPaiSinistro;
             }
@@ -296,15 +298,16 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
             DocumentoIntegracao.CO_DOCUMENTO_PAI = DocumentoPaiSinistro.CO_SEQ_DOCUMENTO;
             DocumentoIntegracao.CO_UNIDADE_ORIGEM = DocumentoPaiSinistro.CO_UNIDADE_ORIGEM;
             DocumentoIntegracao.ST_ORIGINAL = true;
-            // Like the lottery flow, this throws when the product has no "PROCESSO DE SINISTRO"
+            // Like the lottery flow, the type is left unset when the product has no "PROCESSO DE SINISTRO"
             // type.
-            DocumentoIntegracao.CO_PROTIPODOC =
+            var tipoDocProposta =
                 _produtoService.FiltrarRlsProdTipoDoc(
                     (int)DocumentoPaiSinistro.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO)
                     .Where(
                         p =>
-                        p.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.Equals("PROCESSO DE SINISTRO")).FirstOrDefault().
-                    CO_SEQ_PRODUTO_TIPODOC;
+                        p.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.Equals("PROCESSO DE SINISTRO")).FirstOrDefault();
+            if (tipoDocProposta != null)
+                DocumentoIntegracao.CO_PROTIPODOC = tipoDocProposta.CO_SEQ_PRODUTO_TIPODOC;
 
             DocumentoIntegracao.TB_DOCUMENTOS_PAI = DocumentoPaiSinistro;
         }
