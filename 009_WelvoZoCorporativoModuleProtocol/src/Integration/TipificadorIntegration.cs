@@ -121,7 +121,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
             {
                 Imagens = (List<ImagemVO>)documentoEvent.Imagens;
                 // Any image that came from a PDF locks the document type.
-                CanChangeTipoDoc = !Imagens.Any(p => p.FromPdf);
+                CanChangeTipoDoc = CanChangeTipoDoc && !Imagens.Any(p => p.FromPdf);
             }
             else
             {
