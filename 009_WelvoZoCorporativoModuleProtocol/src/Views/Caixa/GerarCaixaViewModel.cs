@@ -217,7 +217,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
 
             // CodItem is tested untrimmed here but trimmed when parsed, so leading spaces fail the
             // prefix check.
-            if (codItem.ToUpper().StartsWith("CX") || codItem.ToUpper().StartsWith("PC") || codItem.ToUpper().StartsWith("DC"))
+            if (codItem != null && (codItem.ToUpper().StartsWith("CX") || codItem.ToUpper().StartsWith("PC") || codItem.ToUpper().StartsWith("DC")))
             {
                 codigoLong = Impressao.CapturarCodigo(this.CodItem.Trim(), out inputType);
                 // Code 128 and QR labels are recognised but not accepted into a box.
@@ -251,10 +251,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
             else if (inputType == (byte)Etiqueta.Documento)
             {
                 // The product-document-type view is loaded with the document because its
-                // CO_PRODUTO is the ownership check below.
+                // CO_PRODUTO is the ownership check below, against the generated box's product;
+                // before a box is generated there is none and the label is refused.
                 var documento = _documentoService.Load(new POCO.Pesquisa.Documento() { Codigo = Convert.ToInt64(codigoLong) }, new ObservableCollection<string>() { "VW_PRODUTO_TIPO_DOCUMENTO" });
 
-                if (documento.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO == item.CO_SEQ_PRODUTO)
+                if (item != null && documento.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO == item.CO_SEQ_PRODUTO)
                 {
                     RL_DOC_GRUPO docgrupo = new RL_DOC_GRUPO();
                     docgrupo.CO_DOCUMENTO = documento.CO_SEQ_DOCUMENTO;
