@@ -971,6 +971,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
                     (int)(350 * divisor),
                     (int)(200 * divisor),
                     GraphicsUnit.Pixel);
+            gImgAssin.Dispose();
 
             return bmpFull;
 
@@ -1030,11 +1031,20 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         private void BuildPackage(string packageID)
         {
             bitMap = new Bitmap(_a4Width, _a4Height);
+            Graphics g = null;
+            Bitmap bmpQrCode = null;
+            Bitmap bmpCode128 = null;
+            System.Drawing.Font fontCodigo = null;
+            Pen pen = null;
+            Bitmap bmpCarimbo = null;
+            Graphics gCarimbo = null;
+            try
+            {
             bitMap.SetResolution(300, 300);
-            Graphics g = Graphics.FromImage(bitMap);
+            g = Graphics.FromImage(bitMap);
 
-            Bitmap bmpQrCode = GetQrCode(packageID);
-            Bitmap bmpCode128 = GetCode128(packageID);
+            bmpQrCode = GetQrCode(packageID);
+            bmpCode128 = GetCode128(packageID);
 
             g.FillRectangle(Brushes.White, new System.Drawing.Rectangle(0, 0, bitMap.Width, bitMap.Height));
 
@@ -1047,25 +1057,25 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             g.DrawImage(bmpCode128, widthMiddle - (bmpCode128.Width / 2), heightMiddle / 3, bmpCode128.Width, bmpCode128.Height);
             g.DrawImage(bmpQrCode, widthMiddle - (bmpQrCode.Width / 2), heightMiddle + heightMiddle / 2, bmpQrCode.Width, bmpQrCode.Height);
 
-            System.Drawing.Font fontCodigo = new System.Drawing.Font("Verdana", 15, System.Drawing.FontStyle.Regular);
+            fontCodigo = new System.Drawing.Font("Verdana", 15, System.Drawing.FontStyle.Regular);
 
             g.DrawString("PACOTE:", fontCodigo, Brushes.Black, new PointF(widthMiddle - 285, heightMiddle - 50));
             g.DrawString(packageID, fontCodigo, Brushes.Black, new PointF(widthMiddle - 285, heightMiddle - 50 + 100));
 
-            Pen pen = new Pen(Brushes.Black, 10);
+            pen = new Pen(Brushes.Black, 10);
             g.DrawRectangle(pen, widthMiddle - 300, heightMiddle + 400, 600, 200);
 
             // The stamp column is 6000 px tall but the page is only 3508 px, so only the first 11
             // of the 12 boxes, each 300 px, fall fully on the page. The same column is drawn
             // against the left edge and against the right edge.
-            Bitmap bmpCarimbo = new Bitmap(175, 6000);
-            Graphics gCarimbo = Graphics.FromImage(bmpCarimbo);
+            bmpCarimbo = new Bitmap(175, 6000);
+            gCarimbo = Graphics.FromImage(bmpCarimbo);
 
             int qtdeLetras = 300;
 
             for (int h = 0; h < 12; h++)
             {
-                Pen penCarimbo = new Pen(Brushes.Black, 10);
+                using (Pen penCarimbo = new Pen(Brushes.Black, 10))
                 gCarimbo.DrawRectangle(penCarimbo, 0, h * qtdeLetras, bmpCarimbo.Width, qtdeLetras);
             }
 
@@ -1079,7 +1089,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             TiffParms.Param[0] = LZW2;
             ImageCodecInfo codecInfo = GetEncoderInfo("image/tiff");
 
-            Get128Image(bitMap);
+            Get128Image(bitMap).Dispose();
 
             if (!_currentPdfDoc.IsOpen())
                 _currentPdfDoc.Open();
@@ -1103,11 +1113,18 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             _currentPdfDoc.NewPage();
             _itextImage = null;
 
-            gCarimbo.Dispose();
-            bmpCarimbo.Dispose();
-            bitMap.Dispose();
-            bmpQrCode.Dispose();
-            bmpCode128.Dispose();
+            }
+            finally
+            {
+                if (gCarimbo != null) gCarimbo.Dispose();
+                if (bmpCarimbo != null) bmpCarimbo.Dispose();
+                if (pen != null) pen.Dispose();
+                if (fontCodigo != null) fontCodigo.Dispose();
+                if (g != null) g.Dispose();
+                bitMap.Dispose();
+                if (bmpQrCode != null) bmpQrCode.Dispose();
+                if (bmpCode128 != null) bmpCode128.Dispose();
+            }
         }
 
         private static ImageCodecInfo GetEncoderInfo(String mimeType)
