@@ -286,6 +286,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
         private void btnSalvarUnidade_Click(object sender, RoutedEventArgs e)
         {
+            if (ViewModel.EmpresaModal == null)
+            {
+                MessageBox.Show("O campo empresa é obrigatório!", "Protocolo", MessageBoxButton.OK, MessageBoxImage.Information);
+                return;
+            }
             extImpressaoCaixaModal.Close();
             // Prints with only the company name; unit, product and document type are passed empty.
             Impressao.ImprimirEtiquetaAgrupador(ViewModel.Agrupador, ViewModel.EmpresaModal.DS_NOME_EMPRESA, String.Empty, String.Empty, String.Empty);
