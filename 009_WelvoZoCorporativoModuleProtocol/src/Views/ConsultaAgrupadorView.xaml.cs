@@ -133,7 +133,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
                 // Dropping the added item from the combo source keeps it from being added a second
                 // time. A second add would register the same control names again.
                 ViewModel.Metadados = new System.Collections.ObjectModel.ObservableCollection<TA_TIPO_METADATA>(ViewModel.Metadados.Where(n => n.CO_SEQ_METADATA != ViewModel.MetadadoSelecionado.CO_SEQ_METADATA));
-                ViewModel.Metadados.OrderBy(n => n.DS_DESCRICAO_USUARIO);
+                ViewModel.Metadados = new System.Collections.ObjectModel.ObservableCollection<TA_TIPO_METADATA>(ViewModel.Metadados.OrderBy(n => n.DS_DESCRICAO_USUARIO));
 
                 // Clearing the selection makes a second click do nothing until the user picks
                 // another item.
@@ -148,7 +148,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             TA_TIPO_METADATA dropado = (ViewModel.MetadadosAdicionados.First(m => m.CO_SEQ_METADATA == idMetadado));
            
             ViewModel.Metadados.Add(dropado);
-            ViewModel.Metadados.OrderBy(n => n.DS_DESCRICAO_USUARIO);
+            ViewModel.Metadados = new System.Collections.ObjectModel.ObservableCollection<TA_TIPO_METADATA>(ViewModel.Metadados.OrderBy(n => n.DS_DESCRICAO_USUARIO));
             ViewModel.MetadadosAdicionados.Remove(dropado);
 
             if (gridMetadatas.FindName("t" + idMetadado.ToString()) != null)
@@ -188,7 +188,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             // The count is taken up front and the first child is removed each pass, because the
             // collection shrinks while the loop runs.
             for (int i = gridMetadatas.Children.Count, j = 0; j < i; ++j)
+            {
+                string nome = ((FrameworkElement)gridMetadatas.Children[0]).Name;
+                if (!string.IsNullOrEmpty(nome) && gridMetadatas.FindName(nome) != null)
+                {
+                    gridMetadatas.UnregisterName(nome);
+                }
                 gridMetadatas.Children.Remove(gridMetadatas.Children[0]);
+            }
+            gridMetadatas.RowDefinitions.Clear();
 
             cboTipoGrupo.SelectedIndex = 0;
         }
