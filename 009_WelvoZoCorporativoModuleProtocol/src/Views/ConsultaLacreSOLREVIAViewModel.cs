@@ -464,8 +464,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
                             if (style != null && style.Font != null)
                                 font = style.Font;
                             // "XX" adds padding of about two characters to each cell's width. A
-                            // new Font is created on every measurement and is not disposed.
-                            System.Drawing.Size sz = System.Drawing.Size.Ceiling(graphics.MeasureString(str + "XX", new Font(font.FontName, font.FontSize)));
+                            // new Font is created on every measurement and disposed after use.
+                            System.Drawing.Size sz;
+                            using (Font fonteMedida = new Font(font.FontName, font.FontSize))
+                                sz = System.Drawing.Size.Ceiling(graphics.MeasureString(str + "XX", fonteMedida));
                             if (sz.Width > autoWidth)
                                 autoWidth = sz.Width;
                         }
