@@ -55,6 +55,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
         private Boolean isEnablePagina;
         private int codFilaAtual;
         private Boolean _isFilaTramite;
+        private TB_DOCUMENTOS _docPendente;
+        private TB_MALOTE_ENVIO _malPendente;
+        private MessageViewModel _mvmResposta;
 
         public int QtdeTotalGridMalote
         {
@@ -324,6 +327,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
                 // filaTriagem must be open at this point. A non-empty QtdMaxima with no open queue
                 // throws here.
                 _filaService.AtualizarQtdMaxima(filaTriagem.CO_SEQ_FILA, Int32.Parse(qtdMaxima));
+                filaTriagem = _filaService.GetFilaAberta("AC") ?? filaTriagem;
                 
             }
         }
@@ -398,8 +402,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
         {
             // The first two characters of NumMalote are the envelope type and the rest is the
             // envelope number, so "03123" gives type 3 and number 123. A value shorter than two
-            // characters, or with non-digits, throws here.
-            Byte tipoMalote = (Byte)int.Parse(numMalote.Substring(0, 2));
+            // characters, or with non-digits, shows a message instead.
+            Byte tipoMalote;
+            Int64 numero;
+            if (!LerNumMalote(out tipoMalote, out numero))
+            {
+                return;
+            }
             string num = numMalote.Remove(0, 2);
             Int32 coFila = 0;
 
@@ -427,6 +436,22 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
             // envelope; the total count is discarded.
             ListaMalotes = _maloteService.CapturarMalotesFila(out count, coFila, Int64.Parse(num), tipoMalote, 1, 1);
            
+        }
+
+        private bool LerNumMalote(out Byte tipoMalote, out Int64 numero)
+        {
+            int tipo = 0;
+            numero = 0;
+            bool valido = !string.IsNullOrEmpty(numMalote) && numMalote.Length >= 2
+                          && int.TryParse(numMalote.Substring(0, 2), out tipo)
+                          && Int64.TryParse(numMalote.Remove(0, 2), out numero);
+            tipoMalote = (Byte)tipo;
+            if (!valido)
+            {
+                MessageEventArgs error = new MessageEventArgs(Resources.ERRO_017, TipoBotao.Ok, TipoInformacao.Atencao);
+                _eventAggregator.GetEvent<Corporativo.Controls.Event.MessageEvent>().Publish(error);
+            }
+            return valido;
         }
 
         private void RemoverDocumento(object parameter)
@@ -478,18 +503,21 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
                     codigo = Int32.Parse(numDocumento.Remove(numDocumento.Count() - 1, 1).Replace("DC", "").Replace("-", ""));
                     numDocumento = codigo.ToString();
                 }
+                else
+                {
+                    Int32.TryParse(numDocumento, out codigo);
+                }
 
                 // This check comes after the parse, so a bad document code throws even when no
                 // intake queue is open.
-                if (FilaTriagem == null)
+                if (FilaTriagem == null || maloteEnvio == null)
                 {
                     return;
                 }
 
-                // Uses the selected envelope (MaloteEnvio), which is null until a row has been
-                // selected, and parses NumDocumento again. Without the "DC" prefix, codigo stays
-                // 0, so LoadById below is called with 0 even when the number is plain digits.
-                if (maloteEnvio.TB_MALOTE_ITENS.FirstOrDefault(m => m.CO_DOCUMENTO == Int32.Parse(numDocumento)) == null)
+                // Uses the selected envelope (MaloteEnvio), which must have been selected, and the
+                // code read above, whether it came with the "DC" prefix or as plain digits.
+                if (maloteEnvio.TB_MALOTE_ITENS.FirstOrDefault(m => m.CO_DOCUMENTO == codigo) == null)
                 {
 
                     TB_DOCUMENTOS documento = _documentoService.LoadById(codigo);
@@ -516,18 +544,25 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
                                                         TipoBotao.SimNao, TipoInformacao.Duvida);
                                 _eventAggregator.GetEvent<Corporativo.Controls.Event.MessageEvent>().Publish(args);
 
-                                // The answer comes back through a handler added to the
-                                // MessageViewModel from the service locator. Every question adds
-                                // another handler, and none is ever removed, so an 'S' answer can
-                                // also run the handlers left over from earlier questions.
+                                // The answer comes back through a single handler added to the
+                                // MessageViewModel from the service locator. It acts once, on the
+                                // document and envelope of the latest question only.
                                 MessageViewModel mvm = (MessageViewModel)ServiceLocator.Current.GetInstance(typeof(MessageViewModel));
-                                mvm.RespostaBotao += (sender, e) =>
+                                _docPendente = documento;
+                                _malPendente = mal;
+                                if (_mvmResposta != mvm)
+                                {
+                                    _mvmResposta = mvm;
+                                    mvm.RespostaBotao += (sender, e) =>
                                                          {
-                                                             if(e.Objeto == 'S')
+                                                             TB_DOCUMENTOS doc = _docPendente;
+                                                             _docPendente = null;
+                                                             if(e.Objeto == 'S' && doc != null)
                                                              {
-                                                                 AddDoc(documento, mal);
+                                                                 AddDoc(doc, _malPendente);
                                                              }
                                                          };
+                                }
                             }
                             else
                             {
@@ -569,9 +604,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
             documento.TB_MALOTE_ITENS.Add(item);
 
             _maloteService.AdicionarDocMalote(documento);
-            // This sets the field directly. PropertyChanged is not raised and the document list is
-            // not reloaded, so the screen keeps showing the envelope that was selected before.
-            maloteEnvio = mal;
+            // Adds the item to the envelope and selects it through the property, which reloads the
+            // document list and raises PropertyChanged.
+            mal.TB_MALOTE_ITENS.Add(item);
+            MaloteEnvio = mal;
             MessageEventArgs msg = new MessageEventArgs("Documento adicionado ao envelope " + mal.TB_MALOTES.NU_MALOTE.ToString() + " com sucesso!", TipoBotao.Ok, TipoInformacao.Informativo);
             _eventAggregator.GetEvent<Corporativo.Controls.Event.MessageEvent>().Publish(msg);
         }
@@ -579,7 +615,12 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
         private void AdicionarMalote()
         {
             // Uses the same type/number split of NumMalote as PesquisarMalote.
-            Byte tipoMalote = (Byte)int.Parse(numMalote.Substring(0, 2));
+            Byte tipoMalote;
+            Int64 numero;
+            if (!LerNumMalote(out tipoMalote, out numero))
+            {
+                return;
+            }
             string num = numMalote.Remove(0, 2);
 
             TB_MALOTES malote = _maloteService.CapturarMaloteComTramitacoes(Int64.Parse(num), tipoMalote, null, null);
@@ -602,10 +643,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
                 return;
             }
 
-            // Compares the envelope list loaded into filaTriagem against the capacity. That list
-            // is not refreshed by the timer, so envelopes added from this screen may not count
-            // toward the limit until the queue is loaded again.
-            if (filaTriagem.TB_MALOTE_ENVIO.Count < filaTriagem.NU_QUANTIDADE_MALOTES)
+            // Compares the queue's current envelope count, read from the service, against the
+            // capacity.
+            if (_maloteService.GetQuantidadeMalotesFila(filaTriagem.CO_SEQ_FILA) < filaTriagem.NU_QUANTIDADE_MALOTES)
             {
                 // The envelope is only accepted when one of its routings has the SECAM unit as its
                 // destination.
