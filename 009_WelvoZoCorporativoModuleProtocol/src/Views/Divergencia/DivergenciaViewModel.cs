@@ -149,6 +149,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                         return;
                     }
                     var tp = this.Tramite.TB_AGRUPADOR;
+                    // The group's metadata 225 is required for the mark; First throws before any
+                    // service call if the group has none, and the catch below shows that message.
+                    var divergdt = tp.RL_AGRUPADOR_METADATA.First(a => a.CO_METADATA == 225);
                     // Links with DT_REMOCAO set were already detached, so only the active document
                     // and child-group links are accepted and then removed.
                     var lstrl = tp.RL_DOC_GRUPO.Where(a => !a.DT_REMOCAO.HasValue).ToList();
@@ -179,9 +182,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                     this._agrupadorService.RemoverDocGrupoLista(new ObservableCollection<RL_DOC_GRUPO>(lstrl));
                     this._agrupadorService.RemoverGrupoLista(new ObservableCollection<RL_AGRUPADOR_AGRUPADOR>(lstAg));
                     // The new metadata row hangs under the group's metadata 225 and copies its
-                    // data group; if the group has no 225 row, divergdt is null, the initializer
-                    // throws and nothing is added to the group.
-                    var divergdt = tp.RL_AGRUPADOR_METADATA.FirstOrDefault(a => a.CO_METADATA == 225);
+                    // data group.
                     RL_AGRUPADOR_METADATA md = new RL_AGRUPADOR_METADATA
                     {
                         CO_METADATA = 1546,
