@@ -415,7 +415,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
             string metasValidas =  string.Empty;
 
-            if (!this.IsOriginal.HasValue)
+            if (!this.IsCadastroDireto && !this.IsOriginal.HasValue)
             {
                 metasValidas += "\nÉ necessário especificar se o documento é original";
             }
@@ -614,6 +614,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             }
             catch (Exception ex)
             {
+                this.IsBusy = false;
                 System.Windows.MessageBox.Show(ex.Message);
             }
 
