@@ -264,13 +264,12 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             }
             else
             {
-                // At least one text or date field must be filled. The conference type and the
-                // review checkboxes alone do not count as a filter.
+                // At least one text or date field must be filled. The conference type, the
+                // review checkboxes and an unticked period do not count as a filter.
                 if ((string.IsNullOrEmpty(this.txtFila.Text)) && 
                     (string.IsNullOrEmpty(this.txtNumeroDocumento.Text)) &&
                     (string.IsNullOrEmpty(this.txtNumeroPacote.Text)) &&
-                    (!cbDataFinal.Value.HasValue) &&
-                    (!cbDataInicial.Value.HasValue)&&
+                    (this.chbxDatasIF.IsChecked != true || (!cbDataFinal.Value.HasValue && !cbDataInicial.Value.HasValue)) &&
                     (!dtpDataRevisao.Value.HasValue)&&
                     (string.IsNullOrEmpty(txtMetadadoPrincipal.Text)))
                 {
@@ -287,9 +286,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 }
 
                 // This is a lifted comparison on nullable dates. It is false when either date is
-                // empty, so a range open on one side passes. The check applies even when the
-                // period checkbox is unticked, because the pickers keep their values.
-                if (cbDataFinal.Value < cbDataInicial.Value)
+                // empty, so a range open on one side passes. The check applies only when the
+                // period checkbox is ticked, like the copy in RecuperaDados.
+                if (this.chbxDatasIF.IsChecked == true && cbDataFinal.Value < cbDataInicial.Value)
                 {
                     MessageBox.Show("A data final deve ser maior que a inicial!", "Conferência de documentos", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                     return false;
@@ -361,10 +360,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             this.ViewModel.MetadadoPrincipal = this.txtMetadadoPrincipal.Text;
             
 
-            // The dates are copied even when the period checkbox is unticked. Disabling the
+            // The dates are copied only when the period checkbox is ticked. Disabling the
             // pickers does not clear their values.
-            this.ViewModel.DataInicial = cbDataInicial.Value;
-            this.ViewModel.DataFinal = cbDataFinal.Value;
+            this.ViewModel.DataInicial = this.chbxDatasIF.IsChecked == true ? cbDataInicial.Value : null;
+            this.ViewModel.DataFinal = this.chbxDatasIF.IsChecked == true ? cbDataFinal.Value : null;
         }
 
         /// <summary>
@@ -865,8 +864,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         /// <param name="e">Argumentos do evento.</param>
         private void chbxDatasIF_Unchecked(object sender, RoutedEventArgs e)
         {
-            // The period pickers are disabled but keep their values, which RecuperaDados still
-            // reads.
+            // The period pickers are disabled but keep their values, which RecuperaDados then
+            // ignores.
             this.cbDataInicial.IsEnabled = false;
             this.cbDataFinal.IsEnabled = false;
         }
