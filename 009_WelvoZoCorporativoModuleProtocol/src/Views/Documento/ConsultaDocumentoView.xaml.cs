@@ -488,7 +488,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                         // caso nao tenha, emite uma mensagem para o usuario
                         if (!ViewModel.DataInicial.HasValue && selUnidadeOrigem.Unidade == null &&
                            selUnidadeDestino.Unidade == null && 
-                           string.IsNullOrEmpty(txtCustom.Text) && ViewModel.ListaMetasVinc.Count == 0)
+                           string.IsNullOrEmpty(ViewModel.TxMetadata) && ViewModel.ListaMetasVinc.Count == 0)
                         {
                           MessageBox.Show("É necessário mais um filtro de pesquisa!",
                                           "Protocolo",
@@ -937,7 +937,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             {
                 foreach (TB_DOCUMENTOS item in tbFilhos)
                 {
-                    if (item != null)
+                    if (item != null && FindName("cb" + item.CO_SEQ_DOCUMENTO) != null)
                         UnregisterName("cb" + item.CO_SEQ_DOCUMENTO);
                 }
             }
@@ -1063,7 +1063,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 var list = ViewModel.DocumentosSelecionados.Where(s => s.NU_IMAGENS > 0);
                 if (list.Count() > 0)
                 {
-                    dgrDocsPDFs.ItemsSource = list;
+                    dgrDocsPDFs.ItemsSource = new ListCollectionView(ViewModel.DocumentosSelecionados) { Filter = o => ((TB_DOCUMENTOS)o).NU_IMAGENS > 0 };
                     // The PDF list is capped at 75% of the view height minus 35, for example 800
                     // gives 565 pixels.
                     dgrDocsPDFs.MaxHeight = this.ActualHeight * 0.75 - 35; 
