@@ -742,9 +742,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
                 if (_documentosPDFs.Count() > 0)
                 {
-                    // The dialog starts in document order. The query is deferred, so it is
-                    // re-evaluated against the current selection.
-                    dgrDocsPDFs.ItemsSource = _documentosPDFs;
+                    // The dialog starts in document order. A filtered view over the selection
+                    // follows later changes to it.
+                    ListCollectionView _viewPDFs = new ListCollectionView(ViewModel.DocumentosSelecionados);
+                    _viewPDFs.Filter = o => ((TB_DOCUMENTOS)o).NU_IMAGENS > 0;
+                    dgrDocsPDFs.ItemsSource = _viewPDFs;
 
                     // The list is capped at 75% of the view height minus 35 pixels for the button
                     // row. In a 600 pixel view that gives 415 pixels.
