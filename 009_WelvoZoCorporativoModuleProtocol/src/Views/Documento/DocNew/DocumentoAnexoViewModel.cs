@@ -91,6 +91,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
             private void bWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
             {
                 IsBusy = false;
+                if (e.Error != null)
+                    System.Windows.MessageBox.Show(e.Error.Message);
             }
 
             /// <summary>
@@ -121,6 +123,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
             {
                   // The Count check makes a repeated load a no-op once the list is filled; Limpar
                   // must empty it before the children can be loaded again.
+                  var lista = DocumentosPesquisados;
                   if (Documento.PossuiFilhos && DocumentosPesquisados.Count == 0)
                   {
                         // The two include paths bring each child's product type and metadata in
@@ -136,12 +139,16 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                               "TB_DOCUMENTOS_FILHOS.RL_DOCUMENTO_METADATA"
                         });
 
-                        foreach (var item in documentoFilhos.TB_DOCUMENTOS_FILHOS)
+                        // The collection is bound to the UI, so the adds run on the dispatcher
+                        // in one block that the worker waits for; the items are in place before
+                        // DoWork returns. A list already filled, or replaced by Limpar meanwhile,
+                        // is left as it is.
+                        System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
                         {
-                              // The collection is bound to the UI, so each Add is queued to the
-                              // dispatcher instead of running on the worker thread; the items
-                              // appear after DoWork has returned and IsBusy may already be false.
-                              System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                              if (lista != DocumentosPesquisados || lista.Count != 0)
+                                    return;
+
+                              foreach (var item in documentoFilhos.TB_DOCUMENTOS_FILHOS)
                               {
                                     // A child gets a volume label only from an active metadata
                                     // entry with code 1432; when there are several, First takes
@@ -153,9 +160,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                                     else
                                           DocumentosPesquisados.Add(new Tuple<string, TB_DOCUMENTOS>("Sem Volume",
                                                 item));
-
-                              }));
-                        }
+                              }
+                        }));
                   }
             }
       }
