@@ -274,6 +274,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
         void bWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             IsBusy = false;
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         void bWorker_DoWork(object sender, DoWorkEventArgs e)
