@@ -42,11 +42,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
 
             void ImagensViewModel_DocumentoChanged(object sender, EventArgs e)
             {
-                  // Reloads when there is no saved document, or when the viewer holds no document
+                  // With a document set, reloads when it is not saved, or when the viewer holds no document
                   // or a different one; the same saved document already in the viewer is not
                   // reopened. ProtocoloViewModel is read here, so it must be set before Documento
                   // changes.
-                  if ((Documento == null) || ((Documento.CO_SEQ_DOCUMENTO <= 0) || ((ProtocoloViewModel.CoDocumento <= 0) || (ProtocoloViewModel.CoDocumento != Documento.CO_SEQ_DOCUMENTO))))
+                  if ((Documento != null) && ((Documento.CO_SEQ_DOCUMENTO <= 0) || ((ProtocoloViewModel.CoDocumento <= 0) || (ProtocoloViewModel.CoDocumento != Documento.CO_SEQ_DOCUMENTO))))
                         CarregaWork();
             }
 
