@@ -77,6 +77,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                     if (fileData.Length > 10 * 1024 * 1024)
                     {
                         MessageBox.Show("Tamanho do arquivo inválido", "Protocolo", MessageBoxButton.OK, MessageBoxImage.Warning);
+                        fileStream.Close();
                         fpArquivoRelatorio.ClearSelection();
                         return;
                     }
@@ -86,6 +87,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                     fpArquivoProposta.IsEnabled = true;
 
                     fileStream.Read(fileData, 0, (int)fpArquivoRelatorio.SelectedFile.Length);
+                    fileStream.Close();
 
                     ViewModel.Arquivo = new TA_DOCUMENTO_ARQUIVO() { DS_EXTENSAO = fpArquivoRelatorio.SelectedFileName.Split('.').LastOrDefault(), BB_ARQUIVO = fileData, DS_DESCRICAO = string.Empty, ST_ATIVO = true};
                    
@@ -137,11 +139,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                     if (fileData.Length > 10 * 1024 * 1024)
                     {
                         MessageBox.Show("Tamanho do arquivo inválido", "Protocolo", MessageBoxButton.OK, MessageBoxImage.Warning);
+                        fileStream.Close();
                         fpArquivoProposta.ClearSelection();
                         return;
                     }
 
                     fileStream.Read(fileData, 0, (int)fpArquivoProposta.SelectedFile.Length);
+                    fileStream.Close();
 
                     // The extension is the text after the last dot, upper-cased, so "pdf" and
                     // "PDF" both match. A name with no dot is compared as a whole.
@@ -159,10 +163,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
 
                         if (fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault().ToUpper() == "JPG" || fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault().ToUpper() == "JPEG")
                         {
-                            using (var ms = new MemoryStream(fileData))
-                            {
-                                Arquivo = (System.Drawing.Bitmap)System.Drawing.Bitmap.FromStream(ms);
-                            }
+                            // The stream stays open because the bitmap reads from it for its whole
+                            // lifetime; it holds only managed memory.
+                            var ms = new MemoryStream(fileData);
+                            Arquivo = (System.Drawing.Bitmap)System.Drawing.Bitmap.FromStream(ms);
 
                             tt = System.Drawing.Graphics.FromImage(Arquivo);
                         }
@@ -173,7 +177,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                                 // Copying into a new Bitmap gives a non-indexed pixel format.
                                 // Graphics.FromImage throws on indexed formats such as many PNG
                                 // and GIF files, so this copy lets those be drawn on too.
-                                Arquivo = new System.Drawing.Bitmap(new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms)));
+                                using (var origem = System.Drawing.Image.FromStream(ms))
+                                using (var copia = new System.Drawing.Bitmap(origem))
+                                {
+                                    Arquivo = new System.Drawing.Bitmap(copia);
+                                }
                                 tt = System.Drawing.Graphics.FromImage(Arquivo);
                             }
                         }
@@ -193,20 +201,30 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                             // JPEG files get a 12 pt font at (1080, 205). Because of the centre
                             // alignment, X is the horizontal centre of the text, not its left
                             // edge.
-                            tt.DrawString(metas, new Font("Tahoma", 12), new SolidBrush(color), new System.Drawing.Point(1080, 205), drawFormat);
+                            using (var fonte = new Font("Tahoma", 12))
+                            using (var pincel = new SolidBrush(color))
+                            {
+                                tt.DrawString(metas, fonte, pincel, new System.Drawing.Point(1080, 205), drawFormat);
+                            }
                         }
                         else
                         {
                             // Other image formats get a larger 26 pt font at (1435, 270). The two
                             // positions are fixed pixel coordinates and do not scale with the
                             // image size.
-                            tt.DrawString(metas, new Font("Tahoma", 26), new SolidBrush(color), new System.Drawing.Point(1435, 270), drawFormat);
+                            using (var fonte = new Font("Tahoma", 26))
+                            using (var pincel = new SolidBrush(color))
+                            {
+                                tt.DrawString(metas, fonte, pincel, new System.Drawing.Point(1435, 270), drawFormat);
+                            }
                         }
 
                         ImageConverter converter = new ImageConverter();
                         // The stamped bitmap replaces the bytes read from disk, so only the
                         // stamped image is saved.
                         fileData = (byte[])converter.ConvertTo(Arquivo, typeof(byte[]));
+                        tt.Dispose();
+                        Arquivo.Dispose();
                         // DS_EXTENSAO keeps the name's original extension. The description is the
                         // same reference with " Proposta" appended.
                         ViewModel.Arquivo = new TA_DOCUMENTO_ARQUIVO() { DS_EXTENSAO = fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault(), BB_ARQUIVO = fileData, DS_DESCRICAO = ViewModel.RelatorioKiprev.DS_DESCRICAO.Replace("relatório KIPREV", "").Trim() + " Proposta", ST_ATIVO = true };
@@ -247,6 +265,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                     if (fileData.Length > 10 * 1024 * 1024)
                     {
                         MessageBox.Show("Tamanho do arquivo inválido", "Protocolo", MessageBoxButton.OK, MessageBoxImage.Warning);
+                        fileStream.Close();
                         fpArquivoTelaAsc.ClearSelection();
                         return;
                     }
@@ -256,6 +275,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                     fpArquivoTelaAsc.IsEnabled = true;
 
                     fileStream.Read(fileData, 0, (int)fpArquivoTelaAsc.SelectedFile.Length);
+                    fileStream.Close();
 
                     // Screenshots are stored unchanged under the fixed description "Tela Asc" and
                     // go through the same save command as proposal images.
