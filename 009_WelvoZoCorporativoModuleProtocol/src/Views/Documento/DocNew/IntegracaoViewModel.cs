@@ -434,9 +434,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
         {
             // The handler hookup and DoWork are sent back to the UI dispatcher. The integration
             // then runs on the UI thread, even though this method is called from the background
-            // worker. BeginInvoke returns at once, so the worker finishes and clears IsBusy before
+            // worker. Invoke waits for the dispatched work, so the worker clears IsBusy only after
             // DoWork itself has run.
-            Application.Current.Dispatcher.BeginInvoke(new Action(() 
+            Application.Current.Dispatcher.Invoke(new Action(() 
             => 
             {                
                 // A handler is added each time Importar runs. Every search creates a new
