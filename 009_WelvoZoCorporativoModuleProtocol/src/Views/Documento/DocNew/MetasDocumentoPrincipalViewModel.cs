@@ -129,7 +129,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
 		{
 			// Access is checked against a fresh query for the parent document as the current user,
 			// not against the parent already attached to the document.
-			if(!GetDocumentLoaded().PermissaoAcesso)
+			TB_DOCUMENTOS documentoCarregado = GetDocumentLoaded();
+			if(documentoCarregado == null || !documentoCarregado.PermissaoAcesso)
 			{
 				MessageEventArgs args = new MessageEventArgs("Você não possui permissão de acesso a este documento!", TipoBotao.Ok, TipoInformacao.Alerta);
 				_eventAggregator.GetEvent<MessageEvent>().Publish(args);
