@@ -313,8 +313,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                             // set.
                             this.ViewModel.MetadatasCompleto.FirstOrDefault(m => m.TA_TIPO_METADATA.DS_DESCRICAO_FINAL.ToUpper().Equals("SALDO DE MIGRAÇÃO - CONVÊNIOS")).IsMasked = false;
                             this.ViewModel.MetadatasCompleto.FirstOrDefault(m => m.TA_TIPO_METADATA.DS_DESCRICAO_FINAL.ToUpper().Equals("SALDO DE MIGRAÇÃO - CONVÊNIOS")).IsReadOnly = true;
-                            this.ViewModel.MetadatasCompleto.FirstOrDefault(m => m.TA_TIPO_METADATA.DS_DESCRICAO_FINAL.ToUpper().Equals("SALDO DE TRANSFERÊNCIA")).IsMasked = false;
-                            this.ViewModel.MetadatasCompleto.FirstOrDefault(m => m.TA_TIPO_METADATA.DS_DESCRICAO_FINAL.ToUpper().Equals("SALDO DE TRANSFERÊNCIA")).IsReadOnly = true;
+                            this.ViewModel.MetadatasCompleto.FirstOrDefault(m => m.TA_TIPO_METADATA.DS_DESCRICAO_FINAL.ToUpper().Equals("SALDO DE TRANSFERENCIA")).IsMasked = false;
+                            this.ViewModel.MetadatasCompleto.FirstOrDefault(m => m.TA_TIPO_METADATA.DS_DESCRICAO_FINAL.ToUpper().Equals("SALDO DE TRANSFERENCIA")).IsReadOnly = true;
                             this.ViewModel.MetadatasCompleto = new ObservableCollection<RL_DOCUMENTO_METADATA>(this.ViewModel.MetadatasCompleto);
                         }
                         else if (cbo.SelectedValue.Equals("Mensal") ||
