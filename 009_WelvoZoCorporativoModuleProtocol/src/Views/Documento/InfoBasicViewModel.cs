@@ -677,6 +677,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
                 }
 
+                // Read before Documento is replaced below, since that replacement resets IsEdition.
+                var codDocumentoAtual = IsEdition && Documento != null ? Documento.CO_SEQ_DOCUMENTO : 0;
+
                 // A KiprevIntegration result does not replace Documento here.
                 if (! DocumentIntegration.GetType().Name.Equals("KiprevIntegration"))
                 {
@@ -818,9 +821,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 {
                     // When editing a saved document, the integration data keeps the current
                     // document id so it updates instead of creating a new record.
-                    if (IsEdition && Documento.CO_SEQ_DOCUMENTO > 0)
+                    if (codDocumentoAtual > 0)
                     {
-                        DocumentIntegration.DocumentoIntegracao.CO_SEQ_DOCUMENTO = Documento.CO_SEQ_DOCUMENTO;
+                        DocumentIntegration.DocumentoIntegracao.CO_SEQ_DOCUMENTO = codDocumentoAtual;
                     }
 
                     Documento = DocumentIntegration.DocumentoIntegracao;
@@ -902,7 +905,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 {
                     // While editing with an integration whose document type is the selected one,
                     // the product is not reset from the stored type.
-                    if (!IsEdition || DocumentIntegration == null ||
+                    if (!IsEdition || DocumentIntegration == null || ProdutoTipoDocumento == null ||
                         DocumentIntegration.DocumentoIntegracao.CO_PROTIPODOC != ProdutoTipoDocumento.CO_SEQ_PRODUTO_TIPODOC)
                     {
                         Produto = docProdTipoDoc.TB_PRODUTO;
@@ -1220,21 +1223,26 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
                     NumeroMaloteFila = NumeroMaloteFila.Replace(" ", "");
                     // Everything after the two-digit prefix is the malote number, e.g. "0112345"
-                    // gives type 1 and number 12345. long.Parse throws on non-digits after the
-                    // prefix.
+                    // gives type 1 and number 12345. A number that does not parse is treated as
+                    // not found.
                     string nrMalote = NumeroMaloteFila.Substring(2, NumeroMaloteFila.Length - 2);
                     // The prefix goes through int then byte, so "01" becomes 1 and "99" becomes
                     // 99.
-                    var maoteEnvio = _maloteService.CapturarMaloteEnvio(long.Parse(nrMalote), byte.Parse(int.Parse(tpEnvelope).ToString()));
+                    long nrMaloteNum;
+                    var maoteEnvio = long.TryParse(nrMalote, out nrMaloteNum) ? _maloteService.CapturarMaloteEnvio(nrMaloteNum, byte.Parse(int.Parse(tpEnvelope).ToString())) : null;
 
                     if (maoteEnvio != null)
                     {
                         MaloteEnvio = maoteEnvio.TB_MALOTE_ENVIO;
                     }
+                    else
+                    {
+                        MaloteEnvio = null;
+                    }
                 }
 
-                // MaloteEnvio keeps any value from an earlier search when the envelope lookup
-                // returns null, so this check can pass on a stale malote.
+                // MaloteEnvio is cleared when the envelope lookup returns null, so this check
+                // reflects the latest search.
                 if (MaloteEnvio == null)
                 {
                     // A placeholder is offered only to quality operators and only for queue
