@@ -57,8 +57,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         {
             dgrTramiteDocumento.Visibility = System.Windows.Visibility.Collapsed;
             stkLegenda.Visibility = System.Windows.Visibility.Visible;
-            btnExportar.IsEnabled = true;
-            // Turns export back on even when the chart is empty, so it does not mirror what
+            btnExportar.IsEnabled = _orgChart.Header != null;
+            // Turns export back on only when the chart has content, so it mirrors what
             // PopulateOrgChart decided.
             toolbarCommands.Visibility = Visibility.Visible;
         }        
@@ -81,7 +81,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             Hierarquia hierarquia = loadedRow as Hierarquia;
             // Only rows with children get a toggle; leaf rows keep an empty panel so their header
             // width stays the same.
-            if (hierarquia.Filhos.Count > 0)
+            if (hierarquia != null && hierarquia.Filhos.Count > 0)
             {
                 var toggleButton = new System.Windows.Controls.Primitives.ToggleButton();
 
@@ -137,12 +137,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
         private void dgrTramiteDocumento_LoadedCellPresenter(object sender, DataGridCellEventArgs e)
         {
-            // When the cast fails, item is null, so the padding step throws for column 0 before
-            // the null check below.
+            // When the cast fails, item is null, so padding and shading are skipped for that row.
             var item = e.Cell.Row.DataItem as Hierarquia;
 
             // Determines padding based on the row level
-            if (e.Cell.Column.Index == 0)
+            if (e.Cell.Column.Index == 0 && item != null)
                 e.Cell.Presenter.Padding = new
                     Thickness(item.Level * 16, 0, 0, 0);
             if (item != null)
@@ -228,8 +227,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             // Process save file dialog box results
             if (result == true)
             {
-                // The comparison is case-sensitive, so a name ending in ".PNG" is turned down.
-                if (System.IO.Path.GetExtension(dlg.FileName) != ".png")
+                // The comparison ignores case, so a name ending in ".PNG" is accepted.
+                if (!string.Equals(System.IO.Path.GetExtension(dlg.FileName), ".png", StringComparison.OrdinalIgnoreCase))
                 {
                     Microsoft.Windows.Controls.MessageBox.Show("Não foi possível salvar a imagem porque a extensão é diferente de .png.", "Imagem", MessageBoxButton.OK, MessageBoxImage.Error);
                     return;
