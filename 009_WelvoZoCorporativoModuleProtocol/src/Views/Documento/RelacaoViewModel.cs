@@ -52,6 +52,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         private ObservableCollection<RL_DOC_GRUPO> _docsGrupo;
         private ObservableCollection<TA_TIPO_GRUPO> _listTipoGrupo = new ObservableCollection<TA_TIPO_GRUPO>();
         private PaginacaoControl _pgControl = new PaginacaoControl();
+        private bool _carregando;
+        private bool _recarregar;
 
         #endregion
 
@@ -138,6 +140,19 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         /// </summary>
         private void bWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            _carregando = false;
+            if (_recarregar)
+            {
+                _recarregar = false;
+                CarregaWorker();
+                return;
+            }
+            if (e.Error != null)
+            {
+                IsBusy = false;
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             PopulateOrgChartCmd.Execute(null);
             IsBusy = false;
         }
@@ -282,7 +297,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                     // are visited.
                     foreach (var subhg in hg.Filhos)
                     {
-                        if (subhg.TB_MALOTES != null)
+                        if (subhg.TB_MALOTES != null && subhg.TB_MALOTES.TB_TRAMITE != null)
                         {
                             var tramiteSaida = subhg.TB_MALOTES.TB_TRAMITE.LastOrDefault(p => p.ST_TIPO_ACAO == "S" && p.CO_TRAMITE_PAI == null);
 
@@ -418,6 +433,12 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             // IsBusy goes on before the worker starts and is cleared only when it completes, so
             // the view stays marked busy for the whole load.
             IsBusy = true;
+            if (_carregando)
+            {
+                _recarregar = true;
+                return;
+            }
+            _carregando = true;
             var bWorker = new BackgroundWorker();
             bWorker.DoWork += bWorker_DoWork;
             bWorker.RunWorkerCompleted += bWorker_RunWorkerCompleted;
