@@ -103,7 +103,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             // than two characters and no type is picked (index 0 is the blank entry, -1 is no
             // selection). An unknown prefix selects "SISDOC", so each value set here must match an
             // enum name with underscores turned into spaces.
-            if (this.ViewModel.CodigoGrupoSelecionado != null && this.ViewModel.CodigoGrupoSelecionado.Length > 2 && (cboTipoGrupo.SelectedIndex == 0 || cboTipoGrupo.SelectedIndex == -1))
+            if (this.ViewModel.CodigoGrupoSelecionado != null && this.ViewModel.CodigoGrupoSelecionado.Trim().Length > 2 && (cboTipoGrupo.SelectedIndex == 0 || cboTipoGrupo.SelectedIndex == -1))
             {
                 this.ViewModel.CodigoGrupoSelecionado = this.ViewModel.CodigoGrupoSelecionado.Trim().ToUpper();
 
