@@ -120,8 +120,20 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             // collection directly. The service calls also run on that thread and block the panel
             // until they return.
             var timer = new DispatcherTimer {Interval = new TimeSpan(0, 0, 30)};
-            timer.Tick += new EventHandler(timer_Tick);
+            var alvo = new WeakReference(this);
+            timer.Tick += (s, e) => TickFraco(alvo, (DispatcherTimer)s, e);
             timer.Start();
+        }
+
+        private static void TickFraco(WeakReference alvo, DispatcherTimer timer, EventArgs e)
+        {
+            var vm = alvo.Target as PainelEscaninhoViewModel;
+            if (vm == null)
+            {
+                timer.Stop();
+                return;
+            }
+            vm.timer_Tick(timer, e);
         }
 
         private void timer_Tick(object sender, EventArgs e)
