@@ -28,9 +28,17 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
             InitializeComponent();
             this.ViewModel.IPAntena = string.Empty;
             // Closing the main window stops reading and destroys the reader, so the reader
-            // connection does not outlive the application.
-            Application.Current.MainWindow.Closing += MainWindow_Closing;
+            // connection does not outlive the application. The view model is shared, so one
+            // handler holding it, not this view, serves every view of the session.
+            if (!_fechamentoInscrito)
+            {
+                _fechamentoInscrito = true;
+                var viewModel = this.ViewModel;
+                Application.Current.MainWindow.Closing += (s, args) => viewModel.DesconectarAntenaCmd.Execute(null);
+            }
         }
+
+        private static bool _fechamentoInscrito;
 
         private void btnConectar_Click(object sender, RoutedEventArgs e)
         {
@@ -128,11 +136,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
             // The stored power is clamped to 800..3000 hundredths of a dBm. A slider value of 5 to
             // 7 still stores 800, so 6 dBm on screen sends 8 dBm.
             this.ViewModel.ValorReadPower = sldrReadPwr.Value >= 8 && sldrReadPwr.Value <= 30 ? ViewModel.ValorReadPower = Convert.ToInt32(100 * sldrReadPwr.Value) : sldrReadPwr.Value < 8 ? Convert.ToInt32(800) : ViewModel.ValorReadPower = Convert.ToInt32(3000);
-        }
-
-        void MainWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            ViewModel.DesconectarAntenaCmd.Execute(null);
         }
     }
 }
