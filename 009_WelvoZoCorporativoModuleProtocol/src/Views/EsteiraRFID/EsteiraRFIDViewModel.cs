@@ -167,7 +167,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
         StreamWriter log;
         public DateTime StartDateLog { get; set; }
         /// <summary>
-        /// Grows by one task per accepted tag read and is never cleared or awaited.
+        /// Holds one task per accepted tag read until it has completed, and is never awaited.
         /// </summary>
         List<Task> Tasks = new List<Task>();
         string PATHLOGS = @"C:\LogsEsteiraRFID\";
@@ -209,13 +209,14 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
         {
             // Shows the busy indicator while Connect blocks on the network call.
             IsBusyAntena = true;
+            ThingMagic.Reader newReader = null;
 
             try
             {
                 string ConnectString = IPAntena; 
 
                 ThingMagic.Reader.SetSerialTransport("tcp", SerialTransportTCP.CreateSerialReader);
-                ThingMagic.Reader newReader = ThingMagic.Reader.Create(ConnectString);
+                newReader = ThingMagic.Reader.Create(ConnectString);
                 newReader.Connect();
                 // Assigned only after Connect succeeds, so a failed connect leaves any earlier
                 // reader in objReader.
@@ -231,6 +232,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
             }
             catch (Exception )
             {
+                if (newReader != null)
+                {
+                    if (objReader == newReader)
+                        objReader = null;
+                    try { newReader.Destroy(); }
+                    catch (Exception) { }
+                }
                 IsBusyAntena = false;
                 var msg = new MessageEventArgs("Problema ao conectar a antena!", TipoBotao.Ok, TipoInformacao.Error);
                 _eventAggregator.GetEvent<MessageEvent>().Publish(msg);
@@ -320,6 +328,16 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
 
         private void ReadException(Object sender, ReaderExceptionEventArgs e)
         {
+            Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+            {
+                LogWrite("Erro na leitura da antena");
+                if (objReader != null && ReferenceEquals(objReader, sender))
+                {
+                    try { DesconectarAntena(); }
+                    catch (Exception) { objReader = null; IsEnableConnect = true; IsEnableDisconnect = false; }
+                    _eventAggregator.GetEvent<MessageEvent>().Publish(new MessageEventArgs("Problema na leitura da antena!", TipoBotao.Ok, TipoInformacao.Error));
+                }
+            }));
         }
 
         /// <summary>
@@ -337,12 +355,12 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
                     // characters are the group type, and the rest is the numeric bundle code.
                     rfidContent = rfidContent.ConvertHexToString().Replace("\0", "");
 
-                    var tipoGrupo = TipoGrupoCache.BuscarGrupo(rfidContent.Substring(0, 2));
-                    if (tipoGrupo != null && tipoGrupo.CO_SEQ_TIPO_GRUPO > 0)
+                    var tipoGrupo = rfidContent.Length > 2 ? TipoGrupoCache.BuscarGrupo(rfidContent.Substring(0, 2)) : null;
+                    long numeroAgrupador;
+                    if (tipoGrupo != null && tipoGrupo.CO_SEQ_TIPO_GRUPO > 0 && long.TryParse(rfidContent.Substring(2), out numeroAgrupador))
                     {
-                        // Throws if the remainder is not numeric, which would escape into the
-                        // reader's thread.
-                        var numeroFormatado = long.Parse(rfidContent.Substring(2)).FormatarNumeroAgrupador(tipoGrupo.CO_SEQ_TIPO_GRUPO);
+                        // A remainder that is not numeric is skipped.
+                        var numeroFormatado = numeroAgrupador.FormatarNumeroAgrupador(tipoGrupo.CO_SEQ_TIPO_GRUPO);
 
                         Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                         {
@@ -364,6 +382,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
                         // Starts a lookup for every read, including repeat reads. The dispatched
                         // work later de-duplicates them through InAnalysis. int.Parse overflows on
                         // codes that long.Parse above accepts.
+                        // Completed tasks are dropped, and reading Exception marks a faulted one as observed.
+                        Tasks.RemoveAll(t => t.IsCompleted && (t.Exception == null || t.IsFaulted));
                         Tasks.Add(Task.Factory.StartNew(() => TramitarAgrupador(int.Parse(rfidContent.Substring(2)), numeroFormatado, tipoGrupo.CO_SEQ_TIPO_GRUPO, e.TagReadData.Rssi), cancelToken));
                     }
                 }
@@ -390,10 +410,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
                         if (ListaRFID[index].InAnalysis)
                             itemExiste.InAnalysis = false;
                     }
-                    // This trim can remove the row being processed when it is the 25th, leaving
-                    // index pointing past it.
+                    // This trim can remove the row being processed when it is the 25th, so index
+                    // is looked up again.
                     if (ListaRFID.Count == 25)
+                    {
                         ListaRFID.RemoveAt(ListaRFID.Count() - 1);
+                        index = ListaRFID.IndexOf(itemExiste);
+                    }
 
                     // Uses the last registration for this type and code. When there is none, the
                     // bundle is reported as not registered.
@@ -408,7 +431,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
                         if (agrupador.CO_ULTIMO_TRAMITE != null)
                         {
                             msgNota = string.Format("Item {0}: {1}", numeroFormatado, "Já possui trâmite");
-                            itemExiste.HasTramite = true;
+                            if (itemExiste != null)
+                                itemExiste.HasTramite = true;
                         }
                         else
                         {
@@ -416,12 +440,14 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
                             // Any other value is treated as an error.
                             if (_tramitacaoService.TramitarItemEsteiraRFID(UnidadeGealcSedoc, UnidadeSEIMG, UsuarioSistema, codigoGrupo, (TipoGrupo)agrupador.CO_TIPO_GRUPO) == 1)
                             {
-                                itemExiste.IsSucess = true;
+                                if (itemExiste != null)
+                                    itemExiste.IsSucess = true;
                                 msgNota = string.Format("Item {0}: {1}", numeroFormatado, "Tramitado com sucesso");
                             }
                             else
                             {
-                                itemExiste.IsError = true;
+                                if (itemExiste != null)
+                                    itemExiste.IsError = true;
                                 msgNota = string.Format("Item {0}: {1}", numeroFormatado, "Erro ao tramitar");
                             }
                         }
@@ -429,7 +455,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
                     else
                     {
                         msgNota = string.Format("Item {0}: {1}", numeroFormatado, "Etiqueta RFID não cadastrada");
-                        itemExiste.NotHasRFID = true;
+                        if (itemExiste != null)
+                            itemExiste.NotHasRFID = true;
                     }
 
                     LogWrite(msgNota);
