@@ -260,8 +260,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             // The current page and page size come from PgControl, and the total row count across
             // all pages comes back through the out parameter.
             ListaFilas = _filaService.CapturarFilas(out _totalRegistros, _fila, _situacaoFila, _statusFila, data , PgControl.RegistrosPorPagina, PgControl.PaginaAtual);
-            // Returning here when there are no results skips the TotalRegistros update, so
-            // PgControl keeps the total from the previous search.
+            // The total is stored before the empty-result check, so a search with no results
+            // also resets the total kept in PgControl.
+            PgControl.TotalRegistros = _totalRegistros;
             if (ListaFilas == null || ListaFilas.Count == 0)
             {
                 var msgError = new MessageEventArgs("Não foi encontrado nenhum registro!",
@@ -270,7 +271,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
                 _eventAggregator.GetEvent<MessageEvent>().Publish(msgError);
                 return;
             }
-            PgControl.TotalRegistros = _totalRegistros;            
         }
 
         #endregion
