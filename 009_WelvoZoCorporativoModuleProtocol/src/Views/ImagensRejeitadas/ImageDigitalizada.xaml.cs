@@ -128,7 +128,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
             // The filter makes this instance receive only selections tagged with its own Guid, so
             // several open tabs do not react to each other's selections; the Guid must be set
             // before subscribing.
-            this._eventAggregator.GetEvent<DocumentSelecionadoEvent>().Subscribe(DocConsultado, ThreadOption.PublisherThread, true, e => e.GUID == this.Guid);
+            this._eventAggregator.GetEvent<DocumentSelecionadoEvent>().Subscribe(DocConsultado, ThreadOption.PublisherThread, false, e => e.GUID == this.Guid);
         }
 
         /// <summary>
@@ -211,12 +211,12 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
 
         private void RecuperarProximaImagem()
         {
-            // Assigns the field directly, so no change notice is raised for ImagemRejeitada here;
-            // VisualizarImagem sets it again. When no image is left the previous one stays on
+            // No change notice is raised for ImagemRejeitada here; VisualizarImagem sets the
+            // field. When no image is left the previous one stays on
             // screen.
-            imagemRejeitada = _imgRejeitadaService.NextImageToProcess(Convert.ToInt32(this.usuario.CodUsuario));
-            if (imagemRejeitada != null)
-                VisualizarImagem(imagemRejeitada);
+            var proximaImagem = _imgRejeitadaService.NextImageToProcess(Convert.ToInt32(this.usuario.CodUsuario));
+            if (proximaImagem != null)
+                VisualizarImagem(proximaImagem);
         }
 
         private void CreateDocumentIntegration()

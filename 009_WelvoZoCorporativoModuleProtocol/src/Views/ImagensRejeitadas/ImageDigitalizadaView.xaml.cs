@@ -331,16 +331,17 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
                                                                MessageBoxButton.YesNo,
                                                                System.Windows.MessageBoxImage.Question) == MessageBoxResult.Yes)
                 {
+                    // The view model keeps the processed image when none is left, so an unchanged
+                    // ImagemRejeitada means there is no further image.
+                    var imagemProcessada = ViewModel.ImagemRejeitada;
                     ViewModel.RecuperarProximaImgCmd.Execute(null);
-                }
-                // This check runs whether the operator answered Yes or No. A null ImagemRejeitada
-                // at this point shows the message either way.
-                if (ViewModel.ImagemRejeitada == null)
-                {
-                    Microsoft.Windows.Controls.MessageBox.Show("Não existe mais imagem",
-                                                           "Prover Imagem",
-                                                           MessageBoxButton.OK,
-                                                           System.Windows.MessageBoxImage.Information);
+                    if (ViewModel.ImagemRejeitada == imagemProcessada)
+                    {
+                        Microsoft.Windows.Controls.MessageBox.Show("Não existe mais imagem",
+                                                               "Prover Imagem",
+                                                               MessageBoxButton.OK,
+                                                               System.Windows.MessageBoxImage.Information);
+                    }
                 }
             }
         }
