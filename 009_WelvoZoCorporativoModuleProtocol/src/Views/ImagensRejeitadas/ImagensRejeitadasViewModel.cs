@@ -522,10 +522,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
                 }
             }
 
-            // Replaces the previous filter. Proxima is always false. The free-text NomeTrabalho
+            // Builds the new filter, which replaces the stored one only once all input is valid.
+            // Proxima is always false. The free-text NomeTrabalho
             // goes into DsErro, while the selected job name fills DsNomeTrabalho. A rejection type
             // whose id is 0 or less is sent as null.
-            this.ImagemRejeitada = new ImagemRejeitada
+            ImagemRejeitada filtro = new ImagemRejeitada
             {
                 CoFila = intFila,
                 Proxima = false,
@@ -560,7 +561,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
                 Int64 tryParseInt = 0;
                 if (Int64.TryParse(this.Pacote, out tryParseInt))
                 {
-                    this.ImagemRejeitada.NuPacote = tryParseInt;
+                    filtro.NuPacote = tryParseInt;
                 }
                 else
                 {
@@ -573,12 +574,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
             // With no product selected, CoProduto is left at its default in the new filter.
             if (this.Produto != null)
             {
-                this.ImagemRejeitada.CoProduto = this.Produto.CO_SEQ_PRODUTO;
+                filtro.CoProduto = this.Produto.CO_SEQ_PRODUTO;
             }
 
             // The service returns one page according to _pgControl. The object is passed by ref,
             // so the service may update or replace the paging state that ExportarExcel later
             // checks.
+            this.ImagemRejeitada = filtro;
             this.ListCodImageRejeitada = _imgRejeitadaService.FiltrarImagemRejeitada(this.ImagemRejeitada, ref _pgControl);
 
             // Any row reveals the export button. An empty result still replaces the list, so the
@@ -801,7 +803,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
                                 font = style.Font;
                             // "XX" adds about two characters of margin, and Size.Ceiling rounds
                             // up. Example: a measured width of 118.4 pixels becomes 119.
-                            System.Drawing.Size sz = System.Drawing.Size.Ceiling(graphics.MeasureString(strval + "XX", new Font(font.FontName, font.FontSize)));
+                            System.Drawing.Size sz;
+                            using (Font measureFont = new Font(font.FontName, font.FontSize))
+                            {
+                                sz = System.Drawing.Size.Ceiling(graphics.MeasureString(strval + "XX", measureFont));
+                            }
                             if (sz.Width > size)
                                 size = sz.Width;
                         }
