@@ -171,7 +171,18 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
                 _eventAggregator.GetEvent<MessageEvent>().Publish(msgEvent);
                 return;
             }
-            BuildOpenAgreement();
+            try
+            {
+                BuildOpenAgreement();
+            }
+            catch (Exception ex)
+            {
+                var msgEvent = new MessageEventArgs(string.Format("Não foi possível gerar a capa: {0}", ex.Message),
+                                                    Controls.Enums.TipoBotao.Ok,
+                                                    Controls.Enums.TipoInformacao.Erro);
+                _eventAggregator.GetEvent<MessageEvent>().Publish(msgEvent);
+                return;
+            }
             string path = Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
             // A new GUID per run gives each generated PDF a distinct name beside the executable,
             // so earlier files are not overwritten.
@@ -305,8 +316,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
             };
             // The version is fixed at 9, so the symbol keeps the same size whatever the text
             // length.
-            var qrcode = qrCodeEncoder.Encode(TipoDocumento);
-            return new WriteableBitmap(CreateBitmapSourceFromBitmap(qrcode));
+            using (var qrcode = qrCodeEncoder.Encode(TipoDocumento))
+            {
+                return new WriteableBitmap(CreateBitmapSourceFromBitmap(qrcode));
+            }
         }
         private WriteableBitmap GetCode128()
         {
@@ -322,7 +335,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
             
             // The barcode encodes the upper-cased type. The QR code encodes TipoDocumento exactly
             // as typed.
-            return new WriteableBitmap(CreateBitmapSourceFromBitmap((System.Drawing.Bitmap)bitmap.Encode(encode, TipoDocumento.ToUpper(), width, height)));
+            using (var imagem = (System.Drawing.Bitmap)bitmap.Encode(encode, TipoDocumento.ToUpper(), width, height))
+            {
+                return new WriteableBitmap(CreateBitmapSourceFromBitmap(imagem));
+            }
         }
 
         /// <summary>
@@ -338,14 +354,25 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
                 throw new System.ArgumentNullException("bitmap");
             }
 
-            bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                bitmap.GetHbitmap(),
-                System.IntPtr.Zero,
-                System.Windows.Int32Rect.Empty,
-                System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            IntPtr hBitmap = bitmap.GetHbitmap();
+            try
+            {
+                bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                    hBitmap,
+                    System.IntPtr.Zero,
+                    System.Windows.Int32Rect.Empty,
+                    System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            }
+            finally
+            {
+                DeleteObject(hBitmap);
+            }
 
             return bitmapSource;
         }
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         #endregion
     }
 }
