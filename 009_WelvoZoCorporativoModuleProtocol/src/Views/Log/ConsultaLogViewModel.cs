@@ -455,10 +455,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Log
                 return string.Empty;
             }
 
-            // Checks the count of the rows returned, not p.TotalRegistros, so with 25 rows per
-            // page this branch only triggers if the service returns more than one page. The
-            // message still shows the full total.
-            if (Historicos.Count > 1000)
+            // Checks the full total reported by the service in p.TotalRegistros, not only the
+            // rows of the current page. The message still shows the full total.
+            if (p.TotalRegistros > 1000)
             {
                 MessageEventArgs args = new MessageEventArgs("A busca é abrangente e retornou quantidade excessiva de registros, realize uma busca mais específica. Total de registros: " + p.TotalRegistros, TipoBotao.OK, TipoInformacao.Aviso);
                 this._eventAggregator.GetEvent<MessageEvent>().Publish(args);
