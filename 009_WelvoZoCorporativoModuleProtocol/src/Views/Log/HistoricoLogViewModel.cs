@@ -277,11 +277,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Log
             }
         }
         /// <summary>
-        /// Clears the busy flag even if the load threw; the error in e.Error is not inspected.
+        /// Clears the busy flag even if the load threw; an error in e.Error is shown to the user.
         /// </summary>
         void bWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             IsBusy = false;
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
         }
 
         /// <summary>
@@ -308,6 +312,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Log
         /// </summary>
         private string DefineNomeUsuario(decimal item)
         {
+            lock (usuarioImagens)
+            {
             if (usuarioImagens.Any(p => p.Key.Equals(item)))
             {
                 return usuarioImagens.First(p => p.Key.Equals(item)).Value;
@@ -324,6 +330,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Log
                     return tbUsuario.DS_NOME;
                 }
                 return string.Empty;
+            }
             }
         }
 
