@@ -398,6 +398,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                          p => p.CO_GRUPO_FILHO == item.CodigoGrupoFilho &&
                          p.CO_GRUPO_PAI == item.CodigoGrupoPai && !p.DT_REMOCAO.HasValue);
 
+                        if (relac == null) continue;
+
                         relac.CO_USUARIO_REMOCAO = UsuarioWPF.GetUser().CodUsuario;
 
                         _agrupadorService.RemoverGrupo(relac);
@@ -465,6 +467,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         /// <returns></returns>
         public string Paginar(string pgAtual)
         {
+            if (int.TryParse(pgAtual, out int pagina) && pagina > 0)
+            {
+                _pgControl.PaginaAtual = pagina;
+            }
             PopulaGrideHierarquia();
             // The total is recalculated only for page "1". Other pages keep the label from the
             // last time page 1 was loaded.
@@ -611,7 +617,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             if (Agrupador != null && Agrupador.CO_SEQ_GRUPO > 0)
             {
                 var list = _agrupadorService.LoadFilhosAgrupadorGroupHierarchyPaginado((long)Agrupador.CO_SEQ_GRUPO, false, ref _pgControl);
-                if (Agrupador.CO_TIPO_GRUPO != 10 || Agrupador.CO_TIPO_GRUPO != 11)
+                if (Agrupador.CO_TIPO_GRUPO != 10 && Agrupador.CO_TIPO_GRUPO != 11)
                 {
                     // Rows are sorted by the digits in their metadata description.
                     list = new ObservableCollection<WelvoZo.Corporativo.POCO.Retorno.Hierarquia>(list.OrderBy(p => p.DescricaoMetadataGrupo.GetOnlyNumbersOrDefault()));
@@ -647,7 +653,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 if (TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO != (long)Enumeradores.TipoAgrupador.Caixa)
                 {
                     ObservableCollection<WelvoZo.Corporativo.POCO.Retorno.Hierarquia> filhos = _agrupadorService.LoadFilhosAgrupadorGroupHierarchyPaginado((long)nuGrupo, false, ref _pgControl);
-                    if (TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO != 10 || TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO != 11)
+                    if (TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO != 10 && TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO != 11)
                     {
                         filhos = new ObservableCollection<Hierarquia>(filhos.OrderBy(p => p.DescricaoMetadataGrupo.GetOnlyNumbersOrDefault()));
                     }
