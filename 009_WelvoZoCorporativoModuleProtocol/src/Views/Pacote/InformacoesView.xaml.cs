@@ -45,10 +45,19 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             LastPageCmd = new DelegateCommand(LastPage);
             NextPageCmd = new DelegateCommand(NextPage);
             lblDataUsuarioCadastro.Visibility = Visibility.Collapsed;
-            // The handler is attached once per constructed view. Because the part is NonShared,
-            // each new instance adds another subscription that keeps this view reachable from the
-            // main window.
-            System.Windows.Application.Current.MainWindow.Closing += MainWindow_Closing;
+            // The handler is attached while the view is loaded and removed when it is unloaded
+            // with no duplication running, so instances no longer shown are not kept reachable
+            // from the main window.
+            this.Loaded += (s, e) =>
+            {
+                System.Windows.Application.Current.MainWindow.Closing -= MainWindow_Closing;
+                System.Windows.Application.Current.MainWindow.Closing += MainWindow_Closing;
+            };
+            this.Unloaded += (s, e) =>
+            {
+                if (ViewModel.IsCompleteDuplicate)
+                    System.Windows.Application.Current.MainWindow.Closing -= MainWindow_Closing;
+            };
         }
         #endregion
 
@@ -60,9 +69,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         /// </summary>
         private void MainWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {           
-            // This view subscribes itself to the main window's Closing event, so every instance,
-            // not just the visible one, can veto closing. While IsCompleteDuplicate is false,
-            // closing is cancelled and the user is told to wait for the duplication to finish.
+            // This view subscribes itself to the main window's Closing event while it is loaded or
+            // its duplication runs, so such an instance can veto closing. While
+            // IsCompleteDuplicate is false, closing is cancelled and the user is told to wait for
+            // the duplication to finish.
             if (!ViewModel.IsCompleteDuplicate)
             {
                 MessageBox.Show("Duplicação de microfilme em processamento. Aguarde um momento e tente novamente após finalização do mesmo.", "Tipificador", MessageBoxButton.OK, MessageBoxImage.Exclamation);
