@@ -178,12 +178,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     }
 
                     // Lacre Bag (type 19) can only be created by Gealc protocol users; the check
-                    // comes after the busy flag above is set to true, and this return leaves the
-                    // flag set.
+                    // comes after the busy flag above is set to true, so the flag is cleared
+                    // before this return.
                     if (!UsuarioWPF.IsGealcProtocolo && Grupo.CO_SEQ_TIPO_GRUPO == 19)
                     {
                         System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() =>
                             _eventAggregator.GetEvent<MessageEvent>().Publish(new MessageEventArgs("Lacre Bag só pode ser criado por usuário lotados na unidade GEALC - Protocolo.", TipoBotao.OK, TipoInformacao.Atencao))));
+                        if (ParentViewModel != null) ((PesquisarPacoteViewModel)ParentViewModel).IsBusyEditarAgrupador = false;
                         return string.Empty;
                     }
 
@@ -218,6 +219,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
                             if (!ValidarDataLacre(_eventAggregator, agrupadorGerado.DT_CRIACAO.Date.AddDays(30)))
                             {
+                                if (ParentViewModel != null) ((PesquisarPacoteViewModel)ParentViewModel).IsBusyEditarAgrupador = false;
                                 return String.Empty;
                             }
                         }
@@ -565,12 +567,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     ((PesquisarPacoteViewModel)ParentViewModel).IsBusyEditarAgrupador = false;
                 }
 
-                // Because && binds tighter than ||, this reads as (!IsEdition && type 7 &&
-                // Solrevia) || (type 19 && Gealc); a type 19 record edited by a Gealc user also
-                // returns here without running AgrupadorSalvoCMD.
+                // This reads as !IsEdition && ((type 7 && Solrevia) || (type 19 && Gealc)); a
+                // type 19 record edited by a Gealc user goes on to run AgrupadorSalvoCMD.
                 if (!IsEdition &&
-                    (Grupo.CO_SEQ_TIPO_GRUPO == 7 && UsuarioWPF.IsEmpresaSolrevia) ||
-                    (Grupo.CO_SEQ_TIPO_GRUPO == 19 && UsuarioWPF.IsGealcProtocolo)
+                    ((Grupo.CO_SEQ_TIPO_GRUPO == 7 && UsuarioWPF.IsEmpresaSolrevia) ||
+                    (Grupo.CO_SEQ_TIPO_GRUPO == 19 && UsuarioWPF.IsGealcProtocolo))
                     )
                 {
                     return String.Empty;
@@ -605,6 +606,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 // Any exception on the synchronous path ends in this message box; errors inside
                 // the dispatcher callbacks are not caught here.
                 MessageBox.Show(ex.Message, "eror", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                if (ParentViewModel != null) ((PesquisarPacoteViewModel)ParentViewModel).IsBusyEditarAgrupador = false;
             }
             return String.Empty;
         }
