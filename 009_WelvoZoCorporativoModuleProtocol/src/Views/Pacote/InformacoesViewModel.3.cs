@@ -155,7 +155,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             doc1.X = 310; //sets left property of rectangle
             doc1.Y = 240;    //sets top property of rectangle
 
-            String TipoProduto = Agrupador.RL_AGRUPADOR_METADATA.Where(p => p.ITipoMetadata.DescricaoFinal.Equals("Produto - Tipo de Documento")).FirstOrDefault().DS_CONTEUDO.ToUpper();
+            String TipoProduto = (Agrupador.RL_AGRUPADOR_METADATA.Where(p => p.ITipoMetadata.DescricaoFinal.Equals("Produto - Tipo de Documento")).Select(p => p.DS_CONTEUDO).FirstOrDefault() ?? "-").ToUpper();
 
             // Wraps the document type when it exceeds 42 characters. Only the first overflow
             // inserts a line break. After that every word is appended with a space, so the result
@@ -229,7 +229,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 TB_AGRUPADOR Agrupador = this._agrupadorService.Load(new POCO.Pesquisa.Agrupador() { Codigo = CaixaInicial }, new System.Collections.ObjectModel.ObservableCollection<string>() { "RL_AGRUPADOR_AGRUPADOR_FILHOS.TB_AGRUPADOR_FILHO" });
                 numCxa = Agrupador.NUMERO_FORMATADO;
 
-                if (Agrupador.RL_AGRUPADOR_AGRUPADOR_FILHOS != null && Agrupador.RL_AGRUPADOR_AGRUPADOR_FILHOS.Count > 0)
+                if (Agrupador.RL_AGRUPADOR_AGRUPADOR_FILHOS != null && Agrupador.RL_AGRUPADOR_AGRUPADOR_FILHOS.Any(rl => rl.DT_REMOCAO == null))
                 {
                     // The first package is the box's earliest-entered active child, using the same
                     // rule as for the box.
