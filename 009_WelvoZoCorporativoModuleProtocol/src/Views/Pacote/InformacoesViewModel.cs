@@ -834,7 +834,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                             ColumnGrupoPrincipal = 2;
 
                             RowGrupoPrincipalTxt = 1;
-                            ColumnGrupoPrincipalTxt = 2;
+                            ColumnGrupoPrincipalTxt = 3;
                             break;
                         case (int)EnumTipoGrupo.HISTORICO_CAIXA_TRANSFERENCIA:
                         case (int)EnumTipoGrupo.HISTORICO_CAIXA_VOLANTE:
