@@ -199,6 +199,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 var pagina = new WelvoZo.Util.Paginacao.PaginacaoControl { PaginaAtual = pgAtual.HasValue ? pgAtual.Value : 1, RegistrosPorPagina = 100};
                 // Replacing the list discards envelopes added locally but not yet registered.
                 ListMalotes = _maloteService.Filter(new Malote {CodigoLacreBag = Agrupador.CO_SEQ_GRUPO }, ref pagina, new ObservableCollection<string> { "VW_UNIDADE", "TB_MALOTE_ENVIO"});
+                _unidadeDestinoLacre = null;
                 // Raised so the label re-evaluates its destination from the newly loaded first
                 // envelope.
                 RaisePropertyChanged(()=> UnidadeDestinoLacre);
