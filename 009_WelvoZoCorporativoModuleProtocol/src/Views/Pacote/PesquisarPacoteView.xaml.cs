@@ -383,7 +383,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 // The type must be 7 or 19, or the user must be flagged as IsEmpresaSolrevia or
                 // IsGealcProtocolo. The code must also start with "01" or "02". For example, type
                 // 1 with "DC123" is rejected, and type 7 with "01ABC" passes.
-                if (((byte)tipoGrupo != 7 && !UsuarioWPF.IsEmpresaSolrevia && (byte)tipoGrupo != 19 && !UsuarioWPF.IsGealcProtocolo) ||
+                if (tipoGrupo == null || ((byte)tipoGrupo != 7 && !UsuarioWPF.IsEmpresaSolrevia && (byte)tipoGrupo != 19 && !UsuarioWPF.IsGealcProtocolo) ||
                     !(codigoBarras.StartsWith("01") || codigoBarras.StartsWith("02")))
                 {
                     MessageBox.Show("Função disponível apenas ao editar agrupador!", "Protocolo",
