@@ -333,9 +333,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
             var fileSave = new SaveFileDialog();
             // Name priority: agrupador number, then document number, then "EV" plus the pouch type
             // padded to two digits and the pouch number, else "tramite". Example: type 3, number
-            // 125 gives "EV03125". Agrupador, Documento and Malote must all be non-null for the
-            // chain to evaluate.
-            fileSave.FileName = ViewModel.Agrupador.CO_SEQ_GRUPO > 0 ? ViewModel.Agrupador.NUMERO_FORMATADO : ViewModel.Documento.CO_SEQ_DOCUMENTO > 0 ? ViewModel.Documento.NUMERO_FORMATADO : ViewModel.Malote.CO_SEQ_MALOTE > 0 ? string.Format("EV{0}{1}", ViewModel.Malote.NU_TIPO_MALOTE.ToString().PadLeft(2, '0'), ViewModel.Malote.NU_MALOTE) : "tramite";
+            // 125 gives "EV03125". A null Agrupador, Documento or Malote is skipped in the
+            // chain.
+            fileSave.FileName = ViewModel.Agrupador != null && ViewModel.Agrupador.CO_SEQ_GRUPO > 0 ? ViewModel.Agrupador.NUMERO_FORMATADO : ViewModel.Documento != null && ViewModel.Documento.CO_SEQ_DOCUMENTO > 0 ? ViewModel.Documento.NUMERO_FORMATADO : ViewModel.Malote != null && ViewModel.Malote.CO_SEQ_MALOTE > 0 ? string.Format("EV{0}{1}", ViewModel.Malote.NU_TIPO_MALOTE.ToString().PadLeft(2, '0'), ViewModel.Malote.NU_MALOTE) : "tramite";
             fileSave.DefaultExt = ".png";
             fileSave.Filter = "Image files *.png|*.png";
             fileSave.Title = "Save an Image File";
@@ -343,8 +343,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
 
             if (fileSave.ShowDialog() == true)
             {
-                // The comparison is case-sensitive, so ".PNG" is rejected as well.
-                if (Path.GetExtension(fileSave.FileName) != ".png")
+                // The comparison ignores case, so ".PNG" is accepted as well.
+                if (!string.Equals(Path.GetExtension(fileSave.FileName), ".png", StringComparison.OrdinalIgnoreCase))
                 {
                     Microsoft.Windows.Controls.MessageBox.Show("Não foi possível salvar a imagem porque a extensão é diferente de .png.",
                         "Imagem", MessageBoxButton.OK, MessageBoxImage.Error);
