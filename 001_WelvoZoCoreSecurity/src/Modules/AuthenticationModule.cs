@@ -137,13 +137,13 @@ namespace WelvoZo.Core.Security.Modules
                             QueryString queryString = new QueryString();
                             queryString.Add("id_usuario", codUsuario.ToString());
                             // Slashes are stripped from the login setting, e.g. "/Login.aspx"
-                            // becomes "Login.aspx" before the site URL is prepended.
-                            queryString.Add("LoginUrl", UtilSecurity.GetSiteUrl() + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", ""));
+                            // becomes "Login.aspx" before the site URL and one "/" are prepended.
+                            queryString.Add("LoginUrl", UtilSecurity.FormataUrl(UtilSecurity.GetSiteUrl() + "/" + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", "")));
 
                             // se nÃ£o for a pagina de troca de senha
                             if (httpRequest.Url.AbsoluteUri.Contains(stTrocarSenhaUrl) == false)
                             {
-                                httpResponse.Redirect(string.Format("{0}{1}?ReturnUrl={2}", stTrocarSenhaUrl, queryString.ToString(), UtilSecurity.GetSiteUrl() + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", "")), true);
+                                httpResponse.Redirect(string.Format("{0}{1}?ReturnUrl={2}", stTrocarSenhaUrl, queryString.ToString(), UtilSecurity.FormataUrl(UtilSecurity.GetSiteUrl() + "/" + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", ""))), true);
                             }
                         }
                     }
@@ -186,7 +186,7 @@ namespace WelvoZo.Core.Security.Modules
                             decimal codUsuario = ((CLIdentity)cLObject.Identity).CodUsuario;
                             QueryString queryString = new QueryString();
                             queryString.Add("id_usuario", codUsuario.ToString());
-                            queryString.Add("LoginUrl", UtilSecurity.GetSiteUrl() + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", ""));
+                            queryString.Add("LoginUrl", UtilSecurity.FormataUrl(UtilSecurity.GetSiteUrl() + "/" + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", "")));
 
                             string responseEmailUrl = ConfigurationManager.AppSettings[CHAVE_URL_ATUALIZACAOEMAIL];
                             if (string.IsNullOrEmpty(responseEmailUrl))
