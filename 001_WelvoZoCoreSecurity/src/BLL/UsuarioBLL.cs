@@ -77,7 +77,7 @@ namespace WelvoZo.Core.Security.BLL
 
             POCO.TB_USUARIO usuario = usuarioService.CapturarUsuarioAD(activeDirectory, login);
 
-            if (usuario != null && usuario.CO_SEQ_USUARIO > 0)
+            if (usuario != null && usuario.CO_SEQ_USUARIO > 0 && (SituacaoUsuario?)usuario.TP_SITUACAO != SituacaoUsuario.Desabilitado)
             {
                 _tbUsuario = usuario;
                 bAtivo = true;
