@@ -41,6 +41,10 @@ namespace WelvoZo.Core.Security.Tests
             bool existe;
             Assert.Null(new Principal("desabilitado", "desab123", out existe).Identity);
             Assert.False(existe);
+
+            bool mesmaUnidade;
+            Assert.Null(new Principal("desabilitado", (short)20, out existe, out mesmaUnidade).Identity);
+            Assert.False(existe);
         }
 
         [Fact]
