@@ -13,6 +13,8 @@ namespace WelvoZo.Corporativo.Controls.Tests
         [InlineData("000.001.234", 1234L)]
         [InlineData("DC00ABC-1", null)]
         [InlineData("", null)]
+        [InlineData("-5", null)]
+        [InlineData("A", null)]
         public void DesformatarNumeroDoc_TakesTheNumberOutOfTheLabel(string lido, long? numero)
         {
             Assert.Equal(numero, lido.DesformatarNumeroDoc());
@@ -25,6 +27,14 @@ namespace WelvoZo.Corporativo.Controls.Tests
             Assert.Equal(345, "PC000345-1".DesformatarNumeroPacote());
             Assert.Equal(1234L, "dc000001234-5".FormataNumeroDocumento());
             Assert.Equal("1234", "01123-4".DesformataNumeroMalote());
+        }
+
+        [Fact]
+        public void Numbers_OfOneNonDigitCharacter_AreNotReadAsNumbers()
+        {
+            Assert.Null("A".DesformatarNumeroFila());
+            Assert.Null("A".DesformatarNumeroPacote());
+            Assert.Equal(0L, "A".FormataNumeroDocumento());
         }
 
         [Fact]
