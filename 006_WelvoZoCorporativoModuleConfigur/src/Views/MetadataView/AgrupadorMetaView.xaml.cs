@@ -54,7 +54,9 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
         {
             // These handlers register the same managers as the XAML handlers do, but on the
             // opposite grid, so every row ends up a drag source for both managers.
+            dgMetasdadosSelecionados.LoadedRowPresenter -= GridPrincipal_LoadedRowPresenter;
             dgMetasdadosSelecionados.LoadedRowPresenter += GridPrincipal_LoadedRowPresenter;
+            dgrMetadatas.LoadedRowPresenter -= GridSecundario_LoadedRowPresenter;
             dgrMetadatas.LoadedRowPresenter += GridSecundario_LoadedRowPresenter;
 
             // Type 1 is preselected only when nothing is chosen yet; Salvar also returns to type
