@@ -167,6 +167,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
         /// </summary>
         void CadastroView_Loaded(object sender, RoutedEventArgs e)
         {
+            this.trvDocsVinculados.GridPrincipal.LoadedRowPresenter -= new EventHandler<DataGridRowEventArgs>(GridPrincipal_LoadedRowPresenter);
             this.trvDocsVinculados.GridPrincipal.LoadedRowPresenter += new EventHandler<DataGridRowEventArgs>(GridPrincipal_LoadedRowPresenter);
             RadioButtonMetadata.IsChecked = true;
         }
