@@ -39,7 +39,9 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.GestorView
 
         private void GestorView_Loaded(object sender, RoutedEventArgs e)
         {
+            dgUnidadesVinculadas.LoadedRowPresenter -= new EventHandler<DataGridRowEventArgs>(GridPrincipal_LoadedRowPresenter);
             dgUnidadesVinculadas.LoadedRowPresenter += new EventHandler<DataGridRowEventArgs>(GridPrincipal_LoadedRowPresenter);
+            dgUnidades.LoadedRowPresenter -= new EventHandler<DataGridRowEventArgs>(GridSecundario_LoadedRowPresenter);
             dgUnidades.LoadedRowPresenter += new EventHandler<DataGridRowEventArgs>(GridSecundario_LoadedRowPresenter);
         }
 
