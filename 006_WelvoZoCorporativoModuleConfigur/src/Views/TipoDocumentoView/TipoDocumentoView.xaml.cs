@@ -445,11 +445,11 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.TipoDocumentoView
             {
                 var mensagem = new MessageEventArgs("Nenhum registro encontrado!", TipoBotao.Ok, TipoInformacao.Warning);
                 _eventAggregator.GetEvent<MessageEvent>().Publish(mensagem);
+                this.IsEnablePagina = false;
             }
             else
             {
-                // Paging is enabled once any result arrives and is never disabled here, even when
-                // a later search is empty.
+                // Paging is enabled only while the last search returned results.
                 this.IsEnablePagina = true;
             }
 
