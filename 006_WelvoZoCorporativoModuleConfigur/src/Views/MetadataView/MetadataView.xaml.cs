@@ -375,7 +375,8 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
 
             // Both lists are checked, but the "no records" warning only fires for the list that
             // matches the selected type. A non-empty list, or the list of the other type, enables
-            // paging instead.
+            // paging instead; otherwise it stays disabled after an empty search.
+            IsEnablePagina = false;
             if (Lista != null)
             {
                 if (Lista.Count == 0 && TipoMetaSelecionado.Equals("Metadata"))
