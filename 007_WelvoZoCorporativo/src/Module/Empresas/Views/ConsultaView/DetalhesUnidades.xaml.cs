@@ -90,6 +90,7 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaView
             Window w = new Window();
 
             var detalhes = grid.SelectedItem as TB_UNIDADE;
+            if (detalhes == null) return;
 
             DetalhesUnidades unidades = new DetalhesUnidades(detalhes);
 
