@@ -101,6 +101,7 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaUnidadeView
         private void btnPesquisar_Click(object sender, RoutedEventArgs e)
         {
             this.busyIndicator1.IsBusy = true;
+            this.ViewModel.PgControl.PaginaAtual = 1;
             this.ViewModel.PesquisarCmd.Execute(null);
         }
 
