@@ -42,7 +42,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
             FiltrarTramitesMalotes.WorkedCompleted += FiltrarTramitesMalotes_WorkedCompleted;
             AceitarMaloteCmd = new DelegateCommand<object>(AceitarMalote);
             eventAggregator.GetEvent<MaloteItemCloseEvent>()
-                .Subscribe(OnMaloteItemClose, ThreadOption.PublisherThread, true, p => p.GUID == Guid);
+                .Subscribe(OnMaloteItemClose, ThreadOption.PublisherThread, false, p => p.GUID == Guid);
         }
 
         public ObservableCollection<TB_TRAMITE> ListaTramite
