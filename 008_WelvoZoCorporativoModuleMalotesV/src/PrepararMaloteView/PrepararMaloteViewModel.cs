@@ -438,10 +438,10 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
         public void RegisterEvents()
         {
             // The filter takes only events with this screen's Guid, so other open tabs do not
-            // receive each other's documents. The true argument keeps a strong reference to the
-            // subscriber.
+            // receive each other's documents. The false argument keeps a weak reference to the
+            // subscriber, so a closed screen is not kept alive.
             _eventAggregator.GetEvent<DocumentSelecionadoEvent>()
-                .Subscribe(OnDocument, ThreadOption.PublisherThread, true, (p) => p.GUID == this.Guid);
+                .Subscribe(OnDocument, ThreadOption.PublisherThread, false, (p) => p.GUID == this.Guid);
         }
         #endregion
 
