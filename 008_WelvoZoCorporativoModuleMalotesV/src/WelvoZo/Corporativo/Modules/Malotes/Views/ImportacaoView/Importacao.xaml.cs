@@ -260,7 +260,7 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.ImportacaoView
         {
             // Allows Tab so focus can leave the box; every other non-digit key is swallowed.
             if(e.Key == Key.Tab || 
-               (e.Key >= Key.D0 && e.Key <= Key.D9) || 
+               (e.Key >= Key.D0 && e.Key <= Key.D9 && (Keyboard.Modifiers & ModifierKeys.Shift) == 0) || 
                (e.Key >= Key.NumPad0 && e.Key <= Key.NumPad9))
             {
                 return;
