@@ -245,7 +245,7 @@ namespace WelvoZo.Corporativo.Controls.Views
 
             // Routing history, label printing and the classifier are each refused with a message
             // when the loaded document denies access.
-            if (!ViewModel.GetDocumentLoaded().PermissaoAcesso)
+            if (ViewModel.GetDocumentLoaded() == null || !ViewModel.GetDocumentLoaded().PermissaoAcesso)
             {
                 Microsoft.Windows.Controls.MessageBox.Show("Você não possui permissão de acesso a este documento!", "Protocolo",
                          MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -257,7 +257,7 @@ namespace WelvoZo.Corporativo.Controls.Views
 
         private void btnImprimirEtiqueta_Click(object sender, RoutedEventArgs e)
         {
-            if (!ViewModel.GetDocumentLoaded().PermissaoAcesso)
+            if (ViewModel.GetDocumentLoaded() == null || !ViewModel.GetDocumentLoaded().PermissaoAcesso)
             {
                 Microsoft.Windows.Controls.MessageBox.Show("Você não possui permissão de acesso a este documento!", "Protocolo",
                          MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -280,7 +280,7 @@ namespace WelvoZo.Corporativo.Controls.Views
 
         private void btnAbrirTipificador_Click(object sender, RoutedEventArgs e)
         {
-            if (!ViewModel.GetDocumentLoaded().PermissaoAcesso)
+            if (ViewModel.GetDocumentLoaded() == null || !ViewModel.GetDocumentLoaded().PermissaoAcesso)
             {
                 Microsoft.Windows.Controls.MessageBox.Show("Você não possui permissão de acesso a este documento!", "Protocolo",
                          MessageBoxButton.OK, MessageBoxImage.Asterisk);
