@@ -304,11 +304,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         }
 
         /// <summary>
-        /// The pgAtual argument is not read. The page requested comes from PgControl, and the
-        /// return value is always empty.
+        /// A positive page number in pgAtual becomes PgControl's current page before the
+        /// request, and the return value is always empty.
         /// </summary>
         public string Paginar(string pgAtual)
         {
+            if (int.TryParse(pgAtual, out int pagina) && pagina > 0)
+            {
+                _pgControl.PaginaAtual = pagina;
+            }
 
             List<Metadata> metadados = new List<Metadata>();
 
