@@ -477,8 +477,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             if (_eventosRegistrados)
                 return;
             _eventosRegistrados = true;
-            _eventAggregator.GetEvent<DocumentSelecionadoEvent>().Subscribe(DocumentoSelecionado, ThreadOption.PublisherThread, true, e => e.GUID == this.Guid);
-            _eventAggregator.GetEvent<AgrupadorSelecionadoEvent>().Subscribe(AgrupadorSelecionado, ThreadOption.PublisherThread, true, e => e.GUID == this.Guid);
+            _eventAggregator.GetEvent<DocumentSelecionadoEvent>().Subscribe(DocumentoSelecionado, ThreadOption.PublisherThread, false, e => e.GUID == this.Guid);
+            _eventAggregator.GetEvent<AgrupadorSelecionadoEvent>().Subscribe(AgrupadorSelecionado, ThreadOption.PublisherThread, false, e => e.GUID == this.Guid);
         }
 
         /// <summary>
