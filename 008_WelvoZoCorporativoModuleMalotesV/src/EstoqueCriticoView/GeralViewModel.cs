@@ -317,10 +317,10 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.EstoqueCriticoView
                 _eventAggregator.GetEvent<MessageEvent>().Publish(e);
             }
 
-            // More than 1000 returned rows only raises a warning. The list is still shown.
-            if (ListaEstoques.Count > 1000)
+            // A total above 1000 only raises a warning. The list is still shown.
+            if (paginacao.TotalRegistros > 1000)
             {
-                var e = new MessageEventArgs(string.Format("A busca é abrangente e retornou quantidade excessiva de registros, realize uma busca mais específica. Total de registros: {0}", PgControl.TotalRegistros), TipoBotao.OK, TipoInformacao.Atencao);
+                var e = new MessageEventArgs(string.Format("A busca é abrangente e retornou quantidade excessiva de registros, realize uma busca mais específica. Total de registros: {0}", paginacao.TotalRegistros), TipoBotao.OK, TipoInformacao.Atencao);
                 _eventAggregator.GetEvent<MessageEvent>().Publish(e);
             }
 
