@@ -136,14 +136,12 @@ namespace WelvoZo.Core.Security.Modules
                             // Redireciona para a pÃ¡gina informada em CLAuthentication.UrlTrocarSenha de web.config
                             QueryString queryString = new QueryString();
                             queryString.Add("id_usuario", codUsuario.ToString());
-                            // Slashes are stripped from the login setting, e.g. "/Login.aspx"
-                            // becomes "Login.aspx" before the site URL and one "/" are prepended.
-                            queryString.Add("LoginUrl", UtilSecurity.FormataUrl(UtilSecurity.GetSiteUrl() + "/" + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", "")));
+                            queryString.Add("LoginUrl", UrlPaginaLogin(loginUrl));
 
                             // se nÃ£o for a pagina de troca de senha
                             if (httpRequest.Url.AbsoluteUri.Contains(stTrocarSenhaUrl) == false)
                             {
-                                httpResponse.Redirect(string.Format("{0}{1}?ReturnUrl={2}", stTrocarSenhaUrl, queryString.ToString(), UtilSecurity.FormataUrl(UtilSecurity.GetSiteUrl() + "/" + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", ""))), true);
+                                httpResponse.Redirect(string.Format("{0}{1}?ReturnUrl={2}", stTrocarSenhaUrl, queryString.ToString(), UrlPaginaLogin(loginUrl)), true);
                             }
                         }
                     }
@@ -186,7 +184,7 @@ namespace WelvoZo.Core.Security.Modules
                             decimal codUsuario = ((CLIdentity)cLObject.Identity).CodUsuario;
                             QueryString queryString = new QueryString();
                             queryString.Add("id_usuario", codUsuario.ToString());
-                            queryString.Add("LoginUrl", UtilSecurity.FormataUrl(UtilSecurity.GetSiteUrl() + "/" + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", "")));
+                            queryString.Add("LoginUrl", UrlPaginaLogin(loginUrl));
 
                             string responseEmailUrl = ConfigurationManager.AppSettings[CHAVE_URL_ATUALIZACAOEMAIL];
                             if (string.IsNullOrEmpty(responseEmailUrl))
@@ -246,6 +244,16 @@ namespace WelvoZo.Core.Security.Modules
 
         }
 
+
+        /// <summary>
+        /// The login page handed to the password and e-mail pages. Slashes are stripped from the
+        /// login setting, e.g. "/Login.aspx" becomes "Login.aspx", before the site URL and one "/"
+        /// are prepended.
+        /// </summary>
+        private string UrlPaginaLogin(string loginUrl)
+        {
+            return UtilSecurity.FormataUrl(UtilSecurity.GetSiteUrl() + "/" + (ConfigurationManager.AppSettings[CHAVE_URL_LOGIN] ?? loginUrl).Replace("/", ""));
+        }
 
         private string FormataReturnUrl(string url, string requestPath, NameValueCollection querystringCollection)
         {
