@@ -56,15 +56,6 @@ namespace WelvoZo.Corporativo.Infrastructure.Extensions
 
             // Direction follows the given arguments: the animation always runs from the start
             // value to the end value, whatever the current opacity.
-            if (control.Opacity == 0)
-            {
-                da = new DoubleAnimation
-                {
-                    From = from,
-                    To = to,
-                    Duration = new Duration(ts)
-                };
-            }
 
             Storyboard.SetTarget(da, control);
             Storyboard.SetTargetProperty(da, new PropertyPath("Opacity", new object[] { 0 }));

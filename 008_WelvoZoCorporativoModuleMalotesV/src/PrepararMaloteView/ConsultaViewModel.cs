@@ -749,10 +749,11 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 return null;
 
             List<TB_MALOTE_ITENS> itensMalote = new List<TB_MALOTE_ITENS>();
+            string chaveLote = malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString();
 
             // Only the first pouch of a batch queries the service. Later pouches of the same batch
             // read the cached tuple.
-            if (!distribuicaoLotes.Any(p => p.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString())))
+            if (!distribuicaoLotes.Any(p => p.Item1.Equals(chaveLote)))
             {
                 // Finds an exit ("S") movement whose envelope item description is "Tipo: {type};
                 // Lote: {batch}". This is the same text that is matched against the items in the
@@ -782,17 +783,17 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 // this search.
                 if (tramiteSaida != null && itensMalote.Count > 0)
                 {
-                    distribuicaoLotes.Add(new Tuple<string, string, DateTime?>(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString(), tramiteSaida.VW_USUARIO.DS_NOME, tramiteSaida.DT_TRAMITE));
+                    distribuicaoLotes.Add(new Tuple<string, string, DateTime?>(chaveLote, tramiteSaida.VW_USUARIO.DS_NOME, tramiteSaida.DT_TRAMITE));
                 }
                 else
                 {
-                    distribuicaoLotes.Add(new Tuple<string, string, DateTime?>(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString(), null, null));
+                    distribuicaoLotes.Add(new Tuple<string, string, DateTime?>(chaveLote, null, null));
                 }
             }
 
             // First() cannot fail here, because the block above adds the key whenever it is
             // missing.
-            return distribuicaoLotes.First(x => x.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString())).Item3;
+            return distribuicaoLotes.First(x => x.Item1.Equals(chaveLote)).Item3;
 
         }
         private void PesquisarItem(Object coMalote)
@@ -1017,8 +1018,9 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             if (!VerDataDistribuicao)
                 return null;
 
-            if (distribuicaoLotes.Any(p => p.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString()) && p.Item2 != null))
-            { return distribuicaoLotes.First(p => p.Item1.Equals(malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString()) && p.Item2 != null).Item2; }
+            string chaveLote = malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString();
+            if (distribuicaoLotes.Any(p => p.Item1.Equals(chaveLote) && p.Item2 != null))
+            { return distribuicaoLotes.First(p => p.Item1.Equals(chaveLote) && p.Item2 != null).Item2; }
             return string.Empty;
         }
         /// <summary>

@@ -132,8 +132,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
                 // Dropping the added item from the combo source keeps it from being added a second
                 // time. A second add would register the same control names again.
-                ViewModel.Metadados = new System.Collections.ObjectModel.ObservableCollection<TA_TIPO_METADATA>(ViewModel.Metadados.Where(n => n.CO_SEQ_METADATA != ViewModel.MetadadoSelecionado.CO_SEQ_METADATA));
-                ViewModel.Metadados = new System.Collections.ObjectModel.ObservableCollection<TA_TIPO_METADATA>(ViewModel.Metadados.OrderBy(n => n.DS_DESCRICAO_USUARIO));
+                ViewModel.Metadados = new System.Collections.ObjectModel.ObservableCollection<TA_TIPO_METADATA>(ViewModel.Metadados.Where(n => n.CO_SEQ_METADATA != ViewModel.MetadadoSelecionado.CO_SEQ_METADATA).OrderBy(n => n.DS_DESCRICAO_USUARIO));
 
                 // Clearing the selection makes a second click do nothing until the user picks
                 // another item.

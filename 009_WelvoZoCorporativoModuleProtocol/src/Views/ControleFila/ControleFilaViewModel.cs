@@ -409,7 +409,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
             {
                 return;
             }
-            string num = numMalote.Remove(0, 2);
             Int32 coFila = 0;
 
             // _isFilaTramite is set by whichever of AbrirFila or AbrirFilaDigitalizacao ran last,
@@ -434,7 +433,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
             Int32 count = 0;
             // Asks for page 1 with one record per page, so the grid shows at most the one matching
             // envelope; the total count is discarded.
-            ListaMalotes = _maloteService.CapturarMalotesFila(out count, coFila, Int64.Parse(num), tipoMalote, 1, 1);
+            ListaMalotes = _maloteService.CapturarMalotesFila(out count, coFila, numero, tipoMalote, 1, 1);
            
         }
 
@@ -621,9 +620,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
             {
                 return;
             }
-            string num = numMalote.Remove(0, 2);
 
-            TB_MALOTES malote = _maloteService.CapturarMaloteComTramitacoes(Int64.Parse(num), tipoMalote, null, null);
+            TB_MALOTES malote = _maloteService.CapturarMaloteComTramitacoes(numero, tipoMalote, null, null);
 
             if (malote == null)
             {

@@ -755,24 +755,14 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.DistribuicaoView
                 }
 
                 // The first two characters must parse as a byte, from 0 to 255, and become the
-                // envelope type.
-                if (Byte.TryParse(MaloteLote.Substring(0, 2), out numero_caixa))
+                // envelope type. Leftover text that is not a number gets the same message, like the
+                // TryParse used in PreencherLote.
+                long lote_caixa;
+                if (Byte.TryParse(MaloteLote.Substring(0, 2), out numero_caixa) && long.TryParse(maloteLote.DesformataNumeroMalote(), out lote_caixa))
                 {
                     tipo_malote = numero_caixa;
                 }
                 else
-                {
-                    MessageEventArgs msg = new MessageEventArgs("Número de envelope inválido, é permitido apenas números",
-                                                                TipoBotao.OK,
-                                                                TipoInformacao.Alerta);
-                    _eventAggregator.GetEvent<MessageEvent>().Publish(msg);
-                    return;
-                }
-
-                // Leftover text that is not a number publishes a message, like the TryParse used
-                // in PreencherLote.
-                long lote_caixa;
-                if (!long.TryParse(maloteLote.DesformataNumeroMalote(), out lote_caixa))
                 {
                     MessageEventArgs msg = new MessageEventArgs("Número de envelope inválido, é permitido apenas números",
                                                                 TipoBotao.OK,
