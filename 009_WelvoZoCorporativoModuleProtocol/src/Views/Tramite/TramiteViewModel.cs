@@ -94,6 +94,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
         private bool _isBusy;
         private bool _exibeMensagemSemTramite;
         private bool _exibeCabecalho;
+        private readonly object _carregaLock = new object();
         public ICommand PopulateOrgChartCmd;
 
         #endregion
@@ -478,7 +479,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
         private Visibility _isHideButton;
         public Visibility IsHideButton
         {
-            get { return _isShowButton; }
+            get { return _isHideButton; }
             set
             {
                 _isHideButton = value;
@@ -556,16 +557,19 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
         {
             // This runs on the worker thread. The properties changed here raise change
             // notifications from that thread.
-            IsBusy = true;
+            lock (_carregaLock)
+            {
+                IsBusy = true;
 
-            CarregarTramite(null);
+                CarregarTramite(null);
 
-            // The header shows only when there are transfers; the "no transfers" message is its
-            // opposite. The chart row is collapsed when there is nothing to draw.
-            ExibeCabecalho = ListaTramite.Count() > 0;
-            ExibeMensagemSemTramite = !ExibeCabecalho;
+                // The header shows only when there are transfers; the "no transfers" message is its
+                // opposite. The chart row is collapsed when there is nothing to draw.
+                ExibeCabecalho = ListaTramite.Count() > 0;
+                ExibeMensagemSemTramite = !ExibeCabecalho;
             
-            HeightRowGraficoTramite = ExibeMensagemSemTramite ? "0" : "*";
+                HeightRowGraficoTramite = ExibeMensagemSemTramite ? "0" : "*";
+            }
         }
 
         #endregion
@@ -576,7 +580,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
             _acompanhaTramiteCmd = new DelegateCommand<object>(this.AcompanhaTramites);
             _finalizarTramiteCmd = new DelegateCommand<object>(this.FinalizarTramite);
             IdentificarCmd = new DelegateCommand(Identificar);
-            CarregarTramiteCmd = new AsyncCommand<string, string>(CarregarTramite);
+            // The command runs on its own worker, so it takes the same lock as bWorker_DoWork.
+            CarregarTramiteCmd = new AsyncCommand<string, string>(p => { lock (_carregaLock) return CarregarTramite(p); });
             LimparCmd = new DelegateCommand(Limpar);
             PreencherUnidadeDestinoCmd = new DelegateCommand(PreencherUnidadeDestino);
             PreencherUnidadeDestinoEmprestimoCmd = new DelegateCommand(PreencherUnidadeDestinoEmprestimo);
@@ -656,13 +661,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
                 // With an item loaded, its entry and exit can start.
                 IsShowButton = Visibility.Visible;
 
-                // The pouch is checked before the group here, but the id above prefers the group.
-                // If both are set, the id can come from the group while the type comes from the
-                // pouch.
-                if (Malote.CO_SEQ_MALOTE > 0)
-                    TipoGrupo = TipoGrupoCache.BuscarGrupo("ML");
-                else if (Agrupador.CO_SEQ_GRUPO > 0)
+                // The group is checked before the pouch here, in the same order as the id above.
+                if (Agrupador.CO_SEQ_GRUPO > 0)
                     TipoGrupo = TipoGrupoCache.BuscarGrupoPeloID((int)Agrupador.TA_TIPO_GRUPO.CO_SEQ_TIPO_GRUPO);
+                else if (Malote.CO_SEQ_MALOTE > 0)
+                    TipoGrupo = TipoGrupoCache.BuscarGrupo("ML");
                 else
                     TipoGrupo = TipoGrupoCache.BuscarGrupo("DC");
 
