@@ -119,6 +119,11 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Menu
                 this.RaisePropertyChanged(() => ListaMenuPai);
             }
         }
+
+        /// <summary>
+        /// True when the last Salvar stored the menu; the view clears the form only then.
+        /// </summary>
+        public bool Salvo { get; private set; }
         #endregion
 
         #region Construtor
@@ -168,6 +173,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Menu
         /// </summary>
         private void Salvar()
         {
+            Salvo = false;
             try
             {
 
@@ -175,6 +181,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Menu
                 // not yet stored; 0 means insert, 1 means update.
                 int isModificar = Menu.CO_SEQ_MENU == 0 ? 0 : 1;
                 _menuService.Salvar(Menu);
+                Salvo = true;
                 if (isModificar == 0)
                 {
                     MessageBox.Show("Menu cadastrado com sucesso!", "Titulo", MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -185,9 +192,9 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Menu
                 }
                 this.ListaMenuPai = new ObservableCollection<TB_MENU>(_menuService.GetMeuPaiBySistema(Menu.CO_SISTEMA));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                MessageBox.Show("Preencha os campos obrigatórios", "Campo obrigatório", MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK);
+                MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK);
             }
         }
 
