@@ -85,14 +85,18 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
         #region Eventos do ContextMenu
         void menuPerfil_Click(object sender, RoutedEventArgs e)
         {
-            if (ViewModel.Perfil != null)
+            if (lstPerfil.SelectedItem != null)
             {
-                // The message has no placeholders, so the format arguments are never shown.
-                // SelectedItem is dereferenced here and must not be null.
-                MessageBoxResult msgResult = MessageBox.Show(string.Format("Tem certeza que deseja excluir este perfil?", lstPerfil.SelectedItem.ToString(), ViewModel.Perfil.DS_NOME), "Security", MessageBoxButton.YesNo, MessageBoxImage.Question);
+                // The message names the highlighted profile, which is the one removed. Perfil is
+                // set to it only for the command, then goes back to the profile the grid shows.
+                TB_PERFIL perfil = (TB_PERFIL)lstPerfil.SelectedItem;
+                MessageBoxResult msgResult = MessageBox.Show(string.Format("Tem certeza que deseja excluir o perfil {0}?", perfil.DS_NOME), "Security", MessageBoxButton.YesNo, MessageBoxImage.Question);
                 if (msgResult == MessageBoxResult.Yes)
                 {
+                    TB_PERFIL perfilAtual = ViewModel.Perfil;
+                    ViewModel.Perfil = perfil;
                     ViewModel.ExcluirPerfilCmd.Execute(null);
+                    ViewModel.Perfil = perfilAtual;
                 }
             }
         }
@@ -236,13 +240,17 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
 
         private void dgGridPage_DataPageEventHandler(object sender, CLDataPageEventArgs args)
         {
+            if (lstPerfil.SelectedItem == null)
+            {
+                return;
+            }
             busyIndicator1.IsBusy = true;
             // The page number is set before the search, which reads PgControl for the page to
             // fetch.
             ViewModel.PgControl.PaginaAtual = args.NuPagina;
             // Perfil is re-read from the list selection, so paging follows whatever profile is
-            // highlighted, even if it was never double-clicked. If nothing is selected, this
-            // throws.
+            // highlighted, even if it was never double-clicked. If nothing is selected, no
+            // search runs.
             ViewModel.Perfil = (TB_PERFIL)lstPerfil.SelectedItem;
             ViewModel.PesquisarCmd.Execute(ViewModel.Perfil.CO_SEQ_PERFIL.ToString());
         }
@@ -330,13 +338,13 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
             if (e.Cell.Column.Index == 4)
             {
                 var usuario = (TB_USUARIO)e.Cell.Row.DataItem;
-                var perfil = (TB_PERFIL)lstPerfil.SelectedItem;
+                var perfil = ViewModel.Perfil;
 
                 if (usuario != null && perfil != null)
                 {
                     // UsuariosChefe is shared with the context menu handler; this replaces it with
-                    // a single-entry list, so whatever the right-click built for the selection is
-                    // overwritten whenever a cell loads.
+                    // a single-entry list for the check and restores the previous list afterwards.
+                    var usuariosChefe = ViewModel.UsuariosChefe;
                     ViewModel.UsuariosChefe = new List<RL_PERFIL_USUARIOCHEFE>();
                     var objVerificaUsuChefe = new RL_PERFIL_USUARIOCHEFE { CO_PERFIL = perfil.CO_SEQ_PERFIL, CO_USUARIO = usuario.CO_SEQ_USUARIO };
                     ViewModel.UsuariosChefe.Add(objVerificaUsuChefe);
@@ -347,6 +355,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
                     //Verifica se há algum registro igual no banco de dados.
                     ViewModel.VerificaUsuarioChefeCmd.Execute(null);
                     textBlockTemplate.Text = ViewModel.UsuariosChefesCadastrados ? " Sim" : " Não";
+                    ViewModel.UsuariosChefe = usuariosChefe;
                     e.Cell.Presenter.Content = textBlockTemplate;
                 }
             }
