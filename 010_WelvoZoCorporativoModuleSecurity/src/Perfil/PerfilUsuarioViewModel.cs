@@ -369,10 +369,10 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
 
         private void SalvarPerfil(object dsPerfil)
         {
-            // The new profile has no id yet, so the match below compares against the default id
-            // value and lets the save go ahead unless a listed profile carries that same value.
+            // The new profile has no id yet, so the match below compares by name and lets the
+            // save go ahead only if no listed profile carries that same name.
             var perfil = new TB_PERFIL { CO_SISTEMA = _sistema.CO_SEQ_SISTEMA, DS_NOME = dsPerfil.ToString() };
-            if (ListaPerfil.SingleOrDefault(p => p.CO_SEQ_PERFIL == perfil.CO_SEQ_PERFIL) == null)
+            if (ListaPerfil.FirstOrDefault(p => p.DS_NOME == perfil.DS_NOME) == null)
             {
                 // The id returned by the service is stored back before the profile is added, so
                 // later lookups by id find it.
@@ -436,9 +436,8 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
             }
             if (!assignedUserChecker)
             {
-                // Writing the field skips RaisePropertyChanged, so a binding keeps showing the
-                // earlier true until the property is raised again.
-                _usuariosChefesCadastrados = false;
+                // Writing the property raises RaisePropertyChanged, so a binding shows false.
+                UsuariosChefesCadastrados = false;
             }
         }
 
