@@ -6,6 +6,7 @@ namespace WelvoZo.Corporativo.POCO.Pesquisa
     /// Metadata filter for a group. AgrupadorMetadataPai lets entries nest into a tree of the same
     /// type.
     /// </summary>
+    [DataContract(IsReference = true)]
     [KnownType(typeof(Agrupador))]
     [KnownType(typeof(Metadata))]
     public class AgrupadorMetadata
