@@ -168,6 +168,7 @@ namespace WelvoZo.Corporativo.POCO.Pesquisa
         public Documento(Documento otherFilter)
         {
             Codigo = otherFilter.Codigo;
+            CodigoIn = otherFilter.CodigoIn;
             Original = otherFilter.Original;
             PossuiImagem = otherFilter.PossuiImagem;
             DtCriacao = otherFilter.DtCriacao;
@@ -181,6 +182,7 @@ namespace WelvoZo.Corporativo.POCO.Pesquisa
             UnidadeOrigem = otherFilter.UnidadeOrigem;
             MetadataPrincipal = otherFilter.MetadataPrincipal;
             Metadatas = otherFilter.Metadatas;
+            MetadatasOrElse = otherFilter.MetadatasOrElse;
             ProdutoTipoDocumento = otherFilter.ProdutoTipoDocumento;
             Tramite = otherFilter.Tramite;
             MostrarFilhos = otherFilter.MostrarFilhos;
