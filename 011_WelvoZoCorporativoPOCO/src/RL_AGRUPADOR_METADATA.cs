@@ -260,6 +260,7 @@ namespace WelvoZo.Corporativo.POCO
             }
             set
             {
+                this.conteudoMascarado = null;
                 this.SetConteudo(value);
             }
         }
