@@ -367,13 +367,13 @@ namespace WelvoZo.Corporativo.POCO
                         {
                             if (nomeExibicao.Contains("CPF") || nomeExibicao.Contains("CNPJ"))
                             {
-                                // Up to 11 characters goes to the CPF check. A null or empty
-                                // value, or anything longer, goes to the CNPJ branch. Values
-                                // shorter than 11 characters fail even when the check digit
+                                // Up to 11 characters after Limpar goes to the CPF check. A null
+                                // or empty value, or anything longer, goes to the CNPJ branch.
+                                // Values shorter than 11 characters fail even when the check digit
                                 // passes.
-                                if (!String.IsNullOrEmpty(this.TX_CONTEUDO) && this.TX_CONTEUDO.Length <= 11)
+                                if (!String.IsNullOrEmpty(this.TX_CONTEUDO) && UtilPoco.Limpar(this.TX_CONTEUDO).Length <= 11)
                                 {
-                                    if (!UtilPoco.VerificarDigitoCPFCNPJ(UtilPoco.Limpar(this.TX_CONTEUDO)) || this.TX_CONTEUDO.Length < 11)
+                                    if (!UtilPoco.VerificarDigitoCPFCNPJ(UtilPoco.Limpar(this.TX_CONTEUDO)) || UtilPoco.Limpar(this.TX_CONTEUDO).Length < 11)
                                     {
                                         retorno += "Dígito verificador inválido. \n";
                                         // An empty optional field is not an error: the message

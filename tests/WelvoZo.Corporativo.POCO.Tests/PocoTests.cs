@@ -141,8 +141,10 @@ namespace WelvoZo.Corporativo.POCO.Tests
             Assert.Equal("Dígito verificador inválido. \nCampo obrigatório. \n", cpf["TX_CONTEUDO"]);
             cpf.Obrigatorio = false;
             Assert.Equal(string.Empty, cpf["TX_CONTEUDO"]);
-            // The registration grid shows the mask; Salvar hands the value on without the mask's separators.
+            // A CPF typed with its mask is checked as a CPF, by its digits.
             cpf.TX_CONTEUDO = "529.982.247-25";
+            Assert.Equal(string.Empty, cpf["TX_CONTEUDO"]);
+            cpf.TX_CONTEUDO = "529.982.247-2";
             Assert.Equal("Dígito verificador inválido. \n", cpf["TX_CONTEUDO"]);
             cpf.TX_CONTEUDO = UtilPoco.Limpar("529.982.247-25", "999.999.999-99");
             Assert.Equal(string.Empty, cpf["TX_CONTEUDO"]);

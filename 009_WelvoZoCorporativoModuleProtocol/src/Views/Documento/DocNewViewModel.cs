@@ -404,8 +404,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                             CO_SEQ_DOCUMENTO_METADATA = m.CO_SEQ_DOCUMENTO_METADATA,
                             CO_DOCUMENTO = documento.CO_SEQ_DOCUMENTO,
                             CO_METADATA = m.CO_METADATA,
-                            // The grid shows the mask; the value goes without its separators, the form
-                            // RL_DOCUMENTO_METADATA's check reads (a masked CPF is checked as a CNPJ).
+                            // The grid shows the mask; the value goes without its separators.
                             TX_CONTEUDO = UtilPoco.Limpar(m.TX_CONTEUDO, m.TA_TIPO_METADATA.DS_MASCARA),
                             ST_ATIVO = true
                         }).ToList();
