@@ -257,8 +257,8 @@ namespace WelvoZo.Corporativo.POCO.Retorno
                 if (TB_AGRUPADOR != null)
                 {
                     // Checks for a principal, active relationship metadata row before taking the
-                    // first; content falls back from text to number to date, and the date branch
-                    // throws when all three are empty.
+                    // first; content falls back from text to number to date, and is null when all
+                    // three are empty.
                     var descMetadata = TB_AGRUPADOR.VW_GRUPO_DADOS_METADATA.Any(p => p.ST_ATIVO && p.ST_RELACIONAMENTO && p.ST_PRINCIPAL);
                     if (descMetadata)
                     {
@@ -266,7 +266,7 @@ namespace WelvoZo.Corporativo.POCO.Retorno
                         if (string.IsNullOrEmpty(metadata.DS_CONTEUDO))
                         {
                             if (!metadata.NU_CONTEUDO.HasValue)
-                                return metadata.DT_CONTEUDO.Value.ToString("dd/MM/yyyy");
+                                return metadata.DT_CONTEUDO.HasValue ? metadata.DT_CONTEUDO.Value.ToString("dd/MM/yyyy") : null;
                             else return metadata.NU_CONTEUDO.Value.ToString();
                         }
                         else return metadata.DS_CONTEUDO;
