@@ -227,8 +227,9 @@ namespace WelvoZo.Corporativo.POCO
             {
                 // Built once and cached. With no rules, or when every pattern is empty, it stays
                 // empty and is rebuilt on each read.
-                if (_regrasConcatenadas == string.Empty)
+                if (string.IsNullOrEmpty(_regrasConcatenadas))
                 {
+                    _regrasConcatenadas = string.Empty;
                     int totReg = this.TA_REGRA_VALID.Count;
                     int nReg = 0;
                     foreach (var tReg in this.TA_REGRA_VALID)
