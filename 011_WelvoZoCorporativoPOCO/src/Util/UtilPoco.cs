@@ -60,7 +60,7 @@ namespace WelvoZo.Corporativo.POCO.Util
             #region Testa se tudo é campo numérico
             try
             {
-                decimal teste = decimal.Parse(valor);
+                decimal teste = decimal.Parse(valor, System.Globalization.NumberStyles.None);
             }
             catch
             {
