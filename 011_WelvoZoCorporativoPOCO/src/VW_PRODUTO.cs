@@ -72,6 +72,10 @@ namespace WelvoZo.Corporativo.POCO
                 if (!ReferenceEquals(_vW_UNIDADE, value))
                 {
                         _vW_UNIDADE = value;
+                        if (value != null)
+                        {
+                            this._cO_UNIDADE = value.CO_SEQ_UNIDADE;
+                        }
                 }
             }
         }
