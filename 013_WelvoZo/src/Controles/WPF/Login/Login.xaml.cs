@@ -142,13 +142,14 @@ namespace WelvoZo.Controles.WPF.Login
             {
                 // Users in situation 2 or 5 must change their password first. They are accepted
                 // here so that Logar can show the change panel, and the unit question is asked
-                // after the change.
-                if (currentUser.TP_SITUACAO == 2 || currentUser.TP_SITUACAO == 5)
+                // after the change. Situation 3 is accepted so that Logar reaches its inactive check.
+                if (currentUser.TP_SITUACAO == 2 || currentUser.TP_SITUACAO == 3 || currentUser.TP_SITUACAO == 5)
                     return true;
 
                 // The units the user may pick from are cached. While this list is not empty,
                 // PreencheEmpresa and PreencheUnidades offer only its companies and units instead
                 // of the full service lists.
+                ListaUnidadeEmpresa.Clear();
                 ListaUnidadeEmpresa.AddRange(GetUnidadesEmpresasDoUsuario());
 
                 // A user with no units linked is let through without being asked for one.
@@ -496,6 +497,7 @@ namespace WelvoZo.Controles.WPF.Login
 
             if (currentUser.TP_SITUACAO == 3)
             {
+                _loginValido = false;
                 UsuarioInativo();
                 return;
             }
@@ -880,6 +882,7 @@ namespace WelvoZo.Controles.WPF.Login
                 // now. If it opens the unit panel, the window stays open.
                 if (!this.ValidarPerfilEUnidade())
                 {
+                    _loginValido = false;
                     return;
                 }
                 Close();
