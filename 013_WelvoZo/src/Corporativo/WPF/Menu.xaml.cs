@@ -159,9 +159,9 @@ namespace WelvoZo.Corporativo.WPF {
 						}
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
-
+				MessageBox.Show(ex.Message, "Erros", MessageBoxButton.OK, MessageBoxImage.Exclamation);
 			}
 
 		}
