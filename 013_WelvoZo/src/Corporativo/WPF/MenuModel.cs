@@ -108,20 +108,7 @@ namespace WelvoZo.Corporativo.WPF {
                 }
                 if (continuar)
                 {
-                    bool adiciona = false;
-                    if (recu == 0)
-                    {
-                        foreach (var x in menus.Current.TB_MENU1.OrderBy(n => n.NU_ORDEM).ToList())
-                        {
-                            if (x.CO_RECURSO != null)
-                                if (HavePermission((decimal)x.CO_RECURSO))
-                                    adiciona = true;
-                        }
-                    }
-                    else
-                    {
-                        adiciona = HavePermission(recu);
-                    }
+                    bool adiciona = recu == 0 || HavePermission(recu);
                     if (adiciona)
                     {
                         ItemMenu itemMenu = new ItemMenu();
@@ -138,7 +125,10 @@ namespace WelvoZo.Corporativo.WPF {
                         var menusFilhos = menus.Current.TB_MENU1.OrderBy(n => n.NU_ORDEM).GetEnumerator();
                         
                         AdicionarMenus(menusFilhos, itemMenu);
-                        menuPai.Filhos.Add(itemMenu);
+                        // A menu without a resource of its own is added only when a permitted item,
+                        // at any depth, was added below it.
+                        if (recu != 0 || itemMenu.Filhos.Count > 0)
+                            menuPai.Filhos.Add(itemMenu);
                     }
                 }
             }
