@@ -211,18 +211,20 @@ namespace WelvoZo.Corporativo.WPF {
 			ViewModel.ModificarTabCmd = this._cmdModificarTab;
 			ViewModel.NotificationCmd = this._notificationCMD;
 
-			System.IO.Stream iconStream = Application.GetResourceStream(new Uri(URIRESOURCES + "favicon.ico")).Stream;
-			NotifyIcon.Icon = new System.Drawing.Icon(iconStream);
+			var oldIcon = NotifyIcon.Icon;
+			using (System.IO.Stream iconStream = Application.GetResourceStream(new Uri(URIRESOURCES + "favicon.ico")).Stream)
+				NotifyIcon.Icon = new System.Drawing.Icon(iconStream);
+			if (oldIcon != null) oldIcon.Dispose();
 
 			NotifyIcon.BalloonTipTitle = "Sistema Protocolo Eletrônico";
 			NotifyIcon.BalloonTipText = "Sua aplicação tem um ícone na barra de ferramentas, " +
 										"esse ícone serve para a aplicação interagir com você.";
 			NotifyIcon.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
 			NotifyIcon.BalloonTipClicked += NotifyIcon_BalloonTipClicked;
-			// The balloon is shown before Visible is set; a NotifyIcon only displays balloons
+			// Visible is set before the balloon is shown; a NotifyIcon only displays balloons
 			// while visible.
-			NotifyIcon.ShowBalloonTip(5000);
 			NotifyIcon.Visible = true;
+			NotifyIcon.ShowBalloonTip(5000);
 
 			var configText = ConfigurationManager.GetSection("system.serviceModel/client") as ClientSection;
 			bool isDevelopment = false;
@@ -370,8 +372,9 @@ namespace WelvoZo.Corporativo.WPF {
 			this.Dispatcher.BeginInvoke(new Action(()=>{
 				this.NotifyIcon.BalloonTipTitle = titulo;
 				this.NotifyIcon.BalloonTipText = mensagem;
-				// Every notification adds another BalloonTipClicked subscription, so a click runs
-				// RestoreApplication once per notification shown so far.
+				// The BalloonTipClicked subscription is replaced, so a click runs
+				// RestoreApplication once.
+				this.NotifyIcon.BalloonTipClicked -= new EventHandler(NotifyIcon_BalloonTipClicked);
 				this.NotifyIcon.BalloonTipClicked += new EventHandler(NotifyIcon_BalloonTipClicked);
 				this.NotifyIcon.ShowBalloonTip(5000);
 				this.NotifyIcon.Visible = true;
@@ -925,17 +928,26 @@ namespace WelvoZo.Corporativo.WPF {
 			double vMedia = 0;
 			double speedTotal = 0;
 			int size = 1048576;//1MB
-			for (int i = 0; i < 5; ++i) {
-				var sw = new System.Diagnostics.Stopwatch();
-				sw.Start();
-				ServiceClient.GetStream(size);
-				// Elapsed time is read after GetStream returns and before Stop, so each reading
-				// covers only the service call.
-				vMedia += sw.ElapsedMilliseconds;
-				// Each pass asks for one more megabyte than the last, so the requests run from 1
-				// MB up to 5 MB.
-				size += 1048576;
-				sw.Stop();
+			try
+			{
+				for (int i = 0; i < 5; ++i) {
+					var sw = new System.Diagnostics.Stopwatch();
+					sw.Start();
+					ServiceClient.GetStream(size);
+					// Elapsed time is read after GetStream returns and before Stop, so each reading
+					// covers only the service call.
+					vMedia += sw.ElapsedMilliseconds;
+					// Each pass asks for one more megabyte than the last, so the requests run from 1
+					// MB up to 5 MB.
+					size += 1048576;
+					sw.Stop();
+				}
+				ServiceClient.Close();
+			}
+			catch
+			{
+				ServiceClient.Abort();
+				throw;
 			}
 			// Five requests of 1, 2, 3, 4 and 5 MB total 15 MB, so 15 divided by the summed
 			// seconds gives MB/s; e.g. 3000 ms in all gives 15 / 3.0 = 5.00 MB/s. Changing the
@@ -972,8 +984,8 @@ namespace WelvoZo.Corporativo.WPF {
 
 			if (sfd.ShowDialog() == true)
 			{
-				// The extension check is case-sensitive, so a name ending in ".TXT" is refused.
-				if (Path.GetExtension(sfd.FileName) != ".txt")
+				// The extension check ignores case, so a name ending in ".TXT" is accepted.
+				if (!string.Equals(Path.GetExtension(sfd.FileName), ".txt", StringComparison.OrdinalIgnoreCase))
 				{
 					Microsoft.Windows.Controls.MessageBox.Show("Não foi possível exportar o arquivo porque a extensão é diferente de .txt.", "Imagem", MessageBoxButton.OK, MessageBoxImage.Stop);
 					return;
