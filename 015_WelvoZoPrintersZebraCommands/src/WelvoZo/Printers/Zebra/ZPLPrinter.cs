@@ -120,14 +120,26 @@ namespace WelvoZo.Printers.Zebra
             {
                 // Flush comes before Close so the buffered label text reaches the socket before it
                 // closes.
-                if (sw != null)
+                try
                 {
-                    sw.Flush();
-                    sw.Close();
+                    if (sw != null)
+                    {
+                        try
+                        {
+                            sw.Flush();
+                        }
+                        finally
+                        {
+                            sw.Close();
+                        }
+                    }
                 }
-                if (MyTcpClient != null)
+                finally
                 {
-                    MyTcpClient.Close();
+                    if (MyTcpClient != null)
+                    {
+                        MyTcpClient.Close();
+                    }
                 }
             }
         }
