@@ -108,12 +108,12 @@ namespace WelvoZo.Printers.Zebra.Tests
         }
 
         [Fact]
-        public void VCardJoinsItsEntries()
+        public void VCardPutsEachEntryOnItsOwnLine()
         {
             var card = new VCard { Nome = "Ana", Sobrenome = "Silva", Empresa = "X", Cargo = "Dev", Telefone = "55", Endereco = "Rua", Email = "a@x" };
 
-            Assert.Equal("BEGIN:VCARDVERSION:4.0N:Silva;AnaFN:Ana SilvaORG:XTITLE:Dev"
-                + "TEL;TYPE=work;VALUE=uri:tel:55ADR;TYPE=work;LABEL=\"RuaEMAIL:a@xEND:VCARD", card.ToString());
+            Assert.Equal("BEGIN:VCARD\r\nVERSION:4.0\r\nN:Silva;Ana\r\nFN:Ana Silva\r\nORG:X\r\nTITLE:Dev\r\n"
+                + "TEL;TYPE=work;VALUE=uri:tel:55\r\nADR;TYPE=work;LABEL=\"Rua\":;;Rua;;;;\r\nEMAIL:a@x\r\nEND:VCARD", card.ToString());
         }
     }
 }
