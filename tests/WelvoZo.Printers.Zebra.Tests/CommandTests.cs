@@ -95,7 +95,7 @@ namespace WelvoZo.Printers.Zebra.Tests
         public void FontIdentifierNeedsUpperCaseFntExtension()
         {
             Assert.Equal("^CWa,E:AAA.FNT", Text(new FontIdentifier('a', FontDeviceStore.E, "AAA.FNT")));
-            Assert.Throws<ArgumentNullException>(() => new FontIdentifier('a', FontDeviceStore.E, "AAA.fnt").Run());
+            Assert.Throws<ArgumentException>(() => new FontIdentifier('a', FontDeviceStore.E, "AAA.fnt").Run());
         }
 
         [Fact]

@@ -69,7 +69,7 @@ namespace WelvoZo.Printers.Zebra.Commands.ZPLCommands
             // The check is case-sensitive, so ".fnt" is rejected.
             if (!this.FontName.EndsWith(".FNT"))
             {
-                throw new ArgumentNullException("Font Extension .FNT");
+                throw new ArgumentException("Font Extension .FNT", "fontName");
             }
         }
 
