@@ -56,10 +56,13 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Menu
                 return;
             }
 
-            // The form is cleared straight after the command runs, so whatever the command needs
-            // must be read from the fields before this point.
+            // The form is cleared after the command runs only if the menu was saved, so a failed
+            // save keeps the user's input.
             ViewModel._salvarCmd.Execute(null);
-            this.btnLimpar_Click(null, null);
+            if (ViewModel.Salvo)
+            {
+                this.btnLimpar_Click(null, null);
+            }
 
         }
 
