@@ -149,7 +149,8 @@ namespace WelvoZo.Corporativo.POCO.Util
             cnpj = cnpj.Trim();
             cnpj = cnpj.Replace(".", "").Replace("-", "").Replace("/", "");
 
-            if (cnpj.Length != 14)
+            long numero;
+            if (cnpj.Length != 14 || !long.TryParse(cnpj, System.Globalization.NumberStyles.None, null, out numero))
                 return false;
 
             string tempCnpj = cnpj.Substring(0, 12);
@@ -198,7 +199,7 @@ namespace WelvoZo.Corporativo.POCO.Util
             }
 
             long numero = 0;
-            if (!long.TryParse(num, out numero))
+            if (!long.TryParse(num, System.Globalization.NumberStyles.None, null, out numero))
             {
                 return false;
             }
