@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using WelvoZo.Corporativo.BLL.DAL;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.POCO.Common;
 using WelvoZo.Corporativo.POCO.Enums;
+using WelvoZo.Corporativo.POCO.Retorno;
 using WelvoZo.Corporativo.POCO.Util;
 using WelvoZo.Util.Enums;
 using WelvoZo.Util.Extensions;
@@ -25,13 +28,16 @@ namespace WelvoZo.Corporativo.POCO.Tests
             Assert.True(UtilPoco.ValidarDigito("1236"));
             Assert.False(UtilPoco.ValidarDigito("1235"));
             Assert.False(UtilPoco.ValidarDigito("12a6"));
+            Assert.False(UtilPoco.ValidarDigito("12,36"));
 
             Assert.True(UtilPoco.VerificarDigitoCPFCNPJ("52998224725"));
             Assert.False(UtilPoco.VerificarDigitoCPFCNPJ("52998224724"));
             Assert.False(UtilPoco.VerificarDigitoCPFCNPJ("11111111111"));
+            Assert.False(UtilPoco.VerificarDigitoCPFCNPJ("+5299822472"));
             Assert.True(UtilPoco.ValidaCnpj("11.222.333/0001-81"));
             Assert.False(UtilPoco.ValidaCnpj("11222333000182"));
             Assert.False(UtilPoco.ValidaCnpj("1122233300018"));
+            Assert.False(UtilPoco.ValidaCnpj("+1222333000181"));
 
             Assert.Equal("11.222.333/0001-81", UtilPoco.FormatCNPJ("11222333000181"));
             Assert.Equal("012.345.678-90", UtilPoco.FormatCPF("01234567890"));
@@ -176,6 +182,27 @@ namespace WelvoZo.Corporativo.POCO.Tests
             Assert.Equal("EV0112345", malote.NUMERO_FORMATADO);
             Assert.Equal("Caixa Econômica", malote.DS_TIPO_MALOTE);
             Assert.Equal("Enviado", malote.DS_SITUACAO_MALOTE);
+        }
+
+        [Fact]
+        public void GroupNodeWithEmptyPrincipalMetadataHasNoDescription()
+        {
+            var grupo = new TB_AGRUPADOR();
+            grupo.VW_GRUPO_DADOS_METADATA.Add(new VW_GRUPO_DADOS_METADATA { ST_ATIVO = true, ST_RELACIONAMENTO = true, ST_PRINCIPAL = true });
+            Assert.Null(new Hierarquia { RL_AGRUPADOR_AGRUPADOR = new RL_AGRUPADOR_AGRUPADOR { TB_AGRUPADOR_FILHO = grupo } }.DescricaoMetadata);
+        }
+
+        [Fact]
+        public void RulesPatternIsBuiltAfterDeserialization()
+        {
+            var tipo = new TA_TIPO_METADATA();
+            tipo.TA_REGRA_VALID.Add(new TA_REGRA_VALID { TX_REGULAR_EXP = @"^\d+$" });
+            tipo.TA_REGRA_VALID.Add(new TA_REGRA_VALID { TX_REGULAR_EXP = "^[A-Z]+$" });
+            var serializador = new DataContractSerializer(typeof(TA_TIPO_METADATA));
+            var fluxo = new MemoryStream();
+            serializador.WriteObject(fluxo, tipo);
+            fluxo.Position = 0;
+            Assert.Equal(@"^\d+$|^[A-Z]+$", ((TA_TIPO_METADATA)serializador.ReadObject(fluxo)).REGRAS_CONCATENADAS);
         }
 
         [Fact]
