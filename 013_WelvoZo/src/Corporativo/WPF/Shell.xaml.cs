@@ -150,8 +150,8 @@ namespace WelvoZo.Corporativo.WPF {
 			txtPesquisadoDoctoGeral.Margin = new Thickness(this.PesquisaRapidaLeft, this.PesquisaRapidaTop, 0, 0);
 			imgBuscaDoctoGeral.Margin = new Thickness(this.PesquisaRapidaLeft + 370, this.PesquisaRapidaTop + 5, 0, 0);
 
-			System.IO.Stream iconStream = Application.GetResourceStream(new Uri(URIRESOURCES + "favicon.ico")).Stream;
-			_notifyIcon.Icon = new System.Drawing.Icon(iconStream);
+			using (System.IO.Stream iconStream = Application.GetResourceStream(new Uri(URIRESOURCES + "favicon.ico")).Stream)
+				_notifyIcon.Icon = new System.Drawing.Icon(iconStream);
 
 			_notifyIcon.MouseDoubleClick += _notifyIcon_MouseDoubleClick;
 
