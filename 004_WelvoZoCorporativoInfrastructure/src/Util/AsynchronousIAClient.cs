@@ -102,6 +102,27 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
         /// </summary>
         public void SendFileList(string ipAddress, int port, string documentId, List<string> fileList)
         {
+            Enviar(ipAddress, port, clientSocket => Send(clientSocket, documentId, fileList));
+        }
+
+        /// <summary>
+        /// Uses the same connect, send and close sequence as SendFileList, but sends the fixed
+        /// token built by SendWakeUpToken. A failed connect aborts the calling thread.
+        /// </summary>
+        public void SendWakeUp(string ipAddress, int port)
+        {
+            Enviar(ipAddress, port, SendWakeUpToken);
+        }
+        #endregion
+
+        #region Métodos privados
+
+        /// <summary>
+        /// The connect, send and close sequence that SendFileList and SendWakeUp share; enviar writes
+        /// to the connected socket.
+        /// </summary>
+        private void Enviar(string ipAddress, int port, Action<Socket> enviar)
+        {
             lock (sendLock)
             {
                 IpAddress = IPAddress.Parse(ipAddress);
@@ -127,8 +148,8 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
 
                 if (connected)
                 {
-                    // Envia a lista de arquivos
-                    Send(clientSocket, documentId, fileList);
+                    // Envia a lista de arquivos ou o sinal de despertar
+                    enviar(clientSocket);
 
                     // Finaliza a conexão 
                     try
@@ -147,57 +168,6 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                 }
             }
         }
-
-        /// <summary>
-        /// Uses the same connect, send and close sequence as SendFileList, but sends the fixed
-        /// token built by SendWakeUpToken. A failed connect aborts the calling thread.
-        /// </summary>
-        public void SendWakeUp(string ipAddress, int port)
-        {
-            lock (sendLock)
-            {
-                IpAddress = IPAddress.Parse(ipAddress);
-                Port = port;
-                connected = false;
-
-                if (IpAddress == null)
-                    return;
-
-                // Instancia uma rota remota
-                IPEndPoint remoteEp = new IPEndPoint(IpAddress, Port);
-
-                // Instancia um cliente de comunicação
-                Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-
-                // Conecta-se com o servidor
-                clientSocket.BeginConnect(remoteEp, new AsyncCallback(ConnectCallback), clientSocket);
-                connectDone.WaitOne();
-
-                if (connected)
-                {
-                    // Envia o sinal de despertar
-                    SendWakeUpToken(clientSocket);
-
-                    // Finaliza a conexão 
-                    try
-                    {
-                        clientSocket.Shutdown(SocketShutdown.Both);
-                    }
-                    catch (ObjectDisposedException)
-                    {
-                    }
-                    clientSocket.Close();
-                }
-                else
-                {
-                    clientSocket.Close();
-                    Thread.CurrentThread.Abort();
-                }
-            }
-        }
-        #endregion
-
-        #region Métodos privados
 
         /// <summary>
         /// Runs on a pool thread when BeginConnect completes. EndConnect throws when the connection
