@@ -211,11 +211,6 @@ namespace WelvoZo.Corporativo.WPF {
 			ViewModel.ModificarTabCmd = this._cmdModificarTab;
 			ViewModel.NotificationCmd = this._notificationCMD;
 
-			var oldIcon = NotifyIcon.Icon;
-			using (System.IO.Stream iconStream = Application.GetResourceStream(new Uri(URIRESOURCES + "favicon.ico")).Stream)
-				NotifyIcon.Icon = new System.Drawing.Icon(iconStream);
-			if (oldIcon != null) oldIcon.Dispose();
-
 			NotifyIcon.BalloonTipTitle = "Sistema Protocolo Eletrônico";
 			NotifyIcon.BalloonTipText = "Sua aplicação tem um ícone na barra de ferramentas, " +
 										"esse ícone serve para a aplicação interagir com você.";
