@@ -85,12 +85,7 @@ namespace WelvoZo.Corporativo.ServiceClient.DocumentoService {
         }
 
         public System.Collections.ObjectModel.ObservableCollection<WelvoZo.Corporativo.POCO.TB_DOCUMENTOS> FilterFullText(WelvoZo.Corporativo.POCO.Pesquisa.Usuario usuario, WelvoZo.Corporativo.POCO.Pesquisa.Documento filterEntity, string metadado, ref WelvoZo.Util.Paginacao.PaginacaoControl paginacaoControl) {
-            try {
-                return base.Channel.FilterFullText(usuario, filterEntity, metadado, ref paginacaoControl);
-            }
-            catch (System.Exception) {
-                throw;
-            }
+            return base.Channel.FilterFullText(usuario, filterEntity, metadado, ref paginacaoControl);
         }
 
         public System.Collections.ObjectModel.ObservableCollection<WelvoZo.Corporativo.POCO.TB_DOCUMENTOS> FilterFullTextExact(WelvoZo.Corporativo.POCO.Pesquisa.Usuario usuario, WelvoZo.Corporativo.POCO.Pesquisa.Documento documento) {
