@@ -124,11 +124,11 @@ namespace WelvoZo.Protocolo.Printers
 
             // Drops the last two characters of NumeroFormatado for the tag, e.g. "00012345"
             // becomes "000123"; a value shorter than 2 characters throws, and a null one throws.
-            String Nome = this.NumeroFormatado.Remove(this.NumeroFormatado.Length - 2, 2);
+            String conteudoTag = this.NumeroFormatado.Remove(this.NumeroFormatado.Length - 2, 2);
             
             // Writes to an NXP tag with the last argument given as 0, unlike the box label, which
             // relies on the RWRFID defaults.
-            this.ZPLPrinter.Commands.Add(new RWRFID(new FieldData(Nome), RFIDOperation.W, RFIDType.H, 0));
+            this.ZPLPrinter.Commands.Add(new RWRFID(new FieldData(conteudoTag), RFIDOperation.W, RFIDType.H, 0));
 
             this.ZPLPrinter.Run();
 
