@@ -40,14 +40,14 @@ namespace WelvoZo.Core.Security.Form
         /// </summary>
         private void ChecarSeguranca(object sender, EventArgs e)
         {
-            // Se o assembly do formulario atual estiver sendo usado no prÃ³prio assembly do windows forms
-            // SÃ³ deve executar quando tiver no executavel ou na fase de ser consumido pelo executavel
+            // Se o assembly do formulario atual estiver sendo usado no próprio assembly do windows forms
+            // Só deve executar quando tiver no executavel ou na fase de ser consumido pelo executavel
             if (!this.DesignMode)
             {
                 // Recupera o System.Type do formulario atual
                 string nomeFormulario = this.GetType().ToString();
 
-                // se a thread nÃ£o for um principal, joga o usuario da maquina na instncia do
+                // se a thread não for um principal, joga o usuario da maquina na instncia do
                 // principal
                 if (Thread.CurrentPrincipal.GetType() != typeof(Principal))
                 {

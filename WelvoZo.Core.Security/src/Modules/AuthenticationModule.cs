@@ -108,7 +108,7 @@ namespace WelvoZo.Core.Security.Modules
                     _httpAppplication.Context.User = cLObject;
                     Thread.CurrentPrincipal = cLObject;
 
-                    // se a situaÃ§Ã£o do usuario for expirada redireciona para a pÃ¡gina de troca de senha
+                    // se a situação do usuario for expirada redireciona para a página de troca de senha
                     if (((CLIdentity)cLObject.Identity).SituacaoUsuario == 2)
                     {
                         // SituacaoUsuario 2 sends the user to the password change page unless the
@@ -123,7 +123,7 @@ namespace WelvoZo.Core.Security.Modules
                         if (ConfigurationManager.AppSettings[CHAVE_CLAuthenticationTrocarSenhaViaAccounts] == null ||
                             ConfigurationManager.AppSettings[CHAVE_CLAuthenticationTrocarSenhaViaAccounts] == "false")
                         {
-                            // se nÃ£o for a pagina de troca de senha
+                            // se não for a pagina de troca de senha
                             if (httpRequest.Url.AbsoluteUri.Contains(stTrocarSenhaUrl) == false)
                             {
                                 httpResponse.Redirect(string.Format("{0}/{1}?ReturnUrl={2}", UtilSecurity.GetSiteUrl(), stTrocarSenhaUrl, httpRequest.Path), true);   
@@ -133,12 +133,12 @@ namespace WelvoZo.Core.Security.Modules
                         {
                             decimal codUsuario = ((CLIdentity)cLObject.Identity).CodUsuario;
 
-                            // Redireciona para a pÃ¡gina informada em CLAuthentication.UrlTrocarSenha de web.config
+                            // Redireciona para a página informada em CLAuthentication.UrlTrocarSenha de web.config
                             QueryString queryString = new QueryString();
                             queryString.Add("id_usuario", codUsuario.ToString());
                             queryString.Add("LoginUrl", UrlPaginaLogin(loginUrl));
 
-                            // se nÃ£o for a pagina de troca de senha
+                            // se não for a pagina de troca de senha
                             if (httpRequest.Url.AbsoluteUri.Contains(stTrocarSenhaUrl) == false)
                             {
                                 httpResponse.Redirect(string.Format("{0}{1}?ReturnUrl={2}", stTrocarSenhaUrl, queryString.ToString(), UrlPaginaLogin(loginUrl)), true);
@@ -173,7 +173,7 @@ namespace WelvoZo.Core.Security.Modules
                         }
                     }
 
-                    // UsuÃ¡rio com o email invalido ou em branco
+                    // Usuário com o email invalido ou em branco
                     if (ConfigurationManager.AppSettings[CHAVE_URL_ATUALIZACAOEMAIL] != null)
                     {
                         // An empty e-mail or one containing "mailto@" counts as invalid and sends
@@ -283,7 +283,7 @@ namespace WelvoZo.Core.Security.Modules
         private void OnAuthorizate(object sender, EventArgs e)
         {
 
-            // sÃ³ valida a autorizaÃ§Ã£o se o usuario estiver autenticado
+            // só valida a autorização se o usuario estiver autenticado
             if (_httpAppplication.Request.IsAuthenticated == true)
             {
                 _httpAppplication = (HttpApplication)sender;
@@ -297,7 +297,7 @@ namespace WelvoZo.Core.Security.Modules
                 if (recursoTOB != null)
                 {
                     // se o recurso for encontrado
-                    // checa se o usuario do sistema tem autorizaÃ§Ã£o para acessar o recurso com base nos papeis definidos no banco de dados
+                    // checa se o usuario do sistema tem autorização para acessar o recurso com base nos papeis definidos no banco de dados
                     if (Autorizacao.IsInAnyRole((HttpContext.Current.User.Identity), recursoTOB.RolesList) == false)
                     {
                         // Throwing here sends the request to ErrorModule, which shows the error
