@@ -109,7 +109,7 @@ namespace WelvoZo.Core.Security.Modules
                     Thread.CurrentPrincipal = cLObject;
 
                     // se a situação do usuario for expirada redireciona para a página de troca de senha
-                    if (((CLIdentity)cLObject.Identity).SituacaoUsuario == 2)
+                    if (((CLIdentity)cLObject.Identity).SituacaoUsuario == (int)TOB.Enums.SituacaoUsuario.TrocarSenha)
                     {
                         // SituacaoUsuario 2 sends the user to the password change page unless the
                         // user is already on it, which stops a redirect loop.
@@ -147,7 +147,7 @@ namespace WelvoZo.Core.Security.Modules
                     }
 
                     // se o cadastro do usuario estiver incompleto redireciona para a página de complemento do cadastro
-                    if (((CLIdentity)cLObject.Identity).SituacaoUsuario == 4)
+                    if (((CLIdentity)cLObject.Identity).SituacaoUsuario == (int)TOB.Enums.SituacaoUsuario.Cadastro_Incompleto)
                     {
                         if (ConfigurationManager.AppSettings[CHAVE_CLAuthenticationCompletaCadastroViaAccounts] != null &&
                             ConfigurationManager.AppSettings[CHAVE_CLAuthenticationCompletaCadastroViaAccounts] == "true")
