@@ -96,20 +96,20 @@ namespace WelvoZo.Core.Security.Modules
                 Autorizacao.SistemaAtual.RecursoSistemaBLL.ListRecursoPai.Exists(rl => rl.UrlRecurso.ToUpper() == nomeRecurso.ToUpper());
 
                 // Recupera o cookie do usuario
-                HttpCookie decriptTicket = Authentication.GetCokie(httpRequest);
+                HttpCookie cookieAutenticacao = Authentication.GetCokie(httpRequest);
 
                 // verifica se o cookie esta nulo
-                if (decriptTicket != null)
+                if (cookieAutenticacao != null)
                 {
                     // Cria o novo principal usando o nome do cookie
-                    var cLObject = new Principal(Authentication.Decriptar(decriptTicket.Value));
+                    var principal = new Principal(Authentication.Decriptar(cookieAutenticacao.Value));
                     // Sets both the context user and the thread principal, so later modules and
                     // the page see the same identity.
-                    _httpAppplication.Context.User = cLObject;
-                    Thread.CurrentPrincipal = cLObject;
+                    _httpAppplication.Context.User = principal;
+                    Thread.CurrentPrincipal = principal;
 
                     // se a situação do usuario for expirada redireciona para a página de troca de senha
-                    if (((CLIdentity)cLObject.Identity).SituacaoUsuario == (int)TOB.Enums.SituacaoUsuario.TrocarSenha)
+                    if (((CLIdentity)principal.Identity).SituacaoUsuario == (int)TOB.Enums.SituacaoUsuario.TrocarSenha)
                     {
                         // SituacaoUsuario 2 sends the user to the password change page unless the
                         // user is already on it, which stops a redirect loop.
@@ -131,7 +131,7 @@ namespace WelvoZo.Core.Security.Modules
                         }
                         else
                         {
-                            decimal codUsuario = ((CLIdentity)cLObject.Identity).CodUsuario;
+                            decimal codUsuario = ((CLIdentity)principal.Identity).CodUsuario;
 
                             // Redireciona para a página informada em CLAuthentication.UrlTrocarSenha de web.config
                             QueryString queryString = new QueryString();
@@ -147,7 +147,7 @@ namespace WelvoZo.Core.Security.Modules
                     }
 
                     // se o cadastro do usuario estiver incompleto redireciona para a página de complemento do cadastro
-                    if (((CLIdentity)cLObject.Identity).SituacaoUsuario == (int)TOB.Enums.SituacaoUsuario.Cadastro_Incompleto)
+                    if (((CLIdentity)principal.Identity).SituacaoUsuario == (int)TOB.Enums.SituacaoUsuario.Cadastro_Incompleto)
                     {
                         if (ConfigurationManager.AppSettings[CHAVE_CLAuthenticationCompletaCadastroViaAccounts] != null &&
                             ConfigurationManager.AppSettings[CHAVE_CLAuthenticationCompletaCadastroViaAccounts] == "true")
@@ -157,7 +157,7 @@ namespace WelvoZo.Core.Security.Modules
                             if (stCompletaCadastroUrl == null)
                                 throw new Exception("A chave CLAuthentication.CompletaCadastroViaAccountsUrl com a URL para trocar senha não está preenchida");
 
-                            decimal codUsuario = ((CLIdentity)cLObject.Identity).CodUsuario;
+                            decimal codUsuario = ((CLIdentity)principal.Identity).CodUsuario;
 
                             // Redireciona para a página informada em CLAuthentication.CompletaCadastroViaAccountsUrl de web.config
                             QueryString queryString = new QueryString();
@@ -178,10 +178,10 @@ namespace WelvoZo.Core.Security.Modules
                     {
                         // An empty e-mail or one containing "mailto@" counts as invalid and sends
                         // the user to the update page.
-                        if (string.IsNullOrEmpty(((CLIdentity)cLObject.Identity).Email) ||
-                            ((CLIdentity)cLObject.Identity).Email.Contains("mailto@"))
+                        if (string.IsNullOrEmpty(((CLIdentity)principal.Identity).Email) ||
+                            ((CLIdentity)principal.Identity).Email.Contains("mailto@"))
                         {
-                            decimal codUsuario = ((CLIdentity)cLObject.Identity).CodUsuario;
+                            decimal codUsuario = ((CLIdentity)principal.Identity).CodUsuario;
                             QueryString queryString = new QueryString();
                             queryString.Add("id_usuario", codUsuario.ToString());
                             queryString.Add("LoginUrl", UrlPaginaLogin(loginUrl));
@@ -206,7 +206,7 @@ namespace WelvoZo.Core.Security.Modules
                         UsuarioServiceClient proxy = new UsuarioServiceClient();
 
 
-                        bool sessaoValida = proxy.ValidaSessaoUsuario(((CLIdentity)cLObject.Identity).CodUsuario, httpRequest.UserHostAddress, int.Parse(idSistema));
+                        bool sessaoValida = proxy.ValidaSessaoUsuario(((CLIdentity)principal.Identity).CodUsuario, httpRequest.UserHostAddress, int.Parse(idSistema));
                         proxy.Close();
                         if (!sessaoValida)
                         {
