@@ -92,11 +92,11 @@ namespace WelvoZo.Core.Security.Handler
             var listMenusOrdenado = SistemaBLL.Instancia.Menus.OrderBy(p => p.NU_ORDEM).ToList();
             for (int x = 0; x < listMenusOrdenado.Count; x++)
             {
-                TB_MENU menuBLL = listMenusOrdenado[x];
+                TB_MENU menuPai = listMenusOrdenado[x];
                 bool existeAlgumMenuFilhoComAcesso = false;
                 // First pass: a parent is shown only if at least one child resource grants the
                 // user a role; it stops at the first match.
-                foreach (TB_MENU menuSub in menuBLL.TB_MENU1.OrderBy(p => p.NU_ORDEM).ToList())
+                foreach (TB_MENU menuSub in menuPai.TB_MENU1.OrderBy(p => p.NU_ORDEM).ToList())
                 {
                     var model = Autorizacao.SistemaAtual.RecursoSistemaBLL.ListRecursoPai.Find(rl => rl.ID == menuSub.CO_RECURSO);
 
@@ -130,17 +130,17 @@ namespace WelvoZo.Core.Security.Handler
 
                     // nome
                     XmlNode name = doc.CreateElement("nome");
-                    name.AppendChild(doc.CreateTextNode(menuBLL.DS_NOME));
+                    name.AppendChild(doc.CreateTextNode(menuPai.DS_NOME));
                     el.AppendChild(name);
 
                     // dica
                     XmlNode dica = doc.CreateElement("dica");
-                    dica.AppendChild(doc.CreateTextNode(menuBLL.DS_DICA));
+                    dica.AppendChild(doc.CreateTextNode(menuPai.DS_DICA));
                     el.AppendChild(dica);
 
                     // código do menu
                     XmlNode coSeq = doc.CreateElement("coSeq");
-                    coSeq.AppendChild(doc.CreateTextNode(menuBLL.CO_SEQ_MENU.ToString()));
+                    coSeq.AppendChild(doc.CreateTextNode(menuPai.CO_SEQ_MENU.ToString()));
                     el.AppendChild(coSeq);
 
                     // itens do sub menu
@@ -149,7 +149,7 @@ namespace WelvoZo.Core.Security.Handler
 
                     // Second pass over the same children, sorted by NU_ORDEM, that emits only
                     // those the user may access, so the "subs" order matches the first pass.
-                    var listMenusFilhoOrdenado = menuBLL.TB_MENU1.OrderBy(p => p.NU_ORDEM).ToList();
+                    var listMenusFilhoOrdenado = menuPai.TB_MENU1.OrderBy(p => p.NU_ORDEM).ToList();
                     for (int j = 0; j < listMenusFilhoOrdenado.Count; j++)
                     {
                         TB_MENU subMenuItem = listMenusFilhoOrdenado[j];
@@ -168,9 +168,9 @@ namespace WelvoZo.Core.Security.Handler
                             idRecurso.AppendChild(doc.CreateTextNode(subMenuItem.CO_RECURSO.ToString()));
                             sub.AppendChild(idRecurso);
 
-                            XmlNode name3 = doc.CreateElement("nome");
-                            name3.AppendChild(doc.CreateTextNode(subMenuItem.DS_NOME));
-                            sub.AppendChild(name3);
+                            XmlNode nomeSub = doc.CreateElement("nome");
+                            nomeSub.AppendChild(doc.CreateTextNode(subMenuItem.DS_NOME));
+                            sub.AppendChild(nomeSub);
 
                             // url
                             XmlNode url = doc.CreateElement("url");
