@@ -16,7 +16,7 @@ namespace WelvoZo.Core.Security.WPF
     {
         public SecurityWindowsControl()
         {
-            this.Loaded += SecurityUserControl_Loaded;
+            this.Loaded += SecurityWindowsControl_Loaded;
             if (!DesignerProperties.GetIsInDesignMode(this))
             {
                 Type type = typeof(Object);
@@ -43,7 +43,7 @@ namespace WelvoZo.Core.Security.WPF
             }
         }
 
-        private void SecurityUserControl_Loaded(object sender, RoutedEventArgs e)
+        private void SecurityWindowsControl_Loaded(object sender, RoutedEventArgs e)
         {
             if (!DesignerProperties.GetIsInDesignMode(this) && Thread.CurrentPrincipal != null)
             {
