@@ -195,14 +195,14 @@ namespace WelvoZo.Core.Security.BLL
                 return false;
             }
 
-            List<TB_LOG_ACAO> l = usuarioService.FiltrarLogAcao(new LogAções
+            List<TB_LOG_ACAO> logsLogin = usuarioService.FiltrarLogAcao(new LogAções
             {
                 CodigoUsuario = usuario.CO_SEQ_USUARIO,
                 Ação = "LOGIN"
             });
 
-            if ((l.Any() && !l.Any(a => a.DT_ACAO > DateTime.Now.AddDays(-45))) ||
-                (!l.Any() && usuario.DT_CADASTRO < DateTime.Now.AddDays(-45)))
+            if ((logsLogin.Any() && !logsLogin.Any(a => a.DT_ACAO > DateTime.Now.AddDays(-45))) ||
+                (!logsLogin.Any() && usuario.DT_CADASTRO < DateTime.Now.AddDays(-45)))
             {
                 existeUsuario = true;
                 passouDe45Dias = true;
