@@ -38,9 +38,9 @@ namespace WelvoZo.Core.Security
         /// <summary>
         /// Verifica se o usuário possui a regra informada.
         /// </summary>
-        public static bool IsInRole(IIdentity identity, decimal roles)
+        public static bool IsInRole(IIdentity identity, decimal role)
         {
-            if (Array.IndexOf(((CLIdentity)identity).Regras, roles) < 0)
+            if (Array.IndexOf(((CLIdentity)identity).Regras, role) < 0)
             {
                 return false;
             }
