@@ -80,7 +80,7 @@ namespace WelvoZo.Core.Security
         /// <param name="tbUsuario">Usuario de onde as propriedades são carregadas</param>
         public CLIdentity(TB_USUARIO tbUsuario)
         {
-            IUsuarioService usaurioService = SecurityUnityController.Instance.Resolve<IUsuarioService>();
+            SecurityUnityController.Instance.Resolve<IUsuarioService>();
             ConfiguraPropriedades(tbUsuario);
         }
 

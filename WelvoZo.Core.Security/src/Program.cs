@@ -14,8 +14,7 @@ namespace WelvoZo.Core.Security
             Principal principal = new Principal("DOMINIO", "usuario.teste");
             Thread.CurrentPrincipal = principal;
             Autorizacao.IsInRole(principal.Identity, 11m);
-            SecurityForm sucesso = new SecurityForm();
-            Application.Run(sucesso);
+            Application.Run(new SecurityForm());
         }
     }
 }
