@@ -34,7 +34,7 @@ namespace WelvoZo.Core.Security.WPF
                     string[] userSplit = usuarioLogado.Split('\\');
                     try
                     {
-                        Principal principal = new Principal(usuarioLogado.Split('\\')[0], usuarioLogado.Split('\\')[1]);
+                        Principal principal = new Principal(userSplit[0], userSplit[1]);
                         if (principal != null && principal.Identity != null && principal.Identity.IsAuthenticated)
                         {
                             AppDomain.CurrentDomain.SetThreadPrincipal(principal);
