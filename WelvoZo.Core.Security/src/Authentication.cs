@@ -18,7 +18,7 @@ namespace WelvoZo.Core.Security
         /// <summary>
         /// Constante criada caso este componente esteja sento usado em um projeto, sem um Web.Config
         /// </summary>
-        private static string PAGE_DEFAULT = ConfigurationManager.AppSettings["Security.PageDefault"] != null ? ConfigurationManager.AppSettings["Security.PageDefault"].ToString() : "/Default.aspx";
+        private static string PAGE_DEFAULT = ConfigurationManager.AppSettings["Security.PageDefault"] != null ? ConfigurationManager.AppSettings["Security.PageDefault"] : "/Default.aspx";
         /// <summary>
         /// Constante que recupera qual é o nome do cookie criado, que ira armezenar todas as informações do usuario.
         /// </summary>

@@ -131,7 +131,7 @@ namespace WelvoZo.Core.Security
         {
             foreach (KeyValuePair<string, string> keyvalue in _TabelaChaveValor)
             {
-                if (keyvalue.Key.ToString() == nome)
+                if (keyvalue.Key == nome)
                 {
                     return (T)Convert.ChangeType(keyvalue.Value, typeof(T));
                 }
