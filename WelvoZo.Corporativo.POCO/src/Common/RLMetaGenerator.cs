@@ -260,17 +260,17 @@ namespace WelvoZo.Corporativo.POCO.Common
             {
                 // With no Tamanho, TryParse fails on the empty string and sets 0, so the size
                 // falls back to 40; a Tamanho of 15 stays 15.
-                int mascara = 40;
-                int.TryParse(!retorno.ITipoMetadata.Tamanho.HasValue ? string.Empty : retorno.ITipoMetadata.Tamanho.Value.ToString(), out mascara);
+                int tamanho = 40;
+                int.TryParse(!retorno.ITipoMetadata.Tamanho.HasValue ? string.Empty : retorno.ITipoMetadata.Tamanho.Value.ToString(), out tamanho);
 
-                if (mascara == 0)
+                if (tamanho == 0)
                 {
-                    mascara = 40;
+                    tamanho = 40;
                 }
 
                 retorno.IsMasked = false;
 
-                retorno.ITipoMetadata.Tamanho = Convert.ToInt16(mascara);
+                retorno.ITipoMetadata.Tamanho = Convert.ToInt16(tamanho);
             }
             else
             {
