@@ -259,8 +259,7 @@ namespace WelvoZo.Corporativo.POCO.Retorno
                     // Checks for a principal, active relationship metadata row before taking the
                     // first; content falls back from text to number to date, and is null when all
                     // three are empty.
-                    var descMetadata = TB_AGRUPADOR.VW_GRUPO_DADOS_METADATA.Any(p => p.ST_ATIVO && p.ST_RELACIONAMENTO && p.ST_PRINCIPAL);
-                    if (descMetadata)
+                    if (TB_AGRUPADOR.VW_GRUPO_DADOS_METADATA.Any(p => p.ST_ATIVO && p.ST_RELACIONAMENTO && p.ST_PRINCIPAL))
                     {
                         var metadata = TB_AGRUPADOR.VW_GRUPO_DADOS_METADATA.First(p => p.ST_ATIVO && p.ST_RELACIONAMENTO && p.ST_PRINCIPAL);
                         if (string.IsNullOrEmpty(metadata.DS_CONTEUDO))
