@@ -56,7 +56,7 @@ namespace WelvoZo.Corporativo.BLL.DAL
         {
             get
             {
-                Microsoft.Practices.EnterpriseLibrary.Validation.ValidationResults validationResults = Microsoft.Practices.EnterpriseLibrary.Validation.Validation.ValidateFromAttributes((DtoUnidadeEstoqueCritico)Convert.ChangeType(this, typeof(DtoUnidadeEstoqueCritico)));
+                Microsoft.Practices.EnterpriseLibrary.Validation.ValidationResults validationResults = Microsoft.Practices.EnterpriseLibrary.Validation.Validation.ValidateFromAttributes(this);
                 StringBuilder s = new StringBuilder();
                 foreach (Microsoft.Practices.EnterpriseLibrary.Validation.ValidationResult msg in validationResults)
                 {
@@ -74,7 +74,7 @@ namespace WelvoZo.Corporativo.BLL.DAL
         {
             get
             {
-                Microsoft.Practices.EnterpriseLibrary.Validation.ValidationResults validationResults = Microsoft.Practices.EnterpriseLibrary.Validation.Validation.ValidateFromAttributes((DtoUnidadeEstoqueCritico)Convert.ChangeType(this, typeof(DtoUnidadeEstoqueCritico)));
+                Microsoft.Practices.EnterpriseLibrary.Validation.ValidationResults validationResults = Microsoft.Practices.EnterpriseLibrary.Validation.Validation.ValidateFromAttributes(this);
                 foreach (Microsoft.Practices.EnterpriseLibrary.Validation.ValidationResult msg in validationResults)
                 {
                     if (msg.Key == columnName) return msg.Message;
