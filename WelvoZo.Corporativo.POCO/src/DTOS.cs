@@ -643,8 +643,8 @@ namespace WelvoZo.Corporativo.POCO
                     // an int. The output is "DC000000123-" followed by d and then that second
                     // digit.
                     var ultimoDigito = PocoUtil.CapturarDigito((int)CoDocumento);
-                    int pri = int.Parse(string.Format("{0}{1}", CoDocumento.ToString(), ultimoDigito.ToString()));
-                    int ultimoDigito2 = PocoUtil.CapturarDigito(pri);
+                    int numeroComDigito = int.Parse(string.Format("{0}{1}", CoDocumento.ToString(), ultimoDigito.ToString()));
+                    int ultimoDigito2 = PocoUtil.CapturarDigito(numeroComDigito);
                     _nuFormatado = string.Format("DC{0}-{1}{2}", CoDocumento.ToString().PadLeft(9, '0'), ultimoDigito, ultimoDigito2);
                 }
                 return _nuFormatado;
