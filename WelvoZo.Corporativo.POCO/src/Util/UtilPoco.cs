@@ -60,7 +60,7 @@ namespace WelvoZo.Corporativo.POCO.Util
             #region Testa se tudo é campo numérico
             try
             {
-                decimal teste = decimal.Parse(valor, System.Globalization.NumberStyles.None);
+                decimal.Parse(valor, System.Globalization.NumberStyles.None);
             }
             catch
             {
@@ -83,7 +83,6 @@ namespace WelvoZo.Corporativo.POCO.Util
             string strTemp;
             bool ehValido = false;
             string strAux = string.Empty;
-            string digitoVerificador;
 
             if (valor.Length < 2)
             {
