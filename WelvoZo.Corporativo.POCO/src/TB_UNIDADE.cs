@@ -346,7 +346,7 @@ namespace WelvoZo.Corporativo.POCO
             get
             {
                 if (string.IsNullOrEmpty(_DS_NOME_FINAL)) {
-                    if (CO_TIPO_UNIDADE == 08 || CO_TIPO_UNIDADE == 07 || CO_TIPO_UNIDADE == 16) {
+                    if (CO_TIPO_UNIDADE == (byte)Enums.TipoUnidade.Garagem || CO_TIPO_UNIDADE == (byte)Enums.TipoUnidade.Central || CO_TIPO_UNIDADE == (byte)Enums.TipoUnidade.Deposito) {
                         return DS_NOME_REGISTRO;
                     }
                     else {
