@@ -421,10 +421,10 @@ namespace WelvoZo.Corporativo.POCO
 
                     string conteudo = this.TX_CONTEUDO;
 
-                    // Mask separators are stripped only for types with a nonzero Tipo, so the
+                    // Mask separators are stripped only for types other than LOGICO, so the
                     // regex rules see bare content. For example, with mask "999.999-99",
                     // "123.456-78" becomes "12345678".
-                    if (this.TA_TIPO_METADATA.DS_MASCARA != null && this.TA_TIPO_METADATA.Tipo != 0)
+                    if (this.TA_TIPO_METADATA.DS_MASCARA != null && this.TA_TIPO_METADATA.Tipo != Enums.TipoMetadata.LOGICO)
                     {
                         conteudo = conteudo.Replace("_", "");
                         if (this.TA_TIPO_METADATA.DS_MASCARA.Contains("_")) { conteudo = conteudo.Replace("_", ""); }
@@ -437,9 +437,9 @@ namespace WelvoZo.Corporativo.POCO
 
                     foreach (TA_REGRA_VALID regra in lstRegrasValidacao)
                     {
-                        // Every failing rule adds its own message. Tipo 0 skips all regex rules,
+                        // Every failing rule adds its own message. LOGICO skips all regex rules,
                         // matching the mask step above.
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(conteudo, regra.TX_REGULAR_EXP) && this.TA_TIPO_METADATA.Tipo != 0)
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(conteudo, regra.TX_REGULAR_EXP) && this.TA_TIPO_METADATA.Tipo != Enums.TipoMetadata.LOGICO)
                         {
                             retorno += string.Format("A regra de validação {0} não esta válida. \n", regra.DS_DESCRICAO);
                         }
