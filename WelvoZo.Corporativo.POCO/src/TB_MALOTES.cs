@@ -550,7 +550,7 @@ namespace WelvoZo.Corporativo.POCO
                     return _dsTipoMalote;
                 }
 
-                return ((Enums.TipoMalote) NU_TIPO_MALOTE).ToStringValue();;
+                return ((Enums.TipoMalote) NU_TIPO_MALOTE).ToStringValue();
             }
 			set { _dsTipoMalote = value ;}
         }

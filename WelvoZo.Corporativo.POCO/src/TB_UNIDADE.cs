@@ -385,7 +385,7 @@ namespace WelvoZo.Corporativo.POCO
             if (TB_ENDERECO.TA_CIDADE != null)
             {
                 cidade = ". " + TB_ENDERECO.TA_CIDADE.DS_NOME + " - " + TB_ENDERECO.TA_CIDADE.DS_UF;
-            };
+            }
             return String.Format("{0}{1}{2}{3}. Cep: {4}", TB_ENDERECO.DS_ENDERECO, complemento, bairro, cidade, TB_ENDERECO.DS_CEP);
         } private set { _enderecoFormatado = value; } }
         /// <summary>
