@@ -362,7 +362,7 @@ namespace WelvoZo.Corporativo.POCO
 
                         // Numeric strings must fit in a long with no separators; "1.5" or "1,000"
                         // leaves NU_CONTEUDO null.
-                        if (value is string || (value is string && value != null && !string.IsNullOrEmpty(value.ToString())))
+                        if (value is string)
                         {
                             long conteudo;
                             if (!long.TryParse(value.ToString(), out conteudo))
@@ -384,7 +384,7 @@ namespace WelvoZo.Corporativo.POCO
 
                     case TipoMetadata.DATA:
 
-                        if (value is string || (value is string && value != null && !string.IsNullOrEmpty(value.ToString())))
+                        if (value is string)
                         {
                             string conteudo;
 
@@ -435,7 +435,7 @@ namespace WelvoZo.Corporativo.POCO
                     case TipoMetadata.TEXTOLONGO:
                     case TipoMetadata.DOMINIO:
 
-                        if (value is string || (value is string && value != null && !string.IsNullOrEmpty(value.ToString())))
+                        if (value is string)
                         {
                             this.DS_CONTEUDO = value.ToString();
                         }
@@ -459,7 +459,7 @@ namespace WelvoZo.Corporativo.POCO
                     return;
                 }
 
-                if (value is string || (value is string && value != null && !string.IsNullOrEmpty(value.ToString())))
+                if (value is string)
                 {
                     this.DS_CONTEUDO = value.ToString();
                 }
@@ -489,7 +489,7 @@ namespace WelvoZo.Corporativo.POCO
             if (this.Obrigatorio && this.Conteudo == null)
                 retorno.AppendLine("Campo obrigatório.");
 
-            else if (this.Conteudo != null && (this.Conteudo is string || this.Conteudo is string))
+            else if (this.Conteudo != null && this.Conteudo is string)
             {
                 if(!string.IsNullOrEmpty(VW_TIPO_METADATA.DS_MASCARA))
                     conteudo = Util.UtilPoco.Limpar(this.Conteudo.ToString(), VW_TIPO_METADATA.DS_MASCARA);
