@@ -588,11 +588,11 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ConsultarEstoqueView
             var wmalote = new Malote
             {
                 Codigo = (long)MaloteLoteSelecionado.CO_SEQ_MALOTE,
-                Cor = (byte)MaloteLoteSelecionado.CO_COR,
+                Cor = MaloteLoteSelecionado.CO_COR,
                 Lote = MaloteLoteSelecionado.NU_LOTE,
                 Numero = MaloteLoteSelecionado.NU_MALOTE,
                 Situacao = MaloteLoteSelecionado.ST_SITUACAO,
-                TipoMalote = (byte)MaloteLoteSelecionado.NU_TIPO_MALOTE,
+                TipoMalote = MaloteLoteSelecionado.NU_TIPO_MALOTE,
                 Unidade = new Unidade { Codigo = MaloteLoteSelecionado.CO_UNIDADE },
             };
             var malotenew = new Malote
@@ -631,7 +631,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ConsultarEstoqueView
             TipoLoteaModificar = EnumHelper<TipoMalote>.ToDictionary();
             CorLoteaModificar = _malotesService.ListarCoresMalote();
             MaloteLoteSelecionado = ListMalotes.FirstOrDefault(x => x.CO_SEQ_MALOTE == long.Parse(NuMaloteClicado));
-            TipoMaloteLoteOriginal = (TipoMalote)MaloteLoteSelecionado.NU_TIPO_MALOTE.ToEnum<TipoMalote>();
+            TipoMaloteLoteOriginal = MaloteLoteSelecionado.NU_TIPO_MALOTE.ToEnum<TipoMalote>();
         }
         public BackgroundWorker Thread
         {

@@ -834,7 +834,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             var grupoTemp = _agrupadorService.Load(grupo, null);
             if (grupoTemp != null)
             {
-                ((GruposGridViewModel)this.GrupoGrid.ViewModel).InsereGrupo(nuGrupo.ToString(), this.ExibirAlerta);
+                this.GrupoGrid.ViewModel.InsereGrupo(nuGrupo.ToString(), this.ExibirAlerta);
                 return true;
             }
             return false;
