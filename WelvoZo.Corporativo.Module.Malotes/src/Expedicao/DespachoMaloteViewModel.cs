@@ -1995,8 +1995,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
 
         private bool VerificaAgrupadorSolrevia(TB_AGRUPADOR agr)
         {
-            var b = agr != null && agr.VW_UNIDADE != null && agr.VW_UNIDADE.CO_EMPRESA == this.EmpresaSolrevia;
-            return b;
+            return agr != null && agr.VW_UNIDADE != null && agr.VW_UNIDADE.CO_EMPRESA == this.EmpresaSolrevia;
         }
 
         internal void CarregarLacre(int coLacre)

@@ -233,8 +233,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
         {
             if (!DocAceito || IsReadOnly)
                 return null;
-            var res = RetornaUltimoTramitePai();
-            return res;
+            return RetornaUltimoTramitePai();
         }
 
         /// <summary>
@@ -244,8 +243,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
         {
             if (DocAceito || IsReadOnly)
                 return null;
-            var res = RetornaUltimoTramitePai();
-            return res;
+            return RetornaUltimoTramitePai();
         }
 
         /// <summary>
@@ -255,8 +253,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
         public TB_TRAMITE RetornaUltimoTramitePai()
         {
             var items = Documento.TB_TRAMITE.OrderByDescending(t => t.DT_TRAMITE);
-            var res = items.First(n => !n.CO_TRAMITE_PAI.HasValue);
-            return res;
+            return items.First(n => !n.CO_TRAMITE_PAI.HasValue);
         }
 
         #endregion

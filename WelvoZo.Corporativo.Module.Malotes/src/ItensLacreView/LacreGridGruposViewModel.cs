@@ -115,16 +115,14 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
         {
             if (!PcAceito || IsReadOnly)
                 return null;
-            var res = RetornaUltimoTramitePai();
-            return res;
+            return RetornaUltimoTramitePai();
         }
 
         internal TB_TRAMITE GetTramiteParaDivergir()
         {
             if (PcAceito || IsReadOnly)
                 return null;
-            var res = RetornaUltimoTramitePai();
-            return res;
+            return RetornaUltimoTramitePai();
         }
 
         /// <summary>
@@ -133,8 +131,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
         public TB_TRAMITE RetornaUltimoTramitePai()
         {
             var items = Pacote.TB_TRAMITE.OrderByDescending(t => t.DT_TRAMITE);
-            var res = items.First(n => !n.CO_TRAMITE_PAI.HasValue);
-            return res;
+            return items.First(n => !n.CO_TRAMITE_PAI.HasValue);
         }
 
         #endregion

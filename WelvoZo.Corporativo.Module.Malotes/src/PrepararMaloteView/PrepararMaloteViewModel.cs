@@ -893,8 +893,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
 
             // A DC prefix is matched against document codes. Anything else is matched against
             // group codes.
-            var retorno = textoDigitado.StartsWith("DC") ? (this.MaloteItens.Where(p => p.CO_DOCUMENTO == numeroDigitado).Count() > 0) : (this.MaloteItens.Where(p => p.CO_GRUPO == numeroDigitado).Count() > 0);
-            return retorno;
+            return textoDigitado.StartsWith("DC") ? (this.MaloteItens.Where(p => p.CO_DOCUMENTO == numeroDigitado).Count() > 0) : (this.MaloteItens.Where(p => p.CO_GRUPO == numeroDigitado).Count() > 0);
         }
 
         public long limparTextoDigitado(string textoDigitado)
