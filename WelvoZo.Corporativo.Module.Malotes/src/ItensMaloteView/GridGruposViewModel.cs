@@ -114,7 +114,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
             {
                 // The include paths ask the service to bring product, unit, documents and their
                 // metadata along with the group.
-                if (ai.CO_GRUPO != null && ai.CO_TIPOITEM_MALOTE == 4)
+                if (ai.CO_GRUPO != null && ai.CO_TIPOITEM_MALOTE == (int)POCO.Enums.TipoItemMalote.GRUPO)
                     ai.TB_AGRUPADOR = _agrupadorService.Load(new Agrupador() { Codigo = ai.CO_GRUPO },
                         new ObservableCollection<string>() { "VW_PRODUTO", "VW_PRODUTO.VW_UNIDADE", "RL_DOC_GRUPO", "RL_DOC_GRUPO.TB_DOCUMENTOS", "RL_DOC_GRUPO.TB_DOCUMENTOS.VW_PRODUTO_TIPO_DOCUMENTO", "RL_DOC_GRUPO.TB_DOCUMENTOS.RL_DOCUMENTO_METADATA"});
             }

@@ -600,7 +600,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
                 // means "match any". An empty ValorCampoPrincipal, as left by an envelope load,
                 // also means "match any", so searching by number alone works.
                 documentoView.ViewModel.ListaItensDocs = new ObservableCollection<TB_MALOTE_ITENS>(_malote.TB_MALOTE_ENVIO.TB_MALOTE_ITENS.Where(
-                                                    p => p.CO_TIPOITEM_MALOTE == 2 && ((p.CO_DOCUMENTO == _numeroDocumento || !_numeroDocumento.HasValue) &&
+                                                    p => p.CO_TIPOITEM_MALOTE == (int)POCO.Enums.TipoItemMalote.DOCUMENTO && ((p.CO_DOCUMENTO == _numeroDocumento || !_numeroDocumento.HasValue) &&
                                                     ((p.TB_DOCUMENTOS.ValorMetadataPrincipal != null && p.TB_DOCUMENTOS.ValorMetadataPrincipal.Equals(_valorCampoPrincipal)) || string.IsNullOrEmpty(_valorCampoPrincipal)))));
                 
                 PreencheGridItens(documentoView.ViewModel.ListaItensDocs);
@@ -657,7 +657,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
                 // Unlike PesquisaDocumento, this search ignores the document number and filters
                 // only by the main metadata value. A null value matches nothing.
                 documentoView.ViewModel.ListaItensDocs = new ObservableCollection<TB_MALOTE_ITENS>(_malote.TB_MALOTE_ENVIO.TB_MALOTE_ITENS.Where(
-                                                    p => p.CO_TIPOITEM_MALOTE == 2 && p.TB_DOCUMENTOS.ValorMetadataPrincipal != null && p.TB_DOCUMENTOS.ValorMetadataPrincipal.Equals(ValorCampoPrincipal)));
+                                                    p => p.CO_TIPOITEM_MALOTE == (int)POCO.Enums.TipoItemMalote.DOCUMENTO && p.TB_DOCUMENTOS.ValorMetadataPrincipal != null && p.TB_DOCUMENTOS.ValorMetadataPrincipal.Equals(ValorCampoPrincipal)));
 
                 PreencheGridItens(documentoView.ViewModel.ListaItensDocs);
             }
@@ -884,12 +884,12 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
                     // (type 4) come from Malote.TB_MALOTE_ITENS. The two collections are loaded by
                     // separate include paths, so changing one source without its include leaves
                     // that grid empty.
-                    itensMaloteView.ViewModel.ListaItens = new ObservableCollection<TB_MALOTE_ITENS>(Malote.TB_MALOTE_ENVIO.TB_MALOTE_ITENS.Where(p => p.CO_TIPOITEM_MALOTE == 3 || p.CO_TIPOITEM_MALOTE == 1));
-                    gruposView.ViewModel.ListaAgrupadorPacote = new ObservableCollection<TB_MALOTE_ITENS>(Malote.TB_MALOTE_ITENS.Where(p => p.CO_TIPOITEM_MALOTE == 4));
+                    itensMaloteView.ViewModel.ListaItens = new ObservableCollection<TB_MALOTE_ITENS>(Malote.TB_MALOTE_ENVIO.TB_MALOTE_ITENS.Where(p => p.CO_TIPOITEM_MALOTE == (int)POCO.Enums.TipoItemMalote.ITEM || p.CO_TIPOITEM_MALOTE == (int)POCO.Enums.TipoItemMalote.LOTE));
+                    gruposView.ViewModel.ListaAgrupadorPacote = new ObservableCollection<TB_MALOTE_ITENS>(Malote.TB_MALOTE_ITENS.Where(p => p.CO_TIPOITEM_MALOTE == (int)POCO.Enums.TipoItemMalote.GRUPO));
                     // ListaDocsInicial and the document grid share one collection instance here.
                     // Later searches replace the grid's collection, and ListaDocsInicial keeps the
                     // full list for CarregaGridAposPesquisa and GerarExcel.
-                    ListaDocsInicial = documentoView.ViewModel.ListaItensDocs = new ObservableCollection<TB_MALOTE_ITENS>(Malote.TB_MALOTE_ENVIO.TB_MALOTE_ITENS.Where(p => p.CO_TIPOITEM_MALOTE == 2 ));
+                    ListaDocsInicial = documentoView.ViewModel.ListaItensDocs = new ObservableCollection<TB_MALOTE_ITENS>(Malote.TB_MALOTE_ENVIO.TB_MALOTE_ITENS.Where(p => p.CO_TIPOITEM_MALOTE == (int)POCO.Enums.TipoItemMalote.DOCUMENTO ));
                     #region Seleciona o Grid que irá Aparecer na abertura do Envelope
                     // Selecionada was set to 2 at the start of OnSelectMalotes, so the groups tab
                     // stays selected whenever groups exist. Otherwise documents (0) are preferred

@@ -487,7 +487,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
         {
             // Free-text items are type 3 and documents are type 2. Clearing TB_DOCUMENTOS keeps a
             // free-text item from carrying a document reference.
-            this.DocumentoItem.CO_TIPOITEM_MALOTE = (byte)3;
+            this.DocumentoItem.CO_TIPOITEM_MALOTE = (byte)POCO.Enums.TipoItemMalote.ITEM;
             this.DocumentoItem.ST_ACEITE = false;
             this.DocumentoItem.TB_DOCUMENTOS = null;
             // This needs an envelope already found by Localizar. With Malote null, it throws.
@@ -749,7 +749,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             var maloteItem = new TB_MALOTE_ITENS
             {
                 CO_DOCUMENTO = ((TB_DOCUMENTOS)e.Document).CO_SEQ_DOCUMENTO,
-                CO_TIPOITEM_MALOTE = 2,
+                CO_TIPOITEM_MALOTE = (byte)POCO.Enums.TipoItemMalote.DOCUMENTO,
                 ST_ACEITE = false
             };
 
@@ -789,7 +789,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 // Malote must already be loaded by Localizar. OnDocument checks this before
                 // queueing the callback.
                 itensMalote.CO_MALOTE = this.Malote.CO_SEQ_MALOTE;
-                itensMalote.CO_TIPOITEM_MALOTE = 2;
+                itensMalote.CO_TIPOITEM_MALOTE = (byte)POCO.Enums.TipoItemMalote.DOCUMENTO;
                 itensMalote.ST_ACEITE = false;
                 itensMalote.TB_DOCUMENTOS = null;
                 itensMalote.CO_USUARIO_CADASTRO = UsuarioWPF.GetUser().CodUsuario;
