@@ -508,7 +508,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                     ViewModel.CarregarAgrupadorCmd.Execute(null);
                     // A label is printed only when printing is on and the group type is not 1.
                     // With no label unit stored, a modal asks for the unit first.
-                    if (ViewModel.IsImpressao && ViewModel.Agrupador != null && ViewModel.Agrupador.CO_TIPO_GRUPO != 1)
+                    if (ViewModel.IsImpressao && ViewModel.Agrupador != null && ViewModel.Agrupador.CO_TIPO_GRUPO != (int)TipoGrupo.PACOTE)
                     {
                         if (ViewModel.Agrupador.CO_UNIDADE_ETIQUETA == null)
                         {

@@ -130,7 +130,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
 
             // Users whose company equals EmpresaSolrevia may only open groups of type 7; any other
             // type shows an alert and stops.
-            if (UsuarioWPF.Unidade.CO_EMPRESA.Equals(EmpresaSolrevia) && agrupador.CO_TIPO_GRUPO != 7)
+            if (UsuarioWPF.Unidade.CO_EMPRESA.Equals(EmpresaSolrevia) && agrupador.CO_TIPO_GRUPO != (int)POCO.Enums.TipoGrupo.LACRE)
             {
                 _eventAggregator.GetEvent<MessageEvent>().Publish(new MessageEventArgs("Usuário de unidades da CEXEMP tem permissão de edição apenas de LACRE!", TipoBotao.Ok, TipoInformacao.Alerta));
                 return;
@@ -139,19 +139,19 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensMaloteView
             // Header prefix depends on type: 7 gives "LACRE: n", 19 gives "LACRE BAG: n", others
             // the bare number.
             var numerado = agrupador.NUMERO_FORMATADO;
-            if (agrupador.CO_TIPO_GRUPO == 7)
+            if (agrupador.CO_TIPO_GRUPO == (int)POCO.Enums.TipoGrupo.LACRE)
                 numerado = string.Format("LACRE: {0}", agrupador.NUMERO_FORMATADO);
 
-            if (agrupador.CO_TIPO_GRUPO == 19)
+            if (agrupador.CO_TIPO_GRUPO == (int)POCO.Enums.TipoGrupo.LACREBAG)
                 numerado = string.Format("LACRE BAG: {0}", agrupador.NUMERO_FORMATADO);
 
             var transfObj = new Dictionary<string, object> { { "Agrupador", agrupador.CO_SEQ_GRUPO } };
 
             // Type 1 opens on the document grid, type 19 on the information view, any other type
             // on the group grid.
-            if (agrupador.CO_TIPO_GRUPO == 1)
+            if (agrupador.CO_TIPO_GRUPO == (int)POCO.Enums.TipoGrupo.PACOTE)
                 transfObj.Add("AbaAtiva", typeof(DocumentoGrid));
-            else if (agrupador.CO_TIPO_GRUPO == 19)
+            else if (agrupador.CO_TIPO_GRUPO == (int)POCO.Enums.TipoGrupo.LACREBAG)
                 transfObj.Add("AbaAtiva", typeof(Module.Protocolo.Views.Pacote.InformacoesView));
             else
                 transfObj.Add("AbaAtiva", typeof(GrupoGrid));
