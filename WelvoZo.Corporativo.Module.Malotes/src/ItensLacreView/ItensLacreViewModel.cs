@@ -539,7 +539,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
                 // With status 1 the items are detached and the broken seal is recorded as soon as
                 // the seal is loaded. This runs only while the seal has no active 1546 entry of "0"
                 // (unavailable), so the broken seal is recorded once.
-                if (Tramite.ST_TRAMITE == 1 && !Lacre.RL_AGRUPADOR_METADATA.Any(a => a.CO_METADATA == 1546 && a.ST_ATIVO && a.DS_CONTEUDO == "0"))
+                if (Tramite.ST_TRAMITE == (byte)SituacaoTramite.ACEITO && !Lacre.RL_AGRUPADOR_METADATA.Any(a => a.CO_METADATA == 1546 && a.ST_ATIVO && a.DS_CONTEUDO == "0"))
                 {
                     RemoverItensDoLacre();
                     RealizarRompimentoDoLacre();
@@ -552,7 +552,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
 
                 // Status 1 puts the screen in read-only mode. Otherwise CanEdit keeps whatever
                 // value it already had.
-                if (Tramite.ST_TRAMITE == 1)
+                if (Tramite.ST_TRAMITE == (byte)SituacaoTramite.ACEITO)
                 {
                     CanEdit = false;
                 }

@@ -215,7 +215,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
                 }
             }
             // Status 1 wins over the match above: the row is shown as already accepted and locked.
-            if (tramiteMaisRecente.ST_TRAMITE == 1)
+            if (tramiteMaisRecente.ST_TRAMITE == (byte)POCO.Enums.SituacaoTramite.ACEITO)
             {
                 IsReadOnly = true;
                 DocAceito = true;

@@ -100,7 +100,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ItensLacreView
                 }
             }
             // Status 1 overrides the match: the package is shown as accepted and locked.
-            if (tramiteMaisRecente.ST_TRAMITE == 1)
+            if (tramiteMaisRecente.ST_TRAMITE == (byte)POCO.Enums.SituacaoTramite.ACEITO)
             {
                 IsReadOnly = true;
                 PcAceito = true;
