@@ -794,7 +794,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Aceite
 					CO_USUARIO = UsuarioWPF.GetUser().CodUsuario,
 					DS_OBSERVACAO = "Item devolvido de empréstimo.",
 					DT_EVENTO = DateTime.Now,
-					CO_EVENTO = (byte)8
+					CO_EVENTO = (byte)EventoItemEmprestimo.DEVOLVIDO
 				};
 
 				_emprestimoService.SaveItemEvent(item);

@@ -373,7 +373,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.EstoqueCriticoView
             {
                 // Units of type code 8 show DS_NOME_REGISTRO. All other types show
                 // DS_NOME_UNIDADE.
-                if (unidadeEstoqueUnidadeAgencia.VW_UNIDADE.CO_TIPO_UNIDADE == 8)
+                if (unidadeEstoqueUnidadeAgencia.VW_UNIDADE.CO_TIPO_UNIDADE == (byte)POCO.Enums.TipoUnidade.AGENCIA)
                 {
                     return unidadeEstoqueUnidadeAgencia.VW_UNIDADE.DS_NOME_REGISTRO;
                 }
