@@ -585,7 +585,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ConsultarEstoqueView
         {
             var malote = MaloteLoteSelecionado;
             malote.CO_UNIDADE = unidadeSelecionada == null ? null : (short?)unidadeSelecionada.CO_SEQ_UNIDADE;
-            var wmalote = new Malote
+            var maloteNovo = new Malote
             {
                 Codigo = (long)MaloteLoteSelecionado.CO_SEQ_MALOTE,
                 Cor = MaloteLoteSelecionado.CO_COR,
@@ -595,12 +595,12 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.ConsultarEstoqueView
                 TipoMalote = MaloteLoteSelecionado.NU_TIPO_MALOTE,
                 Unidade = new Unidade { Codigo = MaloteLoteSelecionado.CO_UNIDADE },
             };
-            var malotenew = new Malote
+            var maloteOriginal = new Malote
             {
                 TipoMalote = (byte)TipoMaloteLoteOriginal,
             };
 
-            _commonService.SaveEnvelopeLot(wmalote, malotenew);
+            _commonService.SaveEnvelopeLot(maloteNovo, maloteOriginal);
 
             var messageEventArgs = new MessageEventArgs("Lote de Envelope alterados com sucesso!", TipoBotao.Ok, TipoInformacao.Aviso);
             _eventAggregator.GetEvent<MessageEvent>().Publish(messageEventArgs);

@@ -854,11 +854,11 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             {
                 if (!verificaItemGrid(aux))
                 {
-                    var dc = false;
+                    var encontrado = false;
                     if (aux.StartsWith("DC"))
                     {
-                        dc = this.buscarDoc(numero);
-                        if (!dc)
+                        encontrado = this.buscarDoc(numero);
+                        if (!encontrado)
                         {
                             var _args = new MessageEventArgs("Documento não encontrado!", TipoBotao.BotaoEsquerdo, TipoInformacao.Erro);
                             EventAggregator.GetEvent<MessageEvent>().Publish(_args);
@@ -866,8 +866,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                     }
                     else
                     {
-                        dc = this.buscarGrupo(numero);
-                        if (!dc)
+                        encontrado = this.buscarGrupo(numero);
+                        if (!encontrado)
                         {
                             var _args = new MessageEventArgs("Documento não encontrado!", TipoBotao.BotaoEsquerdo, TipoInformacao.Erro);
                             EventAggregator.GetEvent<MessageEvent>().Publish(_args);
@@ -903,11 +903,11 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             // values beyond Int32, gives 0.
             textoDigitado = textoDigitado.Replace("DC", "").Replace("PC", "");
 
-            var pad = textoDigitado.IndexOf("-");
+            var posicaoHifen = textoDigitado.IndexOf("-");
 
-            if (pad != -1)
+            if (posicaoHifen != -1)
             {
-                textoDigitado = textoDigitado.Remove(pad);
+                textoDigitado = textoDigitado.Remove(posicaoHifen);
             }
 
             var saida = 0;
