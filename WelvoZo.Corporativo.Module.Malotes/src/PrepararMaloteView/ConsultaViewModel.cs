@@ -584,10 +584,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             Combo.Add("TODOS");
             RegistrarCommands();
 
-            #region Etapa 4
             ListaSituacao = new ObservableCollection<string>(Enum.GetNames(typeof(SituacaoMalote)));
             CarregarMotivoAcao();
-            #endregion
             Limpar(null);
         }
         public AsyncCommand<string, string> PesquisarCmd { set; get; }
