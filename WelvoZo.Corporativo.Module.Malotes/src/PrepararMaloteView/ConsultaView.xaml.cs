@@ -326,8 +326,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                     // Moving cancelled envelopes back to DISPONIVEL skips the reason
                     // window. It saves with the CanceladoPeloGestor reason and a fixed text, then
                     // resets the reason to the first entry so the next action starts clean.
-                    if (ViewModel.MalotesSelecionados.Any(p => p.ST_SITUACAO == ((SituacaoMalote)((int)SituacaoMalote.CANCELADO)).ToStringValue())
-                        && ViewModel.SituacaoStringToChar(ViewModel.Situacao) == ((SituacaoMalote)((int)SituacaoMalote.DISPONIVEL)).ToStringValue())
+                    if (ViewModel.MalotesSelecionados.Any(p => p.ST_SITUACAO == SituacaoMalote.CANCELADO.ToStringValue())
+                        && ViewModel.SituacaoStringToChar(ViewModel.Situacao) == SituacaoMalote.DISPONIVEL.ToStringValue())
                     {
                         ViewModel.MotivoAcaoSelecionado = ViewModel.ListaMotivoDaAcao.FirstOrDefault(p => p.CO_SEQ_MOTIVO.Equals((byte)MotivoMalote.CanceladoPeloGestor));
                         ViewModel.DescricaoMotivoAcao = "Disponibilização dos malotes para uso da unidade";
@@ -368,9 +368,9 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             // single envelope in any other status blocks the whole change.
             foreach (var malote in ViewModel.MalotesSelecionados)
             {
-                if (malote.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.CANCELADO)).ToStringValue() &&
-                    malote.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.DISPONIVEL)).ToStringValue()
-                    && malote.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.ESTOQUE_CENTRAL)).ToStringValue())
+                if (malote.ST_SITUACAO != SituacaoMalote.CANCELADO.ToStringValue() &&
+                    malote.ST_SITUACAO != SituacaoMalote.DISPONIVEL.ToStringValue()
+                    && malote.ST_SITUACAO != SituacaoMalote.ESTOQUE_CENTRAL.ToStringValue())
                 {
                     Microsoft.Windows.Controls.MessageBox.Show("Para alteração de um ou mais envelopes, a situação dos malotes devem ser CANCELADO, ESTOQUE CENTRAL " +
                         "ou DISPONÍVEL!", "Protocolo", MessageBoxButton.OK, MessageBoxImage.Exclamation);
@@ -505,9 +505,9 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             // This checks the status already written to MaloteLoteSelecionado by
             // cboSituacaoLote_SelectionChanged, which is the status newly picked, not the stored
             // one.
-            if (ViewModel.MaloteLoteSelecionado.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.CANCELADO)).ToStringValue() &&
-                ViewModel.MaloteLoteSelecionado.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.DISPONIVEL)).ToStringValue()
-                && ViewModel.MaloteLoteSelecionado.ST_SITUACAO != ((SituacaoMalote)((int)SituacaoMalote.ESTOQUE_CENTRAL)).ToStringValue())
+            if (ViewModel.MaloteLoteSelecionado.ST_SITUACAO != SituacaoMalote.CANCELADO.ToStringValue() &&
+                ViewModel.MaloteLoteSelecionado.ST_SITUACAO != SituacaoMalote.DISPONIVEL.ToStringValue()
+                && ViewModel.MaloteLoteSelecionado.ST_SITUACAO != SituacaoMalote.ESTOQUE_CENTRAL.ToStringValue())
             {
                 Microsoft.Windows.Controls.MessageBox.Show("Só é permitada alteração de situação dos malotes para CANCELADO, ESTOQUE CENTRAL " +
                         "ou DISPONÍVEL!", "Protocolo", MessageBoxButton.OK, MessageBoxImage.Exclamation);
