@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Data;
+using WelvoZo.Corporativo.POCO.Enums;
 
 namespace WelvoZo.Corporativo.Infrastructure.Converters
 {
@@ -22,15 +23,15 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
         {
             switch ((byte)value)
             {            
-                case 4:
+                case (byte)SituacaoTramite.PENDENTE:
                     return COR_LARANJA;
-                case 1:
+                case (byte)SituacaoTramite.ACEITO:
                     return COR_VERDE;
-                case 5:
+                case (byte)SituacaoTramite.FINALIZADO:
                     return COR_AMARELO;
-                case 3:
+                case (byte)SituacaoTramite.EXTRAVIADO:
                     return COR_VEMELHO;
-                case 2:
+                case (byte)SituacaoTramite.REJEITADO:
                     return COR_VEMELHO_CLARO;
                 default:
                     // Unlisted states, including 0, get the same yellow as state 5.

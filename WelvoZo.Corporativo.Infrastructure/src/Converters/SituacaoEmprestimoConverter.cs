@@ -1,5 +1,6 @@
 namespace WelvoZo.Corporativo.Infrastructure.Converters
 {
+    using WelvoZo.Corporativo.POCO.Enums;
     using WelvoZo.Util.Extensions;
     using System;
     using System.Globalization;
@@ -22,19 +23,19 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
                 short pos = short.Parse(situacao);
                 switch (pos)
                 {
-                    case (short)2:
+                    case (short)SituacaoEmprestimo.EMPRESTADO:
                         situacao = "Emprestado";
                         break;
-                    case (short)1:
+                    case (short)SituacaoEmprestimo.PENDENTE:
                         situacao = "Pendente";
                         break;
-                    case (short)4:
+                    case (short)SituacaoEmprestimo.FINALIZADO:
                         situacao = "Finalizado";
                         break;
-                    case (short)3:
+                    case (short)SituacaoEmprestimo.RENOVADO:
                         situacao = "Renovado";
                         break;
-                    case (short)6:
+                    case (short)SituacaoEmprestimo.NEGADO:
                         situacao = "Negado";
                         break;
                     // Any code not listed, such as 5 or 0, shows as "Vencido".
@@ -58,17 +59,17 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
                 switch (situacao)
                 {
                     case "Negado":
-                        return (short)6;
+                        return (short)SituacaoEmprestimo.NEGADO;
                     case "Emprestado":
-                        return (short)2;
+                        return (short)SituacaoEmprestimo.EMPRESTADO;
                     case "Pendente":
-                        return (short)1;
+                        return (short)SituacaoEmprestimo.PENDENTE;
                     case "Finalizado":
-                        return (short)4;
+                        return (short)SituacaoEmprestimo.FINALIZADO;
                     case "Renovado":
-                        return (short)3;
+                        return (short)SituacaoEmprestimo.RENOVADO;
                     default:
-                        return (short)5;
+                        return (short)SituacaoEmprestimo.VENCIDO;
                 }
             }
             
