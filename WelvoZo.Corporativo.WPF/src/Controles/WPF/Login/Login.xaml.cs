@@ -22,6 +22,7 @@ using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Core.Security.POCO;
 using TB_EMPRESA = WelvoZo.Corporativo.POCO.TB_EMPRESA;
+using SituacaoUsuario = WelvoZo.Core.Security.TOB.Enums.SituacaoUsuario;
 
 #endregion
 namespace WelvoZo.Controles.WPF.Login
@@ -143,7 +144,7 @@ namespace WelvoZo.Controles.WPF.Login
                 // Users in situation 2 or 5 must change their password first. They are accepted
                 // here so that Logar can show the change panel, and the unit question is asked
                 // after the change. Situation 3 is accepted so that Logar reaches its inactive check.
-                if (currentUser.TP_SITUACAO == 2 || currentUser.TP_SITUACAO == 3 || currentUser.TP_SITUACAO == 5)
+                if (currentUser.TP_SITUACAO == (short)SituacaoUsuario.TrocarSenha || currentUser.TP_SITUACAO == (short)SituacaoUsuario.Desabilitado || currentUser.TP_SITUACAO == (short)SituacaoUsuario.ZerarSenha)
                     return true;
 
                 // The units the user may pick from are cached. While this list is not empty,
@@ -430,7 +431,7 @@ namespace WelvoZo.Controles.WPF.Login
                 if (permissao)
                     MessageBox.Show("Você não possui permissão de acesso.", "Alerta", MessageBoxButton.OK, MessageBoxImage.Warning);
                 /* INATIVO */
-                else if (!usuarioExiste && (currentUser = _usuarioService.CapturarUsuario(usuario)) != null && currentUser.TP_SITUACAO == 3)
+                else if (!usuarioExiste && (currentUser = _usuarioService.CapturarUsuario(usuario)) != null && currentUser.TP_SITUACAO == (short)SituacaoUsuario.Desabilitado)
                     UsuarioInativo();
                 /* LOGIN */
                 else
@@ -444,7 +445,7 @@ namespace WelvoZo.Controles.WPF.Login
             // Situation 2 together with permissao means the password was reset and a new one was
             // e-mailed. Sign-in stops here and the thread principal is never set.
             if (identity != null
-                && identity.SituacaoUsuario == 2
+                && identity.SituacaoUsuario == (int)SituacaoUsuario.TrocarSenha
                 && permissao)
             {
                 string email = _usuarioService.TratarEmailAsteriscos(identity.Email);
@@ -484,7 +485,7 @@ namespace WelvoZo.Controles.WPF.Login
                 return;
             }
 
-            if (currentUser.TP_SITUACAO == 2 || currentUser.TP_SITUACAO == 5)
+            if (currentUser.TP_SITUACAO == (short)SituacaoUsuario.TrocarSenha || currentUser.TP_SITUACAO == (short)SituacaoUsuario.ZerarSenha)
             {
                 brdTrocarSenha.Visibility = Visibility.Visible;
                 txtUsuarioTrocar.Text = usuario;
@@ -495,7 +496,7 @@ namespace WelvoZo.Controles.WPF.Login
                 return;
             }
 
-            if (currentUser.TP_SITUACAO == 3)
+            if (currentUser.TP_SITUACAO == (short)SituacaoUsuario.Desabilitado)
             {
                 _loginValido = false;
                 UsuarioInativo();
@@ -551,7 +552,7 @@ namespace WelvoZo.Controles.WPF.Login
                 TB_USUARIO novo_usuario = new TB_USUARIO();
                 novo_usuario.DS_HASH = Encriptador.CriarHash(pssSenhaUsuario.Password);
                 novo_usuario.CO_UNIDADE = (cboUnidadeRenriLix.SelectedValue as TB_UNIDADE).CO_SEQ_UNIDADE;
-                novo_usuario.TP_SITUACAO = 1;
+                novo_usuario.TP_SITUACAO = (short)SituacaoUsuario.Ativo;
                 novo_usuario.CO_EMPRESA = (cboEmpresa.SelectedItem as TB_EMPRESA).CO_SEQ_EMPRESA;
                 novo_usuario.DS_EMAIL = txtEmailUsuario.Text;
                 novo_usuario.DS_NOME = txtNomeUsuario.Text;
@@ -873,7 +874,7 @@ namespace WelvoZo.Controles.WPF.Login
                 currentUser.DS_HASH = Encriptador.CriarHash(txtNova.Password);
                 // Situation 1 clears the forced-change state so the next login goes straight
                 // through.
-                currentUser.TP_SITUACAO = 1;
+                currentUser.TP_SITUACAO = (short)SituacaoUsuario.Ativo;
                 _usuarioService.SalvarNovo(currentUser);
                 _loginValido = true;
                 brdTrocarSenha.Visibility = Visibility.Collapsed;
