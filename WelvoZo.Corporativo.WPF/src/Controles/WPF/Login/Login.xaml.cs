@@ -175,7 +175,7 @@ namespace WelvoZo.Controles.WPF.Login
         {
         }
 
-        private void Label_MouseUp_1(object sender, MouseButtonEventArgs e)
+        private void EsqueciSenha_MouseUp(object sender, MouseButtonEventArgs e)
         {
             string login = txtUsuario.Text.Trim();
 
@@ -256,7 +256,7 @@ namespace WelvoZo.Controles.WPF.Login
             }
         }
 
-        private void Label_MouseUp_3(object sender, MouseButtonEventArgs e)
+        private void Cadastrar_MouseUp(object sender, MouseButtonEventArgs e)
         {
             this.brdCadastrar.Visibility = Visibility.Visible;
             this.PreencheEmpresa(cboEmpresa);
@@ -533,7 +533,7 @@ namespace WelvoZo.Controles.WPF.Login
                 cbDataNasc.Value = usuarioAntigo.dat_nascimento;
                 cboEmpresa.SelectedIndex = -1;
                 cboUnidadeRenriLix.SelectedIndex = -1;
-                this.Label_MouseUp_3(null, null);
+                this.Cadastrar_MouseUp(null, null);
             }
         }
 
