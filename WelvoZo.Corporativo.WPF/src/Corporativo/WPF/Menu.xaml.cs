@@ -145,9 +145,9 @@ namespace WelvoZo.Corporativo.WPF {
 										ControlSizes = controlsSizes
 									});
 
-									foreach (MenuModel.ItemMenu itemFilho2 in itemFilho.Filhos)
+									foreach (MenuModel.ItemMenu itemNeto in itemFilho.Filhos)
 									{
-										groupItem.Items.Add(GerarBotao(itemFilho2));
+										groupItem.Items.Add(GerarBotao(itemNeto));
 									}
 									panel.Children.Add(groupItem);
 								}

@@ -920,8 +920,8 @@ namespace WelvoZo.Corporativo.WPF {
 			// and no dialog appears.
 			var ServiceClient = new PerformanceServiceClient();
 			
-			double vMedia = 0;
-			double speedTotal = 0;
+			double tempoTotalMs = 0;
+			double velocidadeMedia = 0;
 			int size = 1048576;//1MB
 			try
 			{
@@ -931,7 +931,7 @@ namespace WelvoZo.Corporativo.WPF {
 					ServiceClient.GetStream(size);
 					// Elapsed time is read after GetStream returns and before Stop, so each reading
 					// covers only the service call.
-					vMedia += sw.ElapsedMilliseconds;
+					tempoTotalMs += sw.ElapsedMilliseconds;
 					// Each pass asks for one more megabyte than the last, so the requests run from 1
 					// MB up to 5 MB.
 					size += 1048576;
@@ -947,10 +947,10 @@ namespace WelvoZo.Corporativo.WPF {
 			// Five requests of 1, 2, 3, 4 and 5 MB total 15 MB, so 15 divided by the summed
 			// seconds gives MB/s; e.g. 3000 ms in all gives 15 / 3.0 = 5.00 MB/s. Changing the
 			// loop count or sizes requires changing the 15.
-			speedTotal = 15 / (vMedia / 1000.00);
+			velocidadeMedia = 15 / (tempoTotalMs / 1000.00);
 			
 			TextBlock speedLabel = new TextBlock();
-			speedLabel.Text = String.Format(" Velocidade média de transmissão: {0:f}MB/s", speedTotal);
+			speedLabel.Text = String.Format(" Velocidade média de transmissão: {0:f}MB/s", velocidadeMedia);
 
 			var sbXtra = new StringBuilder();
 			// The speed line is put in front of the machine info so the exported text starts with

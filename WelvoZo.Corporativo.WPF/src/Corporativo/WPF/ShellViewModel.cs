@@ -442,14 +442,14 @@ namespace WelvoZo.Corporativo.WPF
             // Init Language
             if (viewObject != null)
             {
-                PropertyInfo myProp2 = viewObject.GetType().GetProperty("Language");
-                if (myProp2 != null)
+                PropertyInfo propriedade = viewObject.GetType().GetProperty("Language");
+                if (propriedade != null)
                 {
-                    myProp2.SetValue(viewObject, System.Windows.Markup.XmlLanguage.GetLanguage(System.Threading.Thread.CurrentThread.CurrentCulture.Name), null);
+                    propriedade.SetValue(viewObject, System.Windows.Markup.XmlLanguage.GetLanguage(System.Threading.Thread.CurrentThread.CurrentCulture.Name), null);
                 }
 
-                myProp2 = viewObject.GetType().GetProperty("Guid");
-                if (myProp2 != null)
+                propriedade = viewObject.GetType().GetProperty("Guid");
+                if (propriedade != null)
                 {
                     // Each tab gets its own Guid unless the publisher chose one, or its view model
                     // already made one (and may have handed it to the views it hosts). Through the
@@ -460,7 +460,7 @@ namespace WelvoZo.Corporativo.WPF
                         var atual = (viewObject as FrameworkElement)?.DataContext as CLViewModelBase;
                         e.Guid = atual != null && atual.Guid != Guid.Empty ? atual.Guid : Guid.NewGuid();
                     }
-                    myProp2.SetValue(viewObject, e.Guid, null);
+                    propriedade.SetValue(viewObject, e.Guid, null);
                 }
 
                 if (viewObject is ITabDefinition)
