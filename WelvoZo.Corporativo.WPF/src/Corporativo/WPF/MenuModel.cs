@@ -108,8 +108,7 @@ namespace WelvoZo.Corporativo.WPF {
                 }
                 if (continuar)
                 {
-                    bool adiciona = recu == 0 || HavePermission(recu);
-                    if (adiciona)
+                    if (recu == 0 || HavePermission(recu))
                     {
                         ItemMenu itemMenu = new ItemMenu();
                         if (menus.Current.TB_RECURSO != null)

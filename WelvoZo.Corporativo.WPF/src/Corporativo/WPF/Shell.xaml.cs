@@ -479,8 +479,7 @@ namespace WelvoZo.Corporativo.WPF {
 		}
 
 		private void imgInfo_MouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
-			AboutBox ab = new AboutBox();
-			ab.ShowDialog();
+			new AboutBox().ShowDialog();
 		}
 
 		private void imgDesenvolvidoPor_MouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
@@ -635,23 +634,19 @@ namespace WelvoZo.Corporativo.WPF {
 			// Français.
 			if (lstwithimg.SelectedIndex == 0)
 			{
-				CultureInfo pt = new CultureInfo("pt-BR");
-				WPFLocalizeExtension.Engine.LocalizeDictionary.Instance.Culture = pt;
+				WPFLocalizeExtension.Engine.LocalizeDictionary.Instance.Culture = new CultureInfo("pt-BR");
 			}
 			else if (lstwithimg.SelectedIndex == 1)
 			{
-				CultureInfo en = new CultureInfo("en-US");
-				WPFLocalizeExtension.Engine.LocalizeDictionary.Instance.Culture = en;
+				WPFLocalizeExtension.Engine.LocalizeDictionary.Instance.Culture = new CultureInfo("en-US");
 			}
 			else if (lstwithimg.SelectedIndex == 2)
 			{
-				CultureInfo es = new CultureInfo("es-ES");
-				WPFLocalizeExtension.Engine.LocalizeDictionary.Instance.Culture = es;
+				WPFLocalizeExtension.Engine.LocalizeDictionary.Instance.Culture = new CultureInfo("es-ES");
 			}
 			else if (lstwithimg.SelectedIndex == 3)
 			{
-				CultureInfo fr = new CultureInfo("fr-FR");
-				WPFLocalizeExtension.Engine.LocalizeDictionary.Instance.Culture = fr;
+				WPFLocalizeExtension.Engine.LocalizeDictionary.Instance.Culture = new CultureInfo("fr-FR");
 			}
 		}
 		#endregion
@@ -709,7 +704,6 @@ namespace WelvoZo.Corporativo.WPF {
 			try
 			{
 				this.Dispatcher.BeginInvoke(new Action(() => {
-					var nome = obj;
 					extTipoDocumento.Close();
 					extConsultaDoc.Close();
 				}));

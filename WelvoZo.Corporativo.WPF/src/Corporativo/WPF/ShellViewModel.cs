@@ -74,7 +74,6 @@ namespace WelvoZo.Corporativo.WPF
         {
             get
             {
-                string nomeUsuario = string.Empty;
                 // Each read calls the company service and overwrites UsuarioWPF.Unidade; a failed
                 // lookup returns null, so the caption then shows nothing.
                 TB_UNIDADE unidade = this.CapturarUnidade(UsuarioWPF.GetUser().Unidade);
@@ -549,7 +548,6 @@ namespace WelvoZo.Corporativo.WPF
             {
                 if (view.GetType() == typeof(WelvoZo.Corporativo.Module.Protocolo.Views.Documento.ConsultaUnificadaView))
                 {
-                    args.GUID = args.GUID;
                     ConsultaUnificadaView consulta = (ConsultaUnificadaView)view;
                     consulta.Height = 600;
                     consulta.Width = 1000;
