@@ -146,7 +146,7 @@ namespace WelvoZo.Corporativo.Infrastructure.COM
             winConfiguracao.Width = 300;
             winConfiguracao.Height = 200;
             winConfiguracao.WindowStyle = System.Windows.WindowStyle.ToolWindow;
-            winConfiguracao.Closed += new EventHandler(wd_Closed);
+            winConfiguracao.Closed += new EventHandler(winConfiguracao_Closed);
 
             winConfiguracao.Title = "Escolha a porta COM a ser utilizada";
 
@@ -214,7 +214,7 @@ namespace WelvoZo.Corporativo.Infrastructure.COM
         /// <summary>
         /// Evento disparado quando a janela de configuração é fechada
         /// </summary>
-        private static void wd_Closed(object sender, EventArgs e)
+        private static void winConfiguracao_Closed(object sender, EventArgs e)
         {
             ConfiguracaoAberta = false;
         }
@@ -226,11 +226,11 @@ namespace WelvoZo.Corporativo.Infrastructure.COM
         {
             // The button's parent is the dialog's StackPanel. The port radios and the decimals
             // combo are read from it.
-            var treeView = (System.Windows.Controls.StackPanel)((System.Windows.Controls.Button)sender).Parent;
+            var stackPanelConfiguracao = (System.Windows.Controls.StackPanel)((System.Windows.Controls.Button)sender).Parent;
             // Cleared first, so saving with no radio checked leaves the scale unconfigured.
             _comName = null;
 
-            foreach (object item in treeView.Children)
+            foreach (object item in stackPanelConfiguracao.Children)
             {
                 if (item.GetType() == typeof(System.Windows.Controls.RadioButton))
                 {

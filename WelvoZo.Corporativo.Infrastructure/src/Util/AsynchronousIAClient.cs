@@ -270,12 +270,12 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
 
             // One block per full TAMANHO_BUFFER, plus one: a 12,000,000-byte file gives 12000000 /
             // 5242880 = 2, plus 1 = 3.
-            long proguressLen = fileLen / TAMANHO_BUFFER + 1;
+            long progressLen = fileLen / TAMANHO_BUFFER + 1;
             Object[] para = new Object[1];
-            para[0] = proguressLen;
+            para[0] = progressLen;
 
             if (onSetProgressLengthHandler != null)
-                onSetProgressLengthHandler((int)proguressLen);
+                onSetProgressLengthHandler((int)progressLen);
 
             try
             {
@@ -358,9 +358,9 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
         private void SendWakeUpToken(Socket handler)
         {
 
-            StringBuilder fileListStringBuilder = new StringBuilder();
+            StringBuilder wakeUpStringBuilder = new StringBuilder();
 
-            fileListStringBuilder.Append("<WU><@>");
+            wakeUpStringBuilder.Append("<WU><@>");
 
             byte[] byteData;
 
@@ -368,15 +368,15 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
             IList<string> sitems = new List<string>();
 
             int pos = 0;
-            int sent = 0;
-            string sfileList = fileListStringBuilder.ToString();
-            sent = sfileList.Length;
+            int remaining = 0;
+            string sWakeUp = wakeUpStringBuilder.ToString();
+            remaining = sWakeUp.Length;
             do
             {
                 sendDone.Reset();
-                int sendSize = sent > TAMANHO_PACOTE ? TAMANHO_PACOTE : sent;
-                byteData = Encoding.ASCII.GetBytes(sfileList.Substring(pos, sendSize));
-                sent -= sendSize;
+                int sendSize = remaining > TAMANHO_PACOTE ? TAMANHO_PACOTE : remaining;
+                byteData = Encoding.ASCII.GetBytes(sWakeUp.Substring(pos, sendSize));
+                remaining -= sendSize;
 
                 try
                 {
@@ -397,7 +397,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                 removelist.Clear();
                 sitems.Clear();
 
-            } while (sent > 0);
+            } while (remaining > 0);
 
 
 
@@ -428,9 +428,9 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
             IList<string> sitems = new List<string>();
 
             int pos = 0;
-            int sent = 0;
+            int remaining = 0;
             string sfileList = fileListStringBuilder.ToString();
-            sent = sfileList.Length;
+            remaining = sfileList.Length;
             // Each pass takes up to TAMANHO_PACOTE characters starting at pos, begins an
             // asynchronous send and blocks on sendDone. Chunks therefore go out strictly in order,
             // with only one send in flight. Encoding.ASCII gives one byte per character, so the
@@ -438,9 +438,9 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
             do
             {
                 sendDone.Reset();
-                int sendSize = sent > TAMANHO_PACOTE ? TAMANHO_PACOTE : sent;
+                int sendSize = remaining > TAMANHO_PACOTE ? TAMANHO_PACOTE : remaining;
                 byteData = Encoding.ASCII.GetBytes(sfileList.Substring(pos, sendSize));
-                sent -= sendSize;
+                remaining -= sendSize;
 
                 try
                 {
@@ -464,7 +464,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                 removelist.Clear();
                 sitems.Clear();
 
-            } while (sent > 0);
+            } while (remaining > 0);
 
 
 
