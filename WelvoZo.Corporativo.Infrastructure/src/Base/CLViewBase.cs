@@ -177,8 +177,8 @@ namespace WelvoZo.Corporativo.Infrastructure.Base
             // ContentControl nor a Panel.
             if (controle is TextBox)
             {
-                ((TextBox)controle).KeyUp -= CopiarAreaTransferencia2;
-                ((TextBox)controle).KeyUp += CopiarAreaTransferencia2;
+                ((TextBox)controle).KeyUp -= CopiarAreaTransferenciaTexto;
+                ((TextBox)controle).KeyUp += CopiarAreaTransferenciaTexto;
             }
         }
 
@@ -225,7 +225,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Base
             }
         }
 
-        public void CopiarAreaTransferencia2(object sender, System.Windows.Input.KeyEventArgs e)
+        public void CopiarAreaTransferenciaTexto(object sender, System.Windows.Input.KeyEventArgs e)
         {
             // Fires on KeyUp, so it sees the selection still present once Ctrl+C is released. An
             // empty selection stores an empty string.
@@ -259,7 +259,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Base
 
             if (controle is TextBox)
             {
-                ((TextBox)controle).KeyUp -= CopiarAreaTransferencia2;
+                ((TextBox)controle).KeyUp -= CopiarAreaTransferenciaTexto;
             }
         }
 
