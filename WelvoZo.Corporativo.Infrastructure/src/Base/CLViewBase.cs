@@ -80,8 +80,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Base
                 this.Language = XmlLanguage.GetLanguage(System.Threading.Thread.CurrentThread.CurrentCulture.Name);
                 this.Loaded += CLViewBase_Loaded;
 
-                var vm = (T)ServiceLocator.Current.GetInstance(typeof(T));
-                this.ViewModel = vm;
+                this.ViewModel = (T)ServiceLocator.Current.GetInstance(typeof(T));
             }
         }
 

@@ -197,7 +197,6 @@ namespace WelvoZo.Corporativo.Infrastructure.COM
             stackPanelConfiguracao.Children.Add(cmbCasas);
             
             System.Windows.Controls.Button btn = new System.Windows.Controls.Button();
-            btn = new System.Windows.Controls.Button();
             btn.HorizontalAlignment = System.Windows.HorizontalAlignment.Left;
             btn.Name = "btnOK";
             btn.Content = "Salvar";

@@ -271,8 +271,6 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
             // One block per full TAMANHO_BUFFER, plus one: a 12,000,000-byte file gives 12000000 /
             // 5242880 = 2, plus 1 = 3.
             long progressLen = fileLen / TAMANHO_BUFFER + 1;
-            Object[] para = new Object[1];
-            para[0] = progressLen;
 
             if (onSetProgressLengthHandler != null)
                 onSetProgressLengthHandler((int)progressLen);
@@ -364,9 +362,6 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
 
             byte[] byteData;
 
-            IList<Socket> removelist = new List<Socket>();
-            IList<string> sitems = new List<string>();
-
             int pos = 0;
             int remaining = 0;
             string sWakeUp = wakeUpStringBuilder.ToString();
@@ -387,16 +382,11 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                 {
                     if (!handler.Connected)
                     {
-                        removelist.Add(handler);
                         sendDone.Set();
                     }
                 }
                 // aguarda o envio completar
                 sendDone.WaitOne();
-
-                removelist.Clear();
-                sitems.Clear();
-
             } while (remaining > 0);
 
 
@@ -423,9 +413,6 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
             fileListStringBuilder.Append("<@>");
 
             byte[] byteData = new byte[TAMANHO_PACOTE];
-
-            IList<Socket> removelist = new List<Socket>();
-            IList<string> sitems = new List<string>();
 
             int pos = 0;
             int remaining = 0;
@@ -454,16 +441,11 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                     // wait below does not block.
                     if (!handler.Connected)
                     {
-                        removelist.Add(handler);
                         sendDone.Set();
                     }
                 }
                 // aguarda o envio completar
                 sendDone.WaitOne();
-                
-                removelist.Clear();
-                sitems.Clear();
-
             } while (remaining > 0);
 
 

@@ -145,7 +145,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                     }.ImprimirEtiqueta();
                     continue;
                 }
-                var caixa = new Caixa(TipoCaixa.CX, NovaImpressora())
+                new Caixa(TipoCaixa.CX, NovaImpressora())
                 {
                     TipoCaixaDescricao = tipo,
                     NumeroCaixa = agrupador.NUMERO_FORMATADO,
@@ -155,8 +155,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                     TipoDocumento = tipoDocumento,
                     URL = agrupador.NUMERO_FORMATADO,
                     CO_SEQ = agrupador.CO_SEQ_GRUPO.ToString()
-                };
-                caixa.ImprimirEtiqueta();
+                }.ImprimirEtiqueta();
             }
         }
 
