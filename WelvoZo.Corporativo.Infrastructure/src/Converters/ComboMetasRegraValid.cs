@@ -31,19 +31,19 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
                     var tp_campos = _tipo.TP_CAMPO.ToEnum<TipoMetadata>();
 
                     // Only the last validation rule's expression is kept, because each pass of the
-                    // loop overwrites d. The "^$" alternative, which matches an empty value, is
+                    // loop overwrites opcoes. The "^$" alternative, which matches an empty value, is
                     // dropped from the list.
                     if (tp_campos.Equals(TipoMetadata.DOMINIO) && _tipo.TA_REGRA_VALID.Count() > 0)
                     {
-                        string[] d = null;
+                        string[] opcoes = null;
                         foreach (var item in _tipo.TA_REGRA_VALID)
                         {
-                            d = item.TX_REGULAR_EXP.Split('|');
+                            opcoes = item.TX_REGULAR_EXP.Split('|');
                         }
 
-                        if (d != null && d.Length > 0)
+                        if (opcoes != null && opcoes.Length > 0)
                         {
-                            foreach (string item in d.Where(p => p != "^$"))
+                            foreach (string item in opcoes.Where(p => p != "^$"))
                             {
                                 // Options are used as both key and text. A repeated option is
                                 // kept once, so "A|B|A" yields A and B.
@@ -78,15 +78,15 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
 
                     if (tp_campos.Equals(TipoMetadata.DOMINIO) && _tipo.TA_REGRA_VALID.Count() > 0)
                     {
-                        string[] d = null;
+                        string[] opcoes = null;
                         foreach (var item in _tipo.TA_REGRA_VALID)
                         {
-                            d = item.TX_REGULAR_EXP.Split('|');
+                            opcoes = item.TX_REGULAR_EXP.Split('|');
                         }
 
-                        if (d != null && d.Length > 0)
+                        if (opcoes != null && opcoes.Length > 0)
                         {
-                            foreach (string item in d.Where(p => p != "^$"))
+                            foreach (string item in opcoes.Where(p => p != "^$"))
                             {
                                 orderList[item] = item;
                             }

@@ -13,11 +13,11 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
 
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var telefp = value as string;
+            var tipoTelefone = value as string;
             
-            if (telefp != null)
+            if (tipoTelefone != null)
             {
-                switch (telefp)
+                switch (tipoTelefone)
                 {
                     case "A":
                         return "ALTERNATIVO";
@@ -42,11 +42,11 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var telefp = value as string;
+            var tipoTelefone = value as string;
 
-            if (telefp != null)
+            if (tipoTelefone != null)
             {
-                switch (telefp)
+                switch (tipoTelefone)
                 {
                     case "ALTERNATIVO":
                         return "A";

@@ -20,8 +20,8 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
             {
                 // Non-numeric or out-of-range text throws a FormatException or an
                 // OverflowException.
-                short pos = short.Parse(situacao);
-                switch (pos)
+                short codigo = short.Parse(situacao);
+                switch (codigo)
                 {
                     case (short)SituacaoEmprestimo.EMPRESTADO:
                         situacao = "Emprestado";
