@@ -1,156 +1,141 @@
-using Microsoft.Practices.Prism.ViewModel;
-using WelvoZo.Corporativo.ServiceClient.CarteiraService;
-using WelvoZo.Corporativo.Infrastructure.Events;
-using Microsoft.Practices.Prism.Events;
-using System.ComponentModel.Composition;
-using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
-using WelvoZo.Corporativo.POCO;
-using WelvoZo.Corporativo.POCO.Pesquisa;
-using System.Collections.ObjectModel;
-using WelvoZo.Corporativo.ServiceClient.GenericService;
-using WelvoZo.Corporativo.Infrastructure.Usuario;
-using WelvoZo.Corporativo.POCO.Relatorios;
-using WelvoZo.Corporativo.ServiceClient.MaloteService;
-using WelvoZo.Corporativo.ServiceClient.TramitacaoService;
-using WelvoZo.Corporativo.Infrastructure.Command;
-using WelvoZo.Corporativo.Controls.Event;
-using WelvoZo.Corporativo.Controls.Enums;
-using WelvoZo.Corporativo.Controls.EventsArgs;
-using Microsoft.Windows.Controls;
-using WelvoZo.Util.Paginacao;
-using Microsoft.Practices.Prism.Regions;
 using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel.Composition;
 using System.Linq;
+using System.Windows.Input;
+using C1.WPF;
+using WelvoZo.Corporativo.Controls.Event;
+using WelvoZo.Corporativo.Controls.EventsArgs;
+using WelvoZo.Corporativo.Infrastructure.Command;
+using WelvoZo.Corporativo.Infrastructure.Events;
+using WelvoZo.Corporativo.Infrastructure.Usuario;
+using WelvoZo.Corporativo.Module.Protocolo.Base;
+using WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas;
+using WelvoZo.Corporativo.ServiceClient.ImgRejeitadaService;
+using WelvoZo.ProverImagem.Model;
+using WelvoZo.ProverImagem.Model.Pesquisa;
+using WelvoZo.Util.Paginacao;
+using Microsoft.Practices.Prism.Commands;
+using Microsoft.Practices.Prism.Events;
+using Microsoft.Practices.Prism.Regions;
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 {
     /// <summary>
-    /// NonShared: each grid has its own paging state and list of pending items.
+    /// NonShared gives each tab its own instance, with its own paging state and list.
     /// </summary>
-    [Export(typeof(ImageRejeitadaGridViewModel)), PartCreationPolicy(CreationPolicy.NonShared)]
-    public class ImageRejeitadaGridViewModel : Base.EditarAgrupadorViewModelBase
+    [Export(typeof(ImageRejeitadaGridViewModel))]
+    [PartCreationPolicy(CreationPolicy.NonShared)]
+    public class ImageRejeitadaGridViewModel : EditarAgrupadorViewModelBase
     {
-        #region Construtores
-
         private readonly IEventAggregator _eventAggregator;
         private readonly IRegionManager _regionManager;
-        private readonly IMalotesService _maloteService;
-        private readonly IMalotesImpedimentosService _impedimentosService;
-        public WelvoZo.Corporativo.Infrastructure.Command.AsyncCommand<string, string> PaginarCMD;
+        private readonly IImagemRejeitadaService _imgRejeitadaService;
+       
+        public AsyncCommand<string, string> PaginarCMD;
 
+        private PaginacaoControl _pgControl = new PaginacaoControl();
+        public PaginacaoControl PgControl
+        { get { return _pgControl; } set { _pgControl = value; RaisePropertyChanged(() => PgControl); } }
 
-        private ObservableCollection<TB_MALOTES_IMPEDIMENTOS> _listMalotesImpedimentos = new ObservableCollection<TB_MALOTES_IMPEDIMENTOS>();
+        private ObservableCollection<TB_IMAGEM_REJEITADA> _listImagensRejeitadas;
+        public ObservableCollection<TB_IMAGEM_REJEITADA> ListImagensRejeitadas { get { return _listImagensRejeitadas; }  set { _listImagensRejeitadas = value; RaisePropertyChanged(() => ListImagensRejeitadas); } }
 
-        public ObservableCollection<TB_MALOTES_IMPEDIMENTOS> ListMalotesImpedimentos
-        {
-            get { return _listMalotesImpedimentos; }
-            set { if (_listMalotesImpedimentos == null) _listMalotesImpedimentos = new ObservableCollection<TB_MALOTES_IMPEDIMENTOS>(); _listMalotesImpedimentos = value; RaisePropertyChanged(() => ListMalotesImpedimentos); }
-        }
+        private bool _canRefreshGrid = true;
 
-        #endregion
+        public bool CanRefreshGrid { get { return _canRefreshGrid; } set  { _canRefreshGrid = value; RaisePropertyChanged(() => CanRefreshGrid); } }
 
+        public ICommand VisualizarImgCmd { get; set; }
 
-        #region Propriedades
+        public ICommand DesreservarImgCmd { get; set; }
+       
+
         [ImportingConstructor]
-        public ImageRejeitadaGridViewModel(IRegionManager regionManager, IEventAggregator eventAggregator, IMalotesImpedimentosService impedimentosService, IMalotesService maloteService)
+        public ImageRejeitadaGridViewModel(IRegionManager regionManager,
+            IEventAggregator eventAggregator, IImagemRejeitadaService service)
         {
+            _eventAggregator = eventAggregator;
+            _regionManager = regionManager;
+            _imgRejeitadaService = service;
 
-            this._eventAggregator = eventAggregator;
-            this._regionManager = regionManager;
-            this._maloteService = maloteService;
-            this._impedimentosService = impedimentosService;
+            // The first page is 1 with 25 rows per page, so page 2 covers rows 26 to 50.
+            _pgControl.PaginaAtual = 1;
+            _pgControl.RegistrosPorPagina = 25;
 
-            // Paging runs asynchronously; the view waits for WorkedCompleted to hide the busy
-            // indicator.
-            PaginarCMD = new WelvoZo.Corporativo.Infrastructure.Command.AsyncCommand<string, string>(Paginar);
-
-            #region setando a classe de paginação conforme a página passada 
-            // Starts on page 1 with the page size taken from the CL_NU_REGISTROS_POR_PAGINA
-            // resource.
-            PgControl = new PaginacaoControl();
-            PgControl.PaginaAtual = 1;
-            PgControl.RegistrosPorPagina = Properties.Resource.CL_NU_REGISTROS_POR_PAGINA;
-            #endregion
-
-            #region DelegateCommands
-            VisualizarImgCmd = new Microsoft.Practices.Prism.Commands.DelegateCommand<object>(VisualizarImg);
-            VisualizarImgDigitadasCmd = new Microsoft.Practices.Prism.Commands.DelegateCommand<object>(VisualizarImgDigitadasAsync);            
-            DesreservarImgCmd = new Microsoft.Practices.Prism.Commands.DelegateCommand<object>(DesreservarImg);
-            #endregion
-        }
-        #endregion
-        #region Commands
-
-        public System.Windows.Input.ICommand VisualizarImgCmd { get; set; }
-        public System.Windows.Input.ICommand VisualizarImgDigitadasCmd { get; set; }
-        public System.Windows.Input.ICommand DesreservarImgCmd { get; set; }
-        #endregion
-        #region Atualizadores
-        public void VisualizarImg(object codigo)
-        {
-            if (codigo != null)
-            {
-                // First() throws if no pending item has this id.
-                TB_MALOTES_IMPEDIMENTOS malote = _impedimentosService.Load(new MalotesImpedimentos { CO_SEQ_MALOTE_IMPEDIMENTO = long.Parse(codigo.ToString()) }, new ObservableCollection<string> { "TB_IMAGENS" }).First();
-
-                // With no images the user only gets a warning and no report window opens.
-                if (malote.TB_IMAGENS == null || malote.TB_IMAGENS.Count() == 0)
-                    _eventAggregator.GetEvent<MessageEvent>()
-                                    .Publish(new MessageEventArgs("Não foi encontrada nenhuma imagem associada a este malote.", TipoBotao.Ok, TipoInformacao.Alerta));
-                else
-                {
-                    RelatorioWindow _relatorioView = new RelatorioWindow(malote);
-                    _relatorioView.Show();
-                }
-            }
+            PaginarCMD = new AsyncCommand<string, string>(Paginar);
+            VisualizarImgCmd = new DelegateCommand<object>(VisualizarImg);
+            DesreservarImgCmd = new DelegateCommand<object>(DesreservarImg);
         }
 
-        public void VisualizarImgDigitadasAsync(object codigo)
-        {
-        }
-
+        #region Métodos
         /// <summary>
-        /// The reservation is released only by the user who holds it; for anyone else the grid is
-        /// left unchanged.
+        /// The success or failure message is decided only by the service result; the grid list is
+        /// not changed here.
         /// </summary>
         public void DesreservarImg(object codigo)
         {
-            if (codigo != null)
+            if (_imgRejeitadaService.DesreservarImagem(Convert.ToInt64(codigo)))
             {
-                TB_MALOTES malote = _maloteService.LoadById(long.Parse(codigo.ToString()));
-                // An envelope with no reservation also fails this test and gets the
-                // reserved-by-another-user message.
-                if (malote.CO_SEQ_USUARIO_RESERVA != UsuarioWPF.GetUser().CodUsuario)
-                {
-                    _eventAggregator.GetEvent<MessageEvent>()
-                                    .Publish(new MessageEventArgs("O Malote foi reservado por outro usuário."
-                                                                    + Environment.NewLine
-                                                                    + "Recarregue a tela para atualizar.", TipoBotao.Ok, TipoInformacao.Informacao));
-                }
-                else
-                {
-                    malote.CO_SEQ_USUARIO_RESERVA = null;
-                    malote.DT_RESERVA = null;
-                    this._maloteService.AtualizarMalote(malote);
-                    // Reloads on the calling thread through Paginar with a null page, bypassing
-                    // the async command and the busy indicator.
-                    this.Paginar(null);
-                }
+                var msg = new MessageEventArgs("A reserva da imagem foi cancelada com sucesso.", Corporativo.Controls.Enums.TipoBotao.Ok, Corporativo.Controls.Enums.TipoInformacao.Sucesso);
+                _eventAggregator.GetEvent<MessageEvent>().Publish(msg);
+                return;
             }
-        }
-        #endregion
-        #region Metodos Privados
 
-        public PaginacaoControl PgControl { get; set; }
-        /// <summary>
-        /// Realiza a paginação 
-        /// </summary>
+            var err = new MessageEventArgs("Problema para cancelar a reserva da imagem.", Corporativo.Controls.Enums.TipoBotao.Ok, Corporativo.Controls.Enums.TipoInformacao.Error);
+            _eventAggregator.GetEvent<MessageEvent>().Publish(err);
+        }
+
+        public void VisualizarImg(object codigo)
+        {
+            // Throws if no loaded row has this code, so the command only works for images of the
+            // current page; the code is converted to long to match CO_SEQ_IMAGEM.
+            var img = ListImagensRejeitadas.First(x => x.CO_SEQ_IMAGEM == Convert.ToInt64(codigo));
+
+            if (img.DT_REVISAO != null)
+            {
+                var msg = new MessageEventArgs("Essa imagem já foi revisada. Por favor escolha outra.", Corporativo.Controls.Enums.TipoBotao.Ok, Corporativo.Controls.Enums.TipoInformacao.Sucesso);
+                _eventAggregator.GetEvent<MessageEvent>().Publish(msg);
+                return;
+            }
+
+            // An image can be opened only when nobody holds it or the current user already holds
+            // it; any other reviewer gets the message below instead.
+            if (img.CO_USUARIO_REVISOR == null || img.CO_USUARIO_REVISOR == UsuarioWPF.GetUser().CodUsuario)
+            {
+                // The image bytes are fetched only at this point and stored on the row, so the tab
+                // opened below receives the row with its image filled in.
+                img.BL_IMAGEM = _imgRejeitadaService.RequestRejectImage(img.CO_SEQ_IMAGEM);
+                CanRefreshGrid = true;
+                var eventObj = new TabEventArgs { Header = "Visualizar Imagem Digitalizada", TransferObject = img, ViewType = typeof(ImageDigitalizadaView) };
+
+                _eventAggregator.GetEvent<AdicionarTabEvent>().Publish(eventObj);
+                return;
+            }
+
+            var mse = new MessageEventArgs("Essa imagem já está sendo revisada por outra pessoa.", Corporativo.Controls.Enums.TipoBotao.Ok, Corporativo.Controls.Enums.TipoInformacao.Sucesso);
+            _eventAggregator.GetEvent<MessageEvent>().Publish(mse);
+        }
+
         public string Paginar(string pgAtual)
         {
-            PgControl.NuPagina = pgAtual;
-            this.ListMalotesImpedimentos = _impedimentosService.LoadByImpedimentos(PgControl,SemImagem,ImagemRejeitada,Provisorio);
+            // Without a saved group there is nothing to filter by; the list is then left as it
+            // was.
+            if (Agrupador.CO_SEQ_GRUPO > 0)
+            {
+                var img = new ImagemRejeitada();
+                img.NuPacote = (long)Agrupador.CO_SEQ_GRUPO;
+                // Only images not yet reviewed are listed.
+                img.Revisada = false;
+
+                // The paging control is passed by ref, so the service may replace it and the view
+                // model keeps the returned instance, including the current page it sets.
+                ListImagensRejeitadas = _imgRejeitadaService.FiltrarImagemRejeitada(img, ref _pgControl);
+            }
+            // The returned string is not used for results; the list reaches the grid through
+            // ListImagensRejeitadas.
             return string.Empty;
         }
+
         #endregion
     }
 }
