@@ -268,9 +268,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
                                      if (filial != null && !string.IsNullOrEmpty(filial.DS_EMAIL_FILIAL))
                                      {
-                                         var the = Agrupador.RL_AGRUPADOR_METADATA.FirstOrDefault(p => p.CO_METADATA == 225);
+                                         var metaLacreNumero = Agrupador.RL_AGRUPADOR_METADATA.FirstOrDefault(p => p.CO_METADATA == 225);
                                          var metaLacreCor = Agrupador.RL_AGRUPADOR_METADATA.FirstOrDefault(p => p.CO_METADATA == 1537);
-                                         long? numeroLacre = the?.NU_CONTEUDO;
+                                         long? numeroLacre = metaLacreNumero?.NU_CONTEUDO;
                                          var lacreCor = metaLacreCor?.DS_CONTEUDO;
                                          lacreCor = string.IsNullOrEmpty(lacreCor) ? "Não informada" : lacreCor;
 
