@@ -983,8 +983,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         /// </summary>
         private System.Drawing.Bitmap GetCode128(string packageID)
         {
-            int h = Convert.ToInt32(700);
-            int w = Convert.ToInt32(350);
+            int w = 700;
+            int h = 350;
 
             BarcodeLib.AlignmentPositions align = BarcodeLib.AlignmentPositions.CENTER;
             align = BarcodeLib.AlignmentPositions.CENTER;
@@ -998,9 +998,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             barcode.RotateFlipType = RotateFlipType.RotateNoneFlipNone;
             barcode.LabelPosition = BarcodeLib.LabelPositions.BOTTOMCENTER;
 
-            System.Drawing.Bitmap bitmap = barcode.Encode(type, packageID, h, w) as System.Drawing.Bitmap;
-
-            return bitmap;
+            return barcode.Encode(type, packageID, w, h) as System.Drawing.Bitmap;
         }
 
         /// <summary>
@@ -1017,9 +1015,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             qrCodeEncoder.QRCodeVersion = 7;
 
 
-            System.Drawing.Image image = qrCodeEncoder.Encode("HTTP://etiquetas.example/malote/" + loteId) as System.Drawing.Bitmap;
-
-            return image as System.Drawing.Bitmap;
+            return qrCodeEncoder.Encode("HTTP://etiquetas.example/malote/" + loteId);
         }
 
         /// <summary>
@@ -1165,7 +1161,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
         private void EventAgrupadorSelecionado(object codigoGrupo)
         {
-            var guid = Guid;
             // The sequence code must be on the current page. The GUID of this view is sent with
             // the event so that listeners can tell which screen made the selection.
             AgrupadorSelecionado = ListAgrupadores.First(p => p.CO_SEQ_GRUPO == int.Parse(codigoGrupo.ToString()));
