@@ -809,7 +809,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
                 if (TipoGrupo != null && (TipoGrupo.CO_SEQ_TIPO_GRUPO == Controls.TipoGrupoCache.BuscarGrupo("LC").CO_SEQ_TIPO_GRUPO
                     || TipoGrupo.CO_SEQ_TIPO_GRUPO == Controls.TipoGrupoCache.BuscarGrupo("LB").CO_SEQ_TIPO_GRUPO))
                 {
-                    filtro.Metadatas.Add(new Metadata() { Codigo = 225, Valor = CapturarNumAgrupador(NuAgrupador).ToString() });
+                    filtro.Metadatas.Add(new Metadata() { Codigo = (short)FuncoesEspeciais.LACRE, Valor = CapturarNumAgrupador(NuAgrupador).ToString() });
                 }
                 else
                     filtro.Codigo = CapturarNumAgrupador(NuAgrupador);
@@ -849,7 +849,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             // the service never filters these types by sequence number.
             if (filtro.TipoGrupo == TipoGrupoEnum.Lacre || filtro.TipoGrupo == TipoGrupoEnum.BAG)                
             {
-                filtro.Metadatas.Add(new Metadata() { Valor = filtro.Codigo, Codigo = 225 });
+                filtro.Metadatas.Add(new Metadata() { Valor = filtro.Codigo, Codigo = (short)FuncoesEspeciais.LACRE });
                 filtro.Codigo = null;
             }
 

@@ -193,7 +193,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
                 long codigo = CapturarNumAgrupador(NuAgrupador);
                 // Seals are found by their seal-number metadata (225), not by sequence number.
                 if (filtro.TipoGrupo == TipoGrupoEnum.LACRE || filtro.TipoGrupo == TipoGrupoEnum.LACREBAG)
-                    filtro.Metadatas.Add(new Metadata { Codigo = 225, Valor = codigo.ToString() });
+                    filtro.Metadatas.Add(new Metadata { Codigo = (short)FuncoesEspeciais.LACRE, Valor = codigo.ToString() });
                 else
                     filtro.Codigo = codigo;
             }

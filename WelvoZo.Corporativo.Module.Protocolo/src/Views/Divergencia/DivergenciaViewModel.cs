@@ -151,7 +151,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                     var tp = this.Tramite.TB_AGRUPADOR;
                     // The group's metadata 225 is required for the mark; First throws before any
                     // service call if the group has none, and the catch below shows that message.
-                    var divergdt = tp.RL_AGRUPADOR_METADATA.First(a => a.CO_METADATA == 225);
+                    var divergdt = tp.RL_AGRUPADOR_METADATA.First(a => a.CO_METADATA == (short)FuncoesEspeciais.LACRE);
                     // Links with DT_REMOCAO set were already detached, so only the active document
                     // and child-group links are accepted and then removed.
                     var lstrl = tp.RL_DOC_GRUPO.Where(a => !a.DT_REMOCAO.HasValue).ToList();

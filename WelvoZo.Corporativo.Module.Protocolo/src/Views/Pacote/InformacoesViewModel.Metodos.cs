@@ -191,7 +191,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     // Metadata 225 is the seal number; the newest malote or bag already holding
                     // this number is found and its creation date plus 30 days is passed to
                     // ValidarDataLacre, which may stop the save.
-                    if (Agrupador.RL_AGRUPADOR_METADATA.Any(p => p.CO_METADATA == 225))
+                    if (Agrupador.RL_AGRUPADOR_METADATA.Any(p => p.CO_METADATA == (short)FuncoesEspeciais.LACRE))
                     {
                         IEnumerable<RL_AGRUPADOR_METADATA> metadatasAgrupador = Agrupador.RL_AGRUPADOR_METADATA;
                         IEnumerable<TB_AGRUPADOR> agrupadores = new ObservableCollection<TB_AGRUPADOR>();
@@ -200,7 +200,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                             agrupadores = _agrupadorService.FilterNotPaged(new Agrupador
                             {
                                 TipoGrupo = TipoGrupo.Malote,
-                                Metadatas = new List<Metadata> { new Metadata { Codigo = 225, Valor = metadatasAgrupador.First(p => p.CO_METADATA == 225).NU_CONTEUDO } }
+                                Metadatas = new List<Metadata> { new Metadata { Codigo = (short)FuncoesEspeciais.LACRE, Valor = metadatasAgrupador.First(p => p.CO_METADATA == (short)FuncoesEspeciais.LACRE).NU_CONTEUDO } }
                             }, null);
                         }
                         if (Grupo.CO_SEQ_TIPO_GRUPO == 19)
@@ -208,7 +208,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                             agrupadores = _agrupadorService.FilterNotPaged(new Agrupador
                             {
                                 TipoGrupo = TipoGrupo.MaloteBag,
-                                Metadatas = new List<Metadata> { new Metadata { Codigo = 225, Valor = metadatasAgrupador.First(p => p.CO_METADATA == 225).NU_CONTEUDO } }
+                                Metadatas = new List<Metadata> { new Metadata { Codigo = (short)FuncoesEspeciais.LACRE, Valor = metadatasAgrupador.First(p => p.CO_METADATA == (short)FuncoesEspeciais.LACRE).NU_CONTEUDO } }
                             }, null);
                         }
                         if (agrupadores.Any())
@@ -268,7 +268,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
                                      if (filial != null && !string.IsNullOrEmpty(filial.DS_EMAIL_FILIAL))
                                      {
-                                         var metaLacreNumero = Agrupador.RL_AGRUPADOR_METADATA.FirstOrDefault(p => p.CO_METADATA == 225);
+                                         var metaLacreNumero = Agrupador.RL_AGRUPADOR_METADATA.FirstOrDefault(p => p.CO_METADATA == (short)FuncoesEspeciais.LACRE);
                                          var metaLacreCor = Agrupador.RL_AGRUPADOR_METADATA.FirstOrDefault(p => p.CO_METADATA == 1537);
                                          long? numeroLacre = metaLacreNumero?.NU_CONTEUDO;
                                          var lacreCor = metaLacreCor?.DS_CONTEUDO;
@@ -298,7 +298,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                                  // the last match is taken.
                                  if (agrupadorSalvo == null || agrupadorSalvo.CO_SEQ_GRUPO == 0)
                                  {
-                                     var lacre = Agrupador.RL_AGRUPADOR_METADATA.FirstOrDefault(p => p.CO_METADATA == 225);
+                                     var lacre = Agrupador.RL_AGRUPADOR_METADATA.FirstOrDefault(p => p.CO_METADATA == (short)FuncoesEspeciais.LACRE);
                                      if (lacre != null)
                                      {
                                          agrupadorSalvo = _agrupadorService.FilterNotPaged(new Agrupador
@@ -312,7 +312,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                                                     {
                                                         new Metadata
                                                         {
-                                                            Codigo = 225,
+                                                            Codigo = (short)FuncoesEspeciais.LACRE,
                                                             Valor = lacre.NU_CONTEUDO
                                                         }
                                                     }
@@ -382,7 +382,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                             {
                                 if (agrupadorSalvo == null || agrupadorSalvo.CO_SEQ_GRUPO == 0)
                                 {
-                                    var lacre = Agrupador.RL_AGRUPADOR_METADATA.FirstOrDefault(p => p.CO_METADATA == 225);
+                                    var lacre = Agrupador.RL_AGRUPADOR_METADATA.FirstOrDefault(p => p.CO_METADATA == (short)FuncoesEspeciais.LACRE);
                                     if (lacre != null)
                                     {
                                         agrupadorSalvo = _agrupadorService.FilterNotPaged(new Agrupador
@@ -396,7 +396,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                                                     {
                                                         new Metadata
                                                         {
-                                                            Codigo = 225,
+                                                            Codigo = (short)FuncoesEspeciais.LACRE,
                                                             Valor = lacre.NU_CONTEUDO
                                                         }
                                                     }
