@@ -11,6 +11,7 @@ using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
 using WelvoZo.ProverImagem.Model;
 using System.Collections.ObjectModel;
+using TipoGrupoEnum = WelvoZo.Corporativo.POCO.Enums.TipoGrupo;
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Integration
 {
@@ -100,7 +101,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
             DocumentoIntegracao.CO_DOCUMENTO_PAI = documentoEvent.CodDocumento;
             // SingleOrDefault throws if the document belongs to more than one active group of type
             // 1.
-            var rl = documentos.RL_DOC_GRUPO.SingleOrDefault(p => p.TB_AGRUPADOR.CO_TIPO_GRUPO == 1 && !p.DT_REMOCAO.HasValue);
+            var rl = documentos.RL_DOC_GRUPO.SingleOrDefault(p => p.TB_AGRUPADOR.CO_TIPO_GRUPO == (int)TipoGrupoEnum.PACOTE && !p.DT_REMOCAO.HasValue);
             if (rl != null)
             {
                 NumeroPacote = rl.TB_AGRUPADOR.NUMERO_FORMATADO;

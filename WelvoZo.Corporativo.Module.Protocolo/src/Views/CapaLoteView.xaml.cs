@@ -18,6 +18,7 @@ using System.Diagnostics;
 using System.IO;
 using Microsoft.Windows.Controls;
 using MessageBox = Microsoft.Windows.Controls.MessageBox;
+using TipoGrupoEnum = WelvoZo.Corporativo.POCO.Enums.TipoGrupo;
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views
 {
@@ -90,7 +91,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
                 }
                 // Type 1 regenerates through GerarCmd; every other type goes through
                 // ImprimirAgrupadorCmd. Only the selected rows on the current page are sent.
-                if (ViewModel.TipoGrupo.CO_SEQ_TIPO_GRUPO == 1)
+                if (ViewModel.TipoGrupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupoEnum.PACOTE)
                 {
                     ViewModel.GerarCmd.Execute(false);
                 }
@@ -139,7 +140,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             }
             // Compares by reference against the list item with CO_SEQ_TIPO_GRUPO 7, so this holds
             // only when the selected item is that same instance from ListTipoGrupo.
-            if (cboTipoGrupo.SelectedItem == ViewModel.ListTipoGrupo.FirstOrDefault(n => n.CO_SEQ_TIPO_GRUPO == 7))
+            if (cboTipoGrupo.SelectedItem == ViewModel.ListTipoGrupo.FirstOrDefault(n => n.CO_SEQ_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE))
             {
                 Int64 nuPacote;
                 // A failed parse leaves nuPacote at 0, so non-numeric text such as "LC123"
@@ -230,7 +231,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
             // Type 1 is excluded here and sent to GerarCmd in menuItem_Click instead; labels
             // without a label unit ask for one first through the modal.
-            if (ViewModel.Agrupador.CO_TIPO_GRUPO != 1)
+            if (ViewModel.Agrupador.CO_TIPO_GRUPO != (int)TipoGrupoEnum.PACOTE)
             {
                 if (ViewModel.Agrupador.CO_UNIDADE_ETIQUETA == null)
                 {

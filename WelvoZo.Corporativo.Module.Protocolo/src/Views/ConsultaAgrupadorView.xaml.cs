@@ -14,6 +14,7 @@ using WelvoZo.Corporativo.Infrastructure.Base;
 using System.Windows;
 using C1.WPF.PdfViewer;
 using System.ComponentModel;
+using TipoGrupoEnum = WelvoZo.Corporativo.POCO.Enums.TipoGrupo;
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views
 {
@@ -339,7 +340,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             ViewModel.AgrupadorImpressao = ViewModel.Agrupadores.Single(p => p.NUMERO_FORMATADO == numeroFormatado);
 
             // Group type 1 is a package, and packages cannot be printed again.
-            if (ViewModel.AgrupadorImpressao.CO_TIPO_GRUPO != 1)
+            if (ViewModel.AgrupadorImpressao.CO_TIPO_GRUPO != (int)TipoGrupoEnum.PACOTE)
             {
                 // With no label unit stored, the user must first pick a company in the modal. Its
                 // Save button then prints.

@@ -15,6 +15,7 @@ using System.Windows;
 using WelvoZo.Corporativo.ServiceClient.DocumentoService;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.ServiceClient.AgrupadorService;
+using TipoGrupoEnum = WelvoZo.Corporativo.POCO.Enums.TipoGrupo;
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
 {
@@ -142,7 +143,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                 // Only a routing that belongs to a group whose CO_TIPO_GRUPO is 7 takes the group
                 // path; any other routing is accepted with the divergence text through
                 // AceitarDivergir.
-                if (this.Tramite.CO_GRUPO.HasValue && this.Tramite.TB_AGRUPADOR.CO_TIPO_GRUPO == 7)
+                if (this.Tramite.CO_GRUPO.HasValue && this.Tramite.TB_AGRUPADOR.CO_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE)
                 {
                     if (this.Tramite.TB_AGRUPADOR == null)
                     {

@@ -693,7 +693,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             this.Documento = _docService.Load(pesDoc, new ObservableCollection<string>(new string[]{"VW_PRODUTO_TIPO_DOCUMENTO", "RL_DOCUMENTO_METADATA", "RL_DOC_GRUPO", "RL_DOC_GRUPO.TB_AGRUPADOR"}));
             // An active package link has no removal date and group type 1. SingleOrDefault throws
             // if more than one such link exists.
-            RL_DOC_GRUPO rlDocGrupo = _documento.RL_DOC_GRUPO.SingleOrDefault(p => p.DT_REMOCAO == null && p.TB_AGRUPADOR.CO_TIPO_GRUPO == 1);
+            RL_DOC_GRUPO rlDocGrupo = _documento.RL_DOC_GRUPO.SingleOrDefault(p => p.DT_REMOCAO == null && p.TB_AGRUPADOR.CO_TIPO_GRUPO == (int)TipoGrupo.PACOTE);
 
             if (rlDocGrupo != null)
             {

@@ -709,7 +709,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
                     // Group type 1 is a package; the prompt appears only when no active package
                     // link exists.
-                    if (!Documento.RL_DOC_GRUPO.Any(a => !a.DT_REMOCAO.HasValue && a.TB_AGRUPADOR != null && a.TB_AGRUPADOR.CO_TIPO_GRUPO == 1))
+                    if (!Documento.RL_DOC_GRUPO.Any(a => !a.DT_REMOCAO.HasValue && a.TB_AGRUPADOR != null && a.TB_AGRUPADOR.CO_TIPO_GRUPO == (int)TipoGrupo.PACOTE))
                     {
 
                         var repit = true;
@@ -753,7 +753,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                                     {
                                         // SingleOrDefault throws when more than one active package
                                         // link exists.
-                                        RL_DOC_GRUPO docGrupo = Documento.RL_DOC_GRUPO.Where(p => !p.DT_REMOCAO.HasValue && p.TB_AGRUPADOR.CO_TIPO_GRUPO == 1).SingleOrDefault();
+                                        RL_DOC_GRUPO docGrupo = Documento.RL_DOC_GRUPO.Where(p => !p.DT_REMOCAO.HasValue && p.TB_AGRUPADOR.CO_TIPO_GRUPO == (int)TipoGrupo.PACOTE).SingleOrDefault();
                                         if (docGrupo != null)
                                         {
                                             // Adding the package the document already has is

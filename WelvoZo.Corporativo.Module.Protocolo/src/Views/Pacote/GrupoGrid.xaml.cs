@@ -18,6 +18,7 @@ using WelvoZo.Corporativo.Module.Protocolo.Base;
 using WelvoZo.Corporativo.POCO.Retorno;
 using C1.WPF.DataGrid;
 using Microsoft.Practices.Prism.Commands;
+using TipoGrupoEnum = WelvoZo.Corporativo.POCO.Enums.TipoGrupo;
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 {
@@ -110,7 +111,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             // Removal is refused for group type 10 or 12. The type is looked up from the first two
             // characters of the formatted number.
-            if (objGrupo.CO_SEQ_TIPO_GRUPO == 10 || objGrupo.CO_SEQ_TIPO_GRUPO == 12)
+            if (objGrupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupoEnum.MODULO || objGrupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupoEnum.PRATELEIRA)
             {
                 Microsoft.Windows.Controls.MessageBox.Show(string.Format("Funcionalidade de remoção não habilitada para {0}!", objGrupo.DS_DESCRICAO),
                                                 "Protocolo", MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -119,7 +120,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             // When the open container itself is of type 12, removal from this screen is refused as
             // well.
-            if (CO_TIPO_GRUPO == 12)
+            if (CO_TIPO_GRUPO == (int)TipoGrupoEnum.PRATELEIRA)
             {
                 Microsoft.Windows.Controls.MessageBox.Show(string.Format("Remoção de {0} da prateleira permitido apenas pelo APP!", objGrupo.DS_DESCRICAO),
                                                 "Protocolo", MessageBoxButton.OK, MessageBoxImage.Asterisk);

@@ -36,6 +36,7 @@ using MessageBox = Microsoft.Windows.Controls.MessageBox;
 #endregion
 
 using Enumeradores = WelvoZo.Corporativo.POCO;
+using TipoGrupoEnum = WelvoZo.Corporativo.POCO.Enums.TipoGrupo;
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 {
     /// <summary>
@@ -299,7 +300,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             {
                 this.CarregarGrupos();
                 // The print button shows only for type codes 9 and 12; every other type hides it.
-                this.VisibilidadeBtnImprimir = Agrupador.CO_TIPO_GRUPO == 9 || Agrupador.CO_TIPO_GRUPO == 12 ? Visibility.Visible : Visibility.Collapsed;
+                this.VisibilidadeBtnImprimir = Agrupador.CO_TIPO_GRUPO == (int)TipoGrupoEnum.PALLET || Agrupador.CO_TIPO_GRUPO == (int)TipoGrupoEnum.PRATELEIRA ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 
@@ -617,7 +618,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             if (Agrupador != null && Agrupador.CO_SEQ_GRUPO > 0)
             {
                 var list = _agrupadorService.LoadFilhosAgrupadorGroupHierarchyPaginado((long)Agrupador.CO_SEQ_GRUPO, false, ref _pgControl);
-                if (Agrupador.CO_TIPO_GRUPO != 10 && Agrupador.CO_TIPO_GRUPO != 11)
+                if (Agrupador.CO_TIPO_GRUPO != (int)TipoGrupoEnum.MODULO && Agrupador.CO_TIPO_GRUPO != (int)TipoGrupoEnum.ESTANTE)
                 {
                     // Rows are sorted by the digits in their metadata description.
                     list = new ObservableCollection<WelvoZo.Corporativo.POCO.Retorno.Hierarquia>(list.OrderBy(p => p.DescricaoMetadataGrupo.GetOnlyNumbersOrDefault()));
@@ -653,7 +654,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 if (TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO != (long)Enumeradores.TipoAgrupador.Caixa)
                 {
                     ObservableCollection<WelvoZo.Corporativo.POCO.Retorno.Hierarquia> filhos = _agrupadorService.LoadFilhosAgrupadorGroupHierarchyPaginado((long)nuGrupo, false, ref _pgControl);
-                    if (TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO != 10 && TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO != 11)
+                    if (TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO != (int)TipoGrupoEnum.MODULO && TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO != (int)TipoGrupoEnum.ESTANTE)
                     {
                         filhos = new ObservableCollection<Hierarquia>(filhos.OrderBy(p => p.DescricaoMetadataGrupo.GetOnlyNumbersOrDefault()));
                     }

@@ -21,6 +21,7 @@ using System.IO;
 using System.Reflection;
 using System.Collections.ObjectModel;
 using MessageBox = Microsoft.Windows.Controls.MessageBox;
+using TipoGrupoEnum = WelvoZo.Corporativo.POCO.Enums.TipoGrupo;
 
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
@@ -90,7 +91,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             // else defaults to type 1. FirstOrDefault leaves the selection null if the list has no
             // such id.
             if ((this.cbGrupo.SelectedItem == null)||(((TA_TIPO_GRUPO)this.cbGrupo.SelectedItem).CO_SEQ_TIPO_GRUPO == 0))
-                this.cbGrupo.SelectedItem = ViewModel.IsUserEmpresaSolrevia ? ViewModel.ListaGrupo.FirstOrDefault(n => n.CO_SEQ_TIPO_GRUPO == 7) : ViewModel.ListaGrupo.FirstOrDefault(n => n.CO_SEQ_TIPO_GRUPO == 1);
+                this.cbGrupo.SelectedItem = ViewModel.IsUserEmpresaSolrevia ? ViewModel.ListaGrupo.FirstOrDefault(n => n.CO_SEQ_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE) : ViewModel.ListaGrupo.FirstOrDefault(n => n.CO_SEQ_TIPO_GRUPO == (int)TipoGrupoEnum.PACOTE);
 
             //Altura Máxima dos campos de inclusao de metadados
             ViewModel.MaxHeightMetas = (int)(this.ActualHeight * 0.59);
@@ -445,7 +446,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             // matching what UserControl_Loaded does.
             if (ViewModel.IsUserEmpresaSolrevia)
             {
-                this.cbGrupo.SelectedItem = ViewModel.ListaGrupo.FirstOrDefault(n => n.CO_SEQ_TIPO_GRUPO == 7);
+                this.cbGrupo.SelectedItem = ViewModel.ListaGrupo.FirstOrDefault(n => n.CO_SEQ_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE);
             }
         }
 
@@ -556,7 +557,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             }
 
             //////Lacre bag, valida se é edição ou se tem algum envelope
-            if ( ViewModel.Grupo.CO_SEQ_TIPO_GRUPO == 19 )
+            if ( ViewModel.Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupoEnum.LACREBAG )
             {
                 if (ViewModel.Agrupador.CO_SEQ_GRUPO != 0)
                 {
@@ -1155,7 +1156,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     if ((ViewModel.Agrupador != null) && (ViewModel.Agrupador.CO_SEQ_GRUPO != 0))
                     {
                         // Saved agrupadores of types 7 and 19 have all metadata locked.
-                        if (ViewModel.Agrupador.CO_TIPO_GRUPO == 7 || ViewModel.Agrupador.CO_TIPO_GRUPO == 19)
+                        if (ViewModel.Agrupador.CO_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE || ViewModel.Agrupador.CO_TIPO_GRUPO == (int)TipoGrupoEnum.LACREBAG)
                         {
                             ((C1.WPF.C1MaskedTextBox)sender).IsEnabled = false;
                         }

@@ -49,7 +49,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 // Type 1 records with key 0 go through GerarPacote; MD, ST and PT types with a
                 // quantity above 1 are created in a batch. int.Parse throws on non-numeric text,
                 // which the catch below shows as a message.
-                if (Grupo.CO_SEQ_TIPO_GRUPO == 1 && Agrupador.CO_SEQ_GRUPO == 0)
+                if (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.PACOTE && Agrupador.CO_SEQ_GRUPO == 0)
                 {
                     GerarPacote(true);
                 }
@@ -168,8 +168,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                         Agrupador.CO_USUARIO_CADASTRO = UsuarioWPF.GetUser().CodUsuario;
                     }
 
-                    if (Grupo.CO_SEQ_TIPO_GRUPO == 7 ||
-                        Grupo.CO_SEQ_TIPO_GRUPO == 19)
+                    if (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.LACRE ||
+                        Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.LACREBAG)
                     {
                         if (ParentViewModel != null)
                         {
@@ -180,7 +180,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     // Lacre Bag (type 19) can only be created by Gealc protocol users; the check
                     // comes after the busy flag above is set to true, so the flag is cleared
                     // before this return.
-                    if (!UsuarioWPF.IsGealcProtocolo && Grupo.CO_SEQ_TIPO_GRUPO == 19)
+                    if (!UsuarioWPF.IsGealcProtocolo && Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.LACREBAG)
                     {
                         System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() =>
                             _eventAggregator.GetEvent<MessageEvent>().Publish(new MessageEventArgs("Lacre Bag só pode ser criado por usuário lotados na unidade GEALC - Protocolo.", TipoBotao.OK, TipoInformacao.Atencao))));
@@ -195,7 +195,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     {
                         IEnumerable<RL_AGRUPADOR_METADATA> metadatasAgrupador = Agrupador.RL_AGRUPADOR_METADATA;
                         IEnumerable<TB_AGRUPADOR> agrupadores = new ObservableCollection<TB_AGRUPADOR>();
-                        if (Grupo.CO_SEQ_TIPO_GRUPO == 7)
+                        if (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.LACRE)
                         {
                             agrupadores = _agrupadorService.FilterNotPaged(new Agrupador
                             {
@@ -203,7 +203,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                                 Metadatas = new List<Metadata> { new Metadata { Codigo = (short)FuncoesEspeciais.LACRE, Valor = metadatasAgrupador.First(p => p.CO_METADATA == (short)FuncoesEspeciais.LACRE).NU_CONTEUDO } }
                             }, null);
                         }
-                        if (Grupo.CO_SEQ_TIPO_GRUPO == 19)
+                        if (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.LACREBAG)
                         {
                             agrupadores = _agrupadorService.FilterNotPaged(new Agrupador
                             {
@@ -225,9 +225,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                         }
                     }
 
-                    if (Grupo.CO_SEQ_TIPO_GRUPO == 2 ||
-                        Grupo.CO_SEQ_TIPO_GRUPO == 8 ||
-                        Grupo.CO_SEQ_TIPO_GRUPO == 12)
+                    if (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.CAIXA ||
+                        Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.CAIXAADMINISTRATIVA ||
+                        Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.PRATELEIRA)
                     {
                         if (Dimensao != null && Dimensao.CO_SEQ_DIMENSAO > 0)
                         {
@@ -237,16 +237,16 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
                     DefineTipoDocumentoByNomeDocumento();
 
-                    if (Grupo.CO_SEQ_TIPO_GRUPO != 13 &&
-                        Grupo.CO_SEQ_TIPO_GRUPO != 4 &&
-                        Grupo.CO_SEQ_TIPO_GRUPO != 5)
+                    if (Grupo.CO_SEQ_TIPO_GRUPO != (int)TipoGrupo.PASTA &&
+                        Grupo.CO_SEQ_TIPO_GRUPO != (int)TipoGrupo.CD &&
+                        Grupo.CO_SEQ_TIPO_GRUPO != (int)TipoGrupo.MICROFILME)
                     {
                         DefineProdutoByNomeProduto();
                     }
 
 
                     var agrupadorSalvo = new TB_AGRUPADOR();
-                    if (Grupo.CO_SEQ_TIPO_GRUPO == 7 && !IsEdition &&
+                    if (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.LACRE && !IsEdition &&
                         UsuarioWPF.IsEmpresaSolrevia)
                     {
                         // The malote save runs later on the dispatcher, so this method keeps going
@@ -373,7 +373,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                          }
                           ));
                     }
-                    else if (Grupo.CO_SEQ_TIPO_GRUPO == 19 && !IsEdition &&
+                    else if (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.LACREBAG && !IsEdition &&
                         UsuarioWPF.IsGealcProtocolo)
                     {
                         System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() =>
@@ -463,8 +463,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     // linked to a parent typed in GrupoPai.
                     if (Agrupador.CO_SEQ_GRUPO == 0)
                     {
-                        if (Grupo.CO_SEQ_TIPO_GRUPO == 2 ||
-                            Grupo.CO_SEQ_TIPO_GRUPO == 8)
+                        if (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.CAIXA ||
+                            Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.CAIXAADMINISTRATIVA)
                         {
                             if (GrupoPai != "")
                             {
@@ -519,9 +519,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     // For a type 19 group the first condition, type != 7, is already true, so the
                     // last clause adds nothing; this refresh runs for every group except type 7
                     // with an Solrevia user.
-                    if (Grupo.CO_SEQ_TIPO_GRUPO != 7 ||
-                        (Grupo.CO_SEQ_TIPO_GRUPO == 7 &&
-                        !UsuarioWPF.IsEmpresaSolrevia) || (Grupo.CO_SEQ_TIPO_GRUPO == 19 &&
+                    if (Grupo.CO_SEQ_TIPO_GRUPO != (int)TipoGrupo.LACRE ||
+                        (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.LACRE &&
+                        !UsuarioWPF.IsEmpresaSolrevia) || (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.LACREBAG &&
                         !UsuarioWPF.IsGealcProtocolo))
                     {
                         System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() =>
@@ -570,8 +570,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 // This reads as !IsEdition && ((type 7 && Solrevia) || (type 19 && Gealc)); a
                 // type 19 record edited by a Gealc user goes on to run AgrupadorSalvoCMD.
                 if (!IsEdition &&
-                    ((Grupo.CO_SEQ_TIPO_GRUPO == 7 && UsuarioWPF.IsEmpresaSolrevia) ||
-                    (Grupo.CO_SEQ_TIPO_GRUPO == 19 && UsuarioWPF.IsGealcProtocolo))
+                    ((Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.LACRE && UsuarioWPF.IsEmpresaSolrevia) ||
+                    (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.LACREBAG && UsuarioWPF.IsGealcProtocolo))
                     )
                 {
                     return String.Empty;
@@ -584,7 +584,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
                 // An edited package sends "alterPacote" and clears IsPrinted so it can be printed
                 // again; batch creation sends "impressaoLote".
-                if (Grupo.CO_SEQ_TIPO_GRUPO == 1 && IsEdition)
+                if (Grupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupo.PACOTE && IsEdition)
                 {
                     IsPrinted = false;
                     AgrupadorSalvoCMD.Execute("alterPacote");

@@ -884,7 +884,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             // Group type ID 7 gets the envelope grid and ID 19 gets the bag envelope grid. Every
             // other ID leaves no envelope tab. The ID compared is the one returned by the cache,
             // not the argument itself.
-            if (TipoGrupoCache.BuscarGrupoPeloID(CO_SEQ_TIPO_GRUPO).CO_SEQ_TIPO_GRUPO == 7)
+            if (TipoGrupoCache.BuscarGrupoPeloID(CO_SEQ_TIPO_GRUPO).CO_SEQ_TIPO_GRUPO == (int)EnumTipoGrupo.LACRE)
             {
                 // The tab was just removed, so this check only matters if RemoveTab leaves a tab
                 // with that title behind.
@@ -897,7 +897,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     MaloteGridView.ViewModel.Paginar("1");
                 }
             }
-            else if (TipoGrupoCache.BuscarGrupoPeloID(CO_SEQ_TIPO_GRUPO).CO_SEQ_TIPO_GRUPO == 19)
+            else if (TipoGrupoCache.BuscarGrupoPeloID(CO_SEQ_TIPO_GRUPO).CO_SEQ_TIPO_GRUPO == (int)EnumTipoGrupo.LACREBAG)
             {
                 if (ParentViewModel.Tabs.All(a => a.Title != "Envelopes"))
                 {

@@ -17,6 +17,7 @@ using WelvoZo.Corporativo.Module.Protocolo.Views.Tramite;
 using WelvoZo.Corporativo.POCO;
 using Microsoft.Practices.Prism.Commands;
 using MessageBox = Microsoft.Windows.Controls.MessageBox;
+using TipoGrupoEnum = WelvoZo.Corporativo.POCO.Enums.TipoGrupo;
 
 #endregion
 
@@ -364,7 +365,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             #region Validar se o agrupador atual é uma caixa administrativa
 
-            if (agrupadorAtual != null && agrupadorAtual.CO_TIPO_GRUPO == 8)
+            if (agrupadorAtual != null && agrupadorAtual.CO_TIPO_GRUPO == (int)TipoGrupoEnum.CAIXAADMINISTRATIVA)
             {
                 MessageBox.Show("Função indisponível para Caixa Administrativa!", "Protocolo",
                                 MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -427,7 +428,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             // A saved seal (type 7) only takes "DC" or "PC" codes. This restriction is skipped
             // when the grouping is marked AgrupadorIsSolrevia.
-            if (agrupadorAtual != null && agrupadorAtual.CO_SEQ_GRUPO != 0 && !codigoBarras.StartsWith("DC") && !codigoBarras.StartsWith("PC") && !ViewModel.AgrupadorIsSolrevia && agrupadorAtual.CO_TIPO_GRUPO == 7)
+            if (agrupadorAtual != null && agrupadorAtual.CO_SEQ_GRUPO != 0 && !codigoBarras.StartsWith("DC") && !codigoBarras.StartsWith("PC") && !ViewModel.AgrupadorIsSolrevia && agrupadorAtual.CO_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE)
             {
                 MessageBox.Show("No lacre só é possível adicionar documentos e pacotes!", "Protocolo",
                                 MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -496,7 +497,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         private void btnConsulta_Click(object sender, RoutedEventArgs e)
         {
             if (ViewModel.InformacoesView.ViewModel.Agrupador != null &&
-                ViewModel.InformacoesView.ViewModel.Agrupador.CO_TIPO_GRUPO == 8)
+                ViewModel.InformacoesView.ViewModel.Agrupador.CO_TIPO_GRUPO == (int)TipoGrupoEnum.CAIXAADMINISTRATIVA)
             {
                 MessageBox.Show("Função indisponível para Caixa Administrativa!", "Protocolo",
                                 MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -569,7 +570,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 if (TabInformacoes != null)
                 {
                     TA_TIPO_GRUPO tipoGrupo = TipoGrupoCache.BuscarGrupoPeloID((int)TabInformacoes.ViewModel.Grupo.CO_SEQ_TIPO_GRUPO);
-                    if(tipoGrupo != null && tipoGrupo.CO_SEQ_TIPO_GRUPO == 7)
+                    if(tipoGrupo != null && tipoGrupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE)
                     {
                         // For a seal (type 7), selecting the "Envelopes" tab returns at once. This
                         // happens even when the grouping has not been saved yet.
@@ -582,7 +583,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     // For a seal bag (type 19), every tab other than Informações and "Envelopes"
                     // sends the user back to tab 0. When no "Envelopes" tab exists, IndexOf
                     // returns -1, so every tab past 0 is refused.
-                    if (tipoGrupo != null && tipoGrupo.CO_SEQ_TIPO_GRUPO == 19)
+                    if (tipoGrupo != null && tipoGrupo.CO_SEQ_TIPO_GRUPO == (int)TipoGrupoEnum.LACREBAG)
                     {
                         //Mostrar envelope apenas no lacre bag 
                         if (ViewModel.Tabs.IndexOf(ViewModel.Tabs.FirstOrDefault(p => p.Title.Equals("Envelopes"))) != ViewModel.TabSelectedIndex)

@@ -13,6 +13,7 @@ using WelvoZo.Corporativo.POCO;
 using Microsoft.Win32;
 using WelvoZo.Corporativo.Infrastructure.Imagem;
 using System.IO;
+using TipoGrupoEnum = WelvoZo.Corporativo.POCO.Enums.TipoGrupo;
 
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
@@ -243,10 +244,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
         {
             if (ViewModel.Agrupador != null && ViewModel.Agrupador.RL_AGRUPADOR_AGRUPADOR_PAIS != null)
             {
-                if (ViewModel.Agrupador.RL_AGRUPADOR_AGRUPADOR_PAIS.Any(a => a.TB_AGRUPADOR_PAI != null && a.TB_AGRUPADOR_PAI.CO_TIPO_GRUPO == 7 && a.DT_REMOCAO == null))
+                if (ViewModel.Agrupador.RL_AGRUPADOR_AGRUPADOR_PAIS.Any(a => a.TB_AGRUPADOR_PAI != null && a.TB_AGRUPADOR_PAI.CO_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE && a.DT_REMOCAO == null))
                 {
                     // Same predicate as the Any above, so First cannot throw here.
-                    var lacrePai = ViewModel.Agrupador.RL_AGRUPADOR_AGRUPADOR_PAIS.First(a => a.TB_AGRUPADOR_PAI != null && a.TB_AGRUPADOR_PAI.CO_TIPO_GRUPO == 7 && a.DT_REMOCAO == null).TB_AGRUPADOR_PAI;
+                    var lacrePai = ViewModel.Agrupador.RL_AGRUPADOR_AGRUPADOR_PAIS.First(a => a.TB_AGRUPADOR_PAI != null && a.TB_AGRUPADOR_PAI.CO_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE && a.DT_REMOCAO == null).TB_AGRUPADOR_PAI;
                     Microsoft.Windows.Controls.MessageBox.Show(
                             string.Format("O Agrupador {0} encontra-se no lacre {1}. Realize o aceite do lacre",
                                 ViewModel.Agrupador.NUMERO_FORMATADO, lacrePai.NUMERO_FORMATADO), "Protocolo",
@@ -257,9 +258,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
 
             if (ViewModel.Documento != null && ViewModel.Documento.RL_DOC_GRUPO != null)
             {
-                if (ViewModel.Documento.RL_DOC_GRUPO.Any(a => a.TB_AGRUPADOR != null && a.TB_AGRUPADOR.CO_TIPO_GRUPO == 7 && a.DT_REMOCAO == null))
+                if (ViewModel.Documento.RL_DOC_GRUPO.Any(a => a.TB_AGRUPADOR != null && a.TB_AGRUPADOR.CO_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE && a.DT_REMOCAO == null))
                 {
-                    var lacrePai = ViewModel.Documento.RL_DOC_GRUPO.First(a => a.TB_AGRUPADOR != null && a.TB_AGRUPADOR.CO_TIPO_GRUPO == 7 && a.DT_REMOCAO == null).TB_AGRUPADOR;
+                    var lacrePai = ViewModel.Documento.RL_DOC_GRUPO.First(a => a.TB_AGRUPADOR != null && a.TB_AGRUPADOR.CO_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE && a.DT_REMOCAO == null).TB_AGRUPADOR;
                     Microsoft.Windows.Controls.MessageBox.Show(
                             string.Format("O Documento {0} encontra-se no lacre {1}. Realize o aceite do lacre",
                                 ViewModel.Documento.NUMERO_FORMATADO, lacrePai.NUMERO_FORMATADO), "Protocolo",
@@ -276,7 +277,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
         /// </summary>
         private bool VerificarÉLacre()
         {
-            if (ViewModel.Agrupador != null && ViewModel.Agrupador.CO_TIPO_GRUPO == 7)
+            if (ViewModel.Agrupador != null && ViewModel.Agrupador.CO_TIPO_GRUPO == (int)TipoGrupoEnum.LACRE)
             {
                 Microsoft.Windows.Controls.MessageBox.Show("Realize o aceite do lacre na tela de Expedição", "Protocolo",
                             MessageBoxButton.OK, MessageBoxImage.Exclamation);
