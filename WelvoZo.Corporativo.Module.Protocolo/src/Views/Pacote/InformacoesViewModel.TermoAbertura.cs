@@ -29,8 +29,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             // and Y shifts the origin but keeps the full page width and height, so text is clipped
             // only by the page, not by a box.
             Rect doc = _pdfTermoAbertura.PageRectangle;
-            Double TheActualWidth = _pdfTermoAbertura.PageRectangle.Width;
-            Double TheActualHeight = _pdfTermoAbertura.PageRectangle.Height;
             doc.X = 10;   //sets left property of rectangle
             doc.Y = 10;    //sets top property of rectangle
 
