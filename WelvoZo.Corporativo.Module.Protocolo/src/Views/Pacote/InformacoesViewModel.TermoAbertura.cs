@@ -126,8 +126,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             Rect doc2 = _pdfTermoAbertura.PageRectangle; 
             doc2.X = 70;   //sets left property of rectangle
             doc2.Y = 518;    //sets top property of rectangle
-            WriteableBitmap TheLogo1 = new WriteableBitmap(new BitmapImage(new Uri(@"pack://application:,,,/WelvoZo.Corporativo.Infrastructure;component/Resources/assinatura-responsavel-documentacao.png")));
-            _pdfTermoAbertura.DrawImage(TheLogo1, doc2, ContentAlignment.TopLeft, Stretch.None);
+            WriteableBitmap assinaturaResponsavel = new WriteableBitmap(new BitmapImage(new Uri(@"pack://application:,,,/WelvoZo.Corporativo.Infrastructure;component/Resources/assinatura-responsavel-documentacao.png")));
+            _pdfTermoAbertura.DrawImage(assinaturaResponsavel, doc2, ContentAlignment.TopLeft, Stretch.None);
             _pdfTermoAbertura.DrawString("Maria Exemplo da Silva", new Font("ARIAL", 11, PdfFontStyle.Bold), Colors.Black, doc1);
             doc1.X = 75; //sets left property of rectangle
             doc1.Y = 610;    //sets top property of rectangle
@@ -137,8 +137,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             doc1.Y = 790;    //sets top property of rectangle
             doc2.X = 50;   //sets left property of rectangle
             doc2.Y = 735;    //sets top property of rectangle
-            WriteableBitmap TheLogo2 = new WriteableBitmap(new BitmapImage(new Uri(@"pack://application:,,,/WelvoZo.Corporativo.Infrastructure;component/Resources/assinatura.png")));
-            _pdfTermoAbertura.DrawImage(TheLogo2, doc2, ContentAlignment.TopLeft, Stretch.None);
+            WriteableBitmap assinatura = new WriteableBitmap(new BitmapImage(new Uri(@"pack://application:,,,/WelvoZo.Corporativo.Infrastructure;component/Resources/assinatura.png")));
+            _pdfTermoAbertura.DrawImage(assinatura, doc2, ContentAlignment.TopLeft, Stretch.None);
             _pdfTermoAbertura.DrawString("Joana Modelo Souza", new Font("ARIAL", 11, PdfFontStyle.Bold), Colors.Black, doc1);
             doc1.X = 75; //sets left property of rectangle
             doc1.Y = 810;    //sets top property of rectangle
