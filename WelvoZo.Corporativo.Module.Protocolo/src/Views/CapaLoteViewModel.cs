@@ -948,7 +948,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         {
             var coSeqGrupo = agrupador.CO_SEQ_GRUPO.ToString().PadLeft(9, '0');
             var digitoVerificador = DigitoVerificador.CapturarDigito(agrupador.CO_SEQ_GRUPO);
-            var digitoGeral = DigitoVerificador.CapturarDigito(int.Parse((agrupador.CO_SEQ_GRUPO.ToString() + digitoVerificador.ToString()).ToString()));
+            var digitoGeral = DigitoVerificador.CapturarDigito(int.Parse(agrupador.CO_SEQ_GRUPO.ToString() + digitoVerificador.ToString()));
 
             return string.Format("PC{0}-{1}{2}", coSeqGrupo, digitoVerificador, digitoGeral);
         }

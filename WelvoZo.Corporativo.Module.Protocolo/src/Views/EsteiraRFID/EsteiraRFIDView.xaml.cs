@@ -135,7 +135,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
         {
             // The stored power is clamped to 800..3000 hundredths of a dBm. A slider value of 5 to
             // 7 still stores 800, so 6 dBm on screen sends 8 dBm.
-            this.ViewModel.ValorReadPower = sldrReadPwr.Value >= 8 && sldrReadPwr.Value <= 30 ? ViewModel.ValorReadPower = Convert.ToInt32(100 * sldrReadPwr.Value) : sldrReadPwr.Value < 8 ? Convert.ToInt32(800) : ViewModel.ValorReadPower = Convert.ToInt32(3000);
+            this.ViewModel.ValorReadPower = sldrReadPwr.Value >= 8 && sldrReadPwr.Value <= 30 ? ViewModel.ValorReadPower = Convert.ToInt32(100 * sldrReadPwr.Value) : sldrReadPwr.Value < 8 ? 800 : ViewModel.ValorReadPower = 3000;
         }
     }
 }
