@@ -152,7 +152,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                     var tp = this.Tramite.TB_AGRUPADOR;
                     // The group's metadata 225 is required for the mark; First throws before any
                     // service call if the group has none, and the catch below shows that message.
-                    var divergdt = tp.RL_AGRUPADOR_METADATA.First(a => a.CO_METADATA == (short)FuncoesEspeciais.LACRE);
+                    var metaLacre = tp.RL_AGRUPADOR_METADATA.First(a => a.CO_METADATA == (short)FuncoesEspeciais.LACRE);
                     // Links with DT_REMOCAO set were already detached, so only the active document
                     // and child-group links are accepted and then removed.
                     var lstrl = tp.RL_DOC_GRUPO.Where(a => !a.DT_REMOCAO.HasValue).ToList();
@@ -188,8 +188,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                     {
                         CO_METADATA = 1546,
                         CO_GRUPO = tp.CO_SEQ_GRUPO,
-                        CO_TG_GRUPO_DADOS = divergdt.CO_TG_GRUPO_DADOS,
-                        CO_AGRUPADOR_METADATA_PAI = divergdt.CO_SEQ_AGRUPADOR_METADATA,
+                        CO_TG_GRUPO_DADOS = metaLacre.CO_TG_GRUPO_DADOS,
+                        CO_AGRUPADOR_METADATA_PAI = metaLacre.CO_SEQ_AGRUPADOR_METADATA,
                         DS_CONTEUDO = "0",
                         ST_ATIVO = true
                     };
