@@ -177,7 +177,7 @@ namespace WelvoZo.Corporativo.Controls
 
                 // After the refresh the stored name list is already sorted, unlike the one
                 // GetNames stores.
-                m_CacheString[empresa] = ((List<string>)_unidadeNames).OrderBy(p => p).ToList();
+                m_CacheString[empresa] = _unidadeNames.OrderBy(p => p).ToList();
             }
 
         }

@@ -131,7 +131,7 @@ namespace WelvoZo.Corporativo.Controls.Views
             System.Guid guid;
             if (System.Guid.TryParse(e.NewValue as string, out guid))
             {
-                ((d as TipoDocumentoAntigoView).ViewModel as TipoDocumentoAntigoViewModel).GUID = guid;
+                (d as TipoDocumentoAntigoView).ViewModel.GUID = guid;
             }
         }
 
@@ -147,7 +147,7 @@ namespace WelvoZo.Corporativo.Controls.Views
 
         private void OnItemsSourceChanged()
         {
-            ((TipoDocumentoAntigoViewModel)ViewModel).OnItemsSourceChanged(true);
+            ViewModel.OnItemsSourceChanged(true);
         }
         #endregion
 
@@ -324,7 +324,7 @@ namespace WelvoZo.Corporativo.Controls.Views
             int cod = 0;
             int.TryParse(((Button)sender).Tag.ToString(), out cod);
             ViewModel.ProdutoTipoDocumentoSelecionado = ViewModel.ItemsSource.SingleOrDefault(p => p.CO_SEQ_PRODUTO_TIPODOC == cod);
-            ((TipoDocumentoAntigoViewModel)ViewModel).RaiseTipoDocumentoSelectedEvent();
+            ViewModel.RaiseTipoDocumentoSelectedEvent();
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace WelvoZo.Corporativo.Controls.Views
                 DataGridRow row = dgrDocs.Rows[dgrDocs.SelectedIndex];
                 RL_PRODUTO_TIPODOCUMENTO docPai = row.DataItem as RL_PRODUTO_TIPODOCUMENTO;
                 ViewModel.ProdutoTipoDocumentoSelecionado = ViewModel.ItemsSource.SingleOrDefault(p => p.CO_SEQ_PRODUTO_TIPODOC == docPai.CO_SEQ_PRODUTO_TIPODOC);
-                ((TipoDocumentoAntigoViewModel)ViewModel).RaiseTipoDocumentoSelectedEvent();
+                ViewModel.RaiseTipoDocumentoSelectedEvent();
             }
 
             // The arrow keys work on the selected row, so without a selection nothing more happens

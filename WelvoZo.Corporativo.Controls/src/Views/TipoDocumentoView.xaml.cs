@@ -286,7 +286,7 @@ namespace WelvoZo.Corporativo.Controls.Views
         private void dgrDocs_LoadedRowHeaderPresenter(object sender, DataGridRowEventArgs e)
         {
             RL_PRODUTO_TIPODOCUMENTO docPai = e.Row.DataItem as RL_PRODUTO_TIPODOCUMENTO;
-            DataGridRowHeaderPresenter rowHeader = e.Row.HeaderPresenter as DataGridRowHeaderPresenter;
+            DataGridRowHeaderPresenter rowHeader = e.Row.HeaderPresenter;
             RL_PRODUTO_TIPODOCUMENTO Doc = ViewModel.ItemsSource.SingleOrDefault(p => p.CO_SEQ_PRODUTO_TIPODOC == docPai.CO_SEQ_PRODUTO_TIPODOC);
 
             if (Doc != null && Doc.RL_PRODUTO_TIPODOCUMENTO_FILHOS_OBS.Count > 0 && txtFiltro.Text.Length == 0)
@@ -469,7 +469,7 @@ namespace WelvoZo.Corporativo.Controls.Views
                 // Right expands only a row whose header holds an unchecked toggle. The command
                 // runs before IsChecked is set, and setting IsChecked updates IsSelecionado
                 // through the header's two-way binding.
-                ToggleButton tButton = (row.HeaderPresenter as DataGridRowHeaderPresenter).Content as ToggleButton;
+                ToggleButton tButton = row.HeaderPresenter.Content as ToggleButton;
 
                 if (tButton != null && tButton.IsChecked == false)
                 { 
@@ -490,7 +490,7 @@ namespace WelvoZo.Corporativo.Controls.Views
 
                 // Left mirrors Right: it removes children only when the toggle is checked, passing
                 // {code, Level}.
-                ToggleButton tButton = (row.HeaderPresenter as DataGridRowHeaderPresenter).Content as ToggleButton;
+                ToggleButton tButton = row.HeaderPresenter.Content as ToggleButton;
 
                 if (tButton != null && tButton.IsChecked == true)
                 {

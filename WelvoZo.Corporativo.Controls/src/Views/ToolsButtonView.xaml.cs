@@ -75,7 +75,7 @@ namespace WelvoZo.Corporativo.Controls.Views
         /// </summary>
         static void OnDocumentoChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((d as ToolsButtonView).ViewModel as ToolsButtonViewModel).Documento = (TB_DOCUMENTOS)(e.NewValue);
+            (d as ToolsButtonView).ViewModel.Documento = (TB_DOCUMENTOS)(e.NewValue);
         }
         public bool TipificadorVisible
         {
