@@ -10,6 +10,7 @@ using WelvoZo.Corporativo.Infrastructure.Command;
 using System.Collections.ObjectModel;
 using WelvoZo.Corporativo.Controls.Events;
 using WelvoZo.Corporativo.POCO;
+using WelvoZo.Corporativo.POCO.Enums;
 using WelvoZo.Corporativo.ServiceClient.EmpresaService;
 using Microsoft.Practices.ServiceLocation;
 
@@ -201,7 +202,7 @@ namespace WelvoZo.Corporativo.Controls
             this.UnidadeEscolhida = unidade;
             // Units of type 8 are cast to TB_UNIDADE_AGENCIA and shown by NU_AGENCIA, so the
             // autocomplete text matches that number rather than the name.
-            if (this.UnidadeEscolhida.CO_TIPO_UNIDADE == 8)
+            if (this.UnidadeEscolhida.CO_TIPO_UNIDADE == (byte)TipoUnidade.AGENCIA)
                 this._nomeUnidadeEscolhida = ((TB_UNIDADE_AGENCIA)UnidadeEscolhida).NU_AGENCIA;
             else
                 this._nomeUnidadeEscolhida = this.UnidadeEscolhida.DS_NOME_UNIDADE;
