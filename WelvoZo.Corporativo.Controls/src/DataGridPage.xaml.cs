@@ -170,18 +170,18 @@ namespace WelvoZo.Corporativo.Controls
         {
             // Stays false when the page would not change (first on page 1, last on the last page,
             // next or previous at an edge), so the grid is not reloaded for nothing.
-            bool OnePageAdvanced = false;
+            bool paginaMudou = false;
 
             // Dispatch relies on the x:Name values in the XAML; renaming an image there silently
             // turns its click into a no-op.
             switch (((Image)sender).Name.ToUpper())
             {
                 case "IMGFIRST":
-                    OnePageAdvanced = !(_pgControl.PaginaAtual == 1);
+                    paginaMudou = !(_pgControl.PaginaAtual == 1);
                     _pgControl.PaginaAtual = 1;
                     break;
                 case "IMGLAST":
-                    OnePageAdvanced = !(_pgControl.PaginaAtual == _pgControl.TotalPaginas);
+                    paginaMudou = !(_pgControl.PaginaAtual == _pgControl.TotalPaginas);
                     _pgControl.PaginaAtual = _pgControl.TotalPaginas;
                     break;
                 case "IMGNEXT":
@@ -189,13 +189,13 @@ namespace WelvoZo.Corporativo.Controls
                     // TotalPaginas, so nothing advances.
                     if (_pgControl.PaginaAtual >= _pgControl.TotalPaginas)
                         break;
-                    OnePageAdvanced = true;
+                    paginaMudou = true;
                     _pgControl.PaginaAtual = _pgControl.PaginaAtual + 1;
                     break;
                 case "IMGPREVIOUS":
                     if (_pgControl.PaginaAtual > 1)
                     {
-                        OnePageAdvanced = true;
+                        paginaMudou = true;
                         _pgControl.PaginaAtual = _pgControl.PaginaAtual - 1;
                     }
                     break;
@@ -206,7 +206,7 @@ namespace WelvoZo.Corporativo.Controls
             sldPage.Value = _pgControl.PaginaAtual;
             lblValorSlider.Content = string.Format("{0}/{1}", _pgControl.PaginaAtual, _qtdePgs);
             
-            if (OnePageAdvanced)
+            if (paginaMudou)
                 ExecuteEvent();
         }
         #endregion

@@ -292,7 +292,7 @@ namespace WelvoZo.Corporativo.Controls
             Microsoft.VisualBasic.Devices.ComputerInfo pc = new Microsoft.VisualBasic.Devices.ComputerInfo();
             // Bytes are converted to GB, e.g. 8589934592 / 1024^3 = 8.00.
             double totalMem = ((pc.TotalPhysicalMemory) / Math.Pow(1024, 3));
-            double memAward = ((pc.AvailablePhysicalMemory) / Math.Pow(1024, 3));
+            double memDisponivel = ((pc.AvailablePhysicalMemory) / Math.Pow(1024, 3));
             String so = pc.OSFullName;
 
             PerformanceCounter workingSetCounter = new PerformanceCounter();
@@ -306,7 +306,7 @@ namespace WelvoZo.Corporativo.Controls
             Double currentMemUse = workingSetCounter.NextValue() / Math.Pow(1024,2);
             workingSetCounter.Dispose();
 
-            String configSis = String.Format("\nMemória total : {0:n2}GB\nMemória disponível: {1:n2}GB\nSistema Operacional : {2}\nMemória da aplicação: {3:n2}MB", totalMem, memAward, so, currentMemUse);
+            String configSis = String.Format("\nMemória total : {0:n2}GB\nMemória disponível: {1:n2}GB\nSistema Operacional : {2}\nMemória da aplicação: {3:n2}MB", totalMem, memDisponivel, so, currentMemUse);
             ComputerConfiguration = configSis;
         }
     }

@@ -188,12 +188,12 @@ namespace WelvoZo.Corporativo.Controls
             }
             else
             {
-                int processoSeqProTipoDocumento = 0;
-                if (int.TryParse(obj.ToString(), out processoSeqProTipoDocumento))
+                int coProTipoDoc = 0;
+                if (int.TryParse(obj.ToString(), out coProTipoDoc))
                 {
                     if (ProdutoSelecionado != null)
                     {
-                        RlSeleionada = TipoDocumentoCache.GetRlProdTipoDoc(processoSeqProTipoDocumento);
+                        RlSeleionada = TipoDocumentoCache.GetRlProdTipoDoc(coProTipoDoc);
                     }
                 }
             }

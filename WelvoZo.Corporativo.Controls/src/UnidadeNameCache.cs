@@ -121,12 +121,12 @@ namespace WelvoZo.Corporativo.Controls
         {
             string empresa = coEmpresa.ToString();
 
-            object gets = m_CacheString[empresa];
+            object nomesEmCache = m_CacheString[empresa];
 
-            if (gets != null)
+            if (nomesEmCache != null)
             {
                 // Sorts a copy on each call, so the cached list keeps service order.
-                return ((List<string>)gets).OrderBy(p => p).ToList();
+                return ((List<string>)nomesEmCache).OrderBy(p => p).ToList();
             }
 
             Dictionary<short, string> unidades = _empresaService.GetNomesUnidadesEAgencias(coEmpresa);            

@@ -146,27 +146,27 @@ namespace WelvoZo.Corporativo.Controls.Views
         /// </summary>
         private static void OnCanClosePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var x = d as TipoDocumentoView;
-            x.chwTipoDoc.ShowCloseButton = (bool)e.NewValue;
+            var view = d as TipoDocumentoView;
+            view.chwTipoDoc.ShowCloseButton = (bool)e.NewValue;
 
-            if (x.chwTipoDoc.ShowCloseButton)
+            if (view.chwTipoDoc.ShowCloseButton)
             {
-                x.dgrDocs.Columns[3].Visibility = System.Windows.Visibility.Collapsed;
-                x.dgrDocs.Columns[4].Visibility = System.Windows.Visibility.Collapsed;
-                x.dgrDocs.Columns[5].Visibility = System.Windows.Visibility.Collapsed;
-                x.dgrDocs.Columns[6].Visibility = System.Windows.Visibility.Collapsed;
-                x.dgrDocs.Columns[7].Visibility = System.Windows.Visibility.Collapsed;
-                x.dgrDocs.Columns[8].Visibility = System.Windows.Visibility.Collapsed;
+                view.dgrDocs.Columns[3].Visibility = System.Windows.Visibility.Collapsed;
+                view.dgrDocs.Columns[4].Visibility = System.Windows.Visibility.Collapsed;
+                view.dgrDocs.Columns[5].Visibility = System.Windows.Visibility.Collapsed;
+                view.dgrDocs.Columns[6].Visibility = System.Windows.Visibility.Collapsed;
+                view.dgrDocs.Columns[7].Visibility = System.Windows.Visibility.Collapsed;
+                view.dgrDocs.Columns[8].Visibility = System.Windows.Visibility.Collapsed;
 
             }
             else
             {
-                x.dgrDocs.Columns[3].Visibility = System.Windows.Visibility.Visible;
-                x.dgrDocs.Columns[4].Visibility = System.Windows.Visibility.Visible;
-                x.dgrDocs.Columns[5].Visibility = System.Windows.Visibility.Visible;
-                x.dgrDocs.Columns[6].Visibility = System.Windows.Visibility.Visible;
-                x.dgrDocs.Columns[7].Visibility = System.Windows.Visibility.Visible;
-                x.dgrDocs.Columns[8].Visibility = System.Windows.Visibility.Visible;
+                view.dgrDocs.Columns[3].Visibility = System.Windows.Visibility.Visible;
+                view.dgrDocs.Columns[4].Visibility = System.Windows.Visibility.Visible;
+                view.dgrDocs.Columns[5].Visibility = System.Windows.Visibility.Visible;
+                view.dgrDocs.Columns[6].Visibility = System.Windows.Visibility.Visible;
+                view.dgrDocs.Columns[7].Visibility = System.Windows.Visibility.Visible;
+                view.dgrDocs.Columns[8].Visibility = System.Windows.Visibility.Visible;
             }
 
         }
@@ -177,8 +177,8 @@ namespace WelvoZo.Corporativo.Controls.Views
         /// </summary>
         private static void OnGuidPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var x = d as TipoDocumentoView;
-            x.ViewModel.Guid = (Guid)e.NewValue;
+            var view = d as TipoDocumentoView;
+            view.ViewModel.Guid = (Guid)e.NewValue;
         }
 
         /// <summary>
@@ -187,15 +187,15 @@ namespace WelvoZo.Corporativo.Controls.Views
         /// </summary>
         private static void OnItemsSourcePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var x = d as TipoDocumentoView;
-            x.ViewModel.ItemsSource = e.NewValue as ObservableCollection<RL_PRODUTO_TIPODOCUMENTO>;
-            x.OnItemsSourceChanged();
+            var view = d as TipoDocumentoView;
+            view.ViewModel.ItemsSource = e.NewValue as ObservableCollection<RL_PRODUTO_TIPODOCUMENTO>;
+            view.OnItemsSourceChanged();
         }
 
         private static void OnSubscribeEventPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var x = d as TipoDocumentoView;
-            x.ViewModel.SubscribeEvent = (bool)e.NewValue;
+            var view = d as TipoDocumentoView;
+            view.ViewModel.SubscribeEvent = (bool)e.NewValue;
         }
 
         private void OnItemsSourceChanged()

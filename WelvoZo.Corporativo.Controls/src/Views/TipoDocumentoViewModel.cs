@@ -262,11 +262,11 @@ namespace WelvoZo.Corporativo.Controls.Views
             _produtoTipoDocumentosPais.Clear();
             // Matching ignores case because both sides are upper-cased. It covers every level, not
             // only roots, and gives a flat list ordered by description.
-            var tmp = _itemsSource.Where(rlPro => rlPro.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.ToUpper().Contains(TxtFiltro.ToUpper()))
+            var filtrados = _itemsSource.Where(rlPro => rlPro.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.ToUpper().Contains(TxtFiltro.ToUpper()))
                 .OrderBy(rlPro => rlPro.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO);
 
             // The field is replaced directly and the change is raised by hand on the next line.
-            _produtoTipoDocumentosPais = new ObservableCollection<RL_PRODUTO_TIPODOCUMENTO>(tmp.ToList());
+            _produtoTipoDocumentosPais = new ObservableCollection<RL_PRODUTO_TIPODOCUMENTO>(filtrados.ToList());
 
             RaisePropertyChanged(() => ProdutoTipoDocumentosPais);
 
@@ -275,11 +275,11 @@ namespace WelvoZo.Corporativo.Controls.Views
 
         private void RemoverDocumentoFilho(object obj)
         {
-            var coldigo = obj as object[];
+            var param = obj as object[];
             // The argument must be an object[] holding the parent code at [0] and its level at
             // [1]. Both are parsed from their text form, so a missing or non-numeric entry throws.
-            long cod = long.Parse(coldigo[0].ToString());
-            int level = int.Parse(coldigo[1].ToString());
+            long cod = long.Parse(param[0].ToString());
+            int level = int.Parse(param[1].ToString());
             var filhos = _produtoTipoDocumentosPais.Where(
                 docs => (long?)docs.CO_PRODUTO_TIPODOC_PAI == cod && docs.Level > 0)
                 .OrderBy(docs => docs.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO);
@@ -326,8 +326,8 @@ namespace WelvoZo.Corporativo.Controls.Views
         {
             // Roots are listed by description. With recolherTree true every selection is cleared.
             // Otherwise each selected row is expanded again.
-            var tmp = ItemsSource.Where(rls => !rls.CO_PRODUTO_TIPODOC_PAI.HasValue).OrderBy(rls => rls.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO); 
-            _produtoTipoDocumentosPais = new ObservableCollection<RL_PRODUTO_TIPODOCUMENTO>(tmp.ToList());
+            var raizes = ItemsSource.Where(rls => !rls.CO_PRODUTO_TIPODOC_PAI.HasValue).OrderBy(rls => rls.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO); 
+            _produtoTipoDocumentosPais = new ObservableCollection<RL_PRODUTO_TIPODOCUMENTO>(raizes.ToList());
 
             foreach (var item in ItemsSource)
             {
@@ -352,9 +352,9 @@ namespace WelvoZo.Corporativo.Controls.Views
 
         private void GeraDocumentoFilho(object obj)
         {
-            var coldigo = obj as object[];
+            var param = obj as object[];
             // Only [0], the code, is read here. Callers pass a one-element array.
-            long cod = long.Parse(coldigo[0].ToString());
+            long cod = long.Parse(param[0].ToString());
             // Nothing happens unless the code is one of the rows currently shown. The parent is
             // marked selected both in the shown row and in the matching ItemsSource entry.
             if (ProdutoTipoDocumentosPais.Count > 0 && ProdutoTipoDocumentosPais.Any(p => p.CO_SEQ_PRODUTO_TIPODOC == cod))
@@ -392,9 +392,9 @@ namespace WelvoZo.Corporativo.Controls.Views
             RaisePropertyChanged(() => TxtFiltro);
             _currentArgs = e;
 
-            var tmp = TipoDocumentoCache.GetsRls(e.Produto.CO_SEQ_PRODUTO);
+            var rlsProduto = TipoDocumentoCache.GetsRls(e.Produto.CO_SEQ_PRODUTO);
             // Assigning ItemsSource also runs CarregarTipoPai on the new rows.
-            ItemsSource = new ObservableCollection<RL_PRODUTO_TIPODOCUMENTO>(tmp);
+            ItemsSource = new ObservableCollection<RL_PRODUTO_TIPODOCUMENTO>(rlsProduto);
 
             if (e.Filter != null)
                 ItemsSource = new ObservableCollection<RL_PRODUTO_TIPODOCUMENTO>(ItemsSource.Where(e.Filter));
@@ -410,7 +410,7 @@ namespace WelvoZo.Corporativo.Controls.Views
 
             // This query is deferred. It runs only when it is enumerated below, after the
             // selections have been cleared.
-            var tmp2 = ItemsSource.Where(rls => !rls.CO_PRODUTO_TIPODOC_PAI.HasValue && // Filtrar apenas Raiz
+            var raizes = ItemsSource.Where(rls => !rls.CO_PRODUTO_TIPODOC_PAI.HasValue && // Filtrar apenas Raiz
                                                 (rls.TB_TIPO_DOCUMENTO.CO_DOCCATEG == btCategoria || btCategoria == null))
                 .OrderBy(rls => rls.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO);
 
@@ -437,7 +437,7 @@ namespace WelvoZo.Corporativo.Controls.Views
                 Titulo = "Tipo de Documento:";
             }
 
-            ProdutoTipoDocumentosPais = new ObservableCollection<RL_PRODUTO_TIPODOCUMENTO>(tmp2.ToList());
+            ProdutoTipoDocumentosPais = new ObservableCollection<RL_PRODUTO_TIPODOCUMENTO>(raizes.ToList());
             RaisePropertyChanged(() => ProdutoTipoDocumentosPais);
             ShowViews = e.ShowViews;
             AtualizarCMD.Execute(null);
