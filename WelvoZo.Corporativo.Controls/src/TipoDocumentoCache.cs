@@ -47,7 +47,7 @@ namespace WelvoZo.Corporativo.Controls
             get { return m_listCategoriasDocumento; }
         }
 
-        private static BackgroundWorker _backGrouWorker = new BackgroundWorker();
+        private static BackgroundWorker _backGroundWorkerProduto = new BackgroundWorker();
         private static BackgroundWorker _backGroundWorkerTipoDocumento = new BackgroundWorker();
         private static BackgroundWorker _backGroundWorkerCategoriasDocumento = new BackgroundWorker();
 
@@ -94,12 +94,12 @@ namespace WelvoZo.Corporativo.Controls
         /// </summary>
         public static void Load()
         {
-            _backGrouWorker.DoWork += new DoWorkEventHandler(_backGrouWorker_DoWork);
-            _backGrouWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_backGrouWorker_RunWorkerCompleted);
-            _backGrouWorker.RunWorkerAsync();
+            _backGroundWorkerProduto.DoWork += new DoWorkEventHandler(_backGroundWorkerProduto_DoWork);
+            _backGroundWorkerProduto.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_backGroundWorkerProduto_RunWorkerCompleted);
+            _backGroundWorkerProduto.RunWorkerAsync();
 
-            _backGroundWorkerTipoDocumento.DoWork += new DoWorkEventHandler(_backGrouWorkerTipoDocumento_DoWork);
-            _backGroundWorkerTipoDocumento.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_backGrouWorkerTipoDocumento_RunWorkerCompleted);
+            _backGroundWorkerTipoDocumento.DoWork += new DoWorkEventHandler(_backGroundWorkerTipoDocumento_DoWork);
+            _backGroundWorkerTipoDocumento.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_backGroundWorkerTipoDocumento_RunWorkerCompleted);
             _backGroundWorkerTipoDocumento.RunWorkerAsync();
 
             _backGroundWorkerCategoriasDocumento.DoWork += new DoWorkEventHandler(_backGroundWorkerCategoriasDocumento_DoWork);
@@ -107,7 +107,7 @@ namespace WelvoZo.Corporativo.Controls
             _backGroundWorkerCategoriasDocumento.RunWorkerAsync();
         }
 
-        static void _backGrouWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        static void _backGroundWorkerProduto_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             lock (m_list)
             {
@@ -125,7 +125,7 @@ namespace WelvoZo.Corporativo.Controls
             }
         }
 
-        static void _backGrouWorker_DoWork(object sender, DoWorkEventArgs e)
+        static void _backGroundWorkerProduto_DoWork(object sender, DoWorkEventArgs e)
         {
             // Runs on a pool thread; GetUser is called twice and both values must come from the
             // same signed-in user.
@@ -179,7 +179,7 @@ namespace WelvoZo.Corporativo.Controls
             _cacheCategoriasDocumento = true;
         }
 
-        static void _backGrouWorkerTipoDocumento_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        static void _backGroundWorkerTipoDocumento_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             lock (m_listTipoDocumento)
             {
@@ -189,7 +189,7 @@ namespace WelvoZo.Corporativo.Controls
             _cacheTipoDocumento = true;
         }
 
-        static void _backGrouWorkerTipoDocumento_DoWork(object sender, DoWorkEventArgs e)
+        static void _backGroundWorkerTipoDocumento_DoWork(object sender, DoWorkEventArgs e)
         {
             _listTodosTipoDocumento = _produtoService.FiltrarTiposDocumentos();
 

@@ -15,7 +15,7 @@ namespace WelvoZo.Corporativo.Controls
     {
         private static Hashtable m_CacheString = new Hashtable();
         private static Hashtable m_CacheCompleto = new Hashtable();
-        private static BackgroundWorker _backGrouWorker = new BackgroundWorker();
+        private static BackgroundWorker _backGroundWorker = new BackgroundWorker();
         private static bool _cacheCompleto = false;
 
         private static IEmpresaService _empresaService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IEmpresaService>();
@@ -37,12 +37,12 @@ namespace WelvoZo.Corporativo.Controls
         /// </summary>
         static UnidadeNameCache()
         {
-            _backGrouWorker.DoWork += new DoWorkEventHandler(_backGrouWorker_DoWork);
-            _backGrouWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_backGrouWorker_RunWorkerCompleted);
-            _backGrouWorker.RunWorkerAsync();
+            _backGroundWorker.DoWork += new DoWorkEventHandler(_backGroundWorker_DoWork);
+            _backGroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_backGroundWorker_RunWorkerCompleted);
+            _backGroundWorker.RunWorkerAsync();
         }
 
-        static void _backGrouWorker_DoWork(object sender, DoWorkEventArgs e)
+        static void _backGroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             _listEmpresa = _empresaService.FiltrarEmpresa("", "", "").ToList();
         }
@@ -61,7 +61,7 @@ namespace WelvoZo.Corporativo.Controls
                 
         }
 
-        static void _backGrouWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        static void _backGroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Set from the completed event even when the fetch threw, so it marks the end of the
             // load, not its success.
