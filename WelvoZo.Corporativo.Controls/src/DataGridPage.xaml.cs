@@ -226,8 +226,7 @@ namespace WelvoZo.Corporativo.Controls
                     txtPage.SelectedItem = txtPage.Items[_pgControl.PaginaAtual - 1];
                 }
 
-                CLDataPageEventArgs myArgs = new CLDataPageEventArgs(_pgControl.PaginaAtual);
-                DataPageEventHandler(this, myArgs);
+                DataPageEventHandler(this, new CLDataPageEventArgs(_pgControl.PaginaAtual));
             }
 
             // Reapplied after the handlers in case a handler assigned a new PgControl that

@@ -306,8 +306,7 @@ namespace WelvoZo.Corporativo.Controls
             Double currentMemUse = workingSetCounter.NextValue() / Math.Pow(1024,2);
             workingSetCounter.Dispose();
 
-            String configSis = String.Format("\nMemória total : {0:n2}GB\nMemória disponível: {1:n2}GB\nSistema Operacional : {2}\nMemória da aplicação: {3:n2}MB", totalMem, memDisponivel, so, currentMemUse);
-            ComputerConfiguration = configSis;
+            ComputerConfiguration = String.Format("\nMemória total : {0:n2}GB\nMemória disponível: {1:n2}GB\nSistema Operacional : {2}\nMemória da aplicação: {3:n2}MB", totalMem, memDisponivel, so, currentMemUse);
         }
     }
 }

@@ -186,11 +186,10 @@ namespace WelvoZo.Corporativo.Controls
 
         private ProdutoTipoDocumentoEventArgs GetEventArgs()
         {
-            ProdutoTipoDocumentoEventArgs e = new ProdutoTipoDocumentoEventArgs()
+            return new ProdutoTipoDocumentoEventArgs()
             {
                 Produto = ViewModel.ProdutoSelecionado
             };
-            return e;
         }
 
         private void autoUnidade_KeyDown(object sender, KeyEventArgs e)

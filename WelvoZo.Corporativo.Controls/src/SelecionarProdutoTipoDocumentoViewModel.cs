@@ -214,8 +214,7 @@ namespace WelvoZo.Corporativo.Controls
         {
             // Case-insensitive substring match on the name. An empty ProdutoFind matches every
             // product, and a null NO_PRODUTO would throw here.
-            IEnumerable<TB_PRODUTO> ProdutosSelecionados = this._produtos.Where(pro => pro.NO_PRODUTO.ToUpper().Contains(ProdutoFind.ToUpper()));
-            this.NomesProdutos = ProdutosSelecionados.ToList();            
+            this.NomesProdutos = this._produtos.Where(pro => pro.NO_PRODUTO.ToUpper().Contains(ProdutoFind.ToUpper())).ToList();            
         }
 
         void CarregarProdutos()

@@ -224,8 +224,7 @@ namespace WelvoZo.Corporativo.Controls
                         ViewModel.PreencherUnidade(this._coUnidade.Value);
                         this.autoUnidade.SelectedItem = ViewModel.NomeUnidadeEscolhida;
                         ViewModel.UnidadeConfirmada = true;
-                        WelvoZo.Corporativo.Controls.Events.UnidadeEventArgs unidade = new Events.UnidadeEventArgs(ViewModel.UnidadeEscolhida);
-                        this.OnUnidadeSelecionada(unidade);
+                        this.OnUnidadeSelecionada(new Events.UnidadeEventArgs(ViewModel.UnidadeEscolhida));
                         this._unidadeEscolhida = false;
                     }
                 }
@@ -390,8 +389,7 @@ namespace WelvoZo.Corporativo.Controls
                 unidadeInvalida = true;
             }
 
-            WelvoZo.Corporativo.Controls.Events.UnidadeEventArgs unidadeSelecionada = new Events.UnidadeEventArgs(ViewModel.UnidadeEscolhida);
-            this.OnUnidadeSelecionada(unidadeSelecionada);
+            this.OnUnidadeSelecionada(new Events.UnidadeEventArgs(ViewModel.UnidadeEscolhida));
 
             if (unidadeInvalida && this._isCampoObrigatorio)
             {
@@ -435,8 +433,7 @@ namespace WelvoZo.Corporativo.Controls
             //Retorna os dados contidos no controle para o MainWindow
             if (EmpresaSelecionadaEvent != null)
             {
-                WelvoZo.Corporativo.Controls.Events.EmpresaEventArgs e1 = new WelvoZo.Corporativo.Controls.Events.EmpresaEventArgs(ViewModel.Empresa);
-                EmpresaSelecionadaEvent(this, e1);
+                EmpresaSelecionadaEvent(this, new WelvoZo.Corporativo.Controls.Events.EmpresaEventArgs(ViewModel.Empresa));
             }
         }
 

@@ -330,9 +330,7 @@ namespace WelvoZo.Corporativo.Controls.Controls
 
         private void SelecionarTexto(object obj)
         {
-            EventArgsT<string> str = (EventArgsT<string>)obj;
-
-            OnSelecionarTexto(str);
+            OnSelecionarTexto((EventArgsT<string>)obj);
         }
 
         /// <summary>
