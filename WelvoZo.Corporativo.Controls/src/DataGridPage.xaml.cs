@@ -57,7 +57,7 @@ namespace WelvoZo.Corporativo.Controls
                         for (int i = 1; i <= _pgControl.TotalPaginas; i++)
                         {
                             ComboBoxItem cbi = new ComboBoxItem();
-                            cbi.Content = i.ToString(); ;
+                            cbi.Content = i.ToString();
                             // Item names take an "n" prefix because a WPF element name cannot
                             // start with a digit.
                             cbi.Name = "n" + i.ToString();

@@ -202,7 +202,7 @@ namespace WelvoZo.Corporativo.Controls
                 // value cancels the lookup.
                 foreach (Object o in objs)
                 {
-                    if (o is String || o is string)
+                    if (o is string)
                         _dsTipoDoc = o.ToString().ToUpper();
                     else
                         Int32.TryParse(o.ToString(), out _coProTipoDocPai);

@@ -92,7 +92,7 @@ namespace WelvoZo.Corporativo.Controls
                 // box is cleared.
                 if (ViewModel.RlProdutoTipoDocSelecionada != null)
                 {
-                    txtTipoDocSelecionado.Text = ViewModel.RlProdutoTipoDocSelecionada.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.ToUpper().ToString();
+                    txtTipoDocSelecionado.Text = ViewModel.RlProdutoTipoDocSelecionada.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.ToUpper();
                 }
                 else
                 {

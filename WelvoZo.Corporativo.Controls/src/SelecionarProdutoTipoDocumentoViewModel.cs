@@ -169,7 +169,7 @@ namespace WelvoZo.Corporativo.Controls
                 int coProTipoDocPai = 0;
                 foreach (var p in pObj)
                 {
-                    if ((p is System.String) || p is string)
+                    if (p is string)
                     {
                         dsTipoDoc = p.ToString().ToUpper();
                     }
