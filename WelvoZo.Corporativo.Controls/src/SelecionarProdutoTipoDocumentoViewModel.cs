@@ -160,7 +160,7 @@ namespace WelvoZo.Corporativo.Controls
         /// </summary>
         private void SelecionarTipoDoc(Object obj)
         {
-            RL_PRODUTO_TIPODOCUMENTO RlSeleionada = null;
+            RL_PRODUTO_TIPODOCUMENTO rlSelecionada = null;
             if (obj is object[])
             {
                 object[] pObj = (object[])obj;
@@ -183,7 +183,7 @@ namespace WelvoZo.Corporativo.Controls
                 // matches any type whose name contains it, and the first one found wins.
                 if (!String.IsNullOrEmpty(dsTipoDoc) && coProTipoDocPai > 0 && ProdutoSelecionado != null)
                 {
-                    RlSeleionada = TipoDocumentoCache.GetsRls(ProdutoSelecionado.CO_SEQ_PRODUTO).FirstOrDefault((n) => n.CO_PRODUTO_TIPODOC_PAI == coProTipoDocPai && n.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.Contains(dsTipoDoc));
+                    rlSelecionada = TipoDocumentoCache.GetsRls(ProdutoSelecionado.CO_SEQ_PRODUTO).FirstOrDefault((n) => n.CO_PRODUTO_TIPODOC_PAI == coProTipoDocPai && n.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.Contains(dsTipoDoc));
                 }
             }
             else
@@ -193,15 +193,15 @@ namespace WelvoZo.Corporativo.Controls
                 {
                     if (ProdutoSelecionado != null)
                     {
-                        RlSeleionada = TipoDocumentoCache.GetRlProdTipoDoc(coProTipoDoc);
+                        rlSelecionada = TipoDocumentoCache.GetRlProdTipoDoc(coProTipoDoc);
                     }
                 }
             }
             // When no link is found, the current selection and the control are left unchanged.
-            if (RlSeleionada != null)
+            if (rlSelecionada != null)
             {
-                this.RlProdutoTipoDocSelecionada = RlSeleionada;
-                OnTipoDocSelecionado(new ProdutoTipoDocumentoEventArgs() { ProdutoTipoDocumento = RlSeleionada});
+                this.RlProdutoTipoDocSelecionada = rlSelecionada;
+                OnTipoDocSelecionado(new ProdutoTipoDocumentoEventArgs() { ProdutoTipoDocumento = rlSelecionada});
             }
         }
 

@@ -33,11 +33,11 @@ namespace WelvoZo.Corporativo.Controls
         internal IEventAggregator EventAggregator { get { return _eventAggregator; } }
         internal bool CamposObrigatorio
         {
-            get { return _dadosObrigadorio; }
-            set { _dadosObrigadorio = value; }
+            get { return _dadosObrigatorio; }
+            set { _dadosObrigatorio = value; }
         }
 
-        bool _dadosObrigadorio;
+        bool _dadosObrigatorio;
         short _coEmpresa;
         private TB_EMPRESA empresa;
 

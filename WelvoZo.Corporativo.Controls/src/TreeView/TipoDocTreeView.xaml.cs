@@ -213,7 +213,7 @@ namespace WelvoZo.Corporativo.Controls.TreeView
             }
         }        
 
-        private void OnRlSelcionado(WelvoZo.Corporativo.Controls.Events.RlProdutoTipoDocEventArgs args)
+        private void OnRlSelecionado(WelvoZo.Corporativo.Controls.Events.RlProdutoTipoDocEventArgs args)
         {
             if (TipoDocSelecionado != null)
                 TipoDocSelecionado(this, args);
@@ -226,7 +226,7 @@ namespace WelvoZo.Corporativo.Controls.TreeView
             _currentEdit = (RL_PRODUTO_TIPODOCUMENTO)((Button)sender).Tag;
             WelvoZo.Corporativo.Controls.Events.RlProdutoTipoDocEventArgs args = new Events.RlProdutoTipoDocEventArgs();
             args.RlTipoDoc = _currentEdit;
-            OnRlSelcionado(args);
+            OnRlSelecionado(args);
             
         }
 
