@@ -75,10 +75,10 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaUnidadeView
         {
             // Hides the branch-number field unless the selected unit type is 8; clearing the
             // selection leaves visibility unchanged.
-            TB_TIPO_UNIDADE unidade = (TB_TIPO_UNIDADE)this.cboTipoUnidade.SelectedItem;
-            if(unidade != null)
+            TB_TIPO_UNIDADE tipoUnidade = (TB_TIPO_UNIDADE)this.cboTipoUnidade.SelectedItem;
+            if(tipoUnidade != null)
             {
-                if(unidade.CO_SEQ_TIPOUNIDADE == 8)
+                if(tipoUnidade.CO_SEQ_TIPOUNIDADE == 8)
                 {
                     this.lblAgencia.Visibility = Visibility.Visible;
                     this.txtNuAgencia.Visibility = Visibility.Visible;

@@ -71,10 +71,10 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.EmpresaView
         {
             // Tag holds the row's phone number, which DeletarCmd matches; a null Tag throws before
             // the null check.
-            var empresaID = ((System.Windows.Controls.Button)sender).Tag.ToString();
-            if (empresaID != null)
+            var numeroTelefone = ((System.Windows.Controls.Button)sender).Tag.ToString();
+            if (numeroTelefone != null)
             {
-                base.ViewModel.DeletarCmd.Execute(empresaID.ToString());
+                base.ViewModel.DeletarCmd.Execute(numeroTelefone.ToString());
             }
         }
         private void somenteNumeros(object sender, TextCompositionEventArgs e)

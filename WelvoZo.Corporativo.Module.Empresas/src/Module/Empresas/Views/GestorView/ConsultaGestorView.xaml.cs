@@ -330,8 +330,8 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.GestorView
             // the event aggregator.
             if (this.ListContatos.Count == 0)
             {
-                Corporativo.Controls.EventsArgs.MessageEventArgs cliente = new Corporativo.Controls.EventsArgs.MessageEventArgs("Não foi encontrado registro na base de dados.", Corporativo.Controls.Enums.TipoBotao.OK, Corporativo.Controls.Enums.TipoInformacao.Warning);
-                _eventAggregator.GetEvent<Corporativo.Controls.Event.MessageEvent>().Publish(cliente);
+                Corporativo.Controls.EventsArgs.MessageEventArgs mensagem = new Corporativo.Controls.EventsArgs.MessageEventArgs("Não foi encontrado registro na base de dados.", Corporativo.Controls.Enums.TipoBotao.OK, Corporativo.Controls.Enums.TipoInformacao.Warning);
+                _eventAggregator.GetEvent<Corporativo.Controls.Event.MessageEvent>().Publish(mensagem);
             }
 
             // The returned string only fills the command's result type, since nothing in this

@@ -44,9 +44,9 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.UnidadeView
 
         private void menuItem_Click(object sender, RoutedEventArgs e)
         {
-            var ID = ((Button)sender).Tag.ToString();
-            if (ID != null)
-                this.ViewModel.DeletarTelefoneCmd.Execute(ID.ToString());
+            var numeroTelefone = ((Button)sender).Tag.ToString();
+            if (numeroTelefone != null)
+                this.ViewModel.DeletarTelefoneCmd.Execute(numeroTelefone.ToString());
         }
 
         private ICommand LimparEnderecoCmd { get; set; }
