@@ -74,7 +74,7 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.EmpresaView
             var numeroTelefone = ((System.Windows.Controls.Button)sender).Tag.ToString();
             if (numeroTelefone != null)
             {
-                base.ViewModel.DeletarCmd.Execute(numeroTelefone.ToString());
+                base.ViewModel.DeletarCmd.Execute(numeroTelefone);
             }
         }
         private void somenteNumeros(object sender, TextCompositionEventArgs e)

@@ -46,7 +46,7 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.UnidadeView
         {
             var numeroTelefone = ((Button)sender).Tag.ToString();
             if (numeroTelefone != null)
-                this.ViewModel.DeletarTelefoneCmd.Execute(numeroTelefone.ToString());
+                this.ViewModel.DeletarTelefoneCmd.Execute(numeroTelefone);
         }
 
         private ICommand LimparEnderecoCmd { get; set; }
