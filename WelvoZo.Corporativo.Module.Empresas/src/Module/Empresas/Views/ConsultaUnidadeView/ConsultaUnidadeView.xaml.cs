@@ -73,12 +73,12 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaUnidadeView
 
         private void cboTipoUnidade_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
-            // Hides the branch-number field unless the selected unit type is 8; clearing the
+            // Hides the branch-number field unless the selected type is an agency; clearing the
             // selection leaves visibility unchanged.
             TB_TIPO_UNIDADE tipoUnidade = (TB_TIPO_UNIDADE)this.cboTipoUnidade.SelectedItem;
             if(tipoUnidade != null)
             {
-                if(tipoUnidade.CO_SEQ_TIPOUNIDADE == 8)
+                if(tipoUnidade.CO_SEQ_TIPOUNIDADE == (int)POCO.Enums.TipoUnidade.AGENCIA)
                 {
                     this.lblAgencia.Visibility = Visibility.Visible;
                     this.txtNuAgencia.Visibility = Visibility.Visible;

@@ -533,10 +533,10 @@ namespace WelvoZo.Corporativo.Module.Empresas.Views.ConsultaUnidadeView
                 {
                     foreach (var unidade in listaUnidades)
                     {
-                        // A branch number is written only for units of type 8. The cast to
+                        // A branch number is written only for agency units. The cast to
                         // TB_UNIDADE_AGENCIA happens only when the runtime type has a NU_AGENCIA
                         // property. Every other case shows "-".
-                        if (unidade.CO_TIPO_UNIDADE == 8)
+                        if (unidade.CO_TIPO_UNIDADE == (int)POCO.Enums.TipoUnidade.AGENCIA)
                         {
                             var campoAgencia = unidade.GetType().GetProperty("NU_AGENCIA");
 
