@@ -234,7 +234,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
                 {
                     produtos.AddRange(ProdutosPermissaoSelecionados);
                     
-                    ViewModel.RemoverProdutoUnidade1.Execute(produtos);
+                    ViewModel.RemoverProdutoUnidadeCmd.Execute(produtos);
 
                 }
             }

@@ -167,7 +167,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
         }
 
         private ICommand _removerProdutoUnidade;
-        public ICommand RemoverProdutoUnidade1
+        public ICommand RemoverProdutoUnidadeCmd
         {
             get { return _removerProdutoUnidade; }
         }
