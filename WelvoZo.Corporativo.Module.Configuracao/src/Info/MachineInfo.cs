@@ -145,13 +145,13 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Info
         /// The class name is handed straight to WMI. An unknown class or an access error gives an
         /// empty or partial string, never an exception.
         /// </summary>
-        private string DeviceInformation(string stringIn)
+        private string DeviceInformation(string classeWmi)
         {
             StringBuilder sb = new StringBuilder(String.Empty);
 
             try
             {
-                using (ManagementClass mc = new ManagementClass(stringIn))
+                using (ManagementClass mc = new ManagementClass(classeWmi))
                 using (ManagementObjectCollection moc = mc.GetInstances())
                 {
                     PropertyDataCollection pdc = mc.Properties;

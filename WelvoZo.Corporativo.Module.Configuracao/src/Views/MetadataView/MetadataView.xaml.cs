@@ -409,19 +409,19 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
         /// <param name="numPag"></param>
         private void PreencherFiltros(out int registros, int numPag)
         {
-            // The parsed size in aux is not used afterwards, so Tamanho has no effect on the
-            // query.
-            short aux;
+            // The parsed size in tamanhoFiltro is not used afterwards, so Tamanho has no
+            // effect on the query.
+            short tamanhoFiltro;
 
             if (!String.IsNullOrWhiteSpace(Tamanho))
-                short.TryParse(this.Tamanho, out aux);
+                short.TryParse(this.Tamanho, out tamanhoFiltro);
 
 
             // Stays null when a prompt entry is selected; the value is not passed to either
             // service call below.
-            String campoAux = null;
+            String campoFiltro = null;
             if (this.Campo != this.CamposTbPessoa[0] && this.Campo != this.CamposTbPessoa[1])
-                campoAux = this.Campo;
+                campoFiltro = this.Campo;
 
             PaginacaoControl control = new PaginacaoControl();
             control.RegistrosPorPagina = 25;

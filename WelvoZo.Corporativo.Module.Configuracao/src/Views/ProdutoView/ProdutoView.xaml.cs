@@ -53,7 +53,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
 
         private void menuItem_Click(object sender, RoutedEventArgs e)
         {
-            var item = lstRegras.SelectedItem as TB_PRODUTO;
+            var item = lstProdutos.SelectedItem as TB_PRODUTO;
             if (item != null)
                 ViewModel.EditarCmd.Execute(item.CO_SEQ_PRODUTO);
         }

@@ -24,9 +24,9 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.RegraView
 
         private void MenuItem_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            var regraImpressao = (POCO.TA_REGRA_VALID)dgRegras.SelectedItem;
+            var regra = (POCO.TA_REGRA_VALID)dgRegras.SelectedItem;
 
-            ViewModel.ExcluirCmd.Execute(regraImpressao);
+            ViewModel.ExcluirCmd.Execute(regra);
         }
 
         private void btnNovoExt_Click(object sender, System.Windows.RoutedEventArgs e)

@@ -61,7 +61,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.TipoDocumentoView
 			dgpPaginacao.PgControl = this.ViewModel.PgControl;
 		}
 
-		private void lstRegras_SelectionChanged(object sender, DataGridSelectionChangedEventArgs e)
+		private void lstTiposDocumento_SelectionChanged(object sender, DataGridSelectionChangedEventArgs e)
 		{
 		}
 
@@ -332,16 +332,16 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.TipoDocumentoView
         {
             using (HttpClient client = new HttpClient())
             {
-                HttpResponseMessage json = client.GetAsync(System.Configuration.ConfigurationManager.AppSettings["ListaTipoDocumentoHcpAddress"]).Result;
-                if (json.IsSuccessStatusCode)
+                HttpResponseMessage resposta = client.GetAsync(System.Configuration.ConfigurationManager.AppSettings["ListaTipoDocumentoHcpAddress"]).Result;
+                if (resposta.IsSuccessStatusCode)
                 {
-                    var strJson = json.Content.ReadAsStringAsync().Result;
+                    var strJson = resposta.Content.ReadAsStringAsync().Result;
                     var serializer = new JavaScriptSerializer();
                     return new ObservableCollection<TipoDocumentoHCPResponse>(serializer.Deserialize<List<TipoDocumentoHCPResponse>>(strJson));
                 }
                 else
                 {
-                    System.Windows.MessageBox.Show(string.Format("Erro ao buscar tipo documento {0}", json.StatusCode), "Erro", MessageBoxButton.OK, MessageBoxImage.Exclamation);                    
+                    System.Windows.MessageBox.Show(string.Format("Erro ao buscar tipo documento {0}", resposta.StatusCode), "Erro", MessageBoxButton.OK, MessageBoxImage.Exclamation);                    
                 }
             }
             return null;
