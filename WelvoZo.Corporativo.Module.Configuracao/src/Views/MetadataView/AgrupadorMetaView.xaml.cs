@@ -59,11 +59,11 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
             dgrMetadatas.LoadedRowPresenter -= GridSecundario_LoadedRowPresenter;
             dgrMetadatas.LoadedRowPresenter += GridSecundario_LoadedRowPresenter;
 
-            // Type 1 is preselected only when nothing is chosen yet; Salvar also returns to type
-            // 1.
+            // Pacote is preselected only when nothing is chosen yet; Salvar also returns to
+            // Pacote.
             if (cbGrupo.SelectedItem == null)
             {
-                cbGrupo.SelectedItem = ViewModel.ListaAgrupador.FirstOrDefault(n => n.CO_SEQ_TIPO_GRUPO == 1);
+                cbGrupo.SelectedItem = ViewModel.ListaAgrupador.FirstOrDefault(n => n.CO_SEQ_TIPO_GRUPO == (byte)TipoGrupo.PACOTE);
             }
         }
 

@@ -216,7 +216,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
         #region Funções
 
         /// <summary>
-        /// Removals are sent before saves; afterward the screen goes back to type 1 and reloads.
+        /// Removals are sent before saves; afterward the screen goes back to Pacote and reloads.
         /// </summary>
         private void Salvar()
         {
@@ -246,8 +246,8 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.MetadataView
                 // Only the pending removals are reset here; the linked list is replaced by the
                 // reload below.
                 ListaGruposAgrupadorExcluidos = new ObservableCollection<RL_TG_GRUPO_DADOS>();
-                AgrupadorSelecionado = 1;
-                // First throws if type 1 was filtered out of ListaAgrupador.
+                AgrupadorSelecionado = (byte)TipoGrupo.PACOTE;
+                // First throws if Pacote was filtered out of ListaAgrupador.
                 TipoGrupoSelecionado = ListaAgrupador.Where(p => p.CO_SEQ_TIPO_GRUPO == AgrupadorSelecionado).First();
                 OnEditarGrupoDados();
             }
