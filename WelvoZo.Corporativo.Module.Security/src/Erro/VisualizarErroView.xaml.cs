@@ -117,19 +117,19 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Erro
         {
             string strMensagem = string.Empty;
             string strCoExcecao = this.txtID.Text;
-            long longTemp = 0;
+            long coExcecao = 0;
             bool valido = true;
 
             // A non-numeric ID still stores the out value, which is 0 after a failed TryParse, so
             // the system check below also fails unless a system is chosen.
             if (strCoExcecao.Length > 0)
             {
-                if (!long.TryParse(strCoExcecao, out longTemp))
+                if (!long.TryParse(strCoExcecao, out coExcecao))
                 {
                     strMensagem += "Número do ID da exceção inválido. Só é permitido números.\n";
                     valido = false;
                 }
-                ViewModel.CoExcecao = longTemp;
+                ViewModel.CoExcecao = coExcecao;
             }
             else
             {

@@ -403,7 +403,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
             string mensagemErro = string.Empty;
 
             string valor;
-            long nuNumeroCpf = 0;
+            long coUsuario = 0;
 
             valor = txtID.Text;
 
@@ -411,7 +411,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
             // integer stops the search at once.
             if (valor.Length > 0)
             {
-                if (!Int64.TryParse(valor, out nuNumeroCpf))
+                if (!Int64.TryParse(valor, out coUsuario))
                 {
                     mensagemErro += "Número do ID do usuário inválido. Só é permitido números.\n";
                     Microsoft.Windows.Controls.MessageBox.Show(mensagemErro, "Security", MessageBoxButton.OK, MessageBoxImage.Exclamation);
