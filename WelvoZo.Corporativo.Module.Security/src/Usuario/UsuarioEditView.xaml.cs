@@ -13,6 +13,7 @@ using System.Configuration;
 using C1.WPF.DataGrid;
 using C1.WPF;
 using MessageBox = Microsoft.Windows.Controls.MessageBox;
+using SituacaoUsuario = WelvoZo.Core.Security.TOB.Enums.SituacaoUsuario;
 
 namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
 {
@@ -261,9 +262,9 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
                 if (ViewModel.SaveSuccess)
                 {
                     MessageBox.Show("Usuário desabilitado com sucesso!", "Security", MessageBoxButton.OK, MessageBoxImage.Asterisk);
-                    // Status code 3 is selected in the combo after disabling so a later save keeps
-                    // that status.
-                    cboSituacao.SelectedItem = ViewModel.ListSituacao.Where(s => s.CO_SITUACAO == 3).FirstOrDefault();
+                    // The disabled status is selected in the combo after disabling so a later save
+                    // keeps that status.
+                    cboSituacao.SelectedItem = ViewModel.ListSituacao.Where(s => s.CO_SITUACAO == (short)SituacaoUsuario.Desabilitado).FirstOrDefault();
                 }
             }
         }

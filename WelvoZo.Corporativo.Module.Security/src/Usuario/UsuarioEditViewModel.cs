@@ -23,6 +23,7 @@ using Microsoft.Windows.Controls;
 using WelvoZo.Corporativo.Controls.Event;
 using System.Linq.Expressions;
 using TB_EMPRESA = WelvoZo.Corporativo.POCO.TB_EMPRESA;
+using SituacaoUsuario = WelvoZo.Core.Security.TOB.Enums.SituacaoUsuario;
 
 namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
 {
@@ -399,8 +400,8 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
 
             if (!Usuario.TP_SITUACAO.HasValue)
             {
-                // A user with no status gets status 2 before saving.
-                Usuario.TP_SITUACAO = 2;
+                // A user with no status gets TrocarSenha before saving.
+                Usuario.TP_SITUACAO = (short)SituacaoUsuario.TrocarSenha;
             }
             #region validação dos campos
 
