@@ -118,7 +118,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
             }
         }
 
-        private void lstMetaDisponiveis_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        private void lstProd_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             Drag(sender, e, 1);
 
@@ -183,7 +183,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
                 e.Effects = DragDropEffects.All;
         }
 
-        private void lstMetaVinculado_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        private void lstProdUnidade_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             Drag(sender, e, 2);
         }
@@ -193,7 +193,7 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.PermissaoView
             Drag(sender, e, 2);
         }
 
-        private void lstMetaVinculado_Drop(object sender, DragEventArgs e)
+        private void lstProdUnidade_Drop(object sender, DragEventArgs e)
         {
             // Adds only items taken from the available list. The selection is copied into a fresh
             // list before it goes to the command.
