@@ -21,7 +21,6 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.RegraView
     using WelvoZo.Corporativo.Controls;
     using WelvoZo.Corporativo.Controls.Enums;
     using WelvoZo.Corporativo.Controls.EventsArgs;
-    using WelvoZo.Corporativo.POCO;
     using WelvoZo.Corporativo.Infrastructure.Command;
 
     /// <summary>
