@@ -76,17 +76,17 @@ namespace WelvoZo.Corporativo.POCO
             {
                 throw new Exception("Número não suportado pela função!");
             }
-            int resulto = 0;
+            int soma = 0;
             int iMultiplicador = 0;
 
             for (int i = strNumero.Length - 1; i >= 0; i--)
             {
-                resulto += Convert.ToInt32(strNumero[i].ToString()) * multiplicadores[iMultiplicador];
+                soma += Convert.ToInt32(strNumero[i].ToString()) * multiplicadores[iMultiplicador];
                 iMultiplicador++;
             }
             // Results 10 and above, which in practice is only 10, are mapped to 0 so the digit
             // fits in a single position.
-            int digito = ((resulto * 10) % 11);
+            int digito = ((soma * 10) % 11);
             if (digito >= 10)
             {
                 digito = 0;
