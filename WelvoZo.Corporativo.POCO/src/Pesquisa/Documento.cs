@@ -138,8 +138,7 @@ namespace WelvoZo.Corporativo.POCO.Pesquisa
         public bool? Ativo { get; set; }
 
         /// <summary>
-        /// Not nullable in Agrupador either; null leaves this filter unset, like the other bool?
-        /// flags.
+        /// Null leaves this filter unset, like the other bool? flags.
         /// </summary>
         [DataMember]
         public bool? StatusAse { get; set; }
@@ -148,8 +147,7 @@ namespace WelvoZo.Corporativo.POCO.Pesquisa
         public bool? Tratado { get; set; }
 
         /// <summary>
-        /// Unlike the bool? flags, this is not nullable, so it always carries a value, the enum
-        /// default when never set.
+        /// A filter object (Pesquisa.TipoAutenticacao), not an enum, so it is null when never set.
         /// </summary>
         [DataMember]
         public TipoAutenticacao TipoAutenticacao { get; set; }
