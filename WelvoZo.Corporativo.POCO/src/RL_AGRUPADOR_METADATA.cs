@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using WelvoZo.Corporativo.POCO;
 using System.Runtime.Serialization;
 using WelvoZo.Corporativo.POCO.Interfaces;
 using WelvoZo.Util.Attributes;

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using WelvoZo.Corporativo.POCO;
 using WelvoZo.Util.Attributes;
 
 namespace WelvoZo.Corporativo.POCO

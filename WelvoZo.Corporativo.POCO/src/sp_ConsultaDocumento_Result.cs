@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using WelvoZo.Corporativo.POCO;
 using System.ComponentModel.DataAnnotations;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;

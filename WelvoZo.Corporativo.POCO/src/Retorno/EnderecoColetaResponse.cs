@@ -1,5 +1,4 @@
 using System;
-using WelvoZo.Corporativo.POCO.Retorno;
 using System.Runtime.Serialization;
 
 namespace WelvoZo.Corporativo.POCO.Retorno
