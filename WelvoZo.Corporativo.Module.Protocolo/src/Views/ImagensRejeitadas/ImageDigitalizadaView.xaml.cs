@@ -57,7 +57,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
             viewDocNew.Guid = Guid;
             consUnifView.Guid = Guid;
 
-            // Solução 29551 - Redimensionar o tamanho do childwindow quando redimensionar o tamanho da janela principal.
+            // Redimensionar o tamanho do childwindow quando redimensionar o tamanho da janela principal.
             if (!DesignerProperties.GetIsInDesignMode(this))
             {
                 // The resize handler is attached only at runtime, so the designer does not run the
@@ -462,7 +462,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
             }
 
             ViewModel.RotacionarImagemCmd.Execute(null);
-            //solução 38127: Refactor da tela de Imagens Rejeitadas - Ajuste em rotacionar imagem
             //Necessário para manter o tamanho da imagem após a rotação
             image1.Width = ActualWidth;
             image1.Height = ActualHeight;
