@@ -107,7 +107,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         {
             // For example, at an ActualWidth of 1000 the right dock is 220 wide and
             // txtJustificativa is 198, which is 90% of the dock, leaving room for its margins.
-            dckTabControlTop.DockWidth = gridPrincipal.ActualWidth; ;
+            dckTabControlTop.DockWidth = gridPrincipal.ActualWidth;
             dckTabControlRight.DockWidth = this.ActualWidth * 0.22;
             txtJustificativa.Width = this.ActualWidth * 0.22 * 0.9;
         }

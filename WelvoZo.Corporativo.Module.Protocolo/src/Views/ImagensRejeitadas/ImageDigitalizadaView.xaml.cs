@@ -47,7 +47,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
             // The view model gets these commands so it can drive view-only actions: rebuilding the
             // data grid, opening finalization and disabling the buttons.
             ViewModel.SetarImagemCmd = new DelegateCommand(GerarControles);
-            _docConsultadoCmd = new DelegateCommand(AbrirModal); ;
+            _docConsultadoCmd = new DelegateCommand(AbrirModal);
             ViewModel.DocConsultadoCmd = _docConsultadoCmd;
             DesabilitarBotoesCmd = new DelegateCommand(DesabilitarBotoes);
             ViewModel.DesabilitarBotoesCmd = DesabilitarBotoesCmd;
