@@ -455,7 +455,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
         {
             try
             {
-                int posRotulo = texto.ToUpper().ToString().IndexOf(inicio.ToUpper());
+                int posRotulo = texto.ToUpper().IndexOf(inicio.ToUpper());
                 if (posRotulo < 0)
                 {
                     return string.Empty;
@@ -463,7 +463,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
                 int posInicio = posRotulo + inicio.Length;
                 // ToUpper keeps the string length the same for this text, so positions found in
                 // the uppercased copy are used on the original.
-                int posFim = texto.ToUpper().ToString().IndexOf(fim.ToUpper(), posInicio);
+                int posFim = texto.ToUpper().IndexOf(fim.ToUpper(), posInicio);
                 if (addCaracter > 0)
                 {
                     posFim = posFim + addCaracter;
@@ -471,7 +471,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
                 int tamanho = posFim - posInicio;
                 if (posInicio < posFim)
                 {
-                    return texto.ToString().Substring(posInicio, tamanho).Trim();
+                    return texto.Substring(posInicio, tamanho).Trim();
                 }
                 return string.Empty;
             }

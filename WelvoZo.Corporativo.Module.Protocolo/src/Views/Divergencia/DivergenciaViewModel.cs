@@ -135,7 +135,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                 // Loads the routing with its group, the group's active and removed document links,
                 // child groups, metadata and each member's routings, because the group branch
                 // below walks all of them without further service calls.
-                this.Tramite = _tramiteService.Load(new WelvoZo.Corporativo.POCO.Pesquisa.Tramite { Codigo = Int64.Parse(CoTramite.ToString()) },
+                this.Tramite = _tramiteService.Load(new WelvoZo.Corporativo.POCO.Pesquisa.Tramite { Codigo = CoTramite },
                                     new ObservableCollection<String> { "TB_AGRUPADOR", "TB_AGRUPADOR.RL_AGRUPADOR_AGRUPADOR_FILHOS", "TB_AGRUPADOR.RL_DOC_GRUPO", 
                                         "TB_AGRUPADOR.RL_AGRUPADOR_METADATA", "TB_AGRUPADOR.RL_DOC_GRUPO.TB_DOCUMENTOS", "TB_AGRUPADOR.RL_DOC_GRUPO.TB_DOCUMENTOS.TB_TRAMITE",
                                         "TB_AGRUPADOR.RL_AGRUPADOR_AGRUPADOR_FILHOS.TB_AGRUPADOR_FILHO.TB_TRAMITE" });
