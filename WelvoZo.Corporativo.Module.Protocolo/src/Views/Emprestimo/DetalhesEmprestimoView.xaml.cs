@@ -314,7 +314,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
 
             // When TipoItem is "1", the folder link message says "SISDOC"; otherwise it says
             // "Documento".
-            string msg = ViewModel.IsVinculoPasta ? string.Format("Tem certeza que deseja vincular {0} a pasta?", ViewModel.ItemEmprestimoSelecionado.TipoItem == "1" ? "SISDOC" : "Documento") : string.Format("Tem certeza que deseja vincular item a caixa?");
+            string msg = ViewModel.IsVinculoPasta ? string.Format("Tem certeza que deseja vincular {0} a pasta?", ViewModel.ItemEmprestimoSelecionado.TipoItem == "1" ? "SISDOC" : "Documento") : "Tem certeza que deseja vincular item a caixa?";
             if (Microsoft.Windows.Controls.MessageBox.Show(msg, "Detalhes Empréstimo", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
                 if (ViewModel.IsVinculoPasta)

@@ -59,7 +59,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             // An empty selection never reaches the command; the user gets a warning instead.
             if(ViewModel.ListaItemChecado.Count > 0)
             {
-                if (Microsoft.Windows.Controls.MessageBox.Show(string.Format("Deseja liberar todos os escaninhos selecionados?"), "Atendimento", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+                if (Microsoft.Windows.Controls.MessageBox.Show("Deseja liberar todos os escaninhos selecionados?", "Atendimento", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                 {
                     try
                     {
@@ -73,7 +73,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
                 }
             } 
             else
-                Microsoft.Windows.Controls.MessageBox.Show(string.Format("Selecione escaninhos para liberação!"), "Atendimento", MessageBoxButton.OK, MessageBoxImage.Warning);
+                Microsoft.Windows.Controls.MessageBox.Show("Selecione escaninhos para liberação!", "Atendimento", MessageBoxButton.OK, MessageBoxImage.Warning);
         }
 
         private void ckbSelecionado_Checked(object sender, RoutedEventArgs e)

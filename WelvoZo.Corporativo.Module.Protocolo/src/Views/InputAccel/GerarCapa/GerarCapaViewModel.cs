@@ -239,7 +239,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
                 
                 _pdfCapa.DrawLine(new Pen(System.Windows.Media.Color.FromRgb(0, 0, 0), 10), new System.Windows.Point(20, 20), new System.Windows.Point(20, height - 20));
 
-                _pdfCapa.DrawString(String.Format("ISTO NÃO É UM PACOTE     -    ISTO NÃO É UM PACOTE    -    ISTO NÃO É UM PACOTE    -    ISTO NÃO É UM PACOTE"),
+                _pdfCapa.DrawString("ISTO NÃO É UM PACOTE     -    ISTO NÃO É UM PACOTE    -    ISTO NÃO É UM PACOTE    -    ISTO NÃO É UM PACOTE",
                                  new Font("ARIAL", 12, PdfFontStyle.Bold),
                                  System.Windows.Media.Color.FromRgb(0, 0, 0), rectVertical, stringFormat, 0);
 
@@ -252,7 +252,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
                 // The same StringFormat is reused. The -90 angle is set only after the left text
                 // is drawn, so it affects the right-hand text alone.
                 stringFormat.Angle = -90;
-                _pdfCapa.DrawString(String.Format("ISTO NÃO É UM PACOTE     -    ISTO NÃO É UM PACOTE    -    ISTO NÃO É UM PACOTE    -    ISTO NÃO É UM PACOTE"),
+                _pdfCapa.DrawString("ISTO NÃO É UM PACOTE     -    ISTO NÃO É UM PACOTE    -    ISTO NÃO É UM PACOTE    -    ISTO NÃO É UM PACOTE",
                                  new Font("ARIAL", 12, PdfFontStyle.Bold),
                                  System.Windows.Media.Color.FromRgb(0, 0, 0), rectVertical, stringFormat, 0);
                                 
