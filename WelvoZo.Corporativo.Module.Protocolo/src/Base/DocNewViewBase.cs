@@ -26,7 +26,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Base {
         /// document.
         /// </summary>
         private static void OnDocumentoChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
-            ((DocNewViewModelBase)((d as DocNewViewBase<T>).ViewModel)).Documento = (TB_DOCUMENTOS)e.NewValue;
+            (d as DocNewViewBase<T>).ViewModel.Documento = (TB_DOCUMENTOS)e.NewValue;
         }
     }
 }
