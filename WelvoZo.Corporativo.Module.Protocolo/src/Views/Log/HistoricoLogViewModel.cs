@@ -21,21 +21,12 @@ using WelvoZo.Corporativo.ServiceClient.EmprestimoService;
 using WelvoZo.Corporativo.ServiceClient.HistoricoService;
 using WelvoZo.Corporativo.ServiceClient.UsuarioService;
 
-using System.ComponentModel.Composition;
 using WelvoZo.Corporativo.Module.Protocolo.Base;
 using WelvoZo.Corporativo.ServiceClient.ControleService;
-using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Prism.Events;
-using WelvoZo.Corporativo.ServiceClient.HistoricoService;
 using WelvoZo.Corporativo.ServiceClient.ImagemDocumentoService;
-using WelvoZo.Corporativo.POCO;
 using WelvoZo.ProverImagem.Model.Pesquisa;
 using WelvoZo.ProverImagem.Model;
-using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Util.Paginacao;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Collections.Generic;
 using Documento = WelvoZo.Corporativo.POCO.Pesquisa.Documento;
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Log
