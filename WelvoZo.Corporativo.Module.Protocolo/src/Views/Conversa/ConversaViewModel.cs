@@ -214,13 +214,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Conversa
                 _tramiteMalote = _tramiteService.Load(new WelvoZo.Corporativo.POCO.Pesquisa.Tramite { Codigo = CodigoTramite }, new ObservableCollection<String> { "VW_UNIDADE_ORIGEM", "VW_UNIDADE_DESTINO", "TA_TRAMITE_CONVERSA" });
             NomeUnidadeConversa = _tramiteMalote.VW_UNIDADE_ORIGEM.DS_NOME_UNIDADE;
             // Entries with TP_CONVERSA 2 are left out of the displayed thread.
-            Conversas = new ObservableCollection<TA_TRAMITE_CONVERSA>(_tramiteMalote.TA_TRAMITE_CONVERSA.Where(n => n.TP_CONVERSA != 2));
+            Conversas = new ObservableCollection<TA_TRAMITE_CONVERSA>(_tramiteMalote.TA_TRAMITE_CONVERSA.Where(n => n.TP_CONVERSA != (byte)POCO.Enums.TipoConversa.DIVERGENCIA));
             }
             else
             {
                 _tramite = _tramiteService.Load(new WelvoZo.Corporativo.POCO.Pesquisa.Tramite { Codigo = CodigoTramite }, new ObservableCollection<String> { "VW_UNIDADE_ORIGEM", "VW_UNIDADE_DESTINO", "TA_TRAMITE_CONVERSA" });
                 NomeUnidadeConversa = _tramite.VW_UNIDADE_ORIGEM.DS_NOME_UNIDADE;
-                Conversas = new ObservableCollection<TA_TRAMITE_CONVERSA>(_tramite.TA_TRAMITE_CONVERSA.Where(n => n.TP_CONVERSA != 2));
+                Conversas = new ObservableCollection<TA_TRAMITE_CONVERSA>(_tramite.TA_TRAMITE_CONVERSA.Where(n => n.TP_CONVERSA != (byte)POCO.Enums.TipoConversa.DIVERGENCIA));
             }
             // Runs after the thread is loaded and uses the same code, bundle flag and the user's
             // unit.

@@ -142,7 +142,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
                 txtPC.Text = new TB_AGRUPADOR
                 {
                     CO_SEQ_GRUPO = ViewModel.ImagemRejeitada.CO_PACOTE.Value,
-                    CO_TIPO_GRUPO = 1
+                    CO_TIPO_GRUPO = (byte)TipoAgrupador.Pacote
 
                 }.NUMERO_FORMATADO;
             }
