@@ -211,8 +211,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             // The total and the timestamp are updated even when the list is empty, so the panel
             // shows "Total : 0" with the current time.
             TotalEmprestimos = string.Format("Total : {0}", Emprestimos.Count);
-            var dataHora = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
-            DataAtualizacao = string.Format("Última atualização: {0}", dataHora);
+            DataAtualizacao = string.Format("Última atualização: {0}", DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"));
         }
         #endregion
 

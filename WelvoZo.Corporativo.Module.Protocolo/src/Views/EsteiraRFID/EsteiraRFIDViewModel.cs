@@ -213,10 +213,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.EsteiraRFID
 
             try
             {
-                string ConnectString = IPAntena; 
-
                 ThingMagic.Reader.SetSerialTransport("tcp", SerialTransportTCP.CreateSerialReader);
-                newReader = ThingMagic.Reader.Create(ConnectString);
+                newReader = ThingMagic.Reader.Create(IPAntena);
                 newReader.Connect();
                 // Assigned only after Connect succeeds, so a failed connect leaves any earlier
                 // reader in objReader.

@@ -245,8 +245,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
 
             // OnLoad decodes the image at once, so the stream is not needed once the frame exists;
             // IgnoreImageCache keeps a new image from being served from an older cached decode.
-            var imageSource = BitmapFrame.Create(ms, BitmapCreateOptions.IgnoreImageCache, BitmapCacheOption.OnLoad);
-            ImagemDoc = imageSource;
+            ImagemDoc = BitmapFrame.Create(ms, BitmapCreateOptions.IgnoreImageCache, BitmapCacheOption.OnLoad);
          
 
             // Uses the property getter; it throws if no image has been shown yet.
@@ -269,8 +268,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
             ms.Write(bPdfDoc, 0, bPdfDoc.Length);
             ms.Position = 0;
 
-            var imageSource = BitmapFrame.Create(ms, BitmapCreateOptions.IgnoreImageCache, BitmapCacheOption.OnLoad);
-            ImagemDoc = imageSource;
+            ImagemDoc = BitmapFrame.Create(ms, BitmapCreateOptions.IgnoreImageCache, BitmapCacheOption.OnLoad);
 
             imagem.BL_IMAGEM = bPdfDoc;
 
