@@ -180,9 +180,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
             // boundaries.
             texto = texto.Replace("\n", "");
 
-            ProdutoTipoDocumento pr = new ProdutoTipoDocumento();
-            pr.Codigo = _coProTipoDoc;
-
             stAgencia = string.Empty;
             // Must run before any lookup by DS_DESCRICAO, because it replaces TipoMetadados with
             // the document type's fields plus those of its data groups.

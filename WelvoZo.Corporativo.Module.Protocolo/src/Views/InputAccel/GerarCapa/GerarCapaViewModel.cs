@@ -223,10 +223,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
                 rect2.X = 10;
                 rect2.Y = 10;
 
-                Rect rectVert = _pdfCapa.PageRectangle;
-                rectVert.X = 310;
-                rectVert.Y = 15;
-
                 Rect rectVertical = _pdfCapa.PageRectangle;
                 var stringFormat = new StringFormat { FormatFlags = StringFormatFlags.DirectionVertical };
                 rectVertical.X = 29;
