@@ -36,10 +36,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo
             
             // The search runs on behalf of the current user, so access permission comes back on
             // the result.
-            TB_DOCUMENTOS atividade;
+            TB_DOCUMENTOS documento;
             try
             {
-                atividade = docService.FilterAdvanced(new Usuario() { Codigo = UsuarioWPF.GetUser().CodUsuario }, new Documento() { Codigo = coDocumento }, ref p).FirstOrDefault();
+                documento = docService.FilterAdvanced(new Usuario() { Codigo = UsuarioWPF.GetUser().CodUsuario }, new Documento() { Codigo = coDocumento }, ref p).FirstOrDefault();
             }
             catch
             {
@@ -48,7 +48,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo
             }
             docService.Close();
             
-            return atividade;
+            return documento;
             
         }
 

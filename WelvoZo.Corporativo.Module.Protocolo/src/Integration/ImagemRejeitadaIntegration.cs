@@ -196,19 +196,19 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
         {
             if (this.ImagemRejeitada != null)
             {
-                foreach (RL_IMG_REJEITADA_METADATA tb_IMAGEM_REJEITADA_METADATA in this.ImagemRejeitada.RL_IMG_REJEITADA_METADATA)
+                foreach (RL_IMG_REJEITADA_METADATA rlMeta in this.ImagemRejeitada.RL_IMG_REJEITADA_METADATA)
                 {
-                    if (tb_IMAGEM_REJEITADA_METADATA.CO_METADA == taTipoMeta.Codigo)
+                    if (rlMeta.CO_METADA == taTipoMeta.Codigo)
                     {
                         if (taTipoMeta.Tipo == TipoMetadata.Texto || taTipoMeta.Tipo == TipoMetadata.Geospacial || taTipoMeta.Tipo == TipoMetadata.Data ||
                             taTipoMeta.Tipo == TipoMetadata.Decimal || taTipoMeta.Tipo == TipoMetadata.Moeda || taTipoMeta.Tipo == TipoMetadata.Numero)
                         {
-                            if(tb_IMAGEM_REJEITADA_METADATA.TX_CONTEUDO.Contains("?"))
+                            if(rlMeta.TX_CONTEUDO.Contains("?"))
                                 return string.Empty;
-                            return tb_IMAGEM_REJEITADA_METADATA.TX_CONTEUDO;
+                            return rlMeta.TX_CONTEUDO;
                         }
                         else
-                            return tb_IMAGEM_REJEITADA_METADATA.TX_CONTEUDO;
+                            return rlMeta.TX_CONTEUDO;
                     }
                 }
             }

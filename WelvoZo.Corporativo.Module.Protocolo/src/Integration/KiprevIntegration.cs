@@ -406,8 +406,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
 
                 #region Filial da Agência
                 // Parent branch of the agency; the field is added only when that unit exists.
-                TB_UNIDADE xFufa = _empresaService.LoadUnit(new Unidade { Codigo = xUnidade.CO_UNIDADE_FILIAL }, null);
-                if (xFufa != null)
+                TB_UNIDADE filial = _empresaService.LoadUnit(new Unidade { Codigo = xUnidade.CO_UNIDADE_FILIAL }, null);
+                if (filial != null)
                 {
                     Metadata = TipoMetadados.Where(n => n.DS_DESCRICAO == "FILIAL_DA_AGENCIA").FirstOrDefault();
                     if (Metadata != null)
@@ -415,7 +415,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
                         Metadados.Add(new RL_DOCUMENTO_METADATA
                         {
                             CO_METADATA = Metadata.CO_SEQ_METADATA,
-                            TX_CONTEUDO = xFufa.DS_NOME_FINAL
+                            TX_CONTEUDO = filial.DS_NOME_FINAL
                         });
                     }
                 }

@@ -82,9 +82,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
             // Returns the first legacy detail whose code matches the requested field.
             if (DetalhesSisDoc != null && DetalhesSisDoc.Count > 0)
             {
-                foreach (var sisTmp in DetalhesSisDoc)
+                foreach (var detalhe in DetalhesSisDoc)
                 {
-                    if (sisTmp.CO_METADATA == taTipoMeta.Codigo)
+                    if (detalhe.CO_METADATA == taTipoMeta.Codigo)
                     {
                         if (taTipoMeta.Tipo == POCO.Enums.TipoMetadata.NumeroInteiro ||
                             taTipoMeta.Tipo == POCO.Enums.TipoMetadata.ValorDecimal ||
@@ -92,13 +92,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
                         {
                             // Numeric, decimal and percentage values containing "?" come back
                             // empty, the same rule as in the PDF integration.
-                            if (sisTmp.TX_CONTEUDO.Contains("?"))
+                            if (detalhe.TX_CONTEUDO.Contains("?"))
                                 return "";
                             else
-                                return sisTmp.TX_CONTEUDO; 
+                                return detalhe.TX_CONTEUDO; 
                         }
                         else
-                            return sisTmp.TX_CONTEUDO;
+                            return detalhe.TX_CONTEUDO;
                     }
                 }
             }

@@ -263,21 +263,21 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
             {
                 // The first metadata entry whose code matches wins, and later entries with the
                 // same code are ignored.
-                foreach (ProverImagem.Model.RL_IMG_REJEITADA_METADATA img in ImagemRejeitada.RL_IMG_REJEITADA_METADATA)
+                foreach (ProverImagem.Model.RL_IMG_REJEITADA_METADATA metadado in ImagemRejeitada.RL_IMG_REJEITADA_METADATA)
                 {
-                    if (img.CO_METADA == taTipoMeta.Codigo)
+                    if (metadado.CO_METADA == taTipoMeta.Codigo)
                     {
                         // For date, number and text metadata, any '?' in the captured text yields
                         // an empty string. Other metadata types return the text as stored.
                         if (taTipoMeta.Tipo == POCO.Enums.TipoMetadata.Data || taTipoMeta.Tipo == POCO.Enums.TipoMetadata.Numero || taTipoMeta.Tipo == POCO.Enums.TipoMetadata.Texto)
                         {
-                            if (img.TX_CONTEUDO.Contains('?'))
+                            if (metadado.TX_CONTEUDO.Contains('?'))
                                 return "";
                             else
-                                return img.TX_CONTEUDO;
+                                return metadado.TX_CONTEUDO;
                         }
                         else
-                            return img.TX_CONTEUDO;
+                            return metadado.TX_CONTEUDO;
                     }
                 }
             }
