@@ -188,9 +188,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
                 {
                    // Loads the envelope again from the service so that its items, and the
                    // documents inside them, are filled in before the list is built.
-                   var query = _maloteService.CapturarMaloteEnvio(maloteEnvio.TB_MALOTES.NU_MALOTE, 
+                   var malote = _maloteService.CapturarMaloteEnvio(maloteEnvio.TB_MALOTES.NU_MALOTE, 
                                                                         maloteEnvio.TB_MALOTES.NU_TIPO_MALOTE);
-                   ListarDocumentos(query.TB_MALOTE_ENVIO);
+                   ListarDocumentos(malote.TB_MALOTE_ENVIO);
                    this.RaisePropertyChanged(() => this.ListaDocumentos);
                 }
                 this.RaisePropertyChanged(() => this.MaloteEnvio);

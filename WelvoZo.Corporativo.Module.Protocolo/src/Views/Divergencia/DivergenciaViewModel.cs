@@ -149,14 +149,14 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                     {
                         return;
                     }
-                    var tp = this.Tramite.TB_AGRUPADOR;
+                    var lacre = this.Tramite.TB_AGRUPADOR;
                     // The group's metadata 225 is required for the mark; First throws before any
                     // service call if the group has none, and the catch below shows that message.
-                    var metaLacre = tp.RL_AGRUPADOR_METADATA.First(a => a.CO_METADATA == (short)FuncoesEspeciais.LACRE);
+                    var metaLacre = lacre.RL_AGRUPADOR_METADATA.First(a => a.CO_METADATA == (short)FuncoesEspeciais.LACRE);
                     // Links with DT_REMOCAO set were already detached, so only the active document
                     // and child-group links are accepted and then removed.
-                    var lstrl = tp.RL_DOC_GRUPO.Where(a => !a.DT_REMOCAO.HasValue).ToList();
-                    var lstAg = tp.RL_AGRUPADOR_AGRUPADOR_FILHOS.Where(a => !a.DT_REMOCAO.HasValue).ToList();
+                    var lstrl = lacre.RL_DOC_GRUPO.Where(a => !a.DT_REMOCAO.HasValue).ToList();
+                    var lstAg = lacre.RL_AGRUPADOR_AGRUPADOR_FILHOS.Where(a => !a.DT_REMOCAO.HasValue).ToList();
                     var lstTrams = new ObservableCollection<TB_TRAMITE>();
                     lstrl.Select(dc => dc.TB_DOCUMENTOS).ToList().ForEach(dc =>
                     {
@@ -171,7 +171,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                     });
                     // The group's own latest top-level routing is accepted together with its
                     // members, in one AceitarLista call that carries the divergence text.
-                    lstTrams.Add(tp.TB_TRAMITE.OrderByDescending(t => t.DT_TRAMITE).Where(n => n.CO_TRAMITE_PAI == null).First());
+                    lstTrams.Add(lacre.TB_TRAMITE.OrderByDescending(t => t.DT_TRAMITE).Where(n => n.CO_TRAMITE_PAI == null).First());
                     this._tramiteService.AceitarLista(new ObservableCollection<TB_TRAMITE>(), lstTrams, UsuarioWPF.UnidadeUsuario,
                         UsuarioWPF.GetUser().CodUsuario, this.Divergencia);
                     // The removing user is stamped on each link before the removal calls, so the
@@ -187,7 +187,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                     RL_AGRUPADOR_METADATA md = new RL_AGRUPADOR_METADATA
                     {
                         CO_METADATA = 1546,
-                        CO_GRUPO = tp.CO_SEQ_GRUPO,
+                        CO_GRUPO = lacre.CO_SEQ_GRUPO,
                         CO_TG_GRUPO_DADOS = metaLacre.CO_TG_GRUPO_DADOS,
                         CO_AGRUPADOR_METADATA_PAI = metaLacre.CO_SEQ_AGRUPADOR_METADATA,
                         DS_CONTEUDO = "0",
@@ -195,8 +195,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Divergencia
                     };
                     // Adding the row to the loaded group and saving the whole group persists the
                     // mark together with the group's current state.
-                    tp.RL_AGRUPADOR_METADATA.Add(md);
-                    _agrupadorService.Save(tp);
+                    lacre.RL_AGRUPADOR_METADATA.Add(md);
+                    _agrupadorService.Save(lacre);
                 }
                 else
                     _tramiteService.AceitarDivergir(this.Tramite.CO_SEQ_TRAMITE, UsuarioWPF.UnidadeUsuario,

@@ -506,7 +506,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
 
         private void dgEventosEmprestimo_LoadedRowHeaderPresenter(object sender, C1.WPF.DataGrid.DataGridRowEventArgs e)
         {
-            ItemEmprestimoVO task = e.Row.DataItem as ItemEmprestimoVO;
+            ItemEmprestimoVO itemEmprestimo = e.Row.DataItem as ItemEmprestimoVO;
 
             StackPanel stkPanel = new StackPanel();
             stkPanel.Orientation = System.Windows.Controls.Orientation.Horizontal;
@@ -514,17 +514,17 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             // _btnLista holds the rows the user has expanded, keyed by NumeroFormatado plus
             // DataEvento. A match means this row was expanded before its header was rebuilt, so
             // its toggle is turned back on below.
-            ItemEmprestimoVO numeroinformado = _btnLista.Where(n => n.NumeroFormatado == task.NumeroFormatado && n.DataEvento == task.DataEvento).FirstOrDefault();
+            ItemEmprestimoVO itemExpandido = _btnLista.Where(n => n.NumeroFormatado == itemEmprestimo.NumeroFormatado && n.DataEvento == itemEmprestimo.DataEvento).FirstOrDefault();
 
-            if (task.HasFilho)
+            if (itemEmprestimo.HasFilho)
             {
                 var tbn = new ToggleButton();
                 tbn.Margin = stkPanel.Children.Count > 0 ? new Thickness(-5, 0, 0, 0) : new Thickness(0, 0, 0, 0);
                 tbn.HorizontalAlignment = System.Windows.HorizontalAlignment.Left;
                 tbn.Style = this.Resources["TButtonStyle"] as System.Windows.Style;
-                // The toggle and task.IsExpanded stay in step both ways, and the style switches
-                // the glyph between "+" and "-".
-                tbn.SetBinding(ToggleButton.IsCheckedProperty, new System.Windows.Data.Binding("IsExpanded") { Source = task, Mode = System.Windows.Data.BindingMode.TwoWay });
+                // The toggle and itemEmprestimo.IsExpanded stay in step both ways, and the style
+                // switches the glyph between "+" and "-".
+                tbn.SetBinding(ToggleButton.IsCheckedProperty, new System.Windows.Data.Binding("IsExpanded") { Source = itemEmprestimo, Mode = System.Windows.Data.BindingMode.TwoWay });
                 tbn.IsThreeState = false;
                 // The row goes in the Tag so the click handler can read its DataItem and Index.
                 tbn.Tag = e.Row;
@@ -543,7 +543,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
                     if (d.GetType().Name.Equals("ToggleButton"))
                     {
                         ToggleButton tgbt = d as ToggleButton;
-                        if (tgbt != null && task.NumeroFormatado != null && numeroinformado != null)
+                        if (tgbt != null && itemEmprestimo.NumeroFormatado != null && itemExpandido != null)
                         {
                             tgbt.IsChecked = true;
                         }

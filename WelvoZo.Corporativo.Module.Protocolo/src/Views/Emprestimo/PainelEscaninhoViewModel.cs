@@ -247,12 +247,12 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             // The parameter is unboxed straight to int, so a command parameter of any other boxed
             // type, or null, throws before validation. Zero or a negative code throws
             // CLValidationException.
-            int empresti = (int)codigoEmprestimo;
+            int coEmprestimo = (int)codigoEmprestimo;
             decimal codUsuario = UsuarioWPF.GetUser().CodUsuario;//Capturar usuário
 
-            if (empresti > 0)
+            if (coEmprestimo > 0)
             {
-                _emprestimoService.LiberarEscaninho(empresti, codUsuario);
+                _emprestimoService.LiberarEscaninho(coEmprestimo, codUsuario);
 
                 // A new collection is needed because CarregarEmprestimos only appends to the
                 // current one. Reusing it would list each loan twice.

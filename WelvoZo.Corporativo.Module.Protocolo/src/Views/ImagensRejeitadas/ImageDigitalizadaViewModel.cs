@@ -234,13 +234,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
             // The whole file is read into memory; the same bytes feed the preview and replace
             // BL_IMAGEM, so a later save or load sends the new file.
             FileStream fs = File.Open(dsCaminhoImagem.ToString(), FileMode.Open, FileAccess.Read);
-            byte[] bPdfDoc = new byte[fs.Length];
-            fs.Read(bPdfDoc, 0, bPdfDoc.Count());
+            byte[] bytesImagem = new byte[fs.Length];
+            fs.Read(bytesImagem, 0, bytesImagem.Count());
             fs.Close();
 
             //gera o BitmapSource
             MemoryStream ms = new MemoryStream();
-            ms.Write(bPdfDoc, 0, bPdfDoc.Length);
+            ms.Write(bytesImagem, 0, bytesImagem.Length);
             ms.Position = 0;
 
             // OnLoad decodes the image at once, so the stream is not needed once the frame exists;
@@ -249,7 +249,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
          
 
             // Uses the property getter; it throws if no image has been shown yet.
-            ImagemRejeitada.BL_IMAGEM = bPdfDoc;
+            ImagemRejeitada.BL_IMAGEM = bytesImagem;
         }
 
         internal void VisualizarImagem(TB_IMAGEM_REJEITADA imagem)
@@ -261,16 +261,16 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
 
             // The bytes come from the service and not from the passed object, so the shown image
             // matches the stored one even when the list entry holds no image data.
-            var bPdfDoc = _imgRejeitadaService.RequestRejectImage(imagem.CO_SEQ_IMAGEM);
+            var bytesImagem = _imgRejeitadaService.RequestRejectImage(imagem.CO_SEQ_IMAGEM);
 
             //gera o BitmapSource
             MemoryStream ms = new MemoryStream();
-            ms.Write(bPdfDoc, 0, bPdfDoc.Length);
+            ms.Write(bytesImagem, 0, bytesImagem.Length);
             ms.Position = 0;
 
             ImagemDoc = BitmapFrame.Create(ms, BitmapCreateOptions.IgnoreImageCache, BitmapCacheOption.OnLoad);
 
-            imagem.BL_IMAGEM = bPdfDoc;
+            imagem.BL_IMAGEM = bytesImagem;
 
             foreach (RL_IMG_REJEITADA_METADATA m in imagem.RL_IMG_REJEITADA_METADATA)
             {

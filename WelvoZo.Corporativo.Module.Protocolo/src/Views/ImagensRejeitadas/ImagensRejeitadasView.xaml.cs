@@ -243,9 +243,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ImagensRejeitadas
         private void btnCancelReservar_Click(object sender, RoutedEventArgs e)
         {
             // A true result means the clicked row has no reviewer, so there is nothing to release.
-            var img = ViewModel.ListCodImageRejeitada.Any(imagem => imagem.CO_SEQ_IMAGEM == Convert.ToInt64(((Button)sender).Tag.ToString()) && imagem.CO_USUARIO_REVISOR == null);
+            var jaDesreservada = ViewModel.ListCodImageRejeitada.Any(imagem => imagem.CO_SEQ_IMAGEM == Convert.ToInt64(((Button)sender).Tag.ToString()) && imagem.CO_USUARIO_REVISOR == null);
 
-            if (img)
+            if (jaDesreservada)
             {
                 ViewModel.MsgImgRevisada("Imagem já está desreservada. Por favor escolha outra.");
                 return;

@@ -327,11 +327,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
             align = AlignmentPositions.CENTER;
             var encode = TYPE.UNSPECFIED;
             encode = TYPE.CODE128;
-            var bitmap = new Barcode() { IncludeLabel = false, Alignment = align, RotateFlipType = System.Drawing.RotateFlipType.RotateNoneFlipNone, LabelPosition = LabelPositions.BOTTOMCENTER };
+            var barcode = new Barcode() { IncludeLabel = false, Alignment = align, RotateFlipType = System.Drawing.RotateFlipType.RotateNoneFlipNone, LabelPosition = LabelPositions.BOTTOMCENTER };
             
             // The barcode encodes the upper-cased type. The QR code encodes TipoDocumento exactly
             // as typed.
-            using (var imagem = (System.Drawing.Bitmap)bitmap.Encode(encode, TipoDocumento.ToUpper(), width, height))
+            using (var imagem = (System.Drawing.Bitmap)barcode.Encode(encode, TipoDocumento.ToUpper(), width, height))
             {
                 return new WriteableBitmap(CreateBitmapSourceFromBitmap(imagem));
             }
