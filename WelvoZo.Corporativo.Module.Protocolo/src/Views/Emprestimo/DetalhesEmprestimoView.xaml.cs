@@ -47,10 +47,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             get { return _itemAtual; }
             set { _itemAtual = value; }
         }
-        public List<ItemEmprestimoVO> btnLista
+        public List<ItemEmprestimoVO> itensExpandidos
         {
-            get { return _btnLista; }
-            set { _btnLista = value; }
+            get { return _itensExpandidos; }
+            set { _itensExpandidos = value; }
         }
         //Comando para ser usado quando um agrupador fosse selecionado
         public ICommand AgrupadorConsultadoCmd
@@ -61,7 +61,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
 
         public bool IsItemEmprestimo { get; set; }
 
-        private List<ItemEmprestimoVO> _btnLista = new List<ItemEmprestimoVO>();
+        private List<ItemEmprestimoVO> _itensExpandidos = new List<ItemEmprestimoVO>();
         private List<int> tgBtnsChecked = new List<int>();
 
         public DetalhesEmprestimoView()
@@ -511,10 +511,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             StackPanel stkPanel = new StackPanel();
             stkPanel.Orientation = System.Windows.Controls.Orientation.Horizontal;
 
-            // _btnLista holds the rows the user has expanded, keyed by NumeroFormatado plus
+            // _itensExpandidos holds the rows the user has expanded, keyed by NumeroFormatado plus
             // DataEvento. A match means this row was expanded before its header was rebuilt, so
             // its toggle is turned back on below.
-            ItemEmprestimoVO itemExpandido = _btnLista.Where(n => n.NumeroFormatado == itemEmprestimo.NumeroFormatado && n.DataEvento == itemEmprestimo.DataEvento).FirstOrDefault();
+            ItemEmprestimoVO itemExpandido = _itensExpandidos.Where(n => n.NumeroFormatado == itemEmprestimo.NumeroFormatado && n.DataEvento == itemEmprestimo.DataEvento).FirstOrDefault();
 
             if (itemEmprestimo.HasFilho)
             {
@@ -563,7 +563,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         {    
             var rowView = ((ToggleButton)sender).Tag as C1.WPF.DataGrid.DataGridRow;
             itemAtual = (ItemEmprestimoVO)rowView.DataItem;
-            // The event is looked up by NumeroFormatado and DescricaoEvento, while _btnLista is
+            // The event is looked up by NumeroFormatado and DescricaoEvento, while _itensExpandidos is
             // keyed by NumeroFormatado and DataEvento.
             ItemEmprestimoVO selecionado = ViewModel.EventosEmprestimo.FirstOrDefault(n => n.NumeroFormatado.Equals(itemAtual.NumeroFormatado) && n.DescricaoEvento.Equals(itemAtual.DescricaoEvento));
 
@@ -574,16 +574,16 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
                              selecionado,
                              rowView.Index
                           };
-            // The row's key is added to _btnLista if absent and removed if present, so the list
+            // The row's key is added to _itensExpandidos if absent and removed if present, so the list
             // follows each expand or collapse.
-            ItemEmprestimoVO retorno = _btnLista.Where(n => n.NumeroFormatado == itemAtual.NumeroFormatado && n.DataEvento == itemAtual.DataEvento).FirstOrDefault();
+            ItemEmprestimoVO retorno = _itensExpandidos.Where(n => n.NumeroFormatado == itemAtual.NumeroFormatado && n.DataEvento == itemAtual.DataEvento).FirstOrDefault();
             if (retorno == null)
             {
-                _btnLista.Add(itemAtual);
+                _itensExpandidos.Add(itemAtual);
             }
             else
             {
-                _btnLista.Remove(retorno);
+                _itensExpandidos.Remove(retorno);
             }
             // Checked fetches the child events under the row; unchecked removes them.
             if ((sender as ToggleButton).IsChecked == true)
@@ -593,7 +593,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             else
             {
                 ViewModel.RemoverItensEventosCmd.Execute(array);
-                _btnLista.Remove(itemAtual);
+                _itensExpandidos.Remove(itemAtual);
             }     
         }
         #endregion
@@ -601,7 +601,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         {
             // Expansion state is cleared before the reload, so rows rebuilt from fresh data are
             // not expanded again from old entries.
-            _btnLista = new List<ItemEmprestimoVO>();
+            _itensExpandidos = new List<ItemEmprestimoVO>();
             ViewModel.DetalharEmprestimoCmd.Execute(ViewModel.EmprestimoSelecionado.CO_SEQ_EMPRESTIMO.ToString());
         }
 
