@@ -38,7 +38,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
             this.NotificarFilaStatusCmd = new DelegateCommand(this.NotificarStatus);
 
             //Implementa os eventos de notificação de controle da listagem e comandos
-            this.ViewModel.NotificarDigitaCmd = this.NotificarDigitalCmd;
+            this.ViewModel.NotificarDigitalCmd = this.NotificarDigitalCmd;
             this.ViewModel.NotificarTriagemCmd = this.NotificarTriagemCmd;
             this.ViewModel.NotificarStatusCmd = this.NotificarFilaStatusCmd;
 

@@ -372,7 +372,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
         public ICommand RemoverDocumentoCmd { get; set; }
         public ICommand PesquisarMaloteCmd { get; set; }
         internal ICommand NotificarTriagemCmd { get; set; }
-        internal ICommand NotificarDigitaCmd { get; set; }
+        internal ICommand NotificarDigitalCmd { get; set; }
         internal ICommand NotificarStatusCmd { get; set; }
         internal ICommand PaginarCmd { get; set; }
         #endregion

@@ -136,7 +136,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         /// <param name="e"></param>
         private void btnDesreservarEmprestimo_Click(object sender, RoutedEventArgs e)
         {
-            ViewModel.DesresevarEmprestimoCmd.Execute(null);
+            ViewModel.DesreservarEmprestimoCmd.Execute(null);
             // The window closes right after the command runs, whatever its outcome.
             extDesreservarEmprestimo.Close();
         }

@@ -59,7 +59,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
             FinalizarEmprestimoCmd = new DelegateCommand<object>(FinalizarEmprestimo);
             FinalizarEmprestimoInconsistenciaCmd = new DelegateCommand<object>(FinalizarItemInconsistencia);
             CancelarEmprestimoCmd = new DelegateCommand<object>(CancelarEmprestimo);
-            DesresevarEmprestimoCmd = new DelegateCommand<object>(DesreservarItem);
+            DesreservarEmprestimoCmd = new DelegateCommand<object>(DesreservarItem);
             VincularPastaCmd = new DelegateCommand<object>(VincularPasta);
             VincularCaixaCmd = new DelegateCommand<object>(VincularCaixa);
             SalvarItensEmprestimoCmd = new DelegateCommand<object>(SalvarItensEmprestimo);
@@ -89,7 +89,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         public ICommand FinalizarEmprestimoCmd { get; private set; }
         public ICommand FinalizarEmprestimoInconsistenciaCmd { get; private set; }
         public ICommand CancelarEmprestimoCmd { get; private set; }
-        public ICommand DesresevarEmprestimoCmd { get; private set; }
+        public ICommand DesreservarEmprestimoCmd { get; private set; }
         public ICommand VincularPastaCmd { get; private set; }
         public ICommand VincularCaixaCmd { get; private set; }
         public ICommand SalvarItensEmprestimoCmd { get; private set; }
