@@ -62,7 +62,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Emprestimo
         public bool IsItemEmprestimo { get; set; }
 
         private List<ItemEmprestimoVO> _itensExpandidos = new List<ItemEmprestimoVO>();
-        private List<int> tgBtnsChecked = new List<int>();
 
         public DetalhesEmprestimoView()
         {
