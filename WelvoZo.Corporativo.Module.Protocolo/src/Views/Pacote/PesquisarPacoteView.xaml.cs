@@ -384,7 +384,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 // The type must be 7 or 19, or the user must be flagged as IsEmpresaSolrevia or
                 // IsGealcProtocolo. The code must also start with "01" or "02". For example, type
                 // 1 with "DC123" is rejected, and type 7 with "01ABC" passes.
-                if (tipoGrupo == null || ((byte)tipoGrupo != 7 && !UsuarioWPF.IsEmpresaSolrevia && (byte)tipoGrupo != 19 && !UsuarioWPF.IsGealcProtocolo) ||
+                if (tipoGrupo == null || ((byte)tipoGrupo != (byte)TipoGrupoEnum.LACRE && !UsuarioWPF.IsEmpresaSolrevia && (byte)tipoGrupo != (byte)TipoGrupoEnum.LACREBAG && !UsuarioWPF.IsGealcProtocolo) ||
                     !(codigoBarras.StartsWith("01") || codigoBarras.StartsWith("02")))
                 {
                     MessageBox.Show("Função disponível apenas ao editar agrupador!", "Protocolo",
@@ -399,7 +399,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             // A saved seal stops accepting items once it has a last movement (CO_ULTIMO_TRAMITE)
             // or is marked AgrupadorIsSolrevia.
-            if ((byte)tipoGrupo == 7 && agrupadorAtual != null && agrupadorAtual.CO_SEQ_GRUPO != 0)
+            if ((byte)tipoGrupo == (byte)TipoGrupoEnum.LACRE && agrupadorAtual != null && agrupadorAtual.CO_SEQ_GRUPO != 0)
             {
                 if (agrupadorAtual.CO_ULTIMO_TRAMITE.HasValue || ViewModel.AgrupadorIsSolrevia)
                 {
@@ -415,7 +415,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             // A seal bag (type 19) accepts items only before it is first saved. Any saved one is
             // refused.
-            if ((byte)tipoGrupo == 19 && agrupadorAtual != null && agrupadorAtual.CO_SEQ_GRUPO != 0)
+            if ((byte)tipoGrupo == (byte)TipoGrupoEnum.LACREBAG && agrupadorAtual != null && agrupadorAtual.CO_SEQ_GRUPO != 0)
             {
                 MessageBox.Show("Função indisponível para lacre bag já cadastrado!", "Protocolo",
                                     MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -441,7 +441,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             // The microfilm (type 5) and pasta (type 13) prefix rules run whether or not the
             // grouping has been saved yet.
-            if ((byte)tipoGrupo == 5 && !codigoBarras.StartsWith("DC") && !codigoBarras.StartsWith("CX"))
+            if ((byte)tipoGrupo == (byte)TipoGrupoEnum.MICROFILME && !codigoBarras.StartsWith("DC") && !codigoBarras.StartsWith("CX"))
             {
                 MessageBox.Show("No microfilme só é possível adicionar documentos e caixas!", "Protocolo",
                                 MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -452,7 +452,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             #region Validar no pacote só tem opção de adicionar documento
 
-            if ((byte)tipoGrupo == 1 && !codigoBarras.StartsWith("DC"))
+            if ((byte)tipoGrupo == (byte)TipoGrupoEnum.PACOTE && !codigoBarras.StartsWith("DC"))
             {
                 MessageBox.Show("No pacote só é possível adicionar documentos!", "Pacote",
                                 MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -463,7 +463,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             #region Validar na pasta só tem opção de adicionar documento e pacote
 
-            if ((byte)tipoGrupo == 13 && (!codigoBarras.StartsWith("DC") && !codigoBarras.StartsWith("PC")))
+            if ((byte)tipoGrupo == (byte)TipoGrupoEnum.PASTA && (!codigoBarras.StartsWith("DC") && !codigoBarras.StartsWith("PC")))
             {
                 MessageBox.Show("Na\u00A0pasta\u00A0só\u00A0é\u00A0possível\u00A0adicionar\u00A0documentos\u00A0e\u00A0pacotes!", "Pacote",
                                 MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -478,7 +478,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             // A saved microfilm counts as finished when any metadata entry described as "Data
             // Conclusão" has non-empty content. After that no more items can be added.
-            if ((byte)tipoGrupo == 5 && agrupadorAtual != null && agrupadorAtual.CO_SEQ_GRUPO > 0)
+            if ((byte)tipoGrupo == (byte)TipoGrupoEnum.MICROFILME && agrupadorAtual != null && agrupadorAtual.CO_SEQ_GRUPO > 0)
             {
                 if (metadatasAgrupadorFinalizada.Any(p => p.ITipoMetadata.DescricaoFinal.Equals("Data Conclusão") && p.Conteudo != null && !string.IsNullOrEmpty(p.Conteudo.ToString())))
                 {
