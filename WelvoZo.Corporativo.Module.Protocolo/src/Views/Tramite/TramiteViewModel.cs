@@ -596,7 +596,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
             // or the next line throws on null.
             var coSeqTramite = Int64.Parse(obj.ToString());
             var tramite = ListaTramitePai.SingleOrDefault(p => p.CO_SEQ_TRAMITE == coSeqTramite);
-            tramite.ST_TRAMITE = 5;
+            tramite.ST_TRAMITE = (byte)POCO.Enums.SituacaoTramite.FINALIZADO;
             tramite.DT_ST_TRAMITE = DateTime.Now;
             _tramiteService.Save(tramite);
 
@@ -1079,7 +1079,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
                         CO_USUARIO = UsuarioWPF.GetUser().CodUsuario,
                         DS_OBSERVACAO = "Empréstimo devolvido.",
                         DT_EVENTO = DateTime.Now,
-                        CO_EVENTO = 8,
+                        CO_EVENTO = (byte)EventoItemEmprestimo.DEVOLVIDO,
                     };
 
                     _emprestimoService.SaveItemEvent(eventoItem);
