@@ -68,7 +68,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             }
             else
             {
-                txtNuPacote.Text = ViewModel.NuAgrupador.ToString();
+                txtNuPacote.Text = ViewModel.NuAgrupador;
             }
         }
 

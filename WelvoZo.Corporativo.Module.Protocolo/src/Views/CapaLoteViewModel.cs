@@ -603,7 +603,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
             // Single throws if the code is missing from the current page or appears twice, so the
             // command only works on rows of the last search.
-            var item = ListAgrupadores.Single(p => p.CO_SEQ_GRUPO == int.Parse(coGrupo.ToString()));
+            var item = ListAgrupadores.Single(p => p.CO_SEQ_GRUPO == int.Parse(coGrupo));
 
             // Users from the EmpresaSolrevia company may open routing history only for Lacre
             // groupings. When the setting is empty, EmpresaSolrevia is 0.

@@ -345,7 +345,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     new POCO.Pesquisa.Documento()
                     {
                         Codigo = (numeroConvertido == 0 ? (long?)null : numeroConvertido),
-                        Metadatas = (metadados == null ? null : metadados)
+                        Metadatas = metadados
                     }
             };
 

@@ -176,17 +176,17 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     {
                         if (!newString.Contains("\n"))
                         {
-                            newString = newString + " \n" + split[i].ToString();
+                            newString = newString + " \n" + split[i];
                         }
                         else
                         {
-                            newString = newString + " " + split[i].ToString();
+                            newString = newString + " " + split[i];
                         }
                     }
                     // Otherwise, append a space, and this word.
                     else
                     {
-                        newString = newString + " " + split[i].ToString();
+                        newString = newString + " " + split[i];
                     }
                 }
 
@@ -302,17 +302,17 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                             {
                                 if (!newString.Contains("\n"))
                                 {
-                                    newString = newString + " \n" + split[i].ToString();
+                                    newString = newString + " \n" + split[i];
                                 }
                                 else
                                 {
-                                    newString = newString + " " + split[i].ToString();
+                                    newString = newString + " " + split[i];
                                 }
                             }
                             // Otherwise, append a space, and this word.
                             else
                             {
-                                newString = newString + " " + split[i].ToString();
+                                newString = newString + " " + split[i];
                             }
                         }
                         _pdfTermoAbertura.DrawString(newString, new Font("ARIAL", 11, PdfFontStyle.Bold), Colors.Black, doc1);

@@ -538,7 +538,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
                     CO_USUARIO = UsuarioWPF.GetUser().CodUsuario,
                     DS_ERRO = e.Error.StackTrace.ToString(),
                     DT_ERRO = DateTime.Now,
-                    TXT_IP_SERVIDOR = Dns.GetHostName().ToString(),
+                    TXT_IP_SERVIDOR = Dns.GetHostName(),
                     DS_NAVEGADOR = "WPF",
                     DS_MENSAGEM = Assembly.GetExecutingAssembly().GetName().Name,
                     CO_SISTEMA = int.Parse(ConfigurationManager.AppSettings["CLAuthentication.Sistema"])
