@@ -253,7 +253,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
                 // The product-document-type view is loaded with the document because its
                 // CO_PRODUTO is the ownership check below, against the generated box's product;
                 // before a box is generated there is none and the label is refused.
-                var documento = _documentoService.Load(new POCO.Pesquisa.Documento() { Codigo = Convert.ToInt64(codigoLong) }, new ObservableCollection<string>() { "VW_PRODUTO_TIPO_DOCUMENTO" });
+                var documento = _documentoService.Load(new POCO.Pesquisa.Documento() { Codigo = codigoLong }, new ObservableCollection<string>() { "VW_PRODUTO_TIPO_DOCUMENTO" });
 
                 if (item != null && documento.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO == item.CO_SEQ_PRODUTO)
                 {
@@ -261,7 +261,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
                     docgrupo.CO_DOCUMENTO = documento.CO_SEQ_DOCUMENTO;
                     docgrupo.CO_GRUPO = nrCaixa;
                     docgrupo.CO_USUARIO_ENTRADA = UsuarioWPF.GetUser().CodUsuario;
-                    var user = new WelvoZo.Core.Security.POCO.TB_USUARIO() { CO_SEQ_USUARIO = (decimal)UsuarioWPF.GetUser().CodUsuario };
+                    var user = new WelvoZo.Core.Security.POCO.TB_USUARIO() { CO_SEQ_USUARIO = UsuarioWPF.GetUser().CodUsuario };
                     // The row is shown only when the service reports a nonzero result, so the list
                     // mirrors what the service accepted.
                     if (_agrupadorService.AdicionarDocGrupoUnidadesValidas(docgrupo, user) != 0)

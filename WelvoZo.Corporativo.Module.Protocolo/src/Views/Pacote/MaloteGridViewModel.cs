@@ -88,7 +88,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 TabEventArgs args = new TabEventArgs();
                 // Key is the type as two digits followed by the number, e.g. type 3 and number
                 // 12345 give "0312345".
-                args.TransferObject = (((Byte)malote.NU_TIPO_MALOTE).ToString("D2") + malote.NU_MALOTE.ToString());
+                args.TransferObject = (malote.NU_TIPO_MALOTE.ToString("D2") + malote.NU_MALOTE.ToString());
                 args.ViewName = "WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView.ConsultaView";
                 args.Header = "Envelopes -> Consultar";
                 
