@@ -735,11 +735,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
         private string Pesquisar(string param)
         {
-            // The new instance is discarded at once: paginar refers to PgControl itself. The
-            // service receives it by ref and may replace it, so the page fields are copied back
-            // into PgControl after the call.
-            PaginacaoControl paginar = new PaginacaoControl();
-            paginar = PgControl;
+            // paginar refers to PgControl itself. The service receives it by ref and may replace
+            // it, so the page fields are copied back into PgControl after the call.
+            PaginacaoControl paginar = PgControl;
 
             bool? situacao = null;
             // "Processado" is a substring of "Não Processado", so the negative case is tested
@@ -987,10 +985,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             int h = 350;
 
             BarcodeLib.AlignmentPositions align = BarcodeLib.AlignmentPositions.CENTER;
-            align = BarcodeLib.AlignmentPositions.CENTER;
 
-            TYPE type = BarcodeLib.TYPE.UNSPECIFIED;
-            type = BarcodeLib.TYPE.CODE128;
+            TYPE type = BarcodeLib.TYPE.CODE128;
 
             BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
             barcode.IncludeLabel = false;

@@ -401,10 +401,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         {
             IsBusy = true;
             BusyContent = "Carregando dados...";
-            PaginacaoControl pgControl = new PaginacaoControl();
-            // This points pgControl at the same object as PgControl, so the new instance made on
-            // the line above is discarded and the ref call works directly on PgControl.
-            pgControl = PgControl;
+            // pgControl is the same object as PgControl, so the ref call works directly on
+            // PgControl.
+            PaginacaoControl pgControl = PgControl;
             // Only the current page (25 rows by default) is loaded for the grid, while the export
             // loads every page.
             ListaLacreSOLREVIA = _tramitacaoService.GetTempoMediaTramiteLacres(CbTodasSOLREVIA ? (int?)null : (int)UnidadeSOLREVIA.CO_SEQ_UNIDADE, DataInicial, DataFinal, ref pgControl);

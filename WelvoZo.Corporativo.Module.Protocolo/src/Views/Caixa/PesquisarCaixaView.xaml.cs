@@ -31,8 +31,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
         /// </summary>
         private void txtNrCaixa_KeyUp(object sender, KeyEventArgs e)
         {
-            var tecla = e.Key;
-            if (tecla == Key.Return && this.ViewModel.PesquisarCmd.CanExecute(null))
+            if (e.Key == Key.Return && this.ViewModel.PesquisarCmd.CanExecute(null))
                 this.ViewModel.PesquisarCmd.Execute(null);
         }
     }

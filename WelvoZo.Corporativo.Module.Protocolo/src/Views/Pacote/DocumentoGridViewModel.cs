@@ -379,7 +379,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
         public void RemoverDocumento(object obj)
         {
-            RL_DOC_GRUPO rlDocGrupoSelecionado = new RL_DOC_GRUPO();
+            RL_DOC_GRUPO rlDocGrupoSelecionado;
             // The lookup searches only the rows of the page now shown, and it already skips rows
             // with DT_REMOCAO. A document that is off this page, or already removed, makes the
             // method return without any message.

@@ -332,13 +332,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                             }
                         }
 
-                        // The company and unit are read into locals before LimparCampos clears the
-                        // selector. The group index is saved too and restored afterward, so the
-                        // next agrupador starts with the same type.
+                        // The group index is saved before LimparCampos and restored afterward, so
+                        // the next agrupador starts with the same type.
                         if ((!ViewModel.IsFinalizingMicrofilme && MessageBox.Show("Deseja gerar um novo agrupador?", "Agrupador", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes))
                         {
-                            var nomeEmpresaSelecionada = this.selUnidadeCaixa.Empresa;
-                            var cdUnidadeSelecionada = this.selUnidadeCaixa.Unidade;
                             ViewModel.Agrupador = new TB_AGRUPADOR();
                             ViewModel.MetadatasAgrupador = null;
                             ViewModel.NumeroAgrupadorFormatado = null;

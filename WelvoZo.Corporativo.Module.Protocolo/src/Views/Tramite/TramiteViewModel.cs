@@ -673,7 +673,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
                 {
                     case "DC":
                         Tipo = "DC";
-                        tramite.Documento = new POCO.Pesquisa.Documento() { Codigo = long.Parse(CodigoItemTramite) }; ;
+                        tramite.Documento = new POCO.Pesquisa.Documento() { Codigo = long.Parse(CodigoItemTramite) };
                         break;
                     case "ML":
                         Tipo = string.Empty;
