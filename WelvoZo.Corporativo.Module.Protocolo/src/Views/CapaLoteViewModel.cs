@@ -75,7 +75,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
 
         BackgroundWorker threadPdf = new BackgroundWorker();
         private iTextSharp.text.Document _currentPdfDoc;
-        private PdfWriter _currentPdfWritter;
+        private PdfWriter _currentPdfWriter;
         private string _situacao = String.Empty;
         private string _nuAgrupador = String.Empty;
 
@@ -927,13 +927,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         public void ReemprimirCapas(List<TB_AGRUPADOR> agrupadores, string caminhoArquivo)
         {
             _currentPdfDoc = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 0f, 0f, 0f, 0f);
-            _currentPdfWritter = iTextSharp.text.pdf.PdfWriter.GetInstance(_currentPdfDoc, new FileStream(caminhoArquivo, FileMode.Create));
+            _currentPdfWriter = iTextSharp.text.pdf.PdfWriter.GetInstance(_currentPdfDoc, new FileStream(caminhoArquivo, FileMode.Create));
             foreach (TB_AGRUPADOR agrupador in agrupadores)
                 BuildPackage(MontarNumeroPacote(agrupador));
             _currentPdfDoc.Close();
-            _currentPdfWritter.Close();
+            _currentPdfWriter.Close();
             _currentPdfDoc.Dispose();
-            _currentPdfWritter.Dispose();
+            _currentPdfWriter.Dispose();
         }
 
         /// <summary>
@@ -1017,7 +1017,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         /// <summary>
         /// Draws one A4 cover page at 300 dpi (2480×3508 px) with a Code 128 barcode, a QR code,
         /// the package text, a box and two side stamp columns. The page is appended to the open
-        /// PDF. _currentPdfDoc and _currentPdfWritter must already exist. The document is opened on
+        /// PDF. _currentPdfDoc and _currentPdfWriter must already exist. The document is opened on
         /// first use, and each call starts a new page.
         /// </summary>
         private void BuildPackage(string packageID)
@@ -1086,7 +1086,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             if (!_currentPdfDoc.IsOpen())
                 _currentPdfDoc.Open();
 
-            var content = _currentPdfWritter.DirectContent;
+            var content = _currentPdfWriter.DirectContent;
 
             var tiff = new MemoryStream();
             this.bitMap.Save(tiff, ImageFormat.Tiff);

@@ -30,7 +30,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
     [PartCreationPolicy(CreationPolicy.NonShared)]
     public partial class InformacoesView : EditarAgrupadorViewBase<InformacoesViewModel>
     {
-        private DelegateCommand<object> _commadPacoteGerado;
+        private DelegateCommand<object> _commandPacoteGerado;
         private DelegateCommand NextPageCmd;
         private DelegateCommand LastPageCmd;
 
@@ -38,11 +38,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         public InformacoesView()
         {
             InitializeComponent();
-            _commadPacoteGerado = new DelegateCommand<object>(this.PacoteGerado);
+            _commandPacoteGerado = new DelegateCommand<object>(this.PacoteGerado);
             // The view model calls this command after a save. PacoteGerado receives its parameter:
             // a marker string ("alterPacote", "impressaoLote", "printPacote") or a boolean that
             // says whether to offer printing.
-            ViewModel.AgrupadorSalvoCMD = _commadPacoteGerado;
+            ViewModel.AgrupadorSalvoCMD = _commandPacoteGerado;
             LastPageCmd = new DelegateCommand(LastPage);
             NextPageCmd = new DelegateCommand(NextPage);
             lblDataUsuarioCadastro.Visibility = Visibility.Collapsed;

@@ -55,10 +55,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             var result = Microsoft.Windows.Controls.MessageBox.Show("Tem certeza que deseja remover o envelope?", "Protocolo", MessageBoxButton.YesNo, MessageBoxImage.Question);
             if (result == MessageBoxResult.Yes)
             {
-                // The tag is converted to int because RemoverrMaloteCmd is a DelegateCommand of
+                // The tag is converted to int because RemoverMaloteCmd is a DelegateCommand of
                 // int?.
                 int coSeqMalote = Convert.ToInt32(((Button)sender).Tag);
-                ViewModel.RemoverrMaloteCmd.Execute(coSeqMalote);
+                ViewModel.RemoverMaloteCmd.Execute(coSeqMalote);
             }
         }
 
@@ -144,7 +144,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         public WelvoZo.Corporativo.POCO.TramitacaoTOB TramiteRetorno {get; private set;}
 
         public System.Windows.Input.ICommand VisualizarMaloteCmd { get; set; }
-        public System.Windows.Input.ICommand RemoverrMaloteCmd { get; set; }
+        public System.Windows.Input.ICommand RemoverMaloteCmd { get; set; }
         public AsyncCommand<int?, string> PaginarCMD { get; set; } 
             
         #endregion
@@ -168,7 +168,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             PaginarCMD = new AsyncCommand<int?, string>(Paginar);
             VisualizarMaloteCmd = new Microsoft.Practices.Prism.Commands.DelegateCommand<long?>(VisualizarMalote);
-            RemoverrMaloteCmd = new Microsoft.Practices.Prism.Commands.DelegateCommand<int?>(RemoverMalote);
+            RemoverMaloteCmd = new Microsoft.Practices.Prism.Commands.DelegateCommand<int?>(RemoverMalote);
         }
 
         public void VisualizarMalote(long? coSeqMalote)

@@ -67,7 +67,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             // stored envelope.
             if (Microsoft.Windows.Controls.MessageBox.Show("Tem certeza que deseja remover o envelope?", "Protocolo", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
-                this.ViewModel.RemoverrMaloteCmd.Execute(((Button)sender).Tag.ToString());
+                this.ViewModel.RemoverMaloteCmd.Execute(((Button)sender).Tag.ToString());
             }
         }
     }

@@ -74,7 +74,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             PaginarCMD = new WelvoZo.Corporativo.Infrastructure.Command.AsyncCommand<string, string>(Paginar);
             #region DelegateCommands
             VisualizarMaloteCmd = new Microsoft.Practices.Prism.Commands.DelegateCommand<object>(VisualizarMalote);
-            RemoverrMaloteCmd = new Microsoft.Practices.Prism.Commands.DelegateCommand<object>(RemoverMalote);
+            RemoverMaloteCmd = new Microsoft.Practices.Prism.Commands.DelegateCommand<object>(RemoverMalote);
             #endregion
         }
 
@@ -134,7 +134,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         #region Commands
 
         public System.Windows.Input.ICommand VisualizarMaloteCmd { get; set; }
-        public System.Windows.Input.ICommand RemoverrMaloteCmd { get; set; }
+        public System.Windows.Input.ICommand RemoverMaloteCmd { get; set; }
         #endregion
         #region Atuadores
         #region EventHandlers
