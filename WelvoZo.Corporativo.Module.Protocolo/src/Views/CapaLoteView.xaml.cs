@@ -175,7 +175,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             return true;
         }
 
-        private void btnPesquisar_Click(object sender, RoutedEventArgs exec)
+        private void btnPesquisar_Click(object sender, RoutedEventArgs e)
         {
             if (ValidaCampos())
             {

@@ -245,7 +245,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
             if (ViewModel.CanSelectAgrupador)
             {
                 var item = e.Row.DataItem as TB_AGRUPADOR;
-                var stpePresenter = e.Row.HeaderPresenter;
+                var rowPresenter = e.Row.HeaderPresenter;
 
                 if (item != null)
                 {
@@ -269,7 +269,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
                         chk.IsChecked = true;
                     }
 
-                    stpePresenter.Content = null;
+                    rowPresenter.Content = null;
                     e.Row.HeaderPresenter.Content = stkPanel; 
                 }
             }
@@ -431,9 +431,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
                     var noProduto = this.ViewModel.AgrupadorImpressao.VW_PRODUTO != null ? this.ViewModel.AgrupadorImpressao.VW_PRODUTO.NO_PRODUTO : null;
                     var noTipoDocumento = this.ViewModel.AgrupadorImpressao.VW_TIPO_DOCUMENTO != null ? this.ViewModel.AgrupadorImpressao.VW_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO : null;
                     var nomeEmpresa = this.ViewModel.AgrupadorImpressao.VW_UNIDADE_ETIQUETA != null ? this.ViewModel.AgrupadorImpressao.VW_UNIDADE_ETIQUETA.DS_NOME_EMPRESA : this.ViewModel.EmpresaModal.DS_NOME_EMPRESA;
-                    var nomeFuncaoEmpresa = this.ViewModel.AgrupadorImpressao.VW_UNIDADE_ETIQUETA != null ? this.ViewModel.AgrupadorImpressao.VW_UNIDADE_ETIQUETA.DS_NOME_UNIDADE : null;
+                    var nomeUnidade = this.ViewModel.AgrupadorImpressao.VW_UNIDADE_ETIQUETA != null ? this.ViewModel.AgrupadorImpressao.VW_UNIDADE_ETIQUETA.DS_NOME_UNIDADE : null;
 
-                    Impressao.ImprimirEtiquetaAgrupador(this.ViewModel.AgrupadorImpressao, nomeEmpresa, nomeFuncaoEmpresa, noProduto, noTipoDocumento);
+                    Impressao.ImprimirEtiquetaAgrupador(this.ViewModel.AgrupadorImpressao, nomeEmpresa, nomeUnidade, noProduto, noTipoDocumento);
                     
                     // The PDF preview opens only when the output is not a TSC printer and a
                     // printer exists.

@@ -247,8 +247,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
            
             foreach (var rl in ViewModel.ListaDocs.Where(n => !n.DT_REMOCAO.HasValue))
             {
-                var cod = _codigosDocsGrupos.SingleOrDefault(p => p.CO_SEQ_DOC_GRUPO == rl.CO_SEQ_DOC_GRUPO);
-                if (cod == null)
+                var jaSelecionado = _codigosDocsGrupos.SingleOrDefault(p => p.CO_SEQ_DOC_GRUPO == rl.CO_SEQ_DOC_GRUPO);
+                if (jaSelecionado == null)
                 {
                     _codigosDocsGrupos.Add(rl); 
                 }

@@ -222,13 +222,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         {
             #region [ SetColumnPadding ]
 
-            Hierarquia task = e.Cell.Row.DataItem as Hierarquia;
+            Hierarquia hierarquia = e.Cell.Row.DataItem as Hierarquia;
 
             if ((e.Cell.Column.Header != null) && (e.Cell.Column.Header.Equals("Agrupador")))
             {
                 // Indents the Agrupador cell 10 units per level. For example, LevelHierarquia 3
                 // gives a left padding of 30.
-                e.Cell.Presenter.Padding = new Thickness((task.LevelHierarquia * 10), 0, 0, 0);
+                e.Cell.Presenter.Padding = new Thickness((hierarquia.LevelHierarquia * 10), 0, 0, 0);
             }
             else
             {
@@ -239,9 +239,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             #region [ SetBackgroundColor ]
 
-            if(task != null)
+            if(hierarquia != null)
             { 
-                if (task.DataRemocaoGrupo.HasValue)
+                if (hierarquia.DataRemocaoGrupo.HasValue)
                 {
                     // Removed groups (DataRemocaoGrupo set) are shaded red at half opacity. Every
                     // other cell is reset to transparent, because recycled presenters keep their
@@ -266,10 +266,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         {
             #region [ SetBackgroundColorRaiz ]
 
-            Hierarquia task = e.Row.DataItem as Hierarquia;
-            if (task != null)
+            Hierarquia hierarquia = e.Row.DataItem as Hierarquia;
+            if (hierarquia != null)
             {                
-                if (task.Level == 1)
+                if (hierarquia.Level == 1)
                 {
                     e.Row.Presenter.Background = Brushes.Transparent;
                 }
@@ -281,7 +281,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             // This check overrides the Level 1 setting above. Every row ends up either red or
             // transparent.
-            if (task.DataRemocaoGrupo.HasValue)
+            if (hierarquia.DataRemocaoGrupo.HasValue)
             {
                 SolidColorBrush brush = new SolidColorBrush(Colors.Red); brush.Opacity = 0.5;
                 e.Row.Presenter.Background = brush;
@@ -296,7 +296,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
         private void dgrListaGrupos_LoadedRowHeaderPresenter(object sender, C1.WPF.DataGrid.DataGridRowEventArgs e)
         {
-            Hierarquia task = e.Row.DataItem as Hierarquia;
+            Hierarquia hierarquia = e.Row.DataItem as Hierarquia;
             StackPanel stkPanel = new StackPanel();
             stkPanel.Orientation = Orientation.Horizontal;
             stkPanel.HorizontalAlignment = HorizontalAlignment.Center;
@@ -306,28 +306,28 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             // Only direct children of the open container get a checkbox, and only when they have a
             // positive id and are not removed. Nested descendants can't be ticked for bulk
             // removal.
-            if (task.CodigoGrupoGrupo > 0 && task.CodigoGrupoPai == ViewModel.Agrupador.CO_SEQ_GRUPO)
+            if (hierarquia.CodigoGrupoGrupo > 0 && hierarquia.CodigoGrupoPai == ViewModel.Agrupador.CO_SEQ_GRUPO)
             {
-                if (!task.DataRemocaoGrupo.HasValue)
+                if (!hierarquia.DataRemocaoGrupo.HasValue)
                 {
-                    CheckBox ckTprodutividade = new CheckBox();
-                    ckTprodutividade.Margin = new Thickness(5, 0, 0, 0);
-                    ckTprodutividade.Tag = task.CodigoGrupoGrupo;
-                    ckTprodutividade.VerticalAlignment = VerticalAlignment.Center;
+                    CheckBox chkSelecioneItem = new CheckBox();
+                    chkSelecioneItem.Margin = new Thickness(5, 0, 0, 0);
+                    chkSelecioneItem.Tag = hierarquia.CodigoGrupoGrupo;
+                    chkSelecioneItem.VerticalAlignment = VerticalAlignment.Center;
 
-                    ckTprodutividade.Checked += new RoutedEventHandler(chkSelecioneItem_Checked);
-                    ckTprodutividade.Unchecked += new RoutedEventHandler(chkSelecioneItem_UnChecked);
+                    chkSelecioneItem.Checked += new RoutedEventHandler(chkSelecioneItem_Checked);
+                    chkSelecioneItem.Unchecked += new RoutedEventHandler(chkSelecioneItem_UnChecked);
 
 
-                    ckTprodutividade.IsChecked = false;
+                    chkSelecioneItem.IsChecked = false;
                     // A ticked state is restored from ListaHierarquiaSelecionados because a
                     // rebuilt header starts with a new, unticked CheckBox.
-                    if (ViewModel.ListaHierarquiaSelecionados.IndexOf(task) != -1)
+                    if (ViewModel.ListaHierarquiaSelecionados.IndexOf(hierarquia) != -1)
                     {
-                        ckTprodutividade.IsChecked = true;
+                        chkSelecioneItem.IsChecked = true;
                     }
 
-                    stkPanel.Children.Add(ckTprodutividade);
+                    stkPanel.Children.Add(chkSelecioneItem);
                 }
             }
 
@@ -335,7 +335,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
             #region [ SetExpandCollapseButtonVisiblity ]
 
-            if (task.QuantidadeFilho > 0)
+            if (hierarquia.QuantidadeFilho > 0)
             {
                 ToggleButton tgButton = new ToggleButton();
                 // The margin of -5 pulls the toggle left when a checkbox sits before it, making up
@@ -343,7 +343,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 tgButton.Margin = stkPanel.Children.Count > 0 ? new Thickness(-5,0,0,0) : new Thickness(0, 0, 0, 0);
                 tgButton.HorizontalAlignment = HorizontalAlignment.Left;
                 tgButton.Style = Resources["TButtonStyle"] as Style;
-                tgButton.SetBinding(ToggleButton.IsCheckedProperty, new Binding("IsExpanded") { Source = task, Mode = BindingMode.TwoWay });
+                tgButton.SetBinding(ToggleButton.IsCheckedProperty, new Binding("IsExpanded") { Source = hierarquia, Mode = BindingMode.TwoWay });
                 tgButton.IsThreeState = false;
                 tgButton.Tag = e.Row;
                 tgButton.Click += toggleButton_Click;
@@ -370,7 +370,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     if (item.GetType().Name.Equals("ToggleButton"))
                     {
                         ToggleButton tgBtn = item as ToggleButton;
-                        if (tgBtn != null && task.CodigoGrupoGrupo > 0 && tgBtnsChecked.Contains(task.CodigoGrupoGrupo))
+                        if (tgBtn != null && hierarquia.CodigoGrupoGrupo > 0 && tgBtnsChecked.Contains(hierarquia.CodigoGrupoGrupo))
                         {
                             tgBtn.IsChecked = true;
                         }

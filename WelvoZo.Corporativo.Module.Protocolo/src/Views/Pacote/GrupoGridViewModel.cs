@@ -642,13 +642,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             {
                 // lstObj[0] is the formatted group number and lstObj[1] is the row index of the
                 // clicked parent in HierarchycalGrid; the index must be parseable and in range.
-                Corporativo.POCO.Retorno.Hierarquia tipoGrupoPai = HierarchycalGrid[int.Parse(lstObj[1].ToString())];
+                Corporativo.POCO.Retorno.Hierarquia hierarquiaPai = HierarchycalGrid[int.Parse(lstObj[1].ToString())];
                 // The page size is the parent's QuantidadeFilho, so every child comes back on one
                 // page. For example, a parent with 7 children gives one page of 7 rows.
-                PaginacaoControl _pgControl = new PaginacaoControl { RegistrosPorPagina = tipoGrupoPai.QuantidadeFilho, PaginaAtual = 1 };
+                PaginacaoControl _pgControl = new PaginacaoControl { RegistrosPorPagina = hierarquiaPai.QuantidadeFilho, PaginaAtual = 1 };
                 // Children go in directly below the parent row. The index moves forward after each
                 // insert, so the children keep the order of the sorted list.
-                int indice = HierarchycalGrid.IndexOf(tipoGrupoPai) + 1;
+                int indice = HierarchycalGrid.IndexOf(hierarquiaPai) + 1;
                 // A Caixa row loads no child groups here, only the documents in the block further
                 // down.
                 if (TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO != (long)Enumeradores.TipoAgrupador.Caixa)
@@ -660,7 +660,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     }
                     foreach (var filho in filhos)
                     {
-                        filho.LevelHierarquia = tipoGrupoPai.LevelHierarquia + 1;
+                        filho.LevelHierarquia = hierarquiaPai.LevelHierarquia + 1;
 
                         if (TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO == (long)Enumeradores.TipoAgrupador.Caixa
                             || TipoGrupoCache.BuscarGrupo(tipoDoGrupo).CO_SEQ_TIPO_GRUPO == (long)Enumeradores.TipoAgrupador.Paletizacao)
@@ -695,7 +695,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                         // Pai is set to the clicked row only after the documents have been
                         // attached, so the nested documents point to this child row and not to the
                         // clicked parent.
-                        filho.Pai = tipoGrupoPai;
+                        filho.Pai = hierarquiaPai;
                         HierarchycalGrid.Insert(indice, filho);
                         indice++;
                     }
@@ -708,7 +708,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                     //Busca de documentos
                     var filtroDoc = new Agrupador()
                     {
-                        Codigo = (long)tipoGrupoPai.CodigoGrupoFilho
+                        Codigo = (long)hierarquiaPai.CodigoGrupoFilho
                     };
 
                     var docFilhos = _agrupadorService.Filter(
@@ -728,8 +728,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                             DataRemocaoGrupo = item.DT_REMOCAO,
                             CodigoDocumentoGrupo = item.CO_SEQ_DOC_GRUPO,
                             Filhos = new List<Hierarquia>(),
-                            Pai = tipoGrupoPai,
-                            LevelHierarquia = tipoGrupoPai.LevelHierarquia + 1,
+                            Pai = hierarquiaPai,
+                            LevelHierarquia = hierarquiaPai.LevelHierarquia + 1,
                             ControleDataRemocao = false
                         };
 
@@ -759,14 +759,14 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             {
                 // lstObj[1] is the row index of the row being collapsed; it must be parseable and
                 // in range.
-                Hierarquia tipoGrupoPai = HierarchycalGrid[int.Parse(lstObj[1].ToString())];
+                Hierarquia hierarquiaPai = HierarchycalGrid[int.Parse(lstObj[1].ToString())];
                 // A row that reports no children has nothing below it to remove.
-                if (tipoGrupoPai.QuantidadeFilho > 0)
+                if (hierarquiaPai.QuantidadeFilho > 0)
                 {
                     // Rows are matched on the parent's CodigoGrupoGrupo value, not by object
                     // reference. A copy is taken first because removing items from the live
                     // collection while enumerating it would throw.
-                    ObservableCollection<Hierarquia> HierarchycalGridTemp = new ObservableCollection<Hierarquia>(HierarchycalGrid.Where(p => p.Pai != null && p.Pai.CodigoGrupoGrupo == tipoGrupoPai.CodigoGrupoGrupo));
+                    ObservableCollection<Hierarquia> HierarchycalGridTemp = new ObservableCollection<Hierarquia>(HierarchycalGrid.Where(p => p.Pai != null && p.Pai.CodigoGrupoGrupo == hierarquiaPai.CodigoGrupoGrupo));
                     foreach (Hierarquia item in HierarchycalGridTemp)
                         HierarchycalGrid.Remove(item);
                 }

@@ -830,9 +830,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
         private void DefineProdutoByNomeProduto()
         {
-            var produtoNome = string.IsNullOrEmpty(NomeProduto) ? null : Produtos.FirstOrDefault(p => p.NO_PRODUTO == NomeProduto);
-            if (produtoNome != null)
-                Agrupador.CO_PRODUTO = produtoNome.CO_SEQ_PRODUTO;
+            var produtoPeloNome = string.IsNullOrEmpty(NomeProduto) ? null : Produtos.FirstOrDefault(p => p.NO_PRODUTO == NomeProduto);
+            if (produtoPeloNome != null)
+                Agrupador.CO_PRODUTO = produtoPeloNome.CO_SEQ_PRODUTO;
         }
 
         /// <summary>

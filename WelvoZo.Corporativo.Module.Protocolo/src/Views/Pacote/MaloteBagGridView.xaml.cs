@@ -399,10 +399,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             {
                 // Example: a bag with two envelopes produces the header followed by "A, Lote: 1;
                 // B, Lote: 2; ". The result is null when the list is empty.
-                var lstLogSalvar = string.Format("Log de tentativa de registro do Lacre Bag {0}, cadastrado pelo usuário {1}. Malotes neste lacre: ", agrupador.NUMERO_FORMATADO, WelvoZo.Corporativo.Infrastructure.Usuario.UsuarioWPF.GetUser().Login);
+                var log = string.Format("Log de tentativa de registro do Lacre Bag {0}, cadastrado pelo usuário {1}. Malotes neste lacre: ", agrupador.NUMERO_FORMATADO, WelvoZo.Corporativo.Infrastructure.Usuario.UsuarioWPF.GetUser().Login);
                 foreach (TB_MALOTES malote in ListMalotes)
-                    lstLogSalvar += string.Format("{0}, Lote: {1}; ", malote.NUMERO_FORMATADO, malote.NU_LOTE);
-                return lstLogSalvar;
+                    log += string.Format("{0}, Lote: {1}; ", malote.NUMERO_FORMATADO, malote.NU_LOTE);
+                return log;
             }
 
             return null;
