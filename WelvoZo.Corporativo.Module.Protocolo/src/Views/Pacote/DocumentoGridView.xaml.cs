@@ -40,7 +40,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         /// Selection across pages, keyed by CO_SEQ_DOC_GRUPO; row checkboxes are rebuilt from this
         /// list whenever a row header loads.
         /// </summary>
-        private List<RL_DOC_GRUPO> _codigosDocsGrupos = new List<RL_DOC_GRUPO>();
+        private List<RL_DOC_GRUPO> _docsGruposSelecionados = new List<RL_DOC_GRUPO>();
         private ICommand _cmdPesquisar;
 
         public DocumentoGrid()
@@ -95,7 +95,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         {
             // Drops the selection by swapping in a new list; a list reference read earlier through
             // RlsTransfer keeps the old items.
-            _codigosDocsGrupos = new List<RL_DOC_GRUPO>();
+            _docsGruposSelecionados = new List<RL_DOC_GRUPO>();
         }
 
         public void Atualizar()
@@ -188,7 +188,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
                 // IsChecked is set after the handlers are attached, so setting it true below fires
                 // Checked, which sees the item already listed and adds nothing.
                 cb.IsChecked = false;
-                var it = _codigosDocsGrupos.SingleOrDefault(p => p.CO_SEQ_DOC_GRUPO == docGrupo.CO_SEQ_DOC_GRUPO);
+                var it = _docsGruposSelecionados.SingleOrDefault(p => p.CO_SEQ_DOC_GRUPO == docGrupo.CO_SEQ_DOC_GRUPO);
 
                 if (it != null)
                 {
@@ -207,8 +207,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             long coSeq = long.Parse(((CheckBox)sender).Tag.ToString());
             // Single assumes the item is listed; Checked always adds it first, so a duplicate or
             // missing entry would throw here.
-            var it = _codigosDocsGrupos.Single(p => p.CO_SEQ_DOC_GRUPO == coSeq);
-            _codigosDocsGrupos.Remove(it);
+            var it = _docsGruposSelecionados.Single(p => p.CO_SEQ_DOC_GRUPO == coSeq);
+            _docsGruposSelecionados.Remove(it);
         }
 
         private void chkSelecioneItem_Checked(object sender, RoutedEventArgs e)
@@ -218,11 +218,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             // ListaDocs.
             RL_DOC_GRUPO rl = ViewModel.ListaDocs.Single(p => p.CO_SEQ_DOC_GRUPO == coSeqDocGrupo);
 
-            var it = _codigosDocsGrupos.SingleOrDefault(p => p.CO_SEQ_DOC_GRUPO == rl.CO_SEQ_DOC_GRUPO);
+            var it = _docsGruposSelecionados.SingleOrDefault(p => p.CO_SEQ_DOC_GRUPO == rl.CO_SEQ_DOC_GRUPO);
 
             if (it == null)
             {
-                _codigosDocsGrupos.Add(rl);
+                _docsGruposSelecionados.Add(rl);
             }
         }
 
@@ -232,7 +232,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 
         public List<RL_DOC_GRUPO> RlsTransfer
         {
-            get { return _codigosDocsGrupos; }
+            get { return _docsGruposSelecionados; }
         }
 
         public void SelecionarTodos()
@@ -247,10 +247,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
            
             foreach (var rl in ViewModel.ListaDocs.Where(n => !n.DT_REMOCAO.HasValue))
             {
-                var jaSelecionado = _codigosDocsGrupos.SingleOrDefault(p => p.CO_SEQ_DOC_GRUPO == rl.CO_SEQ_DOC_GRUPO);
+                var jaSelecionado = _docsGruposSelecionados.SingleOrDefault(p => p.CO_SEQ_DOC_GRUPO == rl.CO_SEQ_DOC_GRUPO);
                 if (jaSelecionado == null)
                 {
-                    _codigosDocsGrupos.Add(rl); 
+                    _docsGruposSelecionados.Add(rl); 
                 }
             }
 
@@ -298,12 +298,12 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
         {
             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
             {
-            if (_codigosDocsGrupos != null && _codigosDocsGrupos.Count > 0)
+            if (_docsGruposSelecionados != null && _docsGruposSelecionados.Count > 0)
             {  
                     // The list passed is replaced with a new one right after, so the command keeps
                     // the sent items while later picks go to the new list.
-                    this.ViewModel.RemoverDocumentosCmd.Execute(_codigosDocsGrupos);
-                    _codigosDocsGrupos = new List<RL_DOC_GRUPO>(); 
+                    this.ViewModel.RemoverDocumentosCmd.Execute(_docsGruposSelecionados);
+                    _docsGruposSelecionados = new List<RL_DOC_GRUPO>(); 
             }
             }));
         }

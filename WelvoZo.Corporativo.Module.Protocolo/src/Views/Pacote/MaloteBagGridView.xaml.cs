@@ -164,7 +164,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             _logGeralService = logGeralService;
             _empresaService = empresaService;
             // Changing the group reloads the envelopes for it.
-            AgrupadorChanged += MaloteGridViewModel_AgrupadorChanged;
+            AgrupadorChanged += MaloteBagGridViewModel_AgrupadorChanged;
 
             PaginarCMD = new AsyncCommand<int?, string>(Paginar);
             VisualizarMaloteCmd = new Microsoft.Practices.Prism.Commands.DelegateCommand<long?>(VisualizarMalote);
@@ -213,7 +213,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
             PaginarCMD.Execute(null);
         }
 
-        private void MaloteGridViewModel_AgrupadorChanged(object sender, EventArgs e)
+        private void MaloteBagGridViewModel_AgrupadorChanged(object sender, EventArgs e)
         {
             if(Agrupador != null)
             {

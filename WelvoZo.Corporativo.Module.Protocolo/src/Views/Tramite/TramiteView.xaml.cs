@@ -87,7 +87,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Tramite
             view.ViewModel.CarregarTramiteCmd.Execute(null);
         }
 
-        private void imgTeste_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        private void tramiteFilhos_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             ((FrameworkElement) sender).Visibility = ((FrameworkElement) sender).Visibility ==
                                                      Visibility.Visible
