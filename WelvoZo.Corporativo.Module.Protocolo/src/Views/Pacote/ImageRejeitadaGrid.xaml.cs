@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 using System.ComponentModel.Composition;
-using WelvoZo.Corporativo.Module.Protocolo.Views.Pacote;
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
 {

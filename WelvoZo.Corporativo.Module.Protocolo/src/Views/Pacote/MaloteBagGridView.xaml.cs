@@ -8,8 +8,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
     using System.Windows.Controls;
     using Base;
 
-    using WelvoZo.Corporativo.Module.Protocolo;
-
     using Microsoft.Windows.Controls;
     using Microsoft.Windows.Controls.Primitives;
 

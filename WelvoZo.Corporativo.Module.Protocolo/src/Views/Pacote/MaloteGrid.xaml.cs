@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using System.ComponentModel.Composition;
-using WelvoZo.Corporativo.Module.Protocolo.Views.Pacote;
 using WelvoZo.Corporativo.POCO;
 
 namespace WelvoZo.Corporativo.Module.Protocolo.Views.Pacote
