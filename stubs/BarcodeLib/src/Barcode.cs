@@ -12,9 +12,6 @@ namespace BarcodeLib
     {
         UNSPECIFIED,
 
-        /// <summary>The same as UNSPECIFIED, under the spelling that some callers use.</summary>
-        UNSPECFIED = UNSPECIFIED,
-
         CODE128
     }
 

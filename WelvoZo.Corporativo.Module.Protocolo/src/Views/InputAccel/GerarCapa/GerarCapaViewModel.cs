@@ -324,9 +324,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
             int width = Convert.ToInt32(_pdfCapa.PageRectangle.Width / 1.7);
             int height = Convert.ToInt32(_pdfCapa.PageRectangle.Width / 2 / 2.5);
             var align = AlignmentPositions.CENTER;
-            align = AlignmentPositions.CENTER;
-            var encode = TYPE.UNSPECFIED;
-            encode = TYPE.CODE128;
+            var encode = TYPE.CODE128;
             var barcode = new Barcode() { IncludeLabel = false, Alignment = align, RotateFlipType = System.Drawing.RotateFlipType.RotateNoneFlipNone, LabelPosition = LabelPositions.BOTTOMCENTER };
             
             // The barcode encodes the upper-cased type. The QR code encodes TipoDocumento exactly
