@@ -17,6 +17,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
     using WelvoZo.Corporativo.Module.Protocolo.Base;
     using WelvoZo.Corporativo.Module.Protocolo.Views.Pacote;
     using WelvoZo.Corporativo.POCO;
+    using WelvoZo.Corporativo.POCO.Enums;
     using C1.WPF.DataGrid;
     using Microsoft.Windows.Controls;
     using Microsoft.Windows.Controls.Primitives;
@@ -119,7 +120,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 // along with the columns headed "Número da Proposta", "Nome do Segurado" and
                 // "CPF/CNPJ". Header matching relies on Header being non-null for every named
                 // column.
-                case 11:
+                case (int)TipoConferencia.ANALISE_MALOTE_PREV:
                     {
                         foreach (var coluna in this.flxGridDocumentosConferencia.Columns)
                         {
@@ -149,7 +150,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                     }
                 // Code 12 hides the same fixed columns as 11, but drops "Número do Certificado",
                 // "Nome do Participante" and "CPF" instead.
-                case 12:
+                case (int)TipoConferencia.ANALISE_MALOTE_VIDA:
                     {
 
                         foreach (var coluna in this.flxGridDocumentosConferencia.Columns)
