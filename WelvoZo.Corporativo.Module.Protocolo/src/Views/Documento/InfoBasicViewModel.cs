@@ -1296,7 +1296,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
             // Type 1 is used both for the lookup and for NU_TIPO_MALOTE of the new record, so a
             // second call for the same queue and unit finds the record saved by the first.
-            var mal = _maloteService.CapturarMalote(long.Parse(nuMalote), (byte)1);
+            var mal = _maloteService.CapturarMalote(long.Parse(nuMalote), (byte)TipoMalote.CAIXA);
 
                 if (mal == null)
                 {
@@ -1306,15 +1306,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                         DT_CADASTRO = DateTime.Now,
                         NU_LOTE = 9999,
                         NU_MALOTE = long.Parse(nuMalote),
-                        NU_TIPO_MALOTE = 1,
-                        CO_COR = 68,
-                        ST_SITUACAO = ((SituacaoMalote)3).ToStringValue()
+                        NU_TIPO_MALOTE = (byte)TipoMalote.CAIXA,
+                        CO_COR = (byte)Cor.LARANJAESCURO,
+                        ST_SITUACAO = SituacaoMalote.ENVIADO.ToStringValue()
                     };
 
                     _maloteService.Save(malote);
                     // The malote is read back after saving because its CO_SEQ_MALOTE is needed for
                     // the tramite below.
-                    mal = _maloteService.CapturarMalote(long.Parse(nuMalote), (byte)1);
+                    mal = _maloteService.CapturarMalote(long.Parse(nuMalote), (byte)TipoMalote.CAIXA);
                 }
 
                 TB_MALOTES maloteEnvio = new TB_MALOTES()
