@@ -641,11 +641,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         /// </summary>
         private void _ddmDocumentoSelecionado_DragDrop(object source, DragDropEventArgs e)
         {
-            var dragDataItem = (DataGridRow)((DataGridRowPresenter) e.DragSource).Row;
+            var dragDataItem = ((DataGridRowPresenter) e.DragSource).Row;
 
             if (e.DropTarget.GetType() == typeof(DataGridRowPresenter))
             {
-                var dropTargetDataItem = (DataGridRow) ((DataGridRowPresenter) e.DropTarget).Row;
+                var dropTargetDataItem = ((DataGridRowPresenter) e.DropTarget).Row;
 
                 if (dropTargetDataItem != null)
                 {

@@ -44,7 +44,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         {
             get
             {
-                return (ConsultaDocumentoView)base.GetTabContent<ConsultaDocumentoView>();
+                return base.GetTabContent<ConsultaDocumentoView>();
             }
         }
 
@@ -52,7 +52,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         {
             get
             {
-                return (ConsultaFullTextView)base.GetTabContent<ConsultaFullTextView>();
+                return base.GetTabContent<ConsultaFullTextView>();
             }
         }
 

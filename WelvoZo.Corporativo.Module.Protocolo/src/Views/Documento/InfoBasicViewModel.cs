@@ -655,7 +655,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                         {
                             // Tab selection is skipped when the integration tab's own integration
                             // is a KiprevIntegration.
-                            if (!((IntegracaoView)GetTabContent<IntegracaoView>()).ViewModel.DocumentIntegration.GetType().Name.Equals("KiprevIntegration"))
+                            if (!GetTabContent<IntegracaoView>().ViewModel.DocumentIntegration.GetType().Name.Equals("KiprevIntegration"))
                             {
                                 if (IsEdition && !UsuarioWPF.IsAdministrador() && !UsuarioWPF.IsSupervisor())
                                 {

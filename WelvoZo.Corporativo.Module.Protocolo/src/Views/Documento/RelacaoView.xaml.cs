@@ -198,7 +198,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         private void dgrTramiteDocumento_LoadedRowPresenter(object sender, DataGridRowEventArgs e)
         {
             Hierarquia loadedRow = e.Row.DataItem as Hierarquia;
-            if ((loadedRow is Hierarquia) && (loadedRow as Hierarquia).Level == 1)
+            if (loadedRow != null && loadedRow.Level == 1)
             {
                 e.Row.Presenter.Background = System.Windows.Media.Brushes.Transparent;
             }

@@ -250,7 +250,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                     UnidadeFaturamento = unidade;
                     RegraFaturamento = WelvoZo.Corporativo.POCO.Enums.RegraFaturamento.Produto.ToStringValue();
                     UsuarioFaturamento = UsuarioWPF.GetUser().Name;
-                    DocumentoFatura.CO_USUARIO = (decimal)UsuarioWPF.GetUser().CodUsuario;
+                    DocumentoFatura.CO_USUARIO = UsuarioWPF.GetUser().CodUsuario;
                 }
             }
         }
