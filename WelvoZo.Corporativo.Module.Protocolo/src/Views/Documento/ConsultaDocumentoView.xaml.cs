@@ -769,7 +769,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 btn.IsThreeState = false;
                 // No toggle eh passado a linha e nao a mais
                 btn.Tag = e.Row;
-                btn.Content = doc.NUMERO_FORMATADO.ToString();
+                btn.Content = doc.NUMERO_FORMATADO;
                 btn.Click += toggleButton_Click;
                 stkPanel.Children.Add(btn);
             }
@@ -818,7 +818,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             // A document already selected is deselected together with its children. Otherwise it
             // is either passed to the caller (selection mode) or added after VerificaDocumento
             // accepts it.
-            TB_DOCUMENTOS isDocSelecionado = ViewModel.DocumentosSelecionados.FirstOrDefault(c => c.CO_SEQ_DOCUMENTO == long.Parse(coDocumento.ToString()));
+            TB_DOCUMENTOS isDocSelecionado = ViewModel.DocumentosSelecionados.FirstOrDefault(c => c.CO_SEQ_DOCUMENTO == coDocumento);
 
             if (isDocSelecionado == null)
             { 
@@ -871,7 +871,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         {
             long coDocumento = long.Parse(((CheckBox)sender).Tag.ToString());
 
-            if (ViewModel.DocumentosSelecionados.FirstOrDefault(c => c.CO_SEQ_DOCUMENTO == long.Parse(coDocumento.ToString())) != null)
+            if (ViewModel.DocumentosSelecionados.FirstOrDefault(c => c.CO_SEQ_DOCUMENTO == coDocumento) != null)
             {
                 ((CheckBox)sender).IsChecked = true;
             }

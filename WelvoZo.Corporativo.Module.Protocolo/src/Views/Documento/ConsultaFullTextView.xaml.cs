@@ -351,7 +351,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 // The toggle carries its row so that toggleButton_Click can read the row index and
                 // the level.
                 tgBtn.Tag = e.Row;
-                tgBtn.Content = documento.NUMERO_FORMATADO.ToString();
+                tgBtn.Content = documento.NUMERO_FORMATADO;
                 tgBtn.Click += new RoutedEventHandler(toggleButton_Click);
                 stkPanel.Children.Add(tgBtn);
             }
@@ -397,7 +397,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         {
             Int64 coDocumento = Int64.Parse(((CheckBox)sender).Tag.ToString());
 
-            TB_DOCUMENTOS _DocAux = ViewModel.DocumentosSelecionados.FirstOrDefault(c => c.CO_SEQ_DOCUMENTO == Int64.Parse(coDocumento.ToString()));
+            TB_DOCUMENTOS _DocAux = ViewModel.DocumentosSelecionados.FirstOrDefault(c => c.CO_SEQ_DOCUMENTO == coDocumento);
 
             if (_DocAux == null)
             {
@@ -463,7 +463,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         {
             Int64 coDocumento = Int64.Parse(((CheckBox)sender).Tag.ToString());
 
-            TB_DOCUMENTOS _DocAux = ViewModel.DocumentosSelecionados.FirstOrDefault(c => c.CO_SEQ_DOCUMENTO == Int64.Parse(coDocumento.ToString()));
+            TB_DOCUMENTOS _DocAux = ViewModel.DocumentosSelecionados.FirstOrDefault(c => c.CO_SEQ_DOCUMENTO == coDocumento);
 
             if (_DocAux != null)
             {

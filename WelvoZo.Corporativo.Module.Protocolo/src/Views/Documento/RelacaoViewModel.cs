@@ -196,7 +196,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             // group is set.
             if (Agrupador != null && Agrupador.CO_SEQ_GRUPO > 0)
             {
-                AgrupadorHierarquia = _agrupadorService.LoadAgrupadorGroupHierarchy(Convert.ToInt64(Agrupador.CO_SEQ_GRUPO), true);
+                AgrupadorHierarquia = _agrupadorService.LoadAgrupadorGroupHierarchy(Agrupador.CO_SEQ_GRUPO, true);
 
                 if (AgrupadorHierarquia.Filhos != null && AgrupadorHierarquia.Filhos.Count > 0)
                 {
