@@ -406,8 +406,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
                         // Strips the "txt" or "m" prefix to get the metadata id, for example
                         // "txt15" or "m15" both give 15.
-                        short txtId = short.Parse(txt.Name.Replace("txt", "").Replace("m", ""));
-                        ta.CO_SEQ_METADATA = txtId;
+                        ta.CO_SEQ_METADATA = short.Parse(txt.Name.Replace("txt", "").Replace("m", ""));
                         ViewModel.ListaMetasVinc.Add(ta, txt.Text.Limpar());
                     }
                 }
@@ -428,8 +427,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 if (txtDocumento.Text != string.Empty)
                 {
                     // Overwrites the raw document text assigned above with its formatted form.
-                    var documento = txtDocumento.Text.FormataNumeroDocumento();
-                    ViewModel.CodDocumento = documento.ToString();
+                    ViewModel.CodDocumento = txtDocumento.Text.FormataNumeroDocumento().ToString();
                 }
 
                 if (!string.IsNullOrEmpty(txtNumeroAgrupador.Text))
@@ -777,7 +775,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             {
                 header.Content = null;
             }
-            e.Row.HeaderPresenter.Content = stkPanel;
             e.Row.HeaderPresenter.Content = stkPanel;
           
             // Deferred until the header is shown, then re-checks toggles whose label is in

@@ -78,10 +78,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             pnl.HorizontalAlignment = System.Windows.HorizontalAlignment.Center;
 
 
-            Hierarquia hierarquia = loadedRow as Hierarquia;
             // Only rows with children get a toggle; leaf rows keep an empty panel so their header
             // width stays the same.
-            if (hierarquia != null && hierarquia.Filhos.Count > 0)
+            if (loadedRow != null && loadedRow.Filhos.Count > 0)
             {
                 var toggleButton = new System.Windows.Controls.Primitives.ToggleButton();
 

@@ -381,7 +381,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 }
                 else
                 {
-                    capaloteViewModel.PalavraChave = nuAgrupador.ToString().Remove(0, 2); ;
+                    capaloteViewModel.PalavraChave = nuAgrupador.ToString().Remove(0, 2);
                 }
                 // The search runs right away with the values just set.
                 capaloteViewModel.PesquisarCmd.Execute(null);

@@ -473,7 +473,6 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
             {
                 using (PdfStamper pdfStamper = new PdfStamper(pdfReader, ms))
                 {
-                    int Pages = pdfReader.NumberOfPages;
                     // The position is measured from the bottom-left corner of page 1: 110 points
                     // below the top and 125 points in from the right. For a 595 x 842 page this
                     // gives dX = 470 and St = 732.
