@@ -601,9 +601,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
                     // Removing and reinserting the same item makes the bound list redraw the row,
                     // because ObservableCollection does not report changes inside an item.
-                    int x = RlsTipoDocFiltro.IndexOf(rlPro);
-                    RlsTipoDocFiltro.RemoveAt(x);
-                    RlsTipoDocFiltro.Insert(x, rlPro);
+                    int indice = RlsTipoDocFiltro.IndexOf(rlPro);
+                    RlsTipoDocFiltro.RemoveAt(indice);
+                    RlsTipoDocFiltro.Insert(indice, rlPro);
                     RaisePropertyChanged(() => this.RlsTipoDocFiltro);
                     DocsSelecionados.Add(documento);
 
@@ -829,10 +829,10 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 nuAgrupadorTemp = nuAgrupadorTemp.Substring(0, nuAgrupadorTemp.Length - 1);
             }
 
-            int u = 0;
-            if (int.TryParse(nuAgrupadorTemp, out u))
+            int numero = 0;
+            if (int.TryParse(nuAgrupadorTemp, out numero))
             {
-                return u;
+                return numero;
             }
             return 0;
         }

@@ -815,9 +815,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             // A document already selected is deselected together with its children. Otherwise it
             // is either passed to the caller (selection mode) or added after VerificaDocumento
             // accepts it.
-            TB_DOCUMENTOS isDocSelecionado = ViewModel.DocumentosSelecionados.FirstOrDefault(c => c.CO_SEQ_DOCUMENTO == coDocumento);
+            TB_DOCUMENTOS documentoSelecionado = ViewModel.DocumentosSelecionados.FirstOrDefault(c => c.CO_SEQ_DOCUMENTO == coDocumento);
 
-            if (isDocSelecionado == null)
+            if (documentoSelecionado == null)
             { 
                 if (ViewModel.CanSelectDocument)
                 {
@@ -828,9 +828,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
                 //Verificar se o documento ja esta presente na lista de documentos selecionados
                 //se estiver nao inclusive novamente
-                var documento = ViewModel.DocumentosSelecionados.Any(c => c.CO_SEQ_DOCUMENTO == coDocumento);
+                var jaSelecionado = ViewModel.DocumentosSelecionados.Any(c => c.CO_SEQ_DOCUMENTO == coDocumento);
 
-                if (documento)
+                if (jaSelecionado)
                 {
                     return;
                 }   
@@ -856,7 +856,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             }
             else
             {
-                DesabilitarFilhos(isDocSelecionado);
+                DesabilitarFilhos(documentoSelecionado);
                 ViewModel.DocumentosSelecionados.Remove(ViewModel.DocumentosSelecionados.Where(c => c.CO_SEQ_DOCUMENTO == long.Parse(((CheckBox)sender).Tag.ToString())).First());
 
                 ViewModel.LabelBtnPDFs = "Baixar " + ViewModel.DocumentosSelecionados.Count().ToString() + " PDFs";
@@ -949,15 +949,15 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
 
             var row = ((System.Windows.Controls.Primitives.ToggleButton) sender).Tag as DataGridRow;
             var doc = row.DataItem as TB_DOCUMENTOS;
-            object[] gravParemt = new object[2];
-            gravParemt[0] = doc.CO_SEQ_DOCUMENTO;
+            object[] parametros = new object[2];
+            parametros[0] = doc.CO_SEQ_DOCUMENTO;
             var coNome = ((System.Windows.Controls.Primitives.ToggleButton)sender).Content.ToString();
 
             // faz o controle dos nomes dos toggles abertos
             if ((bool)((System.Windows.Controls.Primitives.ToggleButton)sender).IsChecked)
             {
-                gravParemt[1] = row.Index;
-                ViewModel.GeraDocumentoFilhoCmd.Execute(gravParemt);
+                parametros[1] = row.Index;
+                ViewModel.GeraDocumentoFilhoCmd.Execute(parametros);
                 if (!tgBtnsChecked.Contains(coNome))
                 {
                     tgBtnsChecked.Add(coNome);
@@ -965,8 +965,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             }
             else
             {
-                gravParemt[1] = doc.Level;
-                ViewModel.RemoverDocumentoFilhoCmd.Execute(gravParemt);
+                parametros[1] = doc.Level;
+                ViewModel.RemoverDocumentoFilhoCmd.Execute(parametros);
                 DesRegistrarNome(doc.CO_SEQ_DOCUMENTO);
                 if (tgBtnsChecked.Contains(coNome))
                 {

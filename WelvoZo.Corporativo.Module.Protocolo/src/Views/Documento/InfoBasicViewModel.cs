@@ -461,13 +461,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         #region Construtor
 
         [ImportingConstructor]
-        public InfoBasicViewModel(IRegionManager regionManager, IEventAggregator eventAggregator, IProdutoService produtoService, IEmpresaService empresaService, IAgrupadorService agupadorService, IMalotesService maloteService, ITramitacaoService tramiteService, IDocumentoService documentoService)
+        public InfoBasicViewModel(IRegionManager regionManager, IEventAggregator eventAggregator, IProdutoService produtoService, IEmpresaService empresaService, IAgrupadorService agrupadorService, IMalotesService maloteService, ITramitacaoService tramiteService, IDocumentoService documentoService)
         {
             _regionManager = regionManager;
             _eventAggregator = eventAggregator;
             _produtoService = produtoService;
             _empresaService = empresaService;
-            _agrupadorService = agupadorService;
+            _agrupadorService = agrupadorService;
             _maloteService = maloteService;
             _tramiteService = tramiteService;
             _documentoService = documentoService;
@@ -701,11 +701,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                     ((DocNewViewModel)ParentViewModel).ImagensViewModel.ProtocoloViewModel.Limpar();
                     ((DocNewViewModel)ParentViewModel).EditarDocumentoCmd.Execute(Documento);
                     _eventAggregator.GetEvent<ModificarTabEvent>().Publish(new TabEventArgs() { Header = Documento.NUMERO_FORMATADO });
-                    int codSistemaSistema = int.Parse(ConfigurationManager.AppSettings["UsuarioSistema"]);
+                    int codUsuarioSistema = int.Parse(ConfigurationManager.AppSettings["UsuarioSistema"]);
                     // The answer is read now but used only after the package prompt. The "pelo
                     // sistema" text appears when the document was registered by the user from the
                     // UsuarioSistema setting; int.Parse throws if that key is missing.
-                    var message = Microsoft.Windows.Controls.MessageBox.Show(Application.Current.MainWindow, string.Format("Documento já cadastrado{0}! Deseja ser redirecionado para o checklist?", Documento.CO_USUARIO_CADASTRO == codSistemaSistema ? " pelo sistema" : ""), "Documento", MessageBoxButton.YesNo, MessageBoxImage.Question);
+                    var resposta = Microsoft.Windows.Controls.MessageBox.Show(Application.Current.MainWindow, string.Format("Documento já cadastrado{0}! Deseja ser redirecionado para o checklist?", Documento.CO_USUARIO_CADASTRO == codUsuarioSistema ? " pelo sistema" : ""), "Documento", MessageBoxButton.YesNo, MessageBoxImage.Question);
 
                     // Group type 1 is a package; the prompt appears only when no active package
                     // link exists.
@@ -810,7 +810,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                         }
                     }
 
-                    if (message == MessageBoxResult.Yes && !jaExisteDocumentoIntegrado)
+                    if (resposta == MessageBoxResult.Yes && !jaExisteDocumentoIntegrado)
                     {
                         ((DocNewViewModel)ParentViewModel).RedirecionaCheckListCmd.Execute(null);
                     }
@@ -1229,11 +1229,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                     // The prefix goes through int then byte, so "01" becomes 1 and "99" becomes
                     // 99.
                     long nrMaloteNum;
-                    var maoteEnvio = long.TryParse(nrMalote, out nrMaloteNum) ? _maloteService.CapturarMaloteEnvio(nrMaloteNum, byte.Parse(int.Parse(tpEnvelope).ToString())) : null;
+                    var malote = long.TryParse(nrMalote, out nrMaloteNum) ? _maloteService.CapturarMaloteEnvio(nrMaloteNum, byte.Parse(int.Parse(tpEnvelope).ToString())) : null;
 
-                    if (maoteEnvio != null)
+                    if (malote != null)
                     {
-                        MaloteEnvio = maoteEnvio.TB_MALOTE_ENVIO;
+                        MaloteEnvio = malote.TB_MALOTE_ENVIO;
                     }
                     else
                     {

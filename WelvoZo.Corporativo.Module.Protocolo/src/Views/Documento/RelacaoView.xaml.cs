@@ -71,7 +71,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         {
             Hierarquia loadedRow = e.Row.DataItem as Hierarquia;
 
-            DataGridRowHeaderPresenter p = e.Row.HeaderPresenter;
+            DataGridRowHeaderPresenter cabecalho = e.Row.HeaderPresenter;
 
             StackPanel pnl = new StackPanel();
             pnl.Orientation = System.Windows.Controls.Orientation.Horizontal;
@@ -109,7 +109,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             }
             else
             {
-                p.Content = null;
+                cabecalho.Content = null;
             }
 
             e.Row.HeaderPresenter.Content = pnl;
@@ -121,7 +121,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             Hierarquia loadedRow = row.DataItem as Hierarquia;
             // Parameter order is fixed as formatted number, then row index; the expand and
             // collapse commands both take this array.
-            object[] funcJsonParam = new object[]
+            object[] parametros = new object[]
                                  {
                                      loadedRow.NumeroFormatado,
                                      row.Index
@@ -129,9 +129,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
             // IsChecked has already changed by the time Click fires, so true means the row was
             // just expanded.
             if ((sender as System.Windows.Controls.Primitives.ToggleButton).IsChecked == true)
-                ViewModel.GeraAgrupadorFilhoCmd.Execute(funcJsonParam);
+                ViewModel.GeraAgrupadorFilhoCmd.Execute(parametros);
             else
-                ViewModel.RemoveAgrupadorFilhoCmd.Execute(funcJsonParam);
+                ViewModel.RemoveAgrupadorFilhoCmd.Execute(parametros);
         }
 
         private void dgrTramiteDocumento_LoadedCellPresenter(object sender, DataGridCellEventArgs e)
@@ -148,9 +148,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
                 if (item.Level > 0)
                 {
 
-                    var a = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Red);
-                    a.Opacity = 0.1;
-                    e.Cell.Presenter.Background = a;
+                    var fundoVermelho = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Red);
+                    fundoVermelho.Opacity = 0.1;
+                    e.Cell.Presenter.Background = fundoVermelho;
 
                     // Nested rows are shaded by whether their child count is even or odd, not by
                     // their position in the grid.

@@ -158,17 +158,17 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                     }
                     else
                     {
-                        System.Drawing.Bitmap Arquivo;
-                        System.Drawing.Graphics tt;
+                        System.Drawing.Bitmap imagem;
+                        System.Drawing.Graphics grafico;
 
                         if (fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault().ToUpper() == "JPG" || fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault().ToUpper() == "JPEG")
                         {
                             // The stream stays open because the bitmap reads from it for its whole
                             // lifetime; it holds only managed memory.
                             var ms = new MemoryStream(fileData);
-                            Arquivo = (System.Drawing.Bitmap)System.Drawing.Bitmap.FromStream(ms);
+                            imagem = (System.Drawing.Bitmap)System.Drawing.Bitmap.FromStream(ms);
 
-                            tt = System.Drawing.Graphics.FromImage(Arquivo);
+                            grafico = System.Drawing.Graphics.FromImage(imagem);
                         }
                         else
                         {
@@ -180,9 +180,9 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                                 using (var origem = System.Drawing.Image.FromStream(ms))
                                 using (var copia = new System.Drawing.Bitmap(origem))
                                 {
-                                    Arquivo = new System.Drawing.Bitmap(copia);
+                                    imagem = new System.Drawing.Bitmap(copia);
                                 }
-                                tt = System.Drawing.Graphics.FromImage(Arquivo);
+                                grafico = System.Drawing.Graphics.FromImage(imagem);
                             }
                         }
 
@@ -194,7 +194,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                         // The reference is the report description with the literal "relatório
                         // KIPREV" removed, then trimmed. For example, "123 relatório KIPREV" gives
                         // "123". Replace is case-sensitive, so other casings stay in the text.
-                        string metas = ViewModel.RelatorioKiprev.DS_DESCRICAO.Replace("relatório KIPREV", "").Trim();
+                        string referencia = ViewModel.RelatorioKiprev.DS_DESCRICAO.Replace("relatório KIPREV", "").Trim();
 
                         if (fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault().ToUpper() == "JPG" || fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault().ToUpper() == "JPEG")
                         {
@@ -204,7 +204,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                             using (var fonte = new Font("Tahoma", 12))
                             using (var pincel = new SolidBrush(color))
                             {
-                                tt.DrawString(metas, fonte, pincel, new System.Drawing.Point(1080, 205), drawFormat);
+                                grafico.DrawString(referencia, fonte, pincel, new System.Drawing.Point(1080, 205), drawFormat);
                             }
                         }
                         else
@@ -215,16 +215,16 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                             using (var fonte = new Font("Tahoma", 26))
                             using (var pincel = new SolidBrush(color))
                             {
-                                tt.DrawString(metas, fonte, pincel, new System.Drawing.Point(1435, 270), drawFormat);
+                                grafico.DrawString(referencia, fonte, pincel, new System.Drawing.Point(1435, 270), drawFormat);
                             }
                         }
 
                         ImageConverter converter = new ImageConverter();
                         // The stamped bitmap replaces the bytes read from disk, so only the
                         // stamped image is saved.
-                        fileData = (byte[])converter.ConvertTo(Arquivo, typeof(byte[]));
-                        tt.Dispose();
-                        Arquivo.Dispose();
+                        fileData = (byte[])converter.ConvertTo(imagem, typeof(byte[]));
+                        grafico.Dispose();
+                        imagem.Dispose();
                         // DS_EXTENSAO keeps the name's original extension. The description is the
                         // same reference with " Proposta" appended.
                         ViewModel.Arquivo = new TA_DOCUMENTO_ARQUIVO() { DS_EXTENSAO = fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault(), BB_ARQUIVO = fileData, DS_DESCRICAO = ViewModel.RelatorioKiprev.DS_DESCRICAO.Replace("relatório KIPREV", "").Trim() + " Proposta", ST_ATIVO = true };

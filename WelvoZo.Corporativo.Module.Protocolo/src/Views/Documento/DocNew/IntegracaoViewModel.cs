@@ -475,8 +475,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                 {
                     // The position is measured from the bottom-left corner of page 1: 110 points
                     // below the top and 125 points in from the right. For a 595 x 842 page this
-                    // gives dX = 470 and St = 732.
-                    float St = pdfReader.GetPageSize(1).Height - 110;
+                    // gives dX = 470 and dY = 732.
+                    float dY = pdfReader.GetPageSize(1).Height - 110;
                     float dX = pdfReader.GetPageSize(1).Width - 125;
 
                     PdfContentByte cb = pdfStamper.GetOverContent(1);
@@ -495,7 +495,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                         text = string.Empty;
                     }
                     cb.SetFontAndSize(font, 1f);
-                    iTextSharp.text.pdf.ColumnText.ShowTextAligned(cb, iTextSharp.text.Element.ALIGN_TOP, new iTextSharp.text.Phrase(text), dX, St, 0);
+                    iTextSharp.text.pdf.ColumnText.ShowTextAligned(cb, iTextSharp.text.Element.ALIGN_TOP, new iTextSharp.text.Phrase(text), dX, dY, 0);
                 }
 
                 // The bytes are read only after the stamper's using block has closed, because

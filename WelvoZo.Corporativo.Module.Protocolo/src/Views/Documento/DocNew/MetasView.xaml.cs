@@ -285,14 +285,14 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                                 // row is also used. If the transfer row is absent, the lines below
                                 // get null.
                                 RL_DOCUMENTO_METADATA transferencia = this.ViewModel.MetadatasCompleto.FirstOrDefault(m => m.TA_TIPO_METADATA.DS_DESCRICAO_FINAL.Equals("Saldo de Transferencia"));
-                                int indexOfTranfer = this.ViewModel.MetadatasCompleto.IndexOf(transferencia);
+                                int indexOfTransfer = this.ViewModel.MetadatasCompleto.IndexOf(transferencia);
                                 this.ViewModel.MetadatasCompleto.Remove(transferencia);
                                 // For "Migração" the transfer balance is cleared and locked, and
                                 // the migration balance is cleared, masked and unlocked. This is
                                 // the reverse of the "Transferência" branch.
                                 transferencia.Conteudo = "";
                                 transferencia.IsReadOnly = true;
-                                this.ViewModel.MetadatasCompleto.Insert(indexOfTranfer, transferencia);
+                                this.ViewModel.MetadatasCompleto.Insert(indexOfTransfer, transferencia);
 
                                 RL_DOCUMENTO_METADATA migracao = this.ViewModel.MetadatasCompleto.FirstOrDefault(m => m.TA_TIPO_METADATA.DS_DESCRICAO_FINAL.Equals("Saldo de Migração - convênios"));
                                 int indexOfMigracao = this.ViewModel.MetadatasCompleto.IndexOf(migracao);
