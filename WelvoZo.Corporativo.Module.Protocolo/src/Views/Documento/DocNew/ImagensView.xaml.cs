@@ -11,30 +11,30 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
 {
     public partial class ImagensView : DocNewViewBase<ImagensViewModel>
     {
-         private ICommand AbrirViewProcoloImagensCmd;
-         private ICommand DisposeViewProcoloImagensCmd;
+         private ICommand AbrirViewProtocoloImagensCmd;
+         private ICommand DisposeViewProtocoloImagensCmd;
         public ImagensView()
         {
             InitializeComponent();
             this.Loaded += this.ImagensView_Loaded;
 
-            AbrirViewProcoloImagensCmd = new DelegateCommand(this.AbrirViewProcoloImagens);
-            DisposeViewProcoloImagensCmd = new DelegateCommand(this.DisposeViewProcoloImagens);
+            AbrirViewProtocoloImagensCmd = new DelegateCommand(this.AbrirViewProtocoloImagens);
+            DisposeViewProtocoloImagensCmd = new DelegateCommand(this.DisposeViewProtocoloImagens);
 
             // In the designer there is no view model to wire, so the commands and the
             // ProtocoloViewModel link are only set at run time.
             if (!System.ComponentModel.DesignerProperties.GetIsInDesignMode(this))
             {
                 this.SizeChanged += this.ImagensView_SizeChanged;
-                this.ViewModel.AbrirViewProcoloImagensCmd = AbrirViewProcoloImagensCmd;
-                this.ViewModel.DisposeViewProcoloImagensCmd = DisposeViewProcoloImagensCmd;
+                this.ViewModel.AbrirViewProtocoloImagensCmd = AbrirViewProtocoloImagensCmd;
+                this.ViewModel.DisposeViewProtocoloImagensCmd = DisposeViewProtocoloImagensCmd;
                 // The parent view model drives the embedded viewer through this reference, so it
                 // must be set before any document change reaches ImagensViewModel.
                 this.ViewModel.ProtocoloViewModel = protocoloView.ViewModel;
             }
         }
 
-        private void DisposeViewProcoloImagens()
+        private void DisposeViewProtocoloImagens()
         {
             this.protocoloView.Dispose();
         }
@@ -62,7 +62,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
               }));
         }
 
-        private void AbrirViewProcoloImagens()
+        private void AbrirViewProtocoloImagens()
         {
               // Called from the view model's background worker, so all viewer access is marshalled
               // to the UI thread at Background priority.

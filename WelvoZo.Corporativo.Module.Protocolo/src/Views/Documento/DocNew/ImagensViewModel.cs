@@ -17,8 +17,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
 
             private bool _isBusy;
 
-            public ICommand AbrirViewProcoloImagensCmd { get; set; }
-            public ICommand DisposeViewProcoloImagensCmd { get; set; }
+            public ICommand AbrirViewProtocoloImagensCmd { get; set; }
+            public ICommand DisposeViewProtocoloImagensCmd { get; set; }
 
             public bool IsBusy
             {
@@ -64,12 +64,12 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
             /// <summary>
             /// Descarta a tela de Protocolo
             /// </summary>
-            public void DisposeViewProcoloImagens()
+            public void DisposeViewProtocoloImagens()
             {
                   // The command is only set once the view has been built at run time, so this does
                   // nothing before then.
-                  if(DisposeViewProcoloImagensCmd != null)
-                        DisposeViewProcoloImagensCmd.Execute(null);
+                  if(DisposeViewProtocoloImagensCmd != null)
+                        DisposeViewProtocoloImagensCmd.Execute(null);
             }
 
             /// <summary>
@@ -88,13 +88,13 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
             private void bWorker_DoWork(object sender, DoWorkEventArgs e)
             {
                   // The worker takes the Guid from the parent before opening the viewer, because
-                  // AbrirViewProcoloImagens copies it into the viewer's view model.
+                  // AbrirViewProtocoloImagens copies it into the viewer's view model.
                   if (this.ParentViewModel != null)
                         this.Guid = ((DocNewViewModel)ParentViewModel).Guid;
 
                   // Throws if the view has not yet assigned the command; the command itself queues
                   // the work to the UI thread.
-                  AbrirViewProcoloImagensCmd.Execute(null);
+                  AbrirViewProtocoloImagensCmd.Execute(null);
             }
 
             private void bWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
