@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using WelvoZo.Corporativo.Module.Protocolo.Base;
 using WelvoZo.Corporativo.POCO;
 using C1.WPF.FlexGrid;
-using _DocsParent = WelvoZo.Corporativo.POCO.RL_DOCUMENTO_METADATA;
 using Microsoft.Practices.Prism;
 using Microsoft.Windows.Controls;
 using System.Windows.Threading;
@@ -139,7 +138,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
             {
                 // This is an unboxing cast, so Tag must hold a boxed short. Any other numeric type
                 // throws here.
-                _DocsParent documentMeta = this.ViewModel.MetadatasCompleto.FirstOrDefault(p => p.CO_METADATA == (short)((C1MaskedTextBox)sender).Tag);
+                RL_DOCUMENTO_METADATA documentMeta = this.ViewModel.MetadatasCompleto.FirstOrDefault(p => p.CO_METADATA == (short)((C1MaskedTextBox)sender).Tag);
 
                 // The length limit is applied only to fields without a mask, because a mask
                 // already fixes the length.
