@@ -722,17 +722,17 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento
         /// <param name="e">Argumentos do evento.</param>
         private void chkSelecioneItem_Checked(object sender, RoutedEventArgs e)
         {
-            var coSeqDocGrupo = long.Parse(((CheckBox)sender).Tag.ToString());
+            var coSeq = long.Parse(((CheckBox)sender).Tag.ToString());
 
             // Selection is taken from the current page's list, since the checkbox belongs to a row
             // on screen.
-            var rl = this.ViewModel.ListaDocumentos.Single(p => p.CO_SEQ_DOCUMENTO_CONFERENCIA == coSeqDocGrupo);
+            var docConf = this.ViewModel.ListaDocumentos.Single(p => p.CO_SEQ_DOCUMENTO_CONFERENCIA == coSeq);
 
             // Duplicates are skipped. A row can be ticked again by header reload or by
             // SelecionarTodos.
-            if (this._codigosConf.SingleOrDefault(p => p.CO_SEQ_DOCUMENTO_CONFERENCIA == rl.CO_SEQ_DOCUMENTO_CONFERENCIA) == null)
+            if (this._codigosConf.SingleOrDefault(p => p.CO_SEQ_DOCUMENTO_CONFERENCIA == docConf.CO_SEQ_DOCUMENTO_CONFERENCIA) == null)
             {
-                this._codigosConf.Add(rl);
+                this._codigosConf.Add(docConf);
             }
         }
 
