@@ -33,17 +33,21 @@ namespace WelvoZo.Core.Security.Unity
         {
             get
             {
-                // The check runs under a static lock, so only one controller is ever built.
-                // The lock in the constructor is per instance and does not provide that.
-                lock (_instanceLock)
+                // The check is repeated under a static lock, as SistemaBLL.Instancia does, so only
+                // one controller is ever built and a built one is returned without the lock. The
+                // lock in the constructor is per instance and does not provide that.
+                if (_unityControllerSingle == null)
                 {
-                    if (_unityControllerSingle == null)
+                    lock (_instanceLock)
                     {
-                        _unityControllerSingle = new SecurityUnityController();
+                        if (_unityControllerSingle == null)
+                        {
+                            _unityControllerSingle = new SecurityUnityController();
+                        }
                     }
-
-                    return _unityControllerSingle;
                 }
+
+                return _unityControllerSingle;
             }
         }
 
