@@ -747,7 +747,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 return null;
 
             List<TB_MALOTE_ITENS> itensMalote = new List<TB_MALOTE_ITENS>();
-            string chaveLote = malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString();
+            string chaveLote = ChaveLote(malote);
 
             // Only the first pouch of a batch queries the service. Later pouches of the same batch
             // read the cached tuple.
@@ -1007,6 +1007,13 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             return null;
         }
         /// <summary>
+        /// The key of a pouch's batch in distribuicaoLotes: type + "|" + batch, e.g. "1|23".
+        /// </summary>
+        private static string ChaveLote(TB_MALOTES malote)
+        {
+            return malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString();
+        }
+        /// <summary>
         /// Reads only the cache that BuscarDataDistribuicao fills. Pesquisar calls that method
         /// first in the same row initializer, so the entry exists. Returns string.Empty when no
         /// user was found, and null when the user may not see distribution data.
@@ -1016,7 +1023,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
             if (!VerDataDistribuicao)
                 return null;
 
-            string chaveLote = malote.NU_TIPO_MALOTE.ToString() + "|" + malote.NU_LOTE.ToString();
+            string chaveLote = ChaveLote(malote);
             if (distribuicaoLotes.Any(p => p.Item1.Equals(chaveLote) && p.Item2 != null))
             { return distribuicaoLotes.First(p => p.Item1.Equals(chaveLote) && p.Item2 != null).Item2; }
             return string.Empty;
