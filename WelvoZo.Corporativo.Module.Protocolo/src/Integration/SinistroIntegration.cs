@@ -272,11 +272,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
                 DocumentoIntegracao.CO_DOCUMENTO_PAI = coDocumentoPai;
                 DocumentoIntegracao.CO_UNIDADE_ORIGEM = DocumentoPaiSinistro.CO_UNIDADE_ORIGEM;
                 DocumentoIntegracao.ST_ORIGINAL = true;
-                // The document type is left unset if the parent's product has no
-                // "PROCESSO DE SINISTRO" document type.
-                var tipoDocPai = _produtoService.FiltrarRlsProdTipoDoc((int)DocumentoPaiSinistro.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO).Where(p => p.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.Equals("PROCESSO DE SINISTRO")).FirstOrDefault();
-                if (tipoDocPai != null)
-                    DocumentoIntegracao.CO_PROTIPODOC = tipoDocPai.CO_SEQ_PRODUTO_TIPODOC;
+                DefinirTipoDocProcessoSinistro();
 
                 DocumentoIntegracao.TB_DOCUMENTOS_PAI = DocumentoPaiSinistro;
             }
@@ -298,18 +294,20 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
             DocumentoIntegracao.CO_DOCUMENTO_PAI = DocumentoPaiSinistro.CO_SEQ_DOCUMENTO;
             DocumentoIntegracao.CO_UNIDADE_ORIGEM = DocumentoPaiSinistro.CO_UNIDADE_ORIGEM;
             DocumentoIntegracao.ST_ORIGINAL = true;
-            // Like the lottery flow, the type is left unset when the product has no "PROCESSO DE SINISTRO"
-            // type.
-            var tipoDocProposta =
-                _produtoService.FiltrarRlsProdTipoDoc(
-                    (int)DocumentoPaiSinistro.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO)
-                    .Where(
-                        p =>
-                        p.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.Equals("PROCESSO DE SINISTRO")).FirstOrDefault();
-            if (tipoDocProposta != null)
-                DocumentoIntegracao.CO_PROTIPODOC = tipoDocProposta.CO_SEQ_PRODUTO_TIPODOC;
+            DefinirTipoDocProcessoSinistro();
 
             DocumentoIntegracao.TB_DOCUMENTOS_PAI = DocumentoPaiSinistro;
+        }
+
+        /// <summary>
+        /// Gives the new document the "PROCESSO DE SINISTRO" type of the parent's product, for both
+        /// the lottery and the proposal flow; the type is left unset when the product has none.
+        /// </summary>
+        private void DefinirTipoDocProcessoSinistro()
+        {
+            var tipoDoc = _produtoService.FiltrarRlsProdTipoDoc((int)DocumentoPaiSinistro.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO).Where(p => p.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO.Equals("PROCESSO DE SINISTRO")).FirstOrDefault();
+            if (tipoDoc != null)
+                DocumentoIntegracao.CO_PROTIPODOC = tipoDoc.CO_SEQ_PRODUTO_TIPODOC;
         }
 
         public TB_DOCUMENTOS DocumentoPaiSinistro
