@@ -674,7 +674,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 return string.Empty;
             }
 
-            if (UnidadeDestino != null && !UnidadeDestino.ST_ATIVA)
+            if (!UnidadeDestino.ST_ATIVA)
             {
                 Application.Current.Dispatcher.BeginInvoke((Action)delegate
                 {
