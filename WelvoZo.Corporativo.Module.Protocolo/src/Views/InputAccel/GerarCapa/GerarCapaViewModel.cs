@@ -348,25 +348,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.InputAccel.GerarCapa
                 throw new System.ArgumentNullException("bitmap");
             }
 
-            IntPtr hBitmap = bitmap.GetHbitmap();
-            try
-            {
-                bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                    hBitmap,
-                    System.IntPtr.Zero,
-                    System.Windows.Int32Rect.Empty,
-                    System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
-            }
-            finally
-            {
-                DeleteObject(hBitmap);
-            }
+            // The infrastructure's converter frees the GDI handle it makes.
+            bitmapSource = WelvoZo.Corporativo.Infrastructure.Util.Imagem.GetBitmapSource(bitmap);
 
             return bitmapSource;
         }
-
-        [DllImport("gdi32.dll")]
-        private static extern bool DeleteObject(IntPtr hObject);
         #endregion
     }
 }
