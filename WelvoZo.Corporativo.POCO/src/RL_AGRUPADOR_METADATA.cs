@@ -488,7 +488,7 @@ namespace WelvoZo.Corporativo.POCO
             if (this.Obrigatorio && this.Conteudo == null)
                 retorno.AppendLine("Campo obrigatório.");
 
-            else if (this.Conteudo != null && this.Conteudo is string)
+            else if (this.Conteudo is string)
             {
                 if(!string.IsNullOrEmpty(VW_TIPO_METADATA.DS_MASCARA))
                     conteudo = Util.UtilPoco.Limpar(this.Conteudo.ToString(), VW_TIPO_METADATA.DS_MASCARA);
