@@ -253,8 +253,10 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
         void AceitaSolicitacaoPermissaoProduto(object obj)
         {
             // Acts on the request last chosen in PreencheDetalhes; if no detail was opened since
-            // the grid was loaded, the lookup may find nothing.
-            RL_PERMISSAO_PRODUTO objPermissao = ListPermissaoProduto.FirstOrDefault(n => n.CO_SEQ_PERMISSAO == CoSeqPermissao);
+            // the grid was loaded, or Limpar dropped the list, nothing is answered.
+            RL_PERMISSAO_PRODUTO objPermissao = ListPermissaoProduto?.FirstOrDefault(n => n.CO_SEQ_PERMISSAO == CoSeqPermissao);
+            if (objPermissao == null)
+                return;
             // The current user is recorded as the one who answered the request.
             objPermissao.CO_USUARIO_PERMISSIONARIO = UsuarioWPF.GetUser().CodUsuario;
             objPermissao.ST_PERMISSAO = true;
@@ -265,7 +267,9 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
         //Rejeitar solicitação
         public void ReijeitaSolicitacaoPermissaoProduto(object obj)
         {
-            RL_PERMISSAO_PRODUTO objPermissao = ListPermissaoProduto.FirstOrDefault(n => n.CO_SEQ_PERMISSAO == CoSeqPermissao);
+            RL_PERMISSAO_PRODUTO objPermissao = ListPermissaoProduto?.FirstOrDefault(n => n.CO_SEQ_PERMISSAO == CoSeqPermissao);
+            if (objPermissao == null)
+                return;
 
             // The reason typed by the reviewer is saved with the denial; it is not checked for
             // being empty here.
