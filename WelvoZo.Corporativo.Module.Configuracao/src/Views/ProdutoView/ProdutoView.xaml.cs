@@ -130,6 +130,8 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
                     ViewModel.Empresa = unidadeSelecionada.Empresa;
                     ViewModel.Unidade = unidadeSelecionada.Unidade;
                 }
+                // A new search starts on the first page.
+                ViewModel.PgControl.PaginaAtual = 1;
                 ViewModel.PesquisarCmd.Execute(null);
             }
         }

@@ -228,8 +228,8 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
 
         string Pesquisar(string str)
         {
-            // Uses the page already stored in PgControl, so a search always fetches that page
-            // rather than resetting to page 1.
+            // Uses the page already stored in PgControl: the pager stores the chosen page, and
+            // the view resets it to 1 before a fresh search.
             PreencherFiltros(PgControl.PaginaAtual);
 
             return str;
