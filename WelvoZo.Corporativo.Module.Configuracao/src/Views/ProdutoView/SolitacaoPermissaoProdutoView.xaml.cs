@@ -76,6 +76,8 @@ namespace WelvoZo.Corporativo.Module.Configuracao.Views.ProdutoView
              if (ValidaCampos())
              {
                  busyIndicator1.IsBusy = true;
+                 // A new search starts on the first page.
+                 this.ViewModel.PgControl.PaginaAtual = 1;
                  this.ViewModel.PreencheGridCmd.Execute("");
              }
          }
