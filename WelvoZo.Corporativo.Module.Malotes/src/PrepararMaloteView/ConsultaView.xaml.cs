@@ -132,12 +132,16 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.PrepararMaloteView
                 return;
             }
 
-            if (UsuarioWPF.IsOperadorMalote() && txtFila.Text.Length > 0)
+            if (UsuarioWPF.IsOperadorMalote())
             {
                 var fila = 0;
                 if (int.TryParse(txtFila.Text, out fila))
                 {
                     ViewModel.CoFila = fila;
+                }
+                else
+                {
+                    ViewModel.CoFila = null;
                 }
 
                 // MaloteVazio is null rather than false when unchecked, so the search then does
