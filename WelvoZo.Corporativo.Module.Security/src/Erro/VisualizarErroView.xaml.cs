@@ -28,8 +28,8 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Erro
         /// </summary>
         private void btnPesquisar_Click(object sender, RoutedEventArgs e)
         {
-            // The pickers are bound to the ViewModel's dates, so ValidaCampos compares the
-            // dates chosen on screen.
+            // ValidaCampos compares the pickers' dates, since a search without the period leaves
+            // the ViewModel's dates null while the pickers still show theirs.
             if (ValidaCampos())
             {
                 if (this.ckbPeriodo.IsChecked == false)
@@ -145,7 +145,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Erro
 
             // A lifted comparison on DateTime? is false when either date is null, so nulls never
             // produce this message.
-            if (this.ViewModel.DataInicial > this.ViewModel.DataFinal)
+            if (this.cbDataInicial.Value > this.cbDataFinal.Value)
             {
                 if (ckbPeriodo.IsChecked == true)
                 {
