@@ -39,10 +39,10 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Erro
                 }
                 else
                 {
-                    // DateTime.Parse throws on empty or unparseable text, for example after Limpar
-                    // clears the pickers.
-                    this.ViewModel.DataInicial = DateTime.Parse(cbDataInicial.Text);
-                    this.ViewModel.DataFinal = DateTime.Parse(cbDataFinal.Text);
+                    // A picker left empty, for example after Limpar clears the pickers, passes null
+                    // for its date, as an unticked period does for both.
+                    this.ViewModel.DataInicial = cbDataInicial.Value;
+                    this.ViewModel.DataFinal = cbDataFinal.Value;
                 }
                 this.ViewModel.PesquisarCmd.Execute(null);
                 // The pager receives the PaginacaoControl only after the search, because
