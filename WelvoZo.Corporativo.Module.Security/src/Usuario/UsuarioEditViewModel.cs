@@ -353,9 +353,9 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
             {
                 var unidade = _empresaService.CapturarUnidade((short)uni);
 
-                // The main unit is kept in Unidade and is not listed as an extra unit. Unidade
-                // must already be set, so Editar loads it before calling this.
-                if (unidade.CO_SEQ_UNIDADE != Unidade.CO_SEQ_UNIDADE)
+                // The main unit is kept in Unidade and is not listed as an extra unit. Editar loads
+                // it before calling this; a user with no main unit has every unit listed.
+                if (Unidade == null || unidade.CO_SEQ_UNIDADE != Unidade.CO_SEQ_UNIDADE)
                 {
                     ListUsuarioUnidade.Add(new UsuarioUnidade
                     {
@@ -517,15 +517,19 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
         }
         private void TransferUsuarioUnidade(object coUnidade)
         {
-            // Transfer swaps roles: the chosen extra unit leaves the list, the current main unit
-            // joins it, and the chosen one then becomes the main unit along with its company.
+            // Transfer swaps roles: the chosen extra unit leaves the list, the current main unit,
+            // if any, joins it, and the chosen one then becomes the main unit along with its
+            // company.
             ListUsuarioUnidade.Remove(ListUsuarioUnidade.Single(p => p.IdUnidade == int.Parse(coUnidade.ToString())));
-            ListUsuarioUnidade.Add(new UsuarioUnidade
-                       {
-                           IdUnidade = Unidade.CO_SEQ_UNIDADE,
-                           NomeUnidade = Unidade.DS_NOME_FINAL,
-                           NomeEmpresa = Unidade.TB_EMPRESA.DS_NOME_EMPRESA
-                       });
+            if (Unidade != null)
+            {
+                ListUsuarioUnidade.Add(new UsuarioUnidade
+                           {
+                               IdUnidade = Unidade.CO_SEQ_UNIDADE,
+                               NomeUnidade = Unidade.DS_NOME_FINAL,
+                               NomeEmpresa = Unidade.TB_EMPRESA.DS_NOME_EMPRESA
+                           });
+            }
 
             var unidade = _empresaService.CapturarUnidade(short.Parse(coUnidade.ToString()));
 
