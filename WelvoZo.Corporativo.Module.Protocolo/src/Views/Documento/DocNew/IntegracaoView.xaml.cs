@@ -194,7 +194,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                         // The reference is the report description with the literal "relatório
                         // KIPREV" removed, then trimmed. For example, "123 relatório KIPREV" gives
                         // "123". Replace is case-sensitive, so other casings stay in the text.
-                        string referencia = ViewModel.RelatorioKiprev.DS_DESCRICAO.Replace("relatório KIPREV", "").Trim();
+                        // Without a report, which only printing off lets through, it is empty.
+                        string referencia = ViewModel.RelatorioKiprev != null ? ViewModel.RelatorioKiprev.DS_DESCRICAO.Replace("relatório KIPREV", "").Trim() : string.Empty;
 
                         if (fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault().ToUpper() == "JPG" || fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault().ToUpper() == "JPEG")
                         {
@@ -227,7 +228,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Documento.DocNew
                         imagem.Dispose();
                         // DS_EXTENSAO keeps the name's original extension. The description is the
                         // same reference with " Proposta" appended.
-                        ViewModel.Arquivo = new TA_DOCUMENTO_ARQUIVO() { DS_EXTENSAO = fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault(), BB_ARQUIVO = fileData, DS_DESCRICAO = ViewModel.RelatorioKiprev.DS_DESCRICAO.Replace("relatório KIPREV", "").Trim() + " Proposta", ST_ATIVO = true };
+                        ViewModel.Arquivo = new TA_DOCUMENTO_ARQUIVO() { DS_EXTENSAO = fpArquivoProposta.SelectedFileName.Split('.').LastOrDefault(), BB_ARQUIVO = fileData, DS_DESCRICAO = referencia + " Proposta", ST_ATIVO = true };
                         ViewModel.SalvarArquivoPropostaCmd.Execute(null);
                     }
                     // The picker is emptied after each accepted file, including PDFs, so a
