@@ -107,8 +107,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Integration
         public void DoWork()
         {
             // A fresh entity per run; only CO_PROTIPODOC is set on it, and only when extraction
-            // reaches the end.
+            // reaches the end. The fields, company and unit read from an earlier PDF go too.
             DocumentoIntegracao = new TB_DOCUMENTOS();
+            Metadados = new List<RL_DOCUMENTO_METADATA>();
+            Unidade = null;
+            Empresa = null;
 
             ExtrairTextoPdf();
         }
