@@ -61,7 +61,9 @@ namespace WelvoZo.Corporativo.POCO.Tests
             Assert.Equal("R. A, Centro, X", EnderecoFormat.MontarEnderecoCompleto("R. A", null, "Centro", "X"));
             Assert.Equal("R. A, 10, X", EnderecoFormat.MontarEnderecoCompleto("R. A", "10", "", "X"));
             Assert.Equal("R. A, 10, Centro", EnderecoFormat.MontarEnderecoCompleto("R. A", "10", "Centro", null));
-            Assert.Equal("R. A", EnderecoFormat.MontarEnderecoCompleto("R. A", "10", null, null));
+            Assert.Equal("R. A, X", EnderecoFormat.MontarEnderecoCompleto("R. A", "", null, "X"));
+            Assert.Equal("R. A, 10", EnderecoFormat.MontarEnderecoCompleto("R. A", "10", null, null));
+            Assert.Equal("R. A", EnderecoFormat.MontarEnderecoCompleto("R. A", null, "", null));
             Assert.Equal(string.Empty, EnderecoFormat.MontarEnderecoCompleto(null, "10", "Centro", "X"));
         }
 

@@ -2,7 +2,7 @@ using System;
 namespace WelvoZo.Corporativo.POCO.Common
 {
     /// <summary>
-    /// Joins address parts with ", " and skips empty parts only in the cases handled below.
+    /// Joins address parts with ", " and skips the empty ones.
     /// </summary>
     public static class EnderecoFormat
     {
@@ -43,10 +43,9 @@ namespace WelvoZo.Corporativo.POCO.Common
                 }
                 else
                 {
-                    // Two or more of the other parts are empty, so only endereco is returned.
-                    // complemento "10" with bairro and cidade empty gives "R. A", and the "10" is
-                    // dropped.
-                    return endereco;
+                    // Two or more of the other parts are empty: the filled ones still follow
+                    // endereco, so complemento "10" with bairro and cidade empty gives "R. A, 10".
+                    return string.Join(", ", Array.FindAll(new[] { endereco, complemento, bairro, cidade }, p => !string.IsNullOrEmpty(p)));
                 }
             }
             else
