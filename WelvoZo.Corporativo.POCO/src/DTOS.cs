@@ -640,10 +640,10 @@ namespace WelvoZo.Corporativo.POCO
                 {
                     // The second digit is taken over the number with the first digit appended.
                     // With CoDocumento 123 and first digit d, it is computed from "123d" parsed as
-                    // an int. The output is "DC000000123-" followed by d and then that second
-                    // digit.
+                    // a long, as a nine-digit number with its digit can pass the int range. The
+                    // output is "DC000000123-" followed by d and then that second digit.
                     var ultimoDigito = PocoUtil.CapturarDigito((int)CoDocumento);
-                    int numeroComDigito = int.Parse(string.Format("{0}{1}", CoDocumento.ToString(), ultimoDigito.ToString()));
+                    long numeroComDigito = long.Parse(string.Format("{0}{1}", CoDocumento.ToString(), ultimoDigito.ToString()));
                     int ultimoDigito2 = PocoUtil.CapturarDigito(numeroComDigito);
                     _nuFormatado = string.Format("DC{0}-{1}{2}", CoDocumento.ToString().PadLeft(9, '0'), ultimoDigito, ultimoDigito2);
                 }

@@ -169,6 +169,8 @@ namespace WelvoZo.Corporativo.POCO.Tests
         public void FormattedNumbers()
         {
             Assert.Equal("DC000001234-" + PocoUtil.CapturarDigito(1234), new TB_DOCUMENTOS { CO_SEQ_DOCUMENTO = 1234 }.NUMERO_FORMATADO);
+            // 214748365 with its digit 0 is past the int range; the second digit is taken over it.
+            Assert.Equal("DC214748365-01", new FiltraDocsProcTOB { CoDocumento = 214748365 }.NUMERO_FORMATADO);
 
             Assert.Equal("CX000000123-6", new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.CAIXA }.NUMERO_FORMATADO);
             Assert.Equal("PC000000123-6", new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.PACOTE }.NUMERO_FORMATADO);
