@@ -34,6 +34,8 @@ namespace WelvoZo.Corporativo.POCO.Tests
             Assert.False(UtilPoco.VerificarDigitoCPFCNPJ("52998224724"));
             Assert.False(UtilPoco.VerificarDigitoCPFCNPJ("11111111111"));
             Assert.False(UtilPoco.VerificarDigitoCPFCNPJ("+5299822472"));
+            Assert.True(UtilPoco.VerificarDigitoCPFCNPJ("11222333000181"));
+            Assert.False(UtilPoco.VerificarDigitoCPFCNPJ("11222333000182"));
             Assert.True(UtilPoco.ValidaCnpj("11.222.333/0001-81"));
             Assert.False(UtilPoco.ValidaCnpj("11222333000182"));
             Assert.False(UtilPoco.ValidaCnpj("1122233300018"));

@@ -214,7 +214,8 @@ namespace WelvoZo.Corporativo.POCO.Util
                     soma += (int.Parse(num[i].ToString()) * digit);
                 }
                 digit--;
-                if (digit == -1)
+                // A CNPJ's weights run 9..2 and start again; a CPF's 9..0 run never wraps.
+                if (digit == (num.Length == 14 ? 1 : -1))
                 {
                     digit = 9;
                 }
