@@ -41,6 +41,21 @@ namespace WelvoZo.Printers.Zebra.Tests
                 + "^RS4^RFR,E,2^FDABCD^FS^XZ", zpl);
         }
 
+        [Fact]
+        public void SecondRunSendsOnlyTheNextLabel()
+        {
+            var labels = PrinterListener.Receive(0, 2, port =>
+            {
+                var printer = new ZPLPrinter("127.0.0.1", port);
+                printer.Commands.Add(new ChangeInternationalFont(InternationalFont.US2));
+                printer.Run();
+                printer.Commands.Add(new ChangeInternationalFont(InternationalFont.BR));
+                printer.Run();
+            });
+
+            Assert.Equal(new[] { "^XA^CI1^XZ", "^XA^CI28^XZ" }, labels);
+        }
+
         [Theory]
         [InlineData("", 9100)]
         [InlineData("127.0.0.1", 0)]

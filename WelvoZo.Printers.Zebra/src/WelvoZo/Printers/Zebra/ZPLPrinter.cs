@@ -9,7 +9,8 @@ namespace WelvoZo.Printers.Zebra
 {
     /// <summary>
     /// Collects the label's commands and sends the assembled text to one printer over TCP. The
-    /// command list always starts with the StartFormat added by the constructor.
+    /// command list always starts with the StartFormat added by the constructor, and again after
+    /// each Run that completes.
     /// </summary>
     public class ZPLPrinter
     {
@@ -67,7 +68,8 @@ namespace WelvoZo.Printers.Zebra
         /// <summary>
         /// Adds the end-of-format command, validates the address, then runs each command in list
         /// order and joins their text. The order of Commands is the order on the label. When
-        /// IsPrinterActive is false, the text is only kept in ZPLCommand.
+        /// IsPrinterActive is false, the text is only kept in ZPLCommand. ZPLCommand holds this
+        /// label alone, and Commands starts over for the next one.
         /// </summary>
         public void Run()
         {
@@ -78,6 +80,7 @@ namespace WelvoZo.Printers.Zebra
             Validate();
 
             //Processa/Montar toda a Label.
+            ZPLCommand.Clear();
             foreach (ICommand c in Commands)
             {
                 // Run builds a command's text, so it has to come before ZPLCommand is read.
@@ -89,6 +92,8 @@ namespace WelvoZo.Printers.Zebra
             {
                 Print();
             }
+
+            Commands = new List<ICommand> { new StartFormat() };
         }
 
         /// <summary>
