@@ -1309,8 +1309,8 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
         private static string MontarEnderecoCompleto(string endereco, string complemento, string bairro, string cidade)
         {
             // With no street the whole address is empty. Otherwise empty parts are left out, e.g.
-            // ("Rua A", "", "Centro", "Recife") gives "Rua A, Centro, Recife". Combinations not
-            // covered here fall back to the street alone.
+            // ("Rua A", "", "Centro", "Recife") gives "Rua A, Centro, Recife", and ("Rua A", "",
+            // "", "Recife") gives "Rua A, Recife".
             if (string.IsNullOrEmpty(endereco)) return string.Empty;
 
             if (!String.IsNullOrEmpty(complemento) && !String.IsNullOrEmpty(bairro) && !String.IsNullOrEmpty(cidade))
@@ -1333,7 +1333,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                 return string.Format("{0}, {1}, {2}", endereco, complemento, bairro);
             }
 
-            return endereco;
+            return string.Join(", ", Array.FindAll(new[] { endereco, complemento, bairro, cidade }, p => !string.IsNullOrEmpty(p)));
         }
 
         /// <summary>

@@ -939,14 +939,14 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         /// <summary>
         /// Builds "PC" + the sequence padded to 9 digits + "-" + a check digit on the sequence + a
         /// check digit on the sequence with that first digit appended. For example, sequence 123
-        /// with digits 4 and 7 gives "PC000000123-47". The int.Parse overflows once the sequence
-        /// has 10 digits, because the appended digit makes the number too large for an int.
+        /// with digits 4 and 7 gives "PC000000123-47". The number with its digit appended is parsed
+        /// as a long, as from a nine-digit sequence on it passes the int range.
         /// </summary>
         private string MontarNumeroPacote(TB_AGRUPADOR agrupador)
         {
             var coSeqGrupo = agrupador.CO_SEQ_GRUPO.ToString().PadLeft(9, '0');
             var digitoVerificador = DigitoVerificador.CapturarDigito(agrupador.CO_SEQ_GRUPO);
-            var digitoGeral = DigitoVerificador.CapturarDigito(int.Parse(agrupador.CO_SEQ_GRUPO.ToString() + digitoVerificador.ToString()));
+            var digitoGeral = DigitoVerificador.CapturarDigito(long.Parse(agrupador.CO_SEQ_GRUPO.ToString() + digitoVerificador.ToString()));
 
             return string.Format("PC{0}-{1}{2}", coSeqGrupo, digitoVerificador, digitoGeral);
         }
