@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using Microsoft.Practices.Prism.Commands;
+using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.ServiceLocation;
+using WelvoZo.Corporativo.Controls.Views;
+using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.POCO;
 using WelvoZo.Corporativo.ServiceClient.ProdutoService;
 using Xunit;
@@ -33,6 +38,24 @@ namespace WelvoZo.Corporativo.Controls.Tests
 
             Assert.Equal(new[] { "NOTA" }, TipoDocumentoCache.NomeTiposDocs(1, 7));
             Assert.Equal("NOTA", TipoDocumentoCache.GetTipoDoc(1, 7, "NOTA").DS_TIPO_DOCUMENTO);
+        }
+
+        [Fact]
+        public void OldPicker_TakesASelectRequestOnlyInTheInstanceThatSubscribes()
+        {
+            var eventos = new EventAggregator();
+            var seletor = new TipoDocumentoAntigoViewModel(null, null, eventos) { SubscribeEvent = true, AtualizarCMD = new DelegateCommand(() => { }) };
+            var outro = new TipoDocumentoAntigoViewModel(null, null, eventos) { AtualizarCMD = new DelegateCommand(() => { }) };
+            Guid guidOutro = Guid.NewGuid();
+            outro.GUID = guidOutro;
+            var pedido = new ProdutoTipoDocumentoEventArgs { GUID = Guid.NewGuid(), Produto = new TB_PRODUTO { CO_SEQ_PRODUTO = 7 } };
+
+            eventos.GetEvent<ProdutoTipoDocumentoOldSelectEvent>().Publish(pedido);
+
+            Assert.Equal(pedido.GUID, seletor.GUID);
+            Assert.Equal(new[] { "NOTA" }, seletor.ProdutoTipoDocumentosPais.Select(r => r.TB_TIPO_DOCUMENTO.DS_TIPO_DOCUMENTO));
+            Assert.Equal(guidOutro, outro.GUID);
+            Assert.Null(outro.ItemsSource);
         }
 
         private sealed class Locator : ServiceLocatorImplBase

@@ -18,7 +18,7 @@ namespace WelvoZo.Corporativo.Controls.Views
 {
     /// <summary>
     /// NonShared gives each import its own instance. Each instance subscribes to the select event
-    /// in its constructor.
+    /// in its constructor, and takes it only while SubscribeEvent is set.
     /// </summary>
     [Export(typeof(TipoDocumentoAntigoViewModel))]
     [PartCreationPolicy(CreationPolicy.NonShared)]
@@ -162,9 +162,10 @@ namespace WelvoZo.Corporativo.Controls.Views
             GeraDocumentoFilhoCmd = new DelegateCommand<object>(GeraDocumentoFilho);
             RemoverDocumentoFilhoCmd = new DelegateCommand<object>(RemoverDocumentoFilho);
             FecharCMD = new DelegateCommand(Fechar);
-            // Every instance receives each select request. The GUID stored from the request is
-            // what tells the replies apart.
-            _eventAggregator.GetEvent<ProdutoTipoDocumentoOldSelectEvent>().Subscribe(OnTipoDocumentoSelect);
+            // Only an instance whose view sets SubscribeEvent (the shell's picker) takes the select
+            // requests, so other instances keep their own GUID and tree. The GUID stored from the
+            // request is what tells the replies apart.
+            _eventAggregator.GetEvent<ProdutoTipoDocumentoOldSelectEvent>().Subscribe(OnTipoDocumentoSelect, ThreadOption.PublisherThread, false, p => SubscribeEvent);
         }
 
         private void Fechar()
