@@ -64,9 +64,12 @@ namespace WelvoZo.Corporativo.Controls
                             txtPage.Items.Add(cbi);
                         }
 
+                        // The assigned page is selected, so the selection handler finds it unchanged
+                        // and neither resets it to 1 nor reloads; a page outside the list still goes
+                        // to page 1 with a reload.
                         if (txtPage.Items.Count > 0)
                         {
-                            txtPage.SelectedItem = txtPage.Items[0];
+                            txtPage.SelectedItem = txtPage.Items[_pgControl.PaginaAtual > 0 && _pgControl.PaginaAtual <= txtPage.Items.Count ? _pgControl.PaginaAtual - 1 : 0];
                         }
 
                         if (RecarregarSempre && txtPage.Items.Count > 0)
