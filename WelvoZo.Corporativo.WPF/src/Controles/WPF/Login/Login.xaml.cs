@@ -869,6 +869,13 @@ namespace WelvoZo.Controles.WPF.Login
 
         private void btnConfirmarTrocaSenha_Click(object sender, RoutedEventArgs e)
         {
+            // An empty new password is not saved; the panel stays open for another try.
+            if (String.IsNullOrEmpty(txtNova.Password))
+            {
+                MessageBox.Show(string.Format(ResourcesControles.VALIDACAO_001, "nova senha"), "Alerta", MessageBoxButton.OK, MessageBoxImage.Warning);
+                return;
+            }
+
             if (txtNova.Password.Equals(txtRepetir.Password))
             {
                 currentUser.DS_HASH = Encriptador.CriarHash(txtNova.Password);
