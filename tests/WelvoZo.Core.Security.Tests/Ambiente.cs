@@ -14,6 +14,7 @@ namespace WelvoZo.Core.Security.Tests
     public class Ambiente : IDisposable
     {
         private SiteHost _site;
+        private SiteHost _siteEmail;
 
         public Servidor Servidor { get; private set; }
 
@@ -27,6 +28,33 @@ namespace WelvoZo.Core.Security.Tests
         public SiteHost Site
         {
             get { return _site ?? (_site = SiteHost.Iniciar(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "site"))); }
+        }
+
+        /// <summary>
+        /// A copy of the example site whose web.config also names the e-mail update page
+        /// (CLAuthentication.AtualizaEmailUrl), started on first use.
+        /// </summary>
+        public SiteHost SiteComAtualizacaoDeEmail
+        {
+            get
+            {
+                if (_siteEmail == null)
+                {
+                    string origem = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "site");
+                    string pasta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "site-email");
+                    foreach (string arquivo in Directory.GetFiles(origem, "*", SearchOption.AllDirectories))
+                    {
+                        string destino = pasta + arquivo.Substring(origem.Length);
+                        Directory.CreateDirectory(Path.GetDirectoryName(destino));
+                        File.Copy(arquivo, destino, true);
+                    }
+                    string config = Path.Combine(pasta, "web.config");
+                    File.WriteAllText(config, File.ReadAllText(config).Replace("<appSettings>",
+                        "<appSettings>\n    <add key=\"CLAuthentication.AtualizaEmailUrl\" value=\"AtualizaEmail.aspx\" />"));
+                    _siteEmail = SiteHost.Iniciar(pasta);
+                }
+                return _siteEmail;
+            }
         }
 
         public bool Registrou(decimal coUsuario, string acao)

@@ -78,11 +78,15 @@ namespace WelvoZo.Core.Security.Tests
             }
             try
             {
-                Resposta resposta = _ambiente.Site.Enviar("GET", "/Default.aspx", "", null, cookie);
-                Assert.Equal(302, resposta.Status);
-                string[] destino = resposta.Cabecalhos["Location"].Split('?');
-                Assert.EndsWith("/Login.aspx", destino[0]);
-                Assert.Equal("msg=Sessão expirada, usuário logado em outra máquina!;", Encriptador.Decriptar(destino[1]));
+                // A user with a valid e-mail has the session check whether the site names an e-mail update page or not.
+                foreach (SiteHost site in new[] { _ambiente.Site, _ambiente.SiteComAtualizacaoDeEmail })
+                {
+                    Resposta resposta = site.Enviar("GET", "/Default.aspx", "", null, cookie);
+                    Assert.Equal(302, resposta.Status);
+                    string[] destino = resposta.Cabecalhos["Location"].Split('?');
+                    Assert.EndsWith("/Login.aspx", destino[0]);
+                    Assert.Equal("msg=Sessão expirada, usuário logado em outra máquina!;", Encriptador.Decriptar(destino[1]));
+                }
             }
             finally
             {

@@ -174,29 +174,27 @@ namespace WelvoZo.Core.Security.Modules
                     }
 
                     // Usuário com o email invalido ou em branco
-                    if (ConfigurationManager.AppSettings[CHAVE_URL_ATUALIZACAOEMAIL] != null)
+                    // An empty e-mail or one containing "mailto@" counts as invalid and sends
+                    // the user to the update page; any other user has the session check below.
+                    if (ConfigurationManager.AppSettings[CHAVE_URL_ATUALIZACAOEMAIL] != null &&
+                        (string.IsNullOrEmpty(((CLIdentity)principal.Identity).Email) ||
+                         ((CLIdentity)principal.Identity).Email.Contains("mailto@")))
                     {
-                        // An empty e-mail or one containing "mailto@" counts as invalid and sends
-                        // the user to the update page.
-                        if (string.IsNullOrEmpty(((CLIdentity)principal.Identity).Email) ||
-                            ((CLIdentity)principal.Identity).Email.Contains("mailto@"))
-                        {
-                            decimal codUsuario = ((CLIdentity)principal.Identity).CodUsuario;
-                            QueryString queryString = new QueryString();
-                            queryString.Add("id_usuario", codUsuario.ToString());
-                            queryString.Add("LoginUrl", UrlPaginaLogin(loginUrl));
+                        decimal codUsuario = ((CLIdentity)principal.Identity).CodUsuario;
+                        QueryString queryString = new QueryString();
+                        queryString.Add("id_usuario", codUsuario.ToString());
+                        queryString.Add("LoginUrl", UrlPaginaLogin(loginUrl));
 
-                            string responseEmailUrl = ConfigurationManager.AppSettings[CHAVE_URL_ATUALIZACAOEMAIL];
-                            if (string.IsNullOrEmpty(responseEmailUrl))
-                            {
-                                throw new Exception(
-                                    "A chave CLAuthentication.AtualizaEmailUrl com a URL de atualização de e-mail não está configurada no web.config");
-                            }
-                            if (httpRequest.Url.AbsoluteUri.Contains(responseEmailUrl) == false)
-                            {
-                                httpResponse.Redirect(string.Format("{0}{1}", responseEmailUrl, queryString.ToString()), true);
-                                return;
-                            }
+                        string responseEmailUrl = ConfigurationManager.AppSettings[CHAVE_URL_ATUALIZACAOEMAIL];
+                        if (string.IsNullOrEmpty(responseEmailUrl))
+                        {
+                            throw new Exception(
+                                "A chave CLAuthentication.AtualizaEmailUrl com a URL de atualização de e-mail não está configurada no web.config");
+                        }
+                        if (httpRequest.Url.AbsoluteUri.Contains(responseEmailUrl) == false)
+                        {
+                            httpResponse.Redirect(string.Format("{0}{1}", responseEmailUrl, queryString.ToString()), true);
+                            return;
                         }
                     }
                     else
