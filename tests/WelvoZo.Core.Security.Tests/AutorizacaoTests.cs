@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using WelvoZo.Core.Security.TOB;
 using Xunit;
@@ -38,6 +40,32 @@ namespace WelvoZo.Core.Security.Tests
             Assert.Equal(new[] { 11m }, form.RolesList);
             Assert.Equal(new[] { "Cadastros", "Administração" }, sistema.Menus.Select(m => m.DS_NOME));
             Assert.Equal("/Default.aspx", sistema.Menus[0].TB_MENU1.Single(m => m.CO_SEQ_MENU == 2).TB_RECURSO.DS_URL);
+        }
+
+        [Fact]
+        public void AplicacaoWcfCarregaOSistemaSemRecursos()
+        {
+            // The test's settings with CLAuthentication.TipoAplicacao = WCF, in a domain of their own.
+            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wcf.config");
+            File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Replace("<appSettings>",
+                "<appSettings>\n    <add key=\"CLAuthentication.TipoAplicacao\" value=\"WCF\" />"));
+            AppDomain dominio = AppDomain.CreateDomain("wcf", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                dominio.DoCallBack(CarregarSistema);
+                Assert.Equal("WCF 62 0", dominio.GetData("sistema"));
+            }
+            finally
+            {
+                AppDomain.Unload(dominio);
+            }
+        }
+
+        private static void CarregarSistema()
+        {
+            var sistema = Autorizacao.SistemaAtual;
+            AppDomain.CurrentDomain.SetData("sistema", sistema.TipoAplicao + " " + sistema.CodigoSistema + " " + sistema.RecursoSistemaBLL.ListRecursoPai.Count);
         }
     }
 }

@@ -40,6 +40,9 @@ namespace WelvoZo.Core.Security.BLL
                         lstRecursos = recursoService.GetRecursosPagina(m_CodSistema).ToArray();
                     if (sistema.TipoAplicao == TipoAplicacao.WPF)
                         lstRecursos = recursoService.GetRecursoWPF(m_CodSistema).ToArray();
+                    // A WCF application has no pages, forms or views: it keeps no resources.
+                    if (sistema.TipoAplicao == TipoAplicacao.WCF)
+                        lstRecursos = new TB_RECURSO[0];
 
                     for (int i = 0; i < lstRecursos.Length; i++)
                     {
