@@ -162,6 +162,8 @@ namespace WelvoZo.Corporativo.Modules.Malotes.Views.ImportacaoView
             {
                 ViewModel.FiltroArquivo.NU_TIPO_MALOTE = Convert.ToByte(cboTipoMalote.SelectedValue);
             }               
+            // A new search starts on the first page.
+            ViewModel.PgControl.PaginaAtual = 1;
             ViewModel.PesquisarCmd.Execute(null); 
         }
 
