@@ -211,6 +211,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
                 // follows the type actually searched.
                 this.lstAgrupadores.Columns[8].Visibility = ((TA_TIPO_GRUPO)this.cboTipoGrupo.SelectedValue).DS_DESCRICAO.ToUpper().Equals("MICROFILME") ? Visibility.Visible : Visibility.Collapsed;
 
+                // A new search starts on the first page.
+                ViewModel.PgControl.PaginaAtual = 1;
                 ViewModel.PesquisarCmd.Execute(null);
             }
         }

@@ -108,7 +108,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         private void btnPesquisar_Click(object sender, RoutedEventArgs e)
         {
             if (ValidaCampos())
+            {
+                // A new search starts on the first page.
+                ViewModel.PgControl.PaginaAtual = 1;
                 ViewModel.PesquisarCmd.Execute(null);
+            }
         }
 
         private void btnLimpar_Click(object sender, RoutedEventArgs e)

@@ -135,6 +135,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views
         private void btnPesquisar_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             busyIndicator1.IsBusy = true;
+            // A new search starts on the first page.
+            ViewModel.PgControl.PaginaAtual = 1;
             ViewModel.PesquisarCmd.Execute(null);
         }
 

@@ -126,6 +126,8 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
                 // The busy indicator is cleared by the completion handler subscribed in the
                 // constructor.
                 this.busyIndicator1.IsBusy = true;
+                // An opened queue starts on the first page.
+                this.ViewModel.PgControl.PaginaAtual = 1;
                 this.ViewModel.AbrirFilaDigitalizacaoCmd.Execute(this.ViewModel.FilaDigitalizacao.CO_SEQ_FILA.ToString());
             }
         }
@@ -235,6 +237,7 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.ControleFila
         private void btnViewFilaTriagem_Click(object sender, RoutedEventArgs e)
         {
             this.busyIndicator1.IsBusy = true;
+            this.ViewModel.PgControl.PaginaAtual = 1;
             this.ViewModel.AbrirFilaCmd.Execute(null);
         }
 
