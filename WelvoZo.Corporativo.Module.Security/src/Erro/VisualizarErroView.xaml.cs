@@ -44,6 +44,8 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Erro
                     this.ViewModel.DataInicial = cbDataInicial.Value;
                     this.ViewModel.DataFinal = cbDataFinal.Value;
                 }
+                // A new search starts on the first page.
+                this.ViewModel.PgControl.PaginaAtual = 1;
                 this.ViewModel.PesquisarCmd.Execute(null);
                 // The pager receives the PaginacaoControl only after the search, because
                 // TotalRegistros is filled in by the search.

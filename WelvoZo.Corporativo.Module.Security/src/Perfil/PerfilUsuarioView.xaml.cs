@@ -235,6 +235,8 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
             busyIndicator1.IsBusy = true;
             TB_PERFIL perfil = (TB_PERFIL)lstPerfil.SelectedItem;
             ViewModel.Perfil = perfil;
+            // A newly chosen profile's users start on the first page.
+            ViewModel.PgControl.PaginaAtual = 1;
             ViewModel.PesquisarCmd.Execute(perfil.CO_SEQ_PERFIL.ToString());
         }
 
@@ -319,6 +321,7 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
             // filter text.
             ViewModel.NomeFiltro = txtUsuario.Text;
             ViewModel.Perfil = perfil;
+            ViewModel.PgControl.PaginaAtual = 1;
             ViewModel.PesquisarCmd.Execute(perfil.CO_SEQ_PERFIL.ToString());
         }
 

@@ -347,6 +347,8 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
             {
                 ViewModel.Unidade = selUnidade.Unidade;
                 busyIndicator1.IsBusy = true;
+                // A new search starts on the first page.
+                ViewModel.PgControl.PaginaAtual = 1;
                 ViewModel.PesquisaCmd.Execute(null);
                 dgUsuarios.Visibility = Visibility.Visible;
                 // The indicator is cleared right after the command starts, so it shows only
