@@ -18,6 +18,7 @@ using WelvoZo.Corporativo.Infrastructure.Events;
 using WelvoZo.Corporativo.Infrastructure.Usuario;
 using WelvoZo.Corporativo.Infrastructure.Util;
 using WelvoZo.Corporativo.POCO;
+using WelvoZo.Corporativo.POCO.Common;
 using WelvoZo.Corporativo.POCO.Enums;
 using WelvoZo.Corporativo.POCO.Pesquisa;
 using WelvoZo.Corporativo.POCO.Retorno;
@@ -1268,13 +1269,13 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
                         var unidOrigemEnderecoComplemento = unidadeOrigem?.TB_ENDERECO?.DS_COMPLEMENTO ?? string.Empty;
                         var unidOrigemEnderecoBairro = unidadeOrigem?.TB_ENDERECO?.DS_BAIRRO ?? string.Empty;
                         var unidOrigemEnderecoCidade = unidadeOrigem?.TB_ENDERECO?.TA_CIDADE?.DS_NOME ?? string.Empty;
-                        destino = MontarEnderecoCompleto(unidOrigemEndereco, unidOrigemEnderecoComplemento, unidOrigemEnderecoBairro, unidOrigemEnderecoCidade);
+                        destino = EnderecoFormat.MontarEnderecoCompleto(unidOrigemEndereco, unidOrigemEnderecoComplemento, unidOrigemEnderecoBairro, unidOrigemEnderecoCidade);
 
                         var unidDestinoEndereco = unidadeDestino?.TB_ENDERECO?.DS_ENDERECO ?? string.Empty;
                         var unidDestinoEnderecoComplemento = unidadeDestino?.TB_ENDERECO?.DS_COMPLEMENTO ?? string.Empty;
                         var unidDestinoEnderecoBairro = unidadeDestino?.TB_ENDERECO?.DS_BAIRRO ?? string.Empty;
                         var unidDestinoEnderecoCidade = unidadeDestino?.TB_ENDERECO?.TA_CIDADE?.DS_NOME ?? string.Empty;
-                        var destinoEnderecoCompleto = MontarEnderecoCompleto(unidDestinoEndereco, unidDestinoEnderecoComplemento, unidDestinoEnderecoBairro, unidDestinoEnderecoCidade);
+                        var destinoEnderecoCompleto = EnderecoFormat.MontarEnderecoCompleto(unidDestinoEndereco, unidDestinoEnderecoComplemento, unidDestinoEnderecoBairro, unidDestinoEnderecoCidade);
 
                         string enderecoOrigem = unidadeOrigem.DS_NOME_FINAL;
                         string usuarioNome = UsuarioWPF.GetUser().Name;
@@ -1304,36 +1305,6 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views.Expedicao
             {
                 MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK);
             }
-        }
-
-        private static string MontarEnderecoCompleto(string endereco, string complemento, string bairro, string cidade)
-        {
-            // With no street the whole address is empty. Otherwise empty parts are left out, e.g.
-            // ("Rua A", "", "Centro", "Recife") gives "Rua A, Centro, Recife", and ("Rua A", "",
-            // "", "Recife") gives "Rua A, Recife".
-            if (string.IsNullOrEmpty(endereco)) return string.Empty;
-
-            if (!String.IsNullOrEmpty(complemento) && !String.IsNullOrEmpty(bairro) && !String.IsNullOrEmpty(cidade))
-            {
-                return string.Format("{0}, {1}, {2}, {3}", endereco, complemento, bairro, cidade);
-            }
-
-            if (String.IsNullOrEmpty(complemento) && !String.IsNullOrEmpty(bairro) && !String.IsNullOrEmpty(cidade))
-            {
-                return string.Format("{0}, {1}, {2}", endereco, bairro, cidade);
-            }
-
-            if (!String.IsNullOrEmpty(complemento) && String.IsNullOrEmpty(bairro) && !String.IsNullOrEmpty(cidade))
-            {
-                return string.Format("{0}, {1}, {2}", endereco, complemento, cidade);
-            }
-
-            if (!String.IsNullOrEmpty(complemento) && !String.IsNullOrEmpty(bairro) && String.IsNullOrEmpty(cidade))
-            {
-                return string.Format("{0}, {1}, {2}", endereco, complemento, bairro);
-            }
-
-            return string.Join(", ", Array.FindAll(new[] { endereco, complemento, bairro, cidade }, p => !string.IsNullOrEmpty(p)));
         }
 
         /// <summary>
