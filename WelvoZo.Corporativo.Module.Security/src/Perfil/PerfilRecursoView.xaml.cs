@@ -64,12 +64,15 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Perfil
 
         private void menuRecurso_Click(object sender, RoutedEventArgs e)
         {
-            // Throws if the context menu is opened with no item selected.
+            // With no resource selected there is nothing to remove.
+            if (this.lstRecurso.SelectedItem == null)
+                return;
+
             var nomeRecurso = this.lstRecurso.SelectedItem.ToString();
 
             // The format string has no placeholders, so the name arguments do not appear in the
-            // message.
-            if (MessageBox.Show(String.Format("Tem certeza que deseja excluir este recurso?", nomeRecurso, this.ViewModel.Perfil.DS_NOME),
+            // message; no profile need be chosen to remove a resource.
+            if (MessageBox.Show(String.Format("Tem certeza que deseja excluir este recurso?", nomeRecurso, this.ViewModel.Perfil?.DS_NOME),
                 "Security", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                 ViewModel.ExcluirRecursoCmd.Execute(null);
             
