@@ -518,10 +518,10 @@ namespace WelvoZo.Corporativo.Module.Security.Views.Usuario
         private void TransferUsuarioUnidade(object coUnidade)
         {
             // Transfer swaps roles: the chosen extra unit leaves the list, the current main unit,
-            // if any, joins it, and the chosen one then becomes the main unit along with its
-            // company.
+            // if any and not listed already, joins it, and the chosen one then becomes the main
+            // unit along with its company.
             ListUsuarioUnidade.Remove(ListUsuarioUnidade.Single(p => p.IdUnidade == int.Parse(coUnidade.ToString())));
-            if (Unidade != null)
+            if (Unidade != null && !ListUsuarioUnidade.Any(p => p.IdUnidade == Unidade.CO_SEQ_UNIDADE))
             {
                 ListUsuarioUnidade.Add(new UsuarioUnidade
                            {
