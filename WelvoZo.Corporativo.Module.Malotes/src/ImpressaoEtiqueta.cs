@@ -72,7 +72,7 @@ namespace WelvoZo.Corporativo.Module.Malotes.Views
             encParms.Param[0] = parm;
 
             ImageCodecInfo info = GetEncoderInfo("image/tiff");
-            _bitMap.Save("d:\\t.tif", ImageFormat.Tiff);
+            _bitMap.Save(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "t.tif"), ImageFormat.Tiff);
         }
 
         public void Imprimir() 
