@@ -234,16 +234,32 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
                     return;
                 }
 
-                // A package label is only checked against the product; a matching package is not
-                // added to the list.
+                // A package label is checked against the generated box's product (an unknown
+                // package, or a label before a box is generated, is refused); a matching package is
+                // linked to the box and listed like a document.
                 if (inputType == (byte)Etiqueta.Pacote)
                 {
                     var agrupador = _agrupadorService.CapturarAgrupador(this.CodItem.Trim());
-                    if (agrupador.CO_PRODUTO != item.CO_SEQ_PRODUTO)
+                    if (item == null || agrupador == null || agrupador.CO_PRODUTO != item.CO_SEQ_PRODUTO)
                     {
                         var messageEventArgs = new MessageEventArgs(Resources.ERRO_007, TipoBotao.Ok, TipoInformacao.Erro);
                         _eventAggregator.GetEvent<MessageEvent>().Publish(messageEventArgs);
                         return;
+                    }
+                    RL_AGRUPADOR_AGRUPADOR grupogrupo = new RL_AGRUPADOR_AGRUPADOR();
+                    grupogrupo.CO_GRUPO_PAI = nrCaixa;
+                    grupogrupo.CO_GRUPO_FILHO = agrupador.CO_SEQ_GRUPO;
+                    grupogrupo.DT_ENTRADA = DateTime.Now;
+                    grupogrupo.CO_USUARIO_ENTRADA = UsuarioWPF.GetUser().CodUsuario;
+                    var user = new WelvoZo.Core.Security.POCO.TB_USUARIO() { CO_SEQ_USUARIO = UsuarioWPF.GetUser().CodUsuario };
+                    if (_agrupadorService.AdicionarGrupoGrupo(grupogrupo, user) != 0)
+                    {
+                        ContainerCaixa dado = new ContainerCaixa();
+                        dado._data = agrupador.DT_CRIACAO;
+                        dado._identificadorItem = this.CodItem.Trim();
+                        dado._tipo = "Pacote";
+                        dado._coItem = agrupador.CO_SEQ_GRUPO;
+                        this._ContainerCaixa.Add(dado);
                     }
                     return;
                 }
@@ -252,10 +268,11 @@ namespace WelvoZo.Corporativo.Module.Protocolo.Views.Caixa
             {
                 // The product-document-type view is loaded with the document because its
                 // CO_PRODUTO is the ownership check below, against the generated box's product;
-                // before a box is generated there is none and the label is refused.
+                // before a box is generated there is none and the label is refused, as is an
+                // unknown document.
                 var documento = _documentoService.Load(new POCO.Pesquisa.Documento() { Codigo = codigoLong }, new ObservableCollection<string>() { "VW_PRODUTO_TIPO_DOCUMENTO" });
 
-                if (item != null && documento.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO == item.CO_SEQ_PRODUTO)
+                if (item != null && documento != null && documento.VW_PRODUTO_TIPO_DOCUMENTO.CO_PRODUTO == item.CO_SEQ_PRODUTO)
                 {
                     RL_DOC_GRUPO docgrupo = new RL_DOC_GRUPO();
                     docgrupo.CO_DOCUMENTO = documento.CO_SEQ_DOCUMENTO;
