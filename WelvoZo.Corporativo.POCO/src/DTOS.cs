@@ -147,17 +147,17 @@ namespace WelvoZo.Corporativo.POCO
 
         /// <summary>
         /// The value is rebuilt on every read and overwrites what the setter stored. A stored value
-        /// is used only as a flag.
+        /// is not used.
         /// </summary>
         [DataMember]
         public string NUMERO_FORMATADO
         {
             get
             {
-                // The "DC" form is produced only when a value was already assigned and
-                // ST_LOCALIZACAO is "2". This branch needs CO_SEQ_DOCUMENTO to have a value. For
-                // example, 123 becomes "DC000000123-" followed by its check digit.
-                if (!string.IsNullOrEmpty(_nuFormatado) && ST_LOCALIZACAO == "2")
+                // The "DC" form is produced only when CO_SEQ_DOCUMENTO has a value and
+                // ST_LOCALIZACAO is "2". For example, 123 becomes "DC000000123-" followed by its
+                // check digit.
+                if (CO_SEQ_DOCUMENTO.HasValue && ST_LOCALIZACAO == "2")
                 {
                     int digito = PocoUtil.CapturarDigito((int)CO_SEQ_DOCUMENTO.Value);
                     _nuFormatado = string.Format("DC{0}-{1}", CO_SEQ_DOCUMENTO.ToString().PadLeft(9, '0'), digito);

@@ -173,6 +173,11 @@ namespace WelvoZo.Corporativo.POCO.Tests
             Assert.Equal("DC000001234-" + PocoUtil.CapturarDigito(1234), new TB_DOCUMENTOS { CO_SEQ_DOCUMENTO = 1234 }.NUMERO_FORMATADO);
             // 214748365 with its digit 0 is past the int range; the second digit is taken over it.
             Assert.Equal("DC214748365-01", new FiltraDocsProcTOB { CoDocumento = 214748365 }.NUMERO_FORMATADO);
+            // A loan row at location "2" reads as its DC number from the first read on; elsewhere as the plain number.
+            var emprestimo = new ConsultaDocumentoEmprestimo_Result { CO_SEQ_DOCUMENTO = 1234, ST_LOCALIZACAO = "2" };
+            Assert.Equal("DC000001234-" + PocoUtil.CapturarDigito(1234), emprestimo.NUMERO_FORMATADO);
+            Assert.Equal("DC000001234-" + PocoUtil.CapturarDigito(1234), emprestimo.NUMERO_FORMATADO);
+            Assert.Equal("1234", new ConsultaDocumentoEmprestimo_Result { CO_SEQ_DOCUMENTO = 1234, ST_LOCALIZACAO = "1" }.NUMERO_FORMATADO);
 
             Assert.Equal("CX000000123-6", new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.CAIXA }.NUMERO_FORMATADO);
             Assert.Equal("PC000000123-6", new TB_AGRUPADOR { CO_SEQ_GRUPO = 123, CO_TIPO_GRUPO = (byte)TipoGrupo.PACOTE }.NUMERO_FORMATADO);
