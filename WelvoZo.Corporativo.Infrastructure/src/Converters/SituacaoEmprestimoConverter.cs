@@ -13,8 +13,8 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // A null value throws here, before the null check below.
-            string situacao = value.ToString();
+            // A null value, e.g. before the data loads, gives null.
+            string situacao = value?.ToString();
 
             if (situacao != null)
             {
@@ -51,7 +51,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Converters
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            string situacao = value.ToString();
+            string situacao = value?.ToString();
 
             if (situacao != null)
             {
