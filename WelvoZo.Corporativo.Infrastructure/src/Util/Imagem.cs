@@ -18,8 +18,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
     {
         /// <summary>
         /// Works on a copy and leaves img unchanged. Only exactly 90, 180 and 270 rotate,
-        /// clockwise. Any other value, including 0 or 90.5, keeps Rotate180FlipX, which mirrors the
-        /// image top to bottom.
+        /// clockwise. Any other value, including 0 or 90.5, leaves the copy as it is.
         /// </summary>
         public static Drawing.Bitmap RotateImage(Drawing.Image img, float rotationAngle)
         {
@@ -33,7 +32,7 @@ namespace WelvoZo.Corporativo.Infrastructure.Util
                 gfx.DrawImage(img, 0f, 0f, img.Width, img.Height);
             }
 
-            Drawing.RotateFlipType rotation = Drawing.RotateFlipType.Rotate180FlipX;
+            Drawing.RotateFlipType rotation = Drawing.RotateFlipType.RotateNoneFlipNone;
             if (rotationAngle == 90f)
             {
                 rotation = Drawing.RotateFlipType.Rotate90FlipNone;
