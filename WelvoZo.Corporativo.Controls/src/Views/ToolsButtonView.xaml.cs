@@ -140,14 +140,23 @@ namespace WelvoZo.Corporativo.Controls.Views
             this.btnAlterarMetas.Visibility = EditMetadadoVisible ? Visibility.Visible : Visibility.Collapsed;
         }
         /// <summary>
-        /// This constructor takes the model as given. It attaches neither the Loaded handler nor
-        /// the completion handlers that the parameterless constructor sets up.
+        /// This constructor takes the model as given and sets up the same Loaded handler,
+        /// completion handlers and copy count as the parameterless constructor.
         /// </summary>
         public ToolsButtonView(ToolsButtonViewModel model)
         {
             this.InitializeComponent();
 
             this.ViewModel = model;
+
+            this.Loaded += ToolsButtonView_Loaded;
+
+            ViewModel.BaixarPDFCmd.WorkedCompleted += new RunWorkerCompletedEventHandler(BusyCmd_WorkedCompleted);
+            ViewModel.DetalhesDocCmd.WorkedCompleted += new RunWorkerCompletedEventHandler(BusyCmd_WorkedCompleted);
+            ViewModel.AbrirTipificadorCmd.WorkedCompleted += new RunWorkerCompletedEventHandler(BusyCmd_WorkedCompleted);
+            ViewModel.AdicionarImagemCmd.WorkedCompleted += new RunWorkerCompletedEventHandler(BusyCmd_WorkedCompleted);
+
+            this.nbxQtdCopias.Value = 1;
         }
 
         ToolsButtonViewModel ViewModel
@@ -295,7 +304,7 @@ namespace WelvoZo.Corporativo.Controls.Views
 
         /// <summary>
         /// This is the only place NotBusy is raised, and it runs only when one of the four commands
-        /// hooked in the constructor completes. A Busy signal raised before any other action is not
+        /// hooked in the constructors completes. A Busy signal raised before any other action is not
         /// answered from here.
         /// </summary>
         private void BusyCmd_WorkedCompleted(object sender, RunWorkerCompletedEventArgs e)
